@@ -1,0 +1,211 @@
+namespace DRATERA.AdresYonetimi
+{
+    using DevExpress.XtraEditors;
+    using MyLibrary;
+    using DRATERA.Language;
+    using DRATERA.Urunler.AlanYonetimi;
+    using DRATERA.Urunler.CaddeYonetimi;
+    using System;
+    using System.ComponentModel;
+    using System.Drawing;
+    using System.Windows.Forms;
+
+    public partial class frmCaddeyeMatrisEkle : XtraForm
+    {
+        private IContainer components;
+        private GroupControl groupControl1;
+        private ComboBox cmbAlanBilgisi;
+        private LabelControl lblAlanKodu;
+        private ComboBox cmbCaddeBilgisi;
+        private LabelControl lblCaddeKodu;
+        private TextEdit txtBolumAdedi;
+        private LabelControl lblBolumAdet;
+        private TextEdit txtKatAdedi;
+        private LabelControl lblKatAdet;
+        private TextEdit txtKapiAdedi;
+        private LabelControl lblKapiSayi;
+        private SimpleButton btnKapat;
+        private SimpleButton btnKaydet;
+
+        public frmCaddeyeMatrisEkle()
+        {
+            this.InitializeComponent();
+            // Must run after InitializeComponent, because the controls are created there; it
+            // replaces the designer's default captions with localized text.
+            this.DilGetir();
+        }
+
+        private void btnKapat_Click(object sender, EventArgs e)
+        {
+            base.Close();
+        }
+
+        private void cmbAlanBilgisi_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // Setting the area DataSource in Load also fires this, so the street list follows the
+            // first area without a separate call. Each area change replaces the whole street list.
+            this.cmbCaddeBilgisi.DataSource = clsCaddeler.Instance.CaddeListesi(this.cmbAlanBilgisi.SelectedValue._ToIntegerR());
+        }
+
+        /// <summary>
+        /// Each number is a text key passed to the localization lookup.
+        /// </summary>
+        private void DilGetir()
+        {
+            this.btnKaydet.Text = clsLang.Instance.dilGetir(0x9b1);
+            this.btnKapat.Text = clsLang.Instance.dilGetir(0xbf2);
+            this.lblAlanKodu.Text = clsLang.Instance.dilGetir(0xc4c);
+            this.lblBolumAdet.Text = clsLang.Instance.dilGetir(0xc4f);
+            this.lblCaddeKodu.Text = clsLang.Instance.dilGetir(0xc4d);
+            this.lblKapiSayi.Text = clsLang.Instance.dilGetir(0xc4e);
+            this.lblKatAdet.Text = clsLang.Instance.dilGetir(0xc50);
+        }
+
+        private void frmCaddeyeMatrisEkle_Load(object sender, EventArgs e)
+        {
+            // Only areas of the current user's warehouse are offered.
+            this.cmbAlanBilgisi.DataSource = clsAlanlar.Instance.AlanListesi(clsGenel.User.ambarBilgileri.DEPO_ID);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (this.components != null))
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            ComponentResourceManager manager = new ComponentResourceManager(typeof(frmCaddeyeMatrisEkle));
+            this.groupControl1 = new GroupControl();
+            this.txtBolumAdedi = new TextEdit();
+            this.lblBolumAdet = new LabelControl();
+            this.txtKatAdedi = new TextEdit();
+            this.lblKatAdet = new LabelControl();
+            this.txtKapiAdedi = new TextEdit();
+            this.lblKapiSayi = new LabelControl();
+            this.cmbAlanBilgisi = new ComboBox();
+            this.lblAlanKodu = new LabelControl();
+            this.cmbCaddeBilgisi = new ComboBox();
+            this.lblCaddeKodu = new LabelControl();
+            this.btnKapat = new SimpleButton();
+            this.btnKaydet = new SimpleButton();
+            this.groupControl1.BeginInit();
+            this.groupControl1.SuspendLayout();
+            this.txtBolumAdedi.Properties.BeginInit();
+            this.txtKatAdedi.Properties.BeginInit();
+            this.txtKapiAdedi.Properties.BeginInit();
+            base.SuspendLayout();
+            this.groupControl1.Controls.Add(this.txtBolumAdedi);
+            this.groupControl1.Controls.Add(this.lblBolumAdet);
+            this.groupControl1.Controls.Add(this.txtKatAdedi);
+            this.groupControl1.Controls.Add(this.lblKatAdet);
+            this.groupControl1.Controls.Add(this.txtKapiAdedi);
+            this.groupControl1.Controls.Add(this.lblKapiSayi);
+            this.groupControl1.Controls.Add(this.cmbAlanBilgisi);
+            this.groupControl1.Controls.Add(this.lblAlanKodu);
+            this.groupControl1.Controls.Add(this.cmbCaddeBilgisi);
+            this.groupControl1.Controls.Add(this.lblCaddeKodu);
+            this.groupControl1.Location = new Point(12, 12);
+            this.groupControl1.Name = "groupControl1";
+            this.groupControl1.Size = new Size(0x111, 0x87);
+            this.groupControl1.TabIndex = 1;
+            this.groupControl1.Text = "KAPI BİLGİLERİ";
+            this.txtBolumAdedi.EditValue = "0";
+            this.txtBolumAdedi.Location = new Point(0x53, 0x6a);
+            this.txtBolumAdedi.Name = "txtBolumAdedi";
+            this.txtBolumAdedi.Properties.Mask.EditMask = "d";
+            this.txtBolumAdedi.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
+            this.txtBolumAdedi.Size = new Size(0x1c, 20);
+            this.txtBolumAdedi.TabIndex = 6;
+            this.lblBolumAdet.Location = new Point(9, 0x6d);
+            this.lblBolumAdet.Name = "lblBolumAdet";
+            this.lblBolumAdet.Size = new Size(0x44, 13);
+            this.lblBolumAdet.TabIndex = 0;
+            this.lblBolumAdet.Text = "BÖLÜM ADEDİ";
+            this.txtKatAdedi.EditValue = "0";
+            this.txtKatAdedi.Location = new Point(0xbf, 0x50);
+            this.txtKatAdedi.Name = "txtKatAdedi";
+            this.txtKatAdedi.Properties.Mask.EditMask = "d";
+            this.txtKatAdedi.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
+            this.txtKatAdedi.Size = new Size(0x1c, 20);
+            this.txtKatAdedi.TabIndex = 6;
+            this.lblKatAdet.Location = new Point(0x75, 0x53);
+            this.lblKatAdet.Name = "lblKatAdet";
+            this.lblKatAdet.Size = new Size(0x35, 13);
+            this.lblKatAdet.TabIndex = 0;
+            this.lblKatAdet.Text = "KAT ADEDİ";
+            this.txtKapiAdedi.EditValue = "0";
+            this.txtKapiAdedi.Location = new Point(0x53, 80);
+            this.txtKapiAdedi.Name = "txtKapiAdedi";
+            this.txtKapiAdedi.Properties.Mask.EditMask = "d";
+            this.txtKapiAdedi.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
+            this.txtKapiAdedi.Size = new Size(0x1c, 20);
+            this.txtKapiAdedi.TabIndex = 6;
+            this.lblKapiSayi.Location = new Point(9, 0x53);
+            this.lblKapiSayi.Name = "lblKapiSayi";
+            this.lblKapiSayi.Size = new Size(0x39, 13);
+            this.lblKapiSayi.TabIndex = 0;
+            this.lblKapiSayi.Text = "KAPI ADEDİ";
+            this.cmbAlanBilgisi.DisplayMember = "ALL";
+            this.cmbAlanBilgisi.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cmbAlanBilgisi.FormattingEnabled = true;
+            this.cmbAlanBilgisi.Location = new Point(0x53, 0x1a);
+            this.cmbAlanBilgisi.Name = "cmbAlanBilgisi";
+            this.cmbAlanBilgisi.Size = new Size(0xb5, 0x15);
+            this.cmbAlanBilgisi.TabIndex = 4;
+            this.cmbAlanBilgisi.ValueMember = "ID";
+            this.cmbAlanBilgisi.SelectedIndexChanged += new EventHandler(this.cmbAlanBilgisi_SelectedIndexChanged);
+            this.lblAlanKodu.Location = new Point(9, 0x1d);
+            this.lblAlanKodu.Name = "lblAlanKodu";
+            this.lblAlanKodu.Size = new Size(0x39, 13);
+            this.lblAlanKodu.TabIndex = 0;
+            this.lblAlanKodu.Text = "ALAN KODU";
+            this.cmbCaddeBilgisi.DisplayMember = "CDD";
+            this.cmbCaddeBilgisi.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cmbCaddeBilgisi.FormattingEnabled = true;
+            this.cmbCaddeBilgisi.Location = new Point(0x53, 0x35);
+            this.cmbCaddeBilgisi.Name = "cmbCaddeBilgisi";
+            this.cmbCaddeBilgisi.Size = new Size(0xb5, 0x15);
+            this.cmbCaddeBilgisi.TabIndex = 5;
+            this.cmbCaddeBilgisi.ValueMember = "ID";
+            this.lblCaddeKodu.Location = new Point(9, 0x38);
+            this.lblCaddeKodu.Name = "lblCaddeKodu";
+            this.lblCaddeKodu.Size = new Size(0x41, 13);
+            this.lblCaddeKodu.TabIndex = 1;
+            this.lblCaddeKodu.Text = "CADDE KODU";
+            this.btnKapat.Location = new Point(0x9d, 0x99);
+            this.btnKapat.Name = "btnKapat";
+            this.btnKapat.Size = new Size(0x4b, 0x17);
+            this.btnKapat.TabIndex = 4;
+            this.btnKapat.Text = "KAPAT";
+            this.btnKapat.Click += new EventHandler(this.btnKapat_Click);
+            this.btnKaydet.Location = new Point(0x41, 0x99);
+            this.btnKaydet.Name = "btnKaydet";
+            this.btnKaydet.Size = new Size(0x4b, 0x17);
+            this.btnKaydet.TabIndex = 3;
+            this.btnKaydet.Text = "KAYDET";
+            this.btnKaydet.Click += new EventHandler(this.btnKaydet_Click);
+            base.AutoScaleDimensions = new SizeF(6f, 13f);
+            base.AutoScaleMode = AutoScaleMode.Font;
+            base.ClientSize = new Size(0x129, 0xb6);
+            base.Controls.Add(this.btnKapat);
+            base.Controls.Add(this.btnKaydet);
+            base.Controls.Add(this.groupControl1);
+            base.Icon = (Icon) manager.GetObject("$this.Icon");
+            base.Name = "frmCaddeyeMatrisEkle";
+            base.StartPosition = FormStartPosition.CenterScreen;
+            this.Text = "CADDEYE MATRİS EKLE";
+            base.Load += new EventHandler(this.frmCaddeyeMatrisEkle_Load);
+            this.groupControl1.EndInit();
+            this.groupControl1.ResumeLayout(false);
+            this.groupControl1.PerformLayout();
+            this.txtBolumAdedi.Properties.EndInit();
+            this.txtKatAdedi.Properties.EndInit();
+            this.txtKapiAdedi.Properties.EndInit();
+            base.ResumeLayout(false);
+        }
+    }
+}

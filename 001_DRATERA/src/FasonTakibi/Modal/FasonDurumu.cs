@@ -1,0 +1,10 @@
+namespace DRATERA.FasonTakibi.Modal
+{
+    /// <summary>
+    /// Members take implicit values from 0, so reordering changes stored codes.
+    /// </summary>
+    public enum FasonDurumu
+    {
+        Beklemede, TeslimAlindi
+    }
+}

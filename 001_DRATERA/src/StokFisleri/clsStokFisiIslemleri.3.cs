@@ -1,0 +1,231 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Windows.Forms;
+using Microsoft.CSharp.RuntimeBinder;
+using MyLibrary;
+using DRATERA.YonetimPaneli.NumaraSablonu;
+
+namespace DRATERA.StokFisleri
+{
+	public partial class clsStokFisiIslemleri
+	{
+        #region Singleton
+        /// <summary>
+        /// Lazy creates the single instance on first use. The default Lazy mode is thread-safe, so
+        /// concurrent first calls still build only one object.
+        /// </summary>
+        private static Lazy<clsStokFisiIslemleri> lazy = new Lazy<clsStokFisiIslemleri>(() =>
+        {
+            return new clsStokFisiIslemleri();
+        });
+        #endregion
+
+        #region Pivot
+        /// <summary>
+        /// Returns the send and receive status of one transfer slip, with the sending and receiving
+        /// staff names. The result has at most one row per matching ID.
+        /// </summary>
+        internal DataTable AmbarTransfer(int AmbarTransferID)
+        {
+            // Both storage locations must have TYPE 0. If either location join finds no row,
+            // AM1.TYPE or AM2.TYPE is NULL, the WHERE test fails, and the transfer returns no row
+            // at all instead of a row with empty columns.
+            string komut = string.Format("SELECT FB.ID, CASE FB.TERMINAL_GONDERILDI WHEN 1 THEN 'GÖNDERİLDİ' ELSE 'GÖNDERİLMEDİ' END [GÖNDERİ DURUMU], KL1.UNVAN AS [GÖNDEREN PERSONEL], FB.GONDERI_ZAMANI AS [GÖNDERİ ZAMANI], " +
+                "KL2.UNVAN AS [TESLİM ALAN PERSONEL], FB.ALINMA_ZAMANI AS [ALINMA ZAMANI] FROM LANRERO_{0}_FBASLIK AS FB " +
+                "LEFT OUTER JOIN LANRERO_AMBARLAR AS AM1 ON FB.AMBAR_ID1 = AM1.ID LEFT OUTER JOIN " +
+                "LANRERO_AMBARLAR AS AM2 ON FB.AMBAR_ID2 = AM2.ID LEFT OUTER JOIN LANRERO_FIRMALAR AS FB1 ON AM1.FIRMA_ID = FB1.ID LEFT OUTER JOIN LANRERO_FIRMALAR AS FB2 ON AM2.FIRMA_ID = FB2.ID " +
+                "LEFT OUTER JOIN LANRERO_KULLANICILAR AS KL1 ON FB.GONDEREN_PERSONEL_ID=KL1.ID " +
+                "LEFT OUTER JOIN LANRERO_KULLANICILAR AS KL2 ON FB.TESLIM_ALACAK_PERSONEL_ID = KL2.ID " +
+                "WHERE  FB.ID = {1} AND AM1.TYPE = {2} AND AM2.TYPE = {2}",
+                clsGenel.User.firmaBilgileri.FirmaKodu, AmbarTransferID, 0);
+            return MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, komut, CommandType.Text, 60, out MyConnect.Instance.exp);
+        }
+        /// <summary>
+        /// Lists slips whose TARIH falls between the two dates inclusive, with BETWEEN including
+        /// both ends. Deleted slips are hidden unless the user is an admin. fatura picks invoice
+        /// slips (IS_FATURA = 1) or plain stock slips (IS_FATURA = 0).
+        /// </summary>
+        internal DataTable FisListesi(DateTime _dt1, DateTime _dt2, int turu, bool fatura)
+        {
+            string komut = string.Format("SELECT FB.ID, CONVERT(BIT, 0) AS S, " +
+                    "CASE WHEN FB.SILEN_KULLANICI IS NOT NULL THEN 'S' WHEN FB.IPTAL_EDEN IS NOT NULL THEN 'İ' ELSE '' END #, " +
+                    "FB.TARIH AS TARİH, FB.FIS_NO AS [FİŞ NO], CR.ACIKLAMASI AS [CARİ ÜNVAN], FB.BELGE_NO AS [BELGE NO], '(' + AM.KODU + ') ' + AM.ACIKLAMASI AS [AMBAR], " +
+                    "FB.NET_ AS TOPLAM, FB.AMBAR_ID1, FB.CARI_ID, CASE FB.TUR WHEN 5152 THEN 'AMBAR TRANSFER' ELSE FT.NAME_ END [FİŞ TÜRÜ], YUKLEME_DAGITIM, " +
+                    "CASE ISNULL(YUKLEME_DAGITIM, 0) WHEN 0 THEN 'GÖNDERİLMEDİ' WHEN 1 THEN 'GÖNDERİLDİ' ELSE 'TOPLANDI' END [TERMİNAL], " +
+                    "ISNULL(KL.UNVAN, IPS.UNVAN) EKLEYEN, CASE FIS_KILIT WHEN 0 THEN 'HAYIR' ELSE 'EVET' END [KİLİTLİ Mİ], FIS_KILIT, LINK_NO AS [LİNK NO], LinkPrg,FB.ACIKLAMASI, " +
+                    "CASE FB.XOX WHEN 0 THEN 'BEKLENİYOR' ELSE 'AKTARILDI' END AS[AKTARIM DURUMU], EK01 AS [EK AÇIKLAMA-1], EK02 AS [EK AÇIKLAMA-2], EK03 AS [EK AÇIKLAMA-3], EK04 AS [EK AÇIKLAMA-4], EK05 AS [EK AÇIKLAMA-5], " +
+                    "EK06 AS [EK AÇIKLAMA-6], EK07 AS [EK AÇIKLAMA-7], EK08 AS [EK AÇIKLAMA-8], EK09 AS [EK AÇIKLAMA-9], EK10 AS [EK AÇIKLAMA-10], EK11 AS [EK AÇIKLAMA-11], EK12 AS [EK AÇIKLAMA-12], EK13 AS [EK AÇIKLAMA-13], " +
+                    "EK14 AS [EK AÇIKLAMA-14], EK15 AS [EK AÇIKLAMA-15], EK16 AS [EK AÇIKLAMA-16], EK17 AS [EK AÇIKLAMA-17], EK18 AS [EK AÇIKLAMA-18], EK19 AS [EK AÇIKLAMA-19], EK20 AS [EK AÇIKLAMA-20], " +
+                    "FB.FATURA_NO [FATURA NO], DT.KODU KUR " +
+                    "FROM LANRERO_{0}_FBASLIK AS FB " +
+                    "LEFT OUTER JOIN LANRERO_AMBARLAR AS AM ON FB.AMBAR_ID1 = AM.ID " +
+                    "LEFT OUTER JOIN LANRERO_{0}_CARILER AS CR ON FB.CARI_ID = CR.ID " +
+                    "LEFT OUTER JOIN LANRERO_FIS_TURLERI AS FT ON FB.TUR = FT.NR " +
+                    "LEFT OUTER JOIN LANRERO_KULLANICILAR AS KL ON FB.EKLEYEN_ID = KL.ID " +
+                    "LEFT OUTER JOIN LANRERO_{0}_IS_ISTASYONU_PERSONELLERI AS IPS ON IPS.ID = FB.KIOKS_KULLANICI " +
+                    "LEFT OUTER JOIN LANRERO_DOVIZ_TURU AS DT ON DT.ID = FB.KUR_ID " +
+                    "WHERE FB.IS_FATURA = {3} " +
+                    "AND FB.TUR IN ({1}) " +
+                    "AND FB.TARIH BETWEEN @DT1 AND @DT2 " +
+                    "{2} ORDER BY FB.TARIH",
+                clsGenel.User.firmaBilgileri.FirmaKodu, turu, clsGenel.User.Admin ? "" : "AND FB.SILEN_KULLANICI IS NULL", fatura ? 1 : 0);
+            DataTable liste = MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, komut, CommandType.Text, 60, out MyConnect.Instance.exp,
+                new MyConnect.KomutArgumanlari() { Parametre = _dt1, ParametreAdi = "@DT1" }, new MyConnect.KomutArgumanlari() { Parametre = _dt2, ParametreAdi = "@DT2" });
+            // Column 1 is the constant S flag produced by CONVERT(BIT, 0); computed columns come
+            // back read-only, so it is unlocked here to let the grid tick rows. Moving S out of
+            // position 1 in the SELECT breaks this index.
+            liste.Columns[1].ReadOnly = false;
+            return liste;
+        }
+        internal DataTable AdreslerArasiListesi(DateTime _dt1, DateTime _dt2, string s)
+        {
+            // With an empty or null search text the LIKE filter is left out entirely. @ARANAN is
+            // still passed below as "%%" in that case, but no part of the statement refers to it.
+            string s2 = string.IsNullOrEmpty(s) ? "" : "AND (MZ.ACIKLAMASI LIKE @ARANAN OR MZ.KODU LIKE @ARANAN)";
+
+            string komut = string.Format("SELECT ASL.ID, CONVERT(BIT, 0) AS S, " +
+                "ASL.KISA_ACIKLAMA AS [ADRES KISA ACIKLAMASI], " +
+                "ASL.UZUN_ACIKLAMA AS [ADRES UZUN ACIKLAMASI], ASL.MIKTAR, MZ.ACIKLAMASI AS MALZEME, MB.KODU AS BIRIM, AM.ACIKLAMASI AS AMBAR, (CASE ASL.G_C WHEN 0 THEN 'GİRİŞ' ELSE 'ÇIKIŞ' END) AS G_C, ASL.CARPAN_1, ASL.CARPAN_2, KL.UNVAN AS PERSONEL, " +
+                "ASL.TARIH, ASL.LOT_ID, ASL.LOT_NO, ASL.GUI FROM LANRERO_{0}_ADRES_SATIRLARI AS ASL LEFT OUTER JOIN LANRERO_{0}_MALZEME AS MZ ON ASL.ITEM_ID = MZ.ID LEFT OUTER JOIN LANRERO_{0}_MALZEME_BIRIMI AS MB ON MB.ID = ASL.BIRIM_ID LEFT OUTER JOIN LANRERO_AMBARLAR AS AM ON ASL.AMBAR_ID = AM.ID " +
+                "LEFT OUTER JOIN LANRERO_KULLANICILAR AS KL ON ASL.PERSONEL = KL.ID WHERE TIP = '{2}' AND TARIH BETWEEN @DT1 AND @DT2 {1} ORDER BY TARIH"
+                , clsGenel.User.firmaBilgileri.FirmaKodu, s2, -2);
+            DataTable liste = MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, komut, CommandType.Text, 60, out MyConnect.Instance.exp,
+                new MyConnect.KomutArgumanlari() { Parametre = _dt1, ParametreAdi = "@DT1" }, new MyConnect.KomutArgumanlari() { Parametre = _dt2, ParametreAdi = "@DT2" },
+                new MyConnect.KomutArgumanlari() { Parametre = "%" + s + "%", ParametreAdi = "@ARANAN" });
+            liste.Columns[1].ReadOnly = false;
+            // Column 4 is MIKTAR; it is unlocked so the quantity can be edited in the grid and
+            // then written back through AdreslerArasiKaydet.
+            liste.Columns[4].ReadOnly = false;
+            return liste;
+        }
+        /// <summary>
+        /// Writes the edited quantity back to one address line. No row changes if ID does not
+        /// exist.
+        /// </summary>
+        internal void AdreslerArasiKaydet(int ID, float miktar)
+        {
+            string komut = string.Format("UPDATE LANRERO_{0}_ADRES_SATIRLARI SET MIKTAR = @MIKTAR WHERE ID = {1}", clsGenel.User.firmaBilgileri.FirmaKodu, ID);
+            MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, komut, CommandType.Text, 60, out MyConnect.Instance.exp,
+                new MyConnect.KomutArgumanlari() { Parametre = miktar, ParametreAdi = "@MIKTAR" });
+        }
+        #endregion
+
+        #region Filtreli
+        /// <summary>
+        /// Same column layout as the date-range FisListesi, but without the KUR currency column and
+        /// without a date filter. It matches on the one field chosen by AramaTipi instead.
+        /// </summary>
+        internal DataTable FisListesi(int AramaTipi, string aranacakDeger, int turu, bool fatura)
+        {
+            string str;
+            // 0 = slip no, 1 = document no, 2 = account name, 3 = description, and 4–23 map to
+            // EK01–EK20. Any other value adds no search condition, so every slip of the given type
+            // is returned.
+            switch (AramaTipi)
+            {
+                case 0:
+                    str = " AND FB.FIS_NO LIKE @ARANAN";
+                    break;
+                case 1:
+                    str = " AND FB.BELGE_NO LIKE @ARANAN";
+                    break;
+                case 2:
+                    str = " AND CR.ACIKLAMASI LIKE @ARANAN";
+                    break;
+                case 3:
+                    str = " AND FB.ACIKLAMASI LIKE @ARANAN";
+                    break;
+                case 4:
+                    str = " AND EK01 LIKE @ARANAN";
+                    break;
+                case 5:
+                    str = " AND EK02 LIKE @ARANAN";
+                    break;
+                case 6:
+                    str = " AND EK03 LIKE @ARANAN";
+                    break;
+                case 7:
+                    str = " AND EK04 LIKE @ARANAN";
+                    break;
+                case 8:
+                    str = " AND EK05 LIKE @ARANAN";
+                    break;
+                case 9:
+                    str = " AND EK06 LIKE @ARANAN";
+                    break;
+                case 10:
+                    str = " AND EK07 LIKE @ARANAN";
+                    break;
+                case 11:
+                    str = " AND EK08 LIKE @ARANAN";
+                    break;
+                case 12:
+                    str = " AND EK09 LIKE @ARANAN";
+                    break;
+                case 13:
+                    str = " AND EK10 LIKE @ARANAN";
+                    break;
+                case 14:
+                    str = " AND EK11 LIKE @ARANAN";
+                    break;
+                case 15:
+                    str = " AND EK12 LIKE @ARANAN";
+                    break;
+                case 16:
+                    str = " AND EK13 LIKE @ARANAN";
+                    break;
+                case 17:
+                    str = " AND EK14 LIKE @ARANAN";
+                    break;
+                case 18:
+                    str = " AND EK15 LIKE @ARANAN";
+                    break;
+                case 19:
+                    str = " AND EK16 LIKE @ARANAN";
+                    break;
+                case 20:
+                    str = " AND EK17 LIKE @ARANAN";
+                    break;
+                case 21:
+                    str = " AND EK18 LIKE @ARANAN";
+                    break;
+                case 22:
+                    str = " AND EK19 LIKE @ARANAN";
+                    break;
+                case 23:
+                    str = " AND EK20 LIKE @ARANAN";
+                    break;
+                default:
+                    str = "";
+                    break;
+            }
+            string komut = string.Format("SELECT FB.ID, CONVERT(BIT, 0) AS S, " +
+                    "CASE WHEN FB.SILEN_KULLANICI IS NOT NULL THEN 'S' WHEN FB.IPTAL_EDEN IS NOT NULL THEN 'İ' ELSE '' END #, " +
+                    "FB.TARIH AS TARİH, FB.FIS_NO AS [FİŞ NO], CR.ACIKLAMASI AS [CARİ ÜNVAN], FB.BELGE_NO AS [BELGE NO], '(' + AM.KODU + ') ' + AM.ACIKLAMASI AS [AMBAR], " +
+                    "FB.NET_ AS TOPLAM, FB.AMBAR_ID1, FB.CARI_ID, CASE FB.TUR WHEN 5152 THEN 'AMBAR TRANSFER' ELSE FT.NAME_ END [FİŞ TÜRÜ], YUKLEME_DAGITIM, " +
+                    "CASE ISNULL(YUKLEME_DAGITIM, 0) WHEN 0 THEN 'GÖNDERİLMEDİ' WHEN 1 THEN 'GÖNDERİLDİ' ELSE 'TOPLANDI' END [TERMİNAL], " +
+                    "ISNULL(KL.UNVAN, IPS.UNVAN) EKLEYEN, CASE FIS_KILIT WHEN 0 THEN 'HAYIR' ELSE 'EVET' END [KİLİTLİ Mİ], FIS_KILIT, LINK_NO AS [LİNK NO], LinkPrg,FB.ACIKLAMASI, " +
+                    "CASE FB.XOX WHEN 0 THEN 'BEKLENİYOR' ELSE 'AKTARILDI' END AS[AKTARIM DURUMU], EK01 AS [EK AÇIKLAMA-1], EK02 AS [EK AÇIKLAMA-2], EK03 AS [EK AÇIKLAMA-3], EK04 AS [EK AÇIKLAMA-4], EK05 AS [EK AÇIKLAMA-5], " +
+                    "EK06 AS [EK AÇIKLAMA-6], EK07 AS [EK AÇIKLAMA-7], EK08 AS [EK AÇIKLAMA-8], EK09 AS [EK AÇIKLAMA-9], EK10 AS [EK AÇIKLAMA-10], EK11 AS [EK AÇIKLAMA-11], EK12 AS [EK AÇIKLAMA-12], EK13 AS [EK AÇIKLAMA-13], " +
+                    "EK14 AS [EK AÇIKLAMA-14], EK15 AS [EK AÇIKLAMA-15], EK16 AS [EK AÇIKLAMA-16], EK17 AS [EK AÇIKLAMA-17], EK18 AS [EK AÇIKLAMA-18], EK19 AS [EK AÇIKLAMA-19], EK20 AS [EK AÇIKLAMA-20], " +
+                    "FB.FATURA_NO [FATURA NO] " +
+                    "FROM LANRERO_{0}_FBASLIK AS FB " +
+                    "LEFT OUTER JOIN LANRERO_AMBARLAR AS AM ON FB.AMBAR_ID1 = AM.ID " +
+                    "LEFT OUTER JOIN LANRERO_{0}_CARILER AS CR ON FB.CARI_ID = CR.ID " +
+                    "LEFT OUTER JOIN LANRERO_FIS_TURLERI AS FT ON FB.TUR = FT.NR " +
+                    "LEFT OUTER JOIN LANRERO_KULLANICILAR AS KL ON FB.EKLEYEN_ID = KL.ID " +
+                    "LEFT OUTER JOIN LANRERO_{0}_IS_ISTASYONU_PERSONELLERI AS IPS ON IPS.ID = FB.KIOKS_KULLANICI " +
+                    "WHERE FB.IS_FATURA = {3} " +
+                    "AND FB.TUR IN ({1}) " +
+                    "{2} {4} ORDER BY FB.TARIH",
+                clsGenel.User.firmaBilgileri.FirmaKodu, turu, clsGenel.User.Admin ? "" : "AND FB.SILEN_KULLANICI IS NULL", fatura ? 1 : 0, str);
+            DataTable liste = MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, komut, CommandType.Text, 60, out MyConnect.Instance.exp,
+                new MyConnect.KomutArgumanlari() { Parametre = "%" + aranacakDeger + "%", ParametreAdi = "@ARANAN" });
+            // Unlocks the S selection column, at the same index as in the other list.
+            liste.Columns[1].ReadOnly = false;
+            return liste;
+        }
+        #endregion
+    }
+}
