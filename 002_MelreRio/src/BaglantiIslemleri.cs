@@ -47,7 +47,7 @@ namespace MelreRio
                     link = "http://sap-prod.example:8061/";
                     break;
             }
-            return link;
+            return System.Configuration.ConfigurationManager.AppSettings["SAP_" + sistemSecimi] ?? link;
         }
 
 
