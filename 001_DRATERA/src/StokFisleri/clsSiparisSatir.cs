@@ -93,5 +93,4 @@ namespace DRATERA.StokFisleri
 
     
 
-    public enum satirTip { net,ortalama }
 }

@@ -148,9 +148,9 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
             tbl_LANRERO_XXX_SEVKIYAT_V2_O.instance.TabloKontrol(frmNo);
             tbl_LANRERO_XXX_SEVKIYAT_V2_S.instance.TabloKontrol(frmNo);
             tbl_LANRERO_XXX_SIP_NO.instance.TabloKontrol(frmNo);
+            tbl_LANRERO_XXX_SIPARIS_S.instance.TabloKontrol(frmNo);  // before SIPARIS_B, which adds a column to it
             tbl_LANRERO_XXX_SIPARIS_B.instance.TabloKontrol(frmNo);
             tbl_LANRERO_XXX_SIPARIS_ODEMELERI.instance.TabloKontrol(frmNo);
-            tbl_LANRERO_XXX_SIPARIS_S.instance.TabloKontrol(frmNo);
             tbl_LANRERO_XXX_SKT_KAYITLARI.instance.TabloKontrol(frmNo);
             tbl_LANRERO_XXX_TAHSILAT_HAREKETLERI.instance.TabloKontrol(frmNo);
             tbl_LANRERO_XXX_TALEPLER.instance.TabloKontrol(frmNo);

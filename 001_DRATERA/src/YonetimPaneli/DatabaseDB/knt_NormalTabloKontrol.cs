@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.IO;
 using DRATERA.YonetimPaneli.DatabaseDB.NormalTablolar.Tables;
 using DRATERA.YonetimPaneli.DatabaseDB.NormalTablolar.Views;
-using DRATERA.YonetimPaneli.DatabaseDB.NormalTablolar.StoredProcedure;
 using MelreRio;
 using DRATERA.YonetimPaneli.DatabaseDB.NormalTablolar.Function;
 
@@ -53,6 +52,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
             tbl_LANRERO_CIHAZLAR.instance.TabloKontrol();
             tbl_LANRERO_DEPARTMANLAR.instance.TabloKontrol();
             tbl_LANRERO_DOVIZ_KURLARI.instance.TabloKontrol();
+            tbl_LANRERO_DOVIZ_TURU.instance.TabloKontrol();
             tbl_LANRERO_EK_TANIMLAR.instance.TabloKontrol();
             tbl_LANRERO_EL_TERMINAL.instance.TabloKontrol();
             // LANRERO_FIRMALAR is checked here. The company routine later writes SURUM_NO into
@@ -93,6 +93,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
             tbl_LANRERO_KAPILAR.instance.TabloKontrol();
             tbl_LANRERO_KATLAR.instance.TabloKontrol();
             tbl_LANRERO_KULLANICILAR.instance.TabloKontrol();
+            tbl_LANRERO_LANG.instance.TabloKontrol();
             tbl_LANRERO_LICENCE.instance.TabloKontrol();
             tbl_LANRERO_LINK_PARAM.instance.TabloKontrol();
             tbl_LANRERO_LOGO_PARAMETRELERI.instance.TabloKontrol();
@@ -106,8 +107,10 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
             tbl_LANRERO_SIPARIS_MAILLERI.instance.TabloKontrol();
             tbl_LANRERO_SIPMAIL.instance.TabloKontrol();
             tbl_LANRERO_SUBELER.instance.TabloKontrol();
+            tbl_LANRERO_SURUM.instance.TabloKontrol();
             tbl_LANRERO_TERMINAL.instance.TabloKontrol();
             tbl_LANRERO_TESLIMAT_TURLERI.instance.TabloKontrol();
+            tbl_LANRERO_TURU.instance.TabloKontrol();
             tbl_LANRERO_ULKELER.instance.TabloKontrol();
             tbl_LANRERO_USR_AUTH.instance.TabloKontrol();
             tbl_LANRERO_USR_ROLL.instance.TabloKontrol();

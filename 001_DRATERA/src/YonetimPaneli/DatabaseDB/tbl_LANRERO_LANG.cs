@@ -25,5 +25,21 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
         /// </summary>
         private string _altSatiraGec = "' + CHAR(13) + CHAR(10) + '";
         List<int> lst = new List<int>(); 
+
+        private static readonly System.Lazy<tbl_LANRERO_LANG> lazy = new System.Lazy<tbl_LANRERO_LANG>(() => new tbl_LANRERO_LANG());
+
+        /// <summary>
+        /// One row per text number (NR) with the Turkish text in TR and the text for every other
+        /// language in EN.
+        /// </summary>
+        public void TabloKontrol()
+        {
+            clsTabloIslemleri.instance.TabloEkle(new clsTabloIslemleri.tabloPrm()
+            {
+                tabloAdi = "LANRERO_LANG",
+                createSorgu = "CREATE TABLE [dbo].[LANRERO_LANG]([ID] [int] IDENTITY(1,1) NOT NULL,[NR] [int] NULL,[TR] [nvarchar](max) NULL,[EN] [nvarchar](max) NULL," +
+                "CONSTRAINT [PK_LANRERO_LANG] PRIMARY KEY CLUSTERED ([ID] ASC)WITH (PAD_INDEX = OFF, STATISTICS_NORECOMPUTE = OFF, IGNORE_DUP_KEY = OFF, ALLOW_ROW_LOCKS = ON, ALLOW_PAGE_LOCKS = ON) ON [PRIMARY]) ON [PRIMARY] TEXTIMAGE_ON [PRIMARY]"
+            });
+        }
     }
 }

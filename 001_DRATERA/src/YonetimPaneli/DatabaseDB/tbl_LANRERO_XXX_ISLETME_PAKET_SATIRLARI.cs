@@ -1,6 +1,6 @@
 using System;
 using MyLibrary;
-using MyLibrary.MyConnect;
+using static MyLibrary.MyConnect;
 
 namespace DRATERA.YonetimPaneli.DatabaseDB
 {

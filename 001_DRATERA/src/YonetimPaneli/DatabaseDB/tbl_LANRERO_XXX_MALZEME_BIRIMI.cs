@@ -19,23 +19,23 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
             // The table name is built from frmNo, so each company number gets its own table, e.g.
             // "001" gives LANRERO_001_MALZEME_BIRIMI.
             string tbl = "LANRERO_" + frmNo + "_MALZEME_BIRIMI";
-            DRATERA.clsTabloIslemleri.instance.TabloEkle(new DRATERA.clsTabloIslemleri.tabloPrm
+            clsTabloIslemleri.instance.TabloEkle(new clsTabloIslemleri.tabloPrm
             {
                 tabloAdi = tbl,
                 createSorgu = "CREATE TABLE [dbo].[LANRERO_" + frmNo + "_MALZEME_BIRIMI]([ID] [int] IDENTITY(1,1) NOT NULL,[ITEM_ID] [int] NULL,[KODU] [nvarchar](50) NULL,[ANABIRIM] [bit] NULL,[CARPAN1] [float] NULL,[CARPAN2] [float] NULL,CONSTRAINT [PK_LANRERO_" + frmNo + "_MALZEME_BIRIMI] PRIMARY KEY CLUSTERED ([ID] ASC)WITH (PAD_INDEX = OFF, STATISTICS_NORECOMPUTE = OFF, IGNORE_DUP_KEY = OFF, ALLOW_ROW_LOCKS = ON, ALLOW_PAGE_LOCKS = ON) ON [PRIMARY]) ON [PRIMARY]"
             });
             // The four size and weight columns are added after the create step, each NOT NULL with
             // default 0 so rows that already exist get 0.
-            DRATERA.clsTabloIslemleri.instance.KolonEkle(new DRATERA.clsTabloIslemleri.kolonPrm { tabloAdi = tbl, kolonAdi = "EN", createSorgu = "ALTER TABLE LANRERO_" + frmNo + "_MALZEME_BIRIMI ADD EN DECIMAL(18,2) NOT NULL DEFAULT ((0))" });
-            DRATERA.clsTabloIslemleri.instance.KolonEkle(new DRATERA.clsTabloIslemleri.kolonPrm { tabloAdi = tbl, kolonAdi = "BOY", createSorgu = "ALTER TABLE LANRERO_" + frmNo + "_MALZEME_BIRIMI ADD BOY DECIMAL(18,2) NOT NULL DEFAULT ((0))" });
-            DRATERA.clsTabloIslemleri.instance.KolonEkle(new DRATERA.clsTabloIslemleri.kolonPrm { tabloAdi = tbl, kolonAdi = "DERINLIK", createSorgu = "ALTER TABLE LANRERO_" + frmNo + "_MALZEME_BIRIMI ADD DERINLIK DECIMAL(18,2) NOT NULL DEFAULT ((0))" });
-            DRATERA.clsTabloIslemleri.instance.KolonEkle(new DRATERA.clsTabloIslemleri.kolonPrm { tabloAdi = tbl, kolonAdi = "AGIRLIK", createSorgu = "ALTER TABLE LANRERO_" + frmNo + "_MALZEME_BIRIMI ADD AGIRLIK DECIMAL(18,2) NOT NULL DEFAULT ((0))" });
+            clsTabloIslemleri.instance.KolonEkle(new clsTabloIslemleri.kolonPrm { tabloAdi = tbl, kolonAdi = "EN", createSorgu = "ALTER TABLE LANRERO_" + frmNo + "_MALZEME_BIRIMI ADD EN DECIMAL(18,2) NOT NULL DEFAULT ((0))" });
+            clsTabloIslemleri.instance.KolonEkle(new clsTabloIslemleri.kolonPrm { tabloAdi = tbl, kolonAdi = "BOY", createSorgu = "ALTER TABLE LANRERO_" + frmNo + "_MALZEME_BIRIMI ADD BOY DECIMAL(18,2) NOT NULL DEFAULT ((0))" });
+            clsTabloIslemleri.instance.KolonEkle(new clsTabloIslemleri.kolonPrm { tabloAdi = tbl, kolonAdi = "DERINLIK", createSorgu = "ALTER TABLE LANRERO_" + frmNo + "_MALZEME_BIRIMI ADD DERINLIK DECIMAL(18,2) NOT NULL DEFAULT ((0))" });
+            clsTabloIslemleri.instance.KolonEkle(new clsTabloIslemleri.kolonPrm { tabloAdi = tbl, kolonAdi = "AGIRLIK", createSorgu = "ALTER TABLE LANRERO_" + frmNo + "_MALZEME_BIRIMI ADD AGIRLIK DECIMAL(18,2) NOT NULL DEFAULT ((0))" });
             // Runs last, after the table and all its columns have been requested.
             IndexKontrol(tbl);
         }
         private void IndexKontrol(string tabloadi)
         {
-            if (DRATERA.clsTabloIslemleri.instance.IndexKontrol(tabloadi, "NonClusteredIndex-MB_IIK"))
+            if (clsTabloIslemleri.instance.IndexKontrol(tabloadi, "NonClusteredIndex-MB_IIK"))
             {
                 // Runs only when IndexKontrol on clsTabloIslemleri returns true for this index
                 // name; the index covers ID, ITEM_ID and KODU in that order, and the command

@@ -3,7 +3,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
     /// <summary>
     /// Singleton that ensures the per-company shipment address table exists.
     /// </summary>
-    public class tbl_LANRERO_XXX_SEVKIYAT_ADRESLERI : DRATERA.frmTbl
+    public class tbl_LANRERO_XXX_SEVKIYAT_ADRESLERI : frmTbl
     {
 
         #region SingleTon
@@ -38,7 +38,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
             #region Tablolar
             // The primary key name embeds the table name, so each company's table gets its own
             // constraint name within one database.
-            DRATERA.clsTabloIslemleri.instance.TabloEkle(new DRATERA.clsTabloIslemleri.tabloPrm()
+            clsTabloIslemleri.instance.TabloEkle(new clsTabloIslemleri.tabloPrm()
             {
                 tabloAdi = tabloAdi,
                 createSorgu = "CREATE TABLE [dbo].["+tabloAdi+"](" +

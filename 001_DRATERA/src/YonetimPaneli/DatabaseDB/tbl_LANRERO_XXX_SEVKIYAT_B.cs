@@ -4,7 +4,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
     /// <summary>
     /// Singleton that ensures the per-company shipment header table exists.
     /// </summary>
-    public class tbl_LANRERO_XXX_SEVKIYAT_B : DRATERA.frmTbl
+    public class tbl_LANRERO_XXX_SEVKIYAT_B : frmTbl
     {
 
         #region SingleTon
@@ -36,7 +36,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
             #region Tablolar
             // The verbatim string keeps its line breaks and tabs. SQL Server ignores them, so the
             // layout is only for reading.
-            DRATERA.clsTabloIslemleri.instance.TabloEkle(new DRATERA.clsTabloIslemleri.tabloPrm()
+            clsTabloIslemleri.instance.TabloEkle(new clsTabloIslemleri.tabloPrm()
             {
                 tabloAdi = tabloAdi,
                 createSorgu = @"CREATE TABLE [dbo].["+tabloAdi+@"](

@@ -4,7 +4,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
     /// <summary>
     /// Singleton that ensures the per-company shipment lot table exists and has its later columns.
     /// </summary>
-    public class tbl_LANRERO_XXX_SEVKIYAT_LOTLARI : DRATERA.frmTbl
+    public class tbl_LANRERO_XXX_SEVKIYAT_LOTLARI : frmTbl
     {
 
         #region SingleTon
@@ -33,7 +33,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
             #region Tablolar
             // This must run before the KolonEkle call below, because ALTER TABLE needs the table
             // to exist.
-            DRATERA.clsTabloIslemleri.instance.TabloEkle(new DRATERA.clsTabloIslemleri.tabloPrm()
+            clsTabloIslemleri.instance.TabloEkle(new clsTabloIslemleri.tabloPrm()
             {
                 tabloAdi = tabloAdi,
                 createSorgu = @"CREATE TABLE [dbo].["+tabloAdi+ @"](
@@ -58,7 +58,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
 
             // The ALTER rebuilds the same name as tabloAdi. BIRIM_ID is nullable, so lots already
             // stored keep NULL there.
-            DRATERA.clsTabloIslemleri.instance.KolonEkle(new DRATERA.clsTabloIslemleri.kolonPrm()
+            clsTabloIslemleri.instance.KolonEkle(new clsTabloIslemleri.kolonPrm()
             {
                 tabloAdi = tabloAdi,
                 kolonAdi = "BIRIM_ID",

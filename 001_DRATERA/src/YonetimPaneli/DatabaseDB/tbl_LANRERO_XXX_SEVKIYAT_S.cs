@@ -4,7 +4,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
     /// <summary>
     /// Singleton that ensures the per-company shipment line table exists and has its later columns.
     /// </summary>
-    public class tbl_LANRERO_XXX_SEVKIYAT_S : DRATERA.frmTbl
+    public class tbl_LANRERO_XXX_SEVKIYAT_S : frmTbl
     {
 
         #region SingleTon
@@ -31,7 +31,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
 
             #region Tablolar
             // MIKTAR and OKUTULAN_M are float, so quantities are stored as approximate values.
-            DRATERA.clsTabloIslemleri.instance.TabloEkle(new DRATERA.clsTabloIslemleri.tabloPrm()
+            clsTabloIslemleri.instance.TabloEkle(new clsTabloIslemleri.tabloPrm()
             {
                 tabloAdi = tabloAdi,
                 createSorgu = @"CREATE TABLE [dbo].["+tabloAdi+@"](
@@ -56,7 +56,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
 
             // NOT NULL needs the DEFAULT here, because existing rows have to be filled when the
             // column is added. Those rows get 0.
-            DRATERA.clsTabloIslemleri.instance.KolonEkle(new DRATERA.clsTabloIslemleri.kolonPrm()
+            clsTabloIslemleri.instance.KolonEkle(new clsTabloIslemleri.kolonPrm()
             {
                 tabloAdi = tabloAdi,
                 kolonAdi = "BIRIM_FIYAT",

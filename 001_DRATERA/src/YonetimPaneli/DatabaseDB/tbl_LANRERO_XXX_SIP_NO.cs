@@ -4,7 +4,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
     /// <summary>
     /// Singleton that ensures the per-company order number table exists.
     /// </summary>
-    public class tbl_LANRERO_XXX_SIP_NO : DRATERA.frmTbl
+    public class tbl_LANRERO_XXX_SIP_NO : frmTbl
     {
 
         #region SingleTon
@@ -34,7 +34,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
             #region Tablolar
             // There is no unique constraint on KODU or FIS_NO, so duplicate values are accepted by
             // the database.
-            DRATERA.clsTabloIslemleri.instance.TabloEkle(new DRATERA.clsTabloIslemleri.tabloPrm()
+            clsTabloIslemleri.instance.TabloEkle(new clsTabloIslemleri.tabloPrm()
             {
                 tabloAdi = tabloAdi,
                 createSorgu = @"CREATE TABLE [dbo].["+tabloAdi+@"](

@@ -4,7 +4,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
     /// <summary>
     /// Singleton that ensures the per-company line extras table exists.
     /// </summary>
-    public class tbl_LANRERO_XXX_S_EKSTRALAR : DRATERA.frmTbl
+    public class tbl_LANRERO_XXX_S_EKSTRALAR : frmTbl
     {
 
         #region SingleTon
@@ -33,7 +33,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
             #region Tablolar
             // There is no foreign key on FIS_ID or EKSTRA_ID, so the database does not check that
             // referenced rows exist.
-            DRATERA.clsTabloIslemleri.instance.TabloEkle(new DRATERA.clsTabloIslemleri.tabloPrm()
+            clsTabloIslemleri.instance.TabloEkle(new clsTabloIslemleri.tabloPrm()
             {
                 tabloAdi = tabloAdi,
                 createSorgu = @"CREATE TABLE [dbo].["+tabloAdi+@"](

@@ -4,7 +4,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
     /// <summary>
     /// Singleton that ensures the per-company line property table exists.
     /// </summary>
-    public class tbl_LANRERO_XXX_S_OZELLIKLERI : DRATERA.frmTbl
+    public class tbl_LANRERO_XXX_S_OZELLIKLERI : frmTbl
     {
 
         #region SingleTon
@@ -33,7 +33,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
             #region Tablolar
             // Each row pairs a description with a value for one SATIR_ID. Nothing stops several
             // rows from sharing the same pair.
-            DRATERA.clsTabloIslemleri.instance.TabloEkle(new DRATERA.clsTabloIslemleri.tabloPrm()
+            clsTabloIslemleri.instance.TabloEkle(new clsTabloIslemleri.tabloPrm()
             {
                 tabloAdi = tabloAdi,
                 createSorgu = @"CREATE TABLE [dbo].["+tabloAdi+@"](

@@ -4,7 +4,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
     /// <summary>
     /// Singleton that ensures the per-company payment collection table exists.
     /// </summary>
-    public class tbl_LANRERO_XXX_TAHSILAT_HAREKETLERI : DRATERA.frmTbl
+    public class tbl_LANRERO_XXX_TAHSILAT_HAREKETLERI : frmTbl
     {
 
         #region SingleTon
@@ -33,7 +33,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
             #region Tablolar
             // TL_TUTARI is computed and cannot be written. It is DOVIZ_TUTARI*KUR, for example 100
             // * 32.5 = 3250, and it is NULL if either input is NULL.
-            DRATERA.clsTabloIslemleri.instance.TabloEkle(new DRATERA.clsTabloIslemleri.tabloPrm()
+            clsTabloIslemleri.instance.TabloEkle(new clsTabloIslemleri.tabloPrm()
             {
                 tabloAdi = tabloAdi,
                 createSorgu = @"CREATE TABLE [dbo].["+tabloAdi+@"](

@@ -4,7 +4,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
     /// <summary>
     /// Singleton that ensures the per-company request table exists.
     /// </summary>
-    public class tbl_LANRERO_XXX_TALEPLER : DRATERA.frmTbl
+    public class tbl_LANRERO_XXX_TALEPLER : frmTbl
     {
 
         #region SingleTon
@@ -34,7 +34,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
             #region Tablolar
             // TALEP is nvarchar(max), which is why the create statement ends with TEXTIMAGE_ON for
             // its large-value storage.
-            DRATERA.clsTabloIslemleri.instance.TabloEkle(new DRATERA.clsTabloIslemleri.tabloPrm()
+            clsTabloIslemleri.instance.TabloEkle(new clsTabloIslemleri.tabloPrm()
             {
                 tabloAdi = tabloAdi,
                 createSorgu = @"CREATE TABLE [dbo].["+tabloAdi+@"](

@@ -4,7 +4,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
     /// Singleton that ensures the per-company outgoing quotation header table exists and has its
     /// later columns.
     /// </summary>
-    public class tbl_LANRERO_XXX_TEKLIFE_GIDEN_B : DRATERA.frmTbl
+    public class tbl_LANRERO_XXX_TEKLIFE_GIDEN_B : frmTbl
     {
 
         #region SingleTon
@@ -33,7 +33,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
             #region Tablolar
             // The original columns are NOT NULL, so inserts must supply CARI_ID, TERMIN_TARIHI,
             // ACIKLAMA and GUID. TEKLIF_DURUM falls back to 0.
-            DRATERA.clsTabloIslemleri.instance.TabloEkle(new DRATERA.clsTabloIslemleri.tabloPrm()
+            clsTabloIslemleri.instance.TabloEkle(new clsTabloIslemleri.tabloPrm()
             {
                 tabloAdi = tabloAdi,
                 createSorgu = @"
@@ -61,7 +61,7 @@ CONSTRAINT [PK_" + tabloAdi + @"] PRIMARY KEY CLUSTERED
 
             // Each KolonEkle names the column it adds. Nullable additions leave existing headers
             // with NULL.
-            DRATERA.clsTabloIslemleri.instance.KolonEkle(new DRATERA.clsTabloIslemleri.kolonPrm()
+            clsTabloIslemleri.instance.KolonEkle(new clsTabloIslemleri.kolonPrm()
             {
                 tabloAdi = tabloAdi,
                 kolonAdi = "MAIL_TARIHI",
@@ -70,7 +70,7 @@ CONSTRAINT [PK_" + tabloAdi + @"] PRIMARY KEY CLUSTERED
             });
 
 
-            DRATERA.clsTabloIslemleri.instance.KolonEkle(new DRATERA.clsTabloIslemleri.kolonPrm()
+            clsTabloIslemleri.instance.KolonEkle(new clsTabloIslemleri.kolonPrm()
             {
                 tabloAdi = tabloAdi,
                 kolonAdi = "GRUP_KOD",
@@ -80,14 +80,14 @@ CONSTRAINT [PK_" + tabloAdi + @"] PRIMARY KEY CLUSTERED
 
             // NOT NULL with DEFAULT(0) lets the column be added to a table that already has rows,
             // which all get 0.
-            DRATERA.clsTabloIslemleri.instance.KolonEkle(new DRATERA.clsTabloIslemleri.kolonPrm()
+            clsTabloIslemleri.instance.KolonEkle(new clsTabloIslemleri.kolonPrm()
             {
                 tabloAdi = tabloAdi,
                 kolonAdi = "SIPARIS_DURUM",
                 createSorgu = "ALTER TABLE " + "LANRERO_" + frmNo + "_TEKLIFE_GIDEN_B" + " ADD " +
             "	[SIPARIS_DURUM] [int] NOT NULL DEFAULT(0)"
             });
-            DRATERA.clsTabloIslemleri.instance.KolonEkle(new DRATERA.clsTabloIslemleri.kolonPrm()
+            clsTabloIslemleri.instance.KolonEkle(new clsTabloIslemleri.kolonPrm()
             {
                 tabloAdi = tabloAdi,
                 kolonAdi = "SIPARIS_CARISI",
@@ -96,7 +96,7 @@ CONSTRAINT [PK_" + tabloAdi + @"] PRIMARY KEY CLUSTERED
             });
             
 
-            DRATERA.clsTabloIslemleri.instance.KolonEkle(new DRATERA.clsTabloIslemleri.kolonPrm()
+            clsTabloIslemleri.instance.KolonEkle(new clsTabloIslemleri.kolonPrm()
             {
                 tabloAdi = tabloAdi,
                 kolonAdi = "MAIL_GECERLILIK_SURESI",
@@ -104,7 +104,7 @@ CONSTRAINT [PK_" + tabloAdi + @"] PRIMARY KEY CLUSTERED
             "	[MAIL_GECERLILIK_SURESI] [datetime] NULL"
             });
 
-            DRATERA.clsTabloIslemleri.instance.KolonEkle(new DRATERA.clsTabloIslemleri.kolonPrm()
+            clsTabloIslemleri.instance.KolonEkle(new clsTabloIslemleri.kolonPrm()
             {
                 tabloAdi = tabloAdi,
                 kolonAdi = "MAIL_ADRESI",
@@ -112,7 +112,7 @@ CONSTRAINT [PK_" + tabloAdi + @"] PRIMARY KEY CLUSTERED
             "	[MAIL_ADRESI] [nvarchar](50) NULL"
             });
 
-            DRATERA.clsTabloIslemleri.instance.KolonEkle(new DRATERA.clsTabloIslemleri.kolonPrm()
+            clsTabloIslemleri.instance.KolonEkle(new clsTabloIslemleri.kolonPrm()
             {
                 tabloAdi = tabloAdi,
                 kolonAdi = "MUS_TERMIN_TARIHI",
@@ -123,7 +123,7 @@ CONSTRAINT [PK_" + tabloAdi + @"] PRIMARY KEY CLUSTERED
 
             // Keep the kolonAdi value and the column in the ALTER text identical for each entry
             // below. Otherwise the existence check and the added column refer to different names.
-            DRATERA.clsTabloIslemleri.instance.KolonEkle(new DRATERA.clsTabloIslemleri.kolonPrm()
+            clsTabloIslemleri.instance.KolonEkle(new clsTabloIslemleri.kolonPrm()
             {
                 tabloAdi = tabloAdi,
                 kolonAdi = "GRUP_GUID",

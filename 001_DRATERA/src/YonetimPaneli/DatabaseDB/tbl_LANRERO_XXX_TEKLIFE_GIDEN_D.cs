@@ -5,7 +5,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
     /// Singleton that ensures the per-company outgoing quotation detail table exists and has its
     /// later columns.
     /// </summary>
-    public class tbl_LANRERO_XXX_TEKLIFE_GIDEN_D : DRATERA.frmTbl
+    public class tbl_LANRERO_XXX_TEKLIFE_GIDEN_D : frmTbl
     {
 
         #region SingleTon
@@ -34,7 +34,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
             #region Tablolar
             // The indentation inside the verbatim string is whitespace only and does not affect
             // the statement.
-            DRATERA.clsTabloIslemleri.instance.TabloEkle(new DRATERA.clsTabloIslemleri.tabloPrm()
+            clsTabloIslemleri.instance.TabloEkle(new clsTabloIslemleri.tabloPrm()
             {
                 tabloAdi = tabloAdi,
                 createSorgu = @"CREATE TABLE [dbo].["+tabloAdi+@"](
@@ -55,7 +55,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
 
             // The DEFAULT is required for a NOT NULL column added to a table with rows. Older rows
             // get 0.
-            DRATERA.clsTabloIslemleri.instance.KolonEkle(new DRATERA.clsTabloIslemleri.kolonPrm()
+            clsTabloIslemleri.instance.KolonEkle(new clsTabloIslemleri.kolonPrm()
             {
                 tabloAdi = tabloAdi,
                 kolonAdi = "AMBAR_ID",
@@ -64,7 +64,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
             });
 
             // URUN_ID follows the same rule: existing rows read 0, not NULL.
-            DRATERA.clsTabloIslemleri.instance.KolonEkle(new DRATERA.clsTabloIslemleri.kolonPrm()
+            clsTabloIslemleri.instance.KolonEkle(new clsTabloIslemleri.kolonPrm()
             {
                 tabloAdi = tabloAdi,
                 kolonAdi = "URUN_ID",

@@ -4,7 +4,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
     /// Singleton that ensures the per-company outgoing quotation line table exists and has its
     /// later columns.
     /// </summary>
-    public class tbl_LANRERO_XXX_TEKLIFE_GIDEN_S : DRATERA.frmTbl
+    public class tbl_LANRERO_XXX_TEKLIFE_GIDEN_S : frmTbl
     {
 
         #region SingleTon
@@ -33,7 +33,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
             #region Tablolar
             // The trailing comma after MIKTAR is followed by the constraint clause, so the column
             // list stays valid.
-            DRATERA.clsTabloIslemleri.instance.TabloEkle(new DRATERA.clsTabloIslemleri.tabloPrm()
+            clsTabloIslemleri.instance.TabloEkle(new clsTabloIslemleri.tabloPrm()
             {
                 tabloAdi = tabloAdi,
                 createSorgu = @"CREATE TABLE [dbo].["+tabloAdi+@"](
@@ -57,7 +57,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
 
             // All column additions run after TabloEkle, so the ALTER statements always target an
             // existing table.
-            DRATERA.clsTabloIslemleri.instance.KolonEkle(new DRATERA.clsTabloIslemleri.kolonPrm()
+            clsTabloIslemleri.instance.KolonEkle(new clsTabloIslemleri.kolonPrm()
             {
                 tabloAdi = tabloAdi,
                 kolonAdi = "MUS_TERMIN_TARIHI",
@@ -65,7 +65,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
             "	[MUS_TERMIN_TARIHI] [datetime] NULL"
             });
 
-            DRATERA.clsTabloIslemleri.instance.KolonEkle(new DRATERA.clsTabloIslemleri.kolonPrm()
+            clsTabloIslemleri.instance.KolonEkle(new clsTabloIslemleri.kolonPrm()
             {
                 tabloAdi = tabloAdi,
                 kolonAdi = "ISTENILEN_MIKTAR",
@@ -75,7 +75,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
 
             // VADE and PARA_BIRIMI are added as free text, so the database performs no format
             // check on them.
-            DRATERA.clsTabloIslemleri.instance.KolonEkle(new DRATERA.clsTabloIslemleri.kolonPrm()
+            clsTabloIslemleri.instance.KolonEkle(new clsTabloIslemleri.kolonPrm()
             {
                 tabloAdi = tabloAdi,
                 kolonAdi = "VADE",
@@ -83,7 +83,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
             "	[VADE] [nvarchar](100) NULL"
             });
 
-            DRATERA.clsTabloIslemleri.instance.KolonEkle(new DRATERA.clsTabloIslemleri.kolonPrm()
+            clsTabloIslemleri.instance.KolonEkle(new clsTabloIslemleri.kolonPrm()
             {
                 tabloAdi = tabloAdi,
                 kolonAdi = "PARA_BIRIMI",
@@ -93,7 +93,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
 
 
             // NOT NULL with DEFAULT (0) lets existing lines get 0 when the column is added.
-            DRATERA.clsTabloIslemleri.instance.KolonEkle(new DRATERA.clsTabloIslemleri.kolonPrm()
+            clsTabloIslemleri.instance.KolonEkle(new clsTabloIslemleri.kolonPrm()
             {
                 tabloAdi = tabloAdi,
                 kolonAdi = "ILAVE_SATIR_ID",
@@ -103,7 +103,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
 
 
             // SECILDI is int rather than bit, so values other than 0 and 1 are not rejected.
-            DRATERA.clsTabloIslemleri.instance.KolonEkle(new DRATERA.clsTabloIslemleri.kolonPrm()
+            clsTabloIslemleri.instance.KolonEkle(new clsTabloIslemleri.kolonPrm()
             {
                 tabloAdi = tabloAdi,
                 kolonAdi = "SECILDI",
@@ -111,7 +111,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
             "	[SECILDI] [int] NOT NULL DEFAULT (0)"
             });
             // Existing lines get an empty N'' string, so EK_ACIKLAMA is never NULL.
-            DRATERA.clsTabloIslemleri.instance.KolonEkle(new DRATERA.clsTabloIslemleri.kolonPrm()
+            clsTabloIslemleri.instance.KolonEkle(new clsTabloIslemleri.kolonPrm()
             {
                 tabloAdi = tabloAdi,
                 kolonAdi = "EK_ACIKLAMA",

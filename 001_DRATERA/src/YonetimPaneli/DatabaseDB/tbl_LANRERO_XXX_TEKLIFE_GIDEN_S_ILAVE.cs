@@ -7,7 +7,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
     /// <summary>
     /// Singleton that ensures the per-company table for extra quotation line rows exists.
     /// </summary>
-    public class tbl_LANRERO_XXX_TEKLIFE_GIDEN_S_ILAVE : DRATERA.frmTbl
+    public class tbl_LANRERO_XXX_TEKLIFE_GIDEN_S_ILAVE : frmTbl
     {
         #region SingleTon
         private static System.Lazy<tbl_LANRERO_XXX_TEKLIFE_GIDEN_S_ILAVE> lazy =
@@ -34,7 +34,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
 
             #region Tablolar
             // SATIR_ID is required. VADE and BIRIM_FIYAT default to 0 when an insert omits them.
-            DRATERA.clsTabloIslemleri.instance.TabloEkle(new DRATERA.clsTabloIslemleri.tabloPrm()
+            clsTabloIslemleri.instance.TabloEkle(new clsTabloIslemleri.tabloPrm()
             {
                 tabloAdi = tabloAdi,
                 createSorgu = @"CREATE TABLE [dbo].["+tabloAdi+ @"](

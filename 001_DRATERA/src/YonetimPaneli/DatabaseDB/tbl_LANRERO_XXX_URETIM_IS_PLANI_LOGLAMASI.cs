@@ -1,4 +1,4 @@
-using DRATERA.SfrmTbl;
+using DRATERA.YonetimPaneli.DatabaseDB;
 
 namespace DRATERA.YonetimPaneli.DatabaseDB
 {

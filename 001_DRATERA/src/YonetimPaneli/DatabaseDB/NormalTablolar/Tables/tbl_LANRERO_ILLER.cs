@@ -9,8 +9,29 @@ namespace DRATERA.YonetimPaneli.DatabaseDB.NormalTablolar.Tables
     /// Holds the fixed region list for the LANRERO_ILLER table. Each row pairs a numeric country
     /// code with a region name.
     /// </summary>
-    public class tbl_LANRERO_ILLER : nrmTbl
+    public partial class tbl_LANRERO_ILLER : nrmTbl
     {
+        public static tbl_LANRERO_ILLER instance { get { return lazy.Value; } }
+
+        /// <summary>
+        /// Creates the region table if needed and loads the list only while the table is empty,
+        /// because SehirEkle inserts every row again on each call.
+        /// </summary>
+        public void TabloKontrol()
+        {
+            clsTabloIslemleri.instance.TabloEkle(new clsTabloIslemleri.tabloPrm()
+            {
+                tabloAdi = "LANRERO_ILLER",
+                createSorgu = "CREATE TABLE [dbo].[LANRERO_ILLER]([ID] [int] IDENTITY(1,1) NOT NULL,[ULKE_ID] [int] NULL,[ACIKLAMASI] [nvarchar](100) NULL," +
+                "CONSTRAINT [PK_LANRERO_ILLER] PRIMARY KEY CLUSTERED ([ID] ASC)WITH (PAD_INDEX = OFF, STATISTICS_NORECOMPUTE = OFF, IGNORE_DUP_KEY = OFF, ALLOW_ROW_LOCKS = ON, ALLOW_PAGE_LOCKS = ON) ON [PRIMARY]) ON [PRIMARY]"
+            });
+
+            if (MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "SELECT COUNT(ID) FROM LANRERO_ILLER", System.Data.CommandType.Text, 60, out MyConnect.Instance.exp) == 0)
+            {
+                SehirEkle();
+            }
+        }
+
         /// <summary>
         /// Builds one INSERT statement that holds every region row and sends it to the database in
         /// a single call. Each call inserts the full list again, because nothing here checks for

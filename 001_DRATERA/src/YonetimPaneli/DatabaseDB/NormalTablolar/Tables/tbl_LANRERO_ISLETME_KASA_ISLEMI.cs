@@ -28,7 +28,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB.NormalTablolar.Tables
         {
             string tablodAdi = "LANRERO_ISLETME_KASA_ISLEMI";
 
-            MyLibrary.clsTabloIslemleri.instance.TabloEkle(new MyLibrary.clsTabloIslemleri.tabloPrm
+            clsTabloIslemleri.instance.TabloEkle(new clsTabloIslemleri.tabloPrm
             {
                 tabloAdi = tablodAdi,
                 createSorgu = "CREATE TABLE [dbo].[LANRERO_ISLETME_KASA_ISLEMI]([ID] [int] IDENTITY(1, 1) NOT NULL, [GIRIS_CIKIS] [bit] NULL, [SILINDI] [bit] NULL, [PERSONEL_ID] [int] NULL, [SUBE_ID] [int] NULL, [TARIH] [datetime] NULL, [SAAT] [int] NULL, [TUTAR] [decimal](18,  2) NULL, [KUR_KODU] [nvarchar](5) NULL, [KUR_ORAN] [decimal](18,  6) NULL, [TL_TUTAR]  AS ([TUTAR]*[KUR_ORAN]), [SILEN_PERSONEL_ID] [int] NULL, [SILINME_SEBEBI] [nvarchar](4000) NULL, [SILINME] [datetime] NULL, [KAYNAK] [int] NULL, [ACIKLAMA] [nvarchar](4000) NULL, [HAREKET_ID] [int] NULL, [ODEME_TIP_ID] [int] NULL, [TERMINAL_ID] [int] NULL, [TRANSFER_MI] [bit] NULL, [TRANSFER_GUI] [nvarchar](400) NULL, [EKLEYEN_ID] [int] NULL, [EKLENME] [datetime] NULL, [TERMINAL_MI] [bit] NOT NULL DEFAULT(0), CONSTRAINT [PK_LANRERO_ISLETME_KASA_ISLEMI] PRIMARY KEY CLUSTERED ([ID] ASC)WITH (PAD_INDEX = OFF,  STATISTICS_NORECOMPUTE = OFF,  IGNORE_DUP_KEY = OFF,  ALLOW_ROW_LOCKS = ON,  ALLOW_PAGE_LOCKS = ON) ON [PRIMARY]) ON [PRIMARY]"

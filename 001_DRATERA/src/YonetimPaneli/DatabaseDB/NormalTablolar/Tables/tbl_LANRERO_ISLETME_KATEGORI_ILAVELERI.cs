@@ -27,7 +27,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB.NormalTablolar.Tables
         {
             string tablodAdi = "LANRERO_ISLETME_KATEGORI_ILAVELERI";
 
-            MyLibrary.clsTabloIslemleri.instance.TabloEkle(new MyLibrary.clsTabloIslemleri.tabloPrm
+            clsTabloIslemleri.instance.TabloEkle(new clsTabloIslemleri.tabloPrm
             {
                 tabloAdi = tablodAdi,
                 createSorgu = "CREATE TABLE [dbo].[LANRERO_ISLETME_KATEGORI_ILAVELERI]([ID] [int] IDENTITY(1,1) NOT NULL,[FIRMA_ID] [int] NULL,[URUN_ID] [int] NULL,[BIRIM_ID] [int] NULL,[ISLETME_KATEGORI_ID] [int] NULL,[MIKTAR] [decimal](18, 2) NULL,[FIYAT] [decimal](18, 2) NULL, " +

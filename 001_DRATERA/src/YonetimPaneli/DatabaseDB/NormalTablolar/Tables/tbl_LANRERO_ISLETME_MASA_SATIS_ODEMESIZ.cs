@@ -26,7 +26,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB.NormalTablolar.Tables
         {
             string tablodAdi = "LANRERO_ISLETME_MASA_SATIS_ODEMESIZ";
 
-            MyLibrary.clsTabloIslemleri.instance.TabloEkle(new MyLibrary.clsTabloIslemleri.tabloPrm
+            clsTabloIslemleri.instance.TabloEkle(new clsTabloIslemleri.tabloPrm
             {
                 tabloAdi = tablodAdi,
                 createSorgu = "CREATE TABLE [dbo].[LANRERO_ISLETME_MASA_SATIS_ODEMESIZ]([ID] [int] IDENTITY(1,1) NOT NULL,[CARI_ID] [int] NULL,[TARIH] [datetime] NULL,[MASA_SATIS_B_ID] [int] NULL,[ODEME] [int] NULL,[ODEME_ZAMANI] [datetime] NULL,[FIRMA_ID] [int] NULL,[SUBE_ID] [int] NULL, " +

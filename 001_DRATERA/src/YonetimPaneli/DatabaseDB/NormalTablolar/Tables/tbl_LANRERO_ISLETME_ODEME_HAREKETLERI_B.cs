@@ -27,7 +27,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB.NormalTablolar.Tables
         {
             string tablodAdi = "LANRERO_ISLETME_ODEME_HAREKETLERI_B";
 
-            MyLibrary.clsTabloIslemleri.instance.TabloEkle(new MyLibrary.clsTabloIslemleri.tabloPrm
+            clsTabloIslemleri.instance.TabloEkle(new clsTabloIslemleri.tabloPrm
             {
                 tabloAdi = tablodAdi,
                 createSorgu = "CREATE TABLE [dbo].[LANRERO_ISLETME_ODEME_HAREKETLERI_B](" +
@@ -39,21 +39,21 @@ namespace DRATERA.YonetimPaneli.DatabaseDB.NormalTablolar.Tables
             });
 
             // Existing and new rows default to SILINDI = 1 unless the insert sets it explicitly.
-            MyLibrary.clsTabloIslemleri.instance.KolonEkle(new MyLibrary.clsTabloIslemleri.kolonPrm
+            clsTabloIslemleri.instance.KolonEkle(new clsTabloIslemleri.kolonPrm
             {
                 tabloAdi = tablodAdi,
                 kolonAdi = "SILINDI",
                 createSorgu = "ALTER TABLE LANRERO_ISLETME_ODEME_HAREKETLERI_B ADD SILINDI BIT NOT NULL DEFAULT (1)"
             });
 
-            MyLibrary.clsTabloIslemleri.instance.KolonEkle(new MyLibrary.clsTabloIslemleri.kolonPrm
+            clsTabloIslemleri.instance.KolonEkle(new clsTabloIslemleri.kolonPrm
             {
                 tabloAdi = tablodAdi,
                 kolonAdi = "SILEN_PERSONEL",
                 createSorgu = "ALTER TABLE LANRERO_ISLETME_ODEME_HAREKETLERI_B ADD SILEN_PERSONEL INT NULL"
             });
 
-            MyLibrary.clsTabloIslemleri.instance.KolonEkle(new MyLibrary.clsTabloIslemleri.kolonPrm
+            clsTabloIslemleri.instance.KolonEkle(new clsTabloIslemleri.kolonPrm
             {
                 tabloAdi = tablodAdi,
                 kolonAdi = "SILME_NEDEN",
@@ -62,14 +62,14 @@ namespace DRATERA.YonetimPaneli.DatabaseDB.NormalTablolar.Tables
 
             // The column is NOT NULL with a default of an empty string, because existing rows need
             // a value when it is added. The trigger then overwrites it on each insert.
-            MyLibrary.clsTabloIslemleri.instance.KolonEkle(new MyLibrary.clsTabloIslemleri.kolonPrm
+            clsTabloIslemleri.instance.KolonEkle(new clsTabloIslemleri.kolonPrm
             {
                 tabloAdi = tablodAdi,
                 kolonAdi = "ADISYON_NO",
                 createSorgu = "ALTER TABLE LANRERO_ISLETME_ODEME_HAREKETLERI_B ADD ADISYON_NO NVARCHAR(10) NOT NULL DEFAULT(N'')"
             });
 
-            MyLibrary.clsTabloIslemleri.instance.KolonEkle(new MyLibrary.clsTabloIslemleri.kolonPrm
+            clsTabloIslemleri.instance.KolonEkle(new clsTabloIslemleri.kolonPrm
             {
                 tabloAdi = tablodAdi,
                 kolonAdi = "FIS_TARIHI",
@@ -87,7 +87,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB.NormalTablolar.Tables
         /// </summary>
         private void TriggerKontrol(string tablodAdi)
         {
-            if (MyLibrary.clsTabloIslemleri.instance.TriggerKontrol(tablodAdi, "AdisyonNo_Ekle"))
+            if (clsTabloIslemleri.instance.TriggerKontrol(tablodAdi, "AdisyonNo_Ekle"))
             {
                 // Reads only one row from inserted, so a multi-row insert numbers a single row.
                 // MAX over the month is taken as a string and converted to INT before adding 1.

@@ -26,7 +26,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB.NormalTablolar.Tables
         {
             string tablodAdi = "LANRERO_ISLETME_ODEME_HAREKETLERI_S";
 
-            MyLibrary.clsTabloIslemleri.instance.TabloEkle(new MyLibrary.clsTabloIslemleri.tabloPrm
+            clsTabloIslemleri.instance.TabloEkle(new clsTabloIslemleri.tabloPrm
             {
                 tabloAdi = tablodAdi,
                 createSorgu = "CREATE TABLE [dbo].[LANRERO_ISLETME_ODEME_HAREKETLERI_S]([ID] [int] IDENTITY(1,1) NOT NULL,[BASLIK_ID] [int] NULL,[TIP_ID] [int] NULL,[TUTAR] [decimal](18, 2) NULL," +
@@ -34,14 +34,14 @@ namespace DRATERA.YonetimPaneli.DatabaseDB.NormalTablolar.Tables
             });
 
             // Defaults to 0, so rows written before this column existed show no currency amount.
-            MyLibrary.clsTabloIslemleri.instance.KolonEkle(new MyLibrary.clsTabloIslemleri.kolonPrm
+            clsTabloIslemleri.instance.KolonEkle(new clsTabloIslemleri.kolonPrm
             {
                 tabloAdi = tablodAdi,
                 kolonAdi = "DV_TUTAR",
                 createSorgu = "ALTER TABLE LANRERO_ISLETME_ODEME_HAREKETLERI_S ADD DV_TUTAR DECIMAL(18, 2) NOT NULL DEFAULT(0)"
             });
             // An empty string default marks rows that carry no currency name.
-            MyLibrary.clsTabloIslemleri.instance.KolonEkle(new MyLibrary.clsTabloIslemleri.kolonPrm
+            clsTabloIslemleri.instance.KolonEkle(new clsTabloIslemleri.kolonPrm
             {
                 tabloAdi = tablodAdi,
                 kolonAdi = "KUR_ADI",
@@ -50,7 +50,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB.NormalTablolar.Tables
 
             // A default rate of 1 leaves amounts unchanged when the rate is multiplied. Six
             // decimals match KUR_ORAN in the cash table.
-            MyLibrary.clsTabloIslemleri.instance.KolonEkle(new MyLibrary.clsTabloIslemleri.kolonPrm
+            clsTabloIslemleri.instance.KolonEkle(new clsTabloIslemleri.kolonPrm
             {
                 tabloAdi = tablodAdi,
                 kolonAdi = "KUR_ORAN",

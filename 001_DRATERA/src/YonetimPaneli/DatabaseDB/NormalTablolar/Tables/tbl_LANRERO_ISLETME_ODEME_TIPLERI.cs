@@ -24,7 +24,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB.NormalTablolar.Tables
         {
             string tablodAdi = "LANRERO_ISLETME_ODEME_TIPLERI";
 
-            MyLibrary.clsTabloIslemleri.instance.TabloEkle(new MyLibrary.clsTabloIslemleri.tabloPrm
+            clsTabloIslemleri.instance.TabloEkle(new clsTabloIslemleri.tabloPrm
             {
                 tabloAdi = tablodAdi,
                 createSorgu = "CREATE TABLE [dbo].[LANRERO_ISLETME_ODEME_TIPLERI]([ID] [int] IDENTITY(1,1) NOT NULL,[ACIKLAMASI] [nvarchar](100) NULL,[DURUM] [bit] NOT NULL DEFAULT ((1))," +
@@ -33,7 +33,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB.NormalTablolar.Tables
 
             // The column is nullable with a default of 0. Existing rows receive NULL because the
             // ALTER does not use WITH VALUES, while new inserts get 0.
-            MyLibrary.clsTabloIslemleri.instance.KolonEkle(new MyLibrary.clsTabloIslemleri.kolonPrm
+            clsTabloIslemleri.instance.KolonEkle(new clsTabloIslemleri.kolonPrm
             {
                 tabloAdi = tablodAdi,
                 kolonAdi = "ODEME_TIP",

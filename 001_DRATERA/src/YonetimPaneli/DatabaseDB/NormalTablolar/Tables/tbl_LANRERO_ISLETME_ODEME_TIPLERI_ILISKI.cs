@@ -26,7 +26,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB.NormalTablolar.Tables
         {
             string tablodAdi = "LANRERO_ISLETME_ODEME_TIPLERI_ILISKI";
 
-            MyLibrary.clsTabloIslemleri.instance.TabloEkle(new MyLibrary.clsTabloIslemleri.tabloPrm
+            clsTabloIslemleri.instance.TabloEkle(new clsTabloIslemleri.tabloPrm
             {
                 tabloAdi = tablodAdi,
                 createSorgu = "CREATE TABLE [dbo].[LANRERO_ISLETME_ODEME_TIPLERI_ILISKI]" +

@@ -25,7 +25,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB.NormalTablolar.Tables
         {
             string tablodAdi = "LANRERO_ISLETME_PAKET_URUN";
 
-            MyLibrary.clsTabloIslemleri.instance.TabloEkle(new MyLibrary.clsTabloIslemleri.tabloPrm
+            clsTabloIslemleri.instance.TabloEkle(new clsTabloIslemleri.tabloPrm
             {
                 tabloAdi = tablodAdi,
                 createSorgu = "CREATE TABLE [dbo].[LANRERO_ISLETME_PAKET_URUN](" +
@@ -39,7 +39,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB.NormalTablolar.Tables
 
             // The column is NOT NULL with a default of 0, so existing rows all become type 0 when
             // the column is added.
-            MyLibrary.clsTabloIslemleri.instance.KolonEkle(new MyLibrary.clsTabloIslemleri.kolonPrm
+            clsTabloIslemleri.instance.KolonEkle(new clsTabloIslemleri.kolonPrm
             {
                 tabloAdi = tablodAdi,
                 kolonAdi = "SATIR_TIP",

@@ -26,7 +26,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB.NormalTablolar.Tables
         {
             string tablodAdi = "LANRERO_ISLETME_SUBE_IND";
 
-            MyLibrary.clsTabloIslemleri.instance.TabloEkle(new MyLibrary.clsTabloIslemleri.tabloPrm
+            clsTabloIslemleri.instance.TabloEkle(new clsTabloIslemleri.tabloPrm
             {
                 tabloAdi = tablodAdi,
                 createSorgu = "CREATE TABLE [dbo].[LANRERO_ISLETME_SUBE_IND]([ID] [int] IDENTITY(1,1) NOT NULL,[ILK_TARIH] [datetime] NULL,[SON_TARIH] [datetime] NULL,[SUBE_ID] [int] NULL,[DURUM] [int] NULL,[EKLEYEN] [int] NULL,[EKLENME] [datetime] NULL,[GUNCELLEYEN] [int] NULL,[GUNCELLEME] [datetime] NULL,CONSTRAINT [PK_LANRERO_ISLETME_SUBE_IND] PRIMARY KEY CLUSTERED ([ID] ASC)WITH (PAD_INDEX = OFF, STATISTICS_NORECOMPUTE = OFF, IGNORE_DUP_KEY = OFF, ALLOW_ROW_LOCKS = ON, ALLOW_PAGE_LOCKS = ON) ON [PRIMARY]) ON [PRIMARY]"

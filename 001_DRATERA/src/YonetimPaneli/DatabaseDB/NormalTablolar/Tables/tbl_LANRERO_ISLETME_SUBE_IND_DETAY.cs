@@ -26,7 +26,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB.NormalTablolar.Tables
         {
             string tablodAdi = "LANRERO_ISLETME_SUBE_IND_DETAY";
 
-            MyLibrary.clsTabloIslemleri.instance.TabloEkle(new MyLibrary.clsTabloIslemleri.tabloPrm
+            clsTabloIslemleri.instance.TabloEkle(new clsTabloIslemleri.tabloPrm
             {
                 tabloAdi = tablodAdi,
                 createSorgu = "CREATE TABLE [dbo].[LANRERO_ISLETME_SUBE_IND_DETAY]([ID] [int] IDENTITY(1,1) NOT NULL,[IND_ID] [int] NULL,[URUN_ID] [int] NULL,[IND_ORAN] [decimal](18, 2) NULL,[SUBE_ID] [int] NULL,[TAR1] [datetime] NULL,[TAR2] [datetime] NULL,CONSTRAINT [PK_LANRERO_ISLETME_SUBE_IND_DETAY] PRIMARY KEY CLUSTERED ([ID] ASC)WITH (PAD_INDEX = OFF, STATISTICS_NORECOMPUTE = OFF, IGNORE_DUP_KEY = OFF, ALLOW_ROW_LOCKS = ON, ALLOW_PAGE_LOCKS = ON) ON [PRIMARY]) ON [PRIMARY]"

@@ -25,7 +25,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB.NormalTablolar.Tables
         {
             string tablodAdi = "LANRERO_ISLETME_SUBE_URUN_FIYATLARI";
 
-            MyLibrary.clsTabloIslemleri.instance.TabloEkle(new MyLibrary.clsTabloIslemleri.tabloPrm
+            clsTabloIslemleri.instance.TabloEkle(new clsTabloIslemleri.tabloPrm
             {
                 tabloAdi = tablodAdi,
                 createSorgu = "CREATE TABLE [dbo].[LANRERO_ISLETME_SUBE_URUN_FIYATLARI]([ID] [int] IDENTITY(1,1) NOT NULL,[SUBE_ID] [int] NOT NULL,[URUN_ID] [int] NOT NULL,[FIYAT] [decimal](18, 3) NULL, " +

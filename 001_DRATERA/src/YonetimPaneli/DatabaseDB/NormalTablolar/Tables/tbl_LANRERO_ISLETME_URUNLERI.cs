@@ -25,7 +25,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB.NormalTablolar.Tables
         {
             string tablodAdi = "LANRERO_ISLETME_URUNLERI";
 
-            MyLibrary.clsTabloIslemleri.instance.TabloEkle(new MyLibrary.clsTabloIslemleri.tabloPrm
+            clsTabloIslemleri.instance.TabloEkle(new clsTabloIslemleri.tabloPrm
             {
                 tabloAdi = tablodAdi,
                 createSorgu = "CREATE TABLE [dbo].[LANRERO_ISLETME_URUNLERI]([ID] [int] IDENTITY(1,1) NOT NULL,[KATEGORI_ID] [int] NULL,[ITEM_ID] [int] NULL,[RECETESIZ] [bit] NOT NULL DEFAULT(0),[ANLIK_RECETE] [bit] NULL,[TOPLU_RECETE] [bit] NULL,[RECETE_ID] [int] NULL," +
@@ -34,7 +34,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB.NormalTablolar.Tables
 
             // The column is NOT NULL with a default of 0, so existing products are marked as not
             // kitchen items when it is added.
-            MyLibrary.clsTabloIslemleri.instance.KolonEkle(new MyLibrary.clsTabloIslemleri.kolonPrm
+            clsTabloIslemleri.instance.KolonEkle(new clsTabloIslemleri.kolonPrm
             {
                 tabloAdi = tablodAdi,
                 kolonAdi = "MUTFAK",

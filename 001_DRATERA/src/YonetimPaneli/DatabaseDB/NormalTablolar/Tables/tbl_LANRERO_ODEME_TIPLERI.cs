@@ -2,7 +2,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB.NormalTablolar.Tables
 {
     using MyLibrary;
     using System;
-    using static MyLibrary.clsTabloIslemleri;
+    using static clsTabloIslemleri;
 
     public class tbl_LANRERO_ODEME_TIPLERI : nrmTbl
     {

@@ -3,7 +3,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB.NormalTablolar.Tables
     using MyLibrary;
     using DRATERA.YonetimPaneli.DatabaseDB;
     using System;
-    using static MyLibrary.clsTabloIslemleri;
+    using static clsTabloIslemleri;
 
     public class tbl_LANRERO_RAPORLAMA_MAILI : nrmTbl
     {

@@ -1,0 +1,24 @@
+using System;
+
+namespace DRATERA.YonetimPaneli.DatabaseDB.NormalTablolar.Tables
+{
+    /// <summary>
+    /// Additional definition codes with their descriptions.
+    /// </summary>
+    public class tbl_LANRERO_EK_TANIMLAR : nrmTbl
+    {
+        private static readonly Lazy<tbl_LANRERO_EK_TANIMLAR> lazy = new Lazy<tbl_LANRERO_EK_TANIMLAR>(() => new tbl_LANRERO_EK_TANIMLAR());
+        public static tbl_LANRERO_EK_TANIMLAR instance { get { return lazy.Value; } }
+
+        public void TabloKontrol()
+        {
+            clsTabloIslemleri.instance.TabloEkle(new clsTabloIslemleri.tabloPrm()
+            {
+                tabloAdi = "LANRERO_EK_TANIMLAR",
+                createSorgu = "CREATE TABLE [dbo].[LANRERO_EK_TANIMLAR]([ID] [int] IDENTITY(1,1) NOT NULL," +
+                "[KODU] [nvarchar](50) NULL,[ACIKLAMASI] [nvarchar](250) NULL," +
+                "CONSTRAINT [PK_LANRERO_EK_TANIMLAR] PRIMARY KEY CLUSTERED ([ID] ASC)WITH (PAD_INDEX = OFF, STATISTICS_NORECOMPUTE = OFF, IGNORE_DUP_KEY = OFF, ALLOW_ROW_LOCKS = ON, ALLOW_PAGE_LOCKS = ON) ON [PRIMARY]) ON [PRIMARY]"
+            });
+        }
+    }
+}
