@@ -3,6 +3,9 @@ using System.Data.SqlClient;
 using System.IO;
 using SqlServer;
 
+// The program keeps its connection and last error in static fields (clsGenel.MyConnect, MyConnect.Instance.exp).
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace DRATERA.Tests
 {
     /// <summary>
