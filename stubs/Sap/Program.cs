@@ -11,10 +11,11 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
+using System.Threading;
 
 namespace Sap
 {
-    internal static class Program
+    public static class Program
     {
         private static readonly string[] uclar = { "zdelivery", "zinventory", "ztransfers", "zprodgoodsr", "zprodorders" };
         private static string klasor;
@@ -27,23 +28,37 @@ namespace Sap
                 Console.Error.WriteLine("Kullanım: Sap.exe <port> <veri klasörü>");
                 return 2;
             }
-            klasor = Directory.CreateDirectory(args[1]).FullName;
+            Baslat(port, args[1]).Join();
+            return 0;
+        }
+
+        /// <summary>
+        /// Listens on 127.0.0.1:port on a background thread (the returned one), keeping the posts in klasorYolu.
+        /// </summary>
+        public static Thread Baslat(int port, string klasorYolu)
+        {
+            klasor = Directory.CreateDirectory(klasorYolu).FullName;
             sayac = Directory.GetFiles(klasor, "post_*.json").Length;
             HttpListener dinleyici = new HttpListener();
             dinleyici.Prefixes.Add($"http://127.0.0.1:{port}/");
             dinleyici.Start();
             Console.WriteLine($"SAP stand-in: http://127.0.0.1:{port}/sap/bc/zromsis_api/ , data folder {klasor}");
-            while (true)
+            Thread dongu = new Thread(() =>
             {
-                HttpListenerContext ctx = dinleyici.GetContext();
-                try { Cevapla(ctx.Request, ctx.Response); }
-                catch (Exception ex)
+                while (true)
                 {
-                    Console.Error.WriteLine(ex.Message);
-                    try { Yaz(ctx.Response, 500, Mesaj("E", ex.Message).ToString()); }
-                    catch (Exception) { ctx.Response.Abort(); }
+                    HttpListenerContext ctx = dinleyici.GetContext();
+                    try { Cevapla(ctx.Request, ctx.Response); }
+                    catch (Exception ex)
+                    {
+                        Console.Error.WriteLine(ex.Message);
+                        try { Yaz(ctx.Response, 500, Mesaj("E", ex.Message).ToString()); }
+                        catch (Exception) { ctx.Response.Abort(); }
+                    }
                 }
-            }
+            }) { IsBackground = true };
+            dongu.Start();
+            return dongu;
         }
 
         private static void Cevapla(HttpListenerRequest istek, HttpListenerResponse cevap)

@@ -74,9 +74,9 @@ namespace MelreRio.SayimIslemi.Business
             t1.Wait();
             var retm = JsonConvert.DeserializeObject<ReturnMessage>(t1.Result.ToString());
 
-            // The status changes only when MTYPE is "E". Any other reply leaves the count as it
+            // The status changes only when MTYPE is "S". Any other reply leaves the count as it
             // was.
-            if (retm.MTYPE == "E")
+            if (retm.MTYPE == "S")
             {
                 SayildiVur(_cnn, _frmNo, _ID);
             }
