@@ -525,7 +525,7 @@ namespace SqlServer
         static string Tablo(string s)
         {
             s = Tipler(s);
-            Match id = Regex.Match(s, @"(?<k>" + Ad + @")\s+(int|bigint)\s+IDENTITY\s*\(\s*\d+\s*,\s*\d+\s*\)(\s+NOT\s+NULL)?(\s+PRIMARY\s+KEY(\s+(NON)?CLUSTERED)?)?", I);
+            Match id = Regex.Match(s, @"(?<k>" + Ad + @")\s*(int|bigint)\s+IDENTITY\s*\(\s*\d+\s*,\s*\d+\s*\)(\s+NOT\s+NULL)?(\s+PRIMARY\s+KEY(\s+(NON)?CLUSTERED)?)?", I);
             if (id.Success)
             {
                 string k = id.Groups["k"].Value;

@@ -60,6 +60,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
             tbl_LANRERO_FIRMALAR.instance.TabloKontrol();
             tbl_LANRERO_FIRMA_YAZDIRMA.instance.TabloKontrol();
             tbl_LANRERO_FIS_TURLERI.instance.TabloKontrol();
+            tbl_LANRERO_GENEL_PARAMETRELER.instance.TabloKontrol();
             tbl_LANRERO_ILCELER.instance.TabloKontrol();
             tbl_LANRERO_ILLER.instance.TabloKontrol();
             tbl_LANRERO_ISLETME_HABERLER.instance.TabloKontrol();
@@ -95,6 +96,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
             tbl_LANRERO_KULLANICILAR.instance.TabloKontrol();
             tbl_LANRERO_LANG.instance.TabloKontrol();
             tbl_LANRERO_LICENCE.instance.TabloKontrol();
+            tbl_LANRERO_LINK_MATCH.instance.TabloKontrol();
             tbl_LANRERO_LINK_PARAM.instance.TabloKontrol();
             tbl_LANRERO_LOGO_PARAMETRELERI.instance.TabloKontrol();
             tbl_LANRERO_MAILDOSYALIST.instance.TabloKontrol();

@@ -1,5 +1,6 @@
 using MyLibrary;
 using System;
+using System.Data;
 using System.Management;
 
 namespace DRATERA.YonetimPaneli.Lisans
@@ -30,6 +31,41 @@ namespace DRATERA.YonetimPaneli.Lisans
             {
             }
             return seriler;
+        }
+
+        /// <summary>
+        /// The licence check: a licence must be registered in LANRERO_LICENCE and the licence
+        /// server must confirm it for this machine. Empty when confirmed, otherwise the reason.
+        /// </summary>
+        public string LisansKontrol()
+        {
+            if (MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "SELECT COUNT(ID) FROM LANRERO_LICENCE", CommandType.Text, 60, out MyConnect.Instance.exp) == 0)
+            {
+                return "KAYITLI LİSANS BULUNAMADI.";
+            }
+            return LisansSunucusu("LİSANS KONTROL");
+        }
+
+        /// <summary>
+        /// Sends a new licence request of the dealer and customer for this machine to the licence
+        /// server. Empty when the server grants it, otherwise the reason; nothing is stored here.
+        /// </summary>
+        public string LisansTalebi(string bayi, string musteri, string lisansKodu)
+        {
+            if (bayi.Trim() == "" || musteri.Trim() == "" || lisansKodu.Trim() == "")
+            {
+                return "BAYİ, MÜŞTERİ VE LİSANS KODU GİRİLMELİDİR.";
+            }
+            return LisansSunucusu("LİSANS TALEBİ");
+        }
+
+        /// <summary>
+        /// Stands in for the licence server. There is no licence server on this machine, so every
+        /// request is refused.
+        /// </summary>
+        private string LisansSunucusu(string istek)
+        {
+            return istek + " REDDEDİLDİ: LİSANS SUNUCUSU YOK, LİSANS DOĞRULANAMADI.";
         }
     }
 }
