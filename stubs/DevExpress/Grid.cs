@@ -563,17 +563,6 @@ namespace DevExpress.XtraGrid.Views.Grid
                 new XAttribute("Width", c.Width)))).Save(xmlFile);
         }
 
-        public void RestoreLayoutFromXml(string xmlFile)
-        {
-            foreach (var e in XElement.Load(xmlFile).Elements("Column").OrderBy(e => (int)e.Attribute("VisibleIndex")))
-            {
-                var c = Columns[(string)e.Attribute("FieldName")];
-                if (c == null) continue;
-                c.Width = (int)e.Attribute("Width");
-                c.VisibleIndex = (int)e.Attribute("VisibleIndex");
-            }
-        }
-
         public void ExportToXlsx(string filePath) => RowWriter.WriteRows(filePath, ShownFields(), Enumerable.Range(0, rows.Count));
 
         public void ExportToPdf(string filePath) => RowWriter.WriteRows(filePath, ShownFields(), Enumerable.Range(0, rows.Count));

@@ -12,8 +12,7 @@ namespace DRATERA.Ambarlar
         public static clsAmbarlar Instance { get { return lazy.Value; } }
 
         /// <summary>
-        /// The company's warehouses by code. LANRERO_AMBARLAR keeps no active flag, so every
-        /// warehouse comes back active.
+        /// The company's warehouses by code.
         /// </summary>
         public List<clsAmbar> AmbarListesi(int firmaID)
         {
@@ -32,13 +31,13 @@ namespace DRATERA.Ambarlar
         {
             // Duzgun2 is "(KODU) ACIKLAMASI", e.g. "(D1) ANA DEPO".
             return MyConnect.Instance.ExecuteReader(clsGenel.MyConnect,
-                "SELECT ID, '(' + KODU + ') ' + ACIKLAMASI, ADRESLEMELI_TAKIP FROM LANRERO_AMBARLAR WHERE " + kosul + " ORDER BY KODU",
+                "SELECT ID, '(' + KODU + ') ' + ACIKLAMASI, ADRESLEMELI_TAKIP, AKTIF_MI FROM LANRERO_AMBARLAR WHERE " + kosul + " ORDER BY KODU",
                 CommandType.Text, 60, out MyConnect.Instance.exp, new MyConnect.KomutArgumanlari { Parametre = ID, ParametreAdi = "@ID" })
                 .Rows.Cast<DataRow>().Select(r => new clsAmbar
                 {
                     DEPO_ID = r[0]._ToIntegerR(),
                     Duzgun2 = r[1]._ToString(),
-                    AKTIF_MI = true,
+                    AKTIF_MI = r[3]._ToBooleanR(),
                     AdreslemeliTakipOlacak = r[2]._ToBooleanR()
                 }).ToList();
         }

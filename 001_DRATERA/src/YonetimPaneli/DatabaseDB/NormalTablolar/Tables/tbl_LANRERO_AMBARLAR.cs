@@ -20,7 +20,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB.NormalTablolar.Tables
             string tabloAdi = "LANRERO_AMBARLAR";
             // TYPE defaults to 0 when an insert leaves it out. LOGO_KODU is NOT NULL with an empty
             // default, so it never reads as NULL. These defaults apply only when this statement
-            // creates the table; no column is added later here.
+            // creates the table.
             clsTabloIslemleri.instance.TabloEkle(new tabloPrm { tabloAdi = tabloAdi, createSorgu = "CREATE TABLE [dbo].[LANRERO_AMBARLAR](" +
                  "[ID] [int] IDENTITY(1,1) NOT NULL," +
                  "[FIRMA_ID] [int] NULL," +
@@ -36,6 +36,8 @@ namespace DRATERA.YonetimPaneli.DatabaseDB.NormalTablolar.Tables
                  "LOGO_KODU [nvarchar](50) NOT NULL DEFAULT(N'')," +
                  "CONSTRAINT [PK_LANRERO_AMBARLAR] PRIMARY KEY CLUSTERED " +
                  "([ID] ASC)WITH (PAD_INDEX = OFF, STATISTICS_NORECOMPUTE = OFF, IGNORE_DUP_KEY = OFF, ALLOW_ROW_LOCKS = ON, ALLOW_PAGE_LOCKS = ON) ON [PRIMARY]) ON [PRIMARY]" });
+            // The warehouse lists and the Netsis transfer show only active warehouses.
+            clsTabloIslemleri.instance.KolonEkle(new kolonPrm { tabloAdi = tabloAdi, kolonAdi = "AKTIF_MI", createSorgu = "ALTER TABLE LANRERO_AMBARLAR ADD AKTIF_MI BIT NOT NULL DEFAULT (1)" });
         }
     }
 }
