@@ -4,7 +4,10 @@ namespace DRATERA.AdresYonetimi
     using MyLibrary;
     using DRATERA.Language;
     using DRATERA.Urunler.AlanYonetimi;
+    using DRATERA.Urunler.BolumYonetimi;
     using DRATERA.Urunler.CaddeYonetimi;
+    using DRATERA.Urunler.KapiYonetimi;
+    using DRATERA.Urunler.KatYonetimi;
     using System;
     using System.ComponentModel;
     using System.Drawing;
@@ -37,6 +40,45 @@ namespace DRATERA.AdresYonetimi
 
         private void btnKapat_Click(object sender, EventArgs e)
         {
+            base.Close();
+        }
+
+        /// <summary>
+        /// Adds to the chosen street as many doors as asked, each with as many floors, each floor
+        /// with as many sections; every new level takes its parent's next code, so a second matrix
+        /// continues after the doors already there.
+        /// </summary>
+        private void btnKaydet_Click(object sender, EventArgs e)
+        {
+            clsCadde cadde = (clsCadde)this.cmbCaddeBilgisi.SelectedItem;
+            clsAlan alan = (clsAlan)this.cmbAlanBilgisi.SelectedItem;
+            if (cadde == null)
+            {
+                return;
+            }
+            for (int i = 0; i < this.txtKapiAdedi.Text._ToIntegerR(); i++)
+            {
+                clsKapi kapi = new clsKapi { CaddeID = cadde.ID, KapiKodu = clsKapilar.Instance.KapiKodu(cadde.ID) };
+                kapi.KapiAciklamasi = kapi.KapiKodu;
+                kapi.ID = clsKapilar.Instance.KapiEkle(kapi);
+                for (int j = 0; j < this.txtKatAdedi.Text._ToIntegerR(); j++)
+                {
+                    clsKat kat = new clsKat { KapiID = kapi.ID, KatKodu = clsKatlar.Instance.KatKodu(kapi.ID) };
+                    kat.KatAciklamasi = kat.KatKodu;
+                    kat.ID = clsKatlar.Instance.KatEkle(kat);
+                    for (int k = 0; k < this.txtBolumAdedi.Text._ToIntegerR(); k++)
+                    {
+                        string bolumKodu = clsBolumler.Instance.BolumKodu(kat.ID);
+                        clsBolumler.Instance.BolumEkle(new clsBolum
+                        {
+                            KatID = kat.ID,
+                            BolumKodu = bolumKodu,
+                            BolumAciklamasi = bolumKodu,
+                            Barkod = string.Join(".", alan.AlanKodu, cadde.CaddeKodu, kapi.KapiKodu, kat.KatKodu, bolumKodu)
+                        });
+                    }
+                }
+            }
             base.Close();
         }
 

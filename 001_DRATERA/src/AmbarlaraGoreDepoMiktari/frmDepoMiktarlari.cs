@@ -181,8 +181,7 @@ namespace DRATERA.AmbarlaraGoreDepoMiktari
 
         private void tsOzetAdresListesi_Click(object sender, EventArgs e)
         {
-            new frmAdresBazliLotluUrun
-                {AmbarID = gridView1.GetFocusedRowCellValue(gridView1.Columns[0])._ToIntegerR(), UrunID = _itemID}
+            new Urunler.frmUrunAdresleri(_itemID, gridView1.GetFocusedRowCellValue(gridView1.Columns[0])._ToIntegerR())
                 .ShowDialog();
         }
     }

@@ -275,11 +275,7 @@ clsGenel.User.firmaBilgileri.FirmaKodu, dr[0]._ToIntegerR(), _itemID);
         private void tsOzetAdresListesi_Click(object sender, EventArgs e)
         {
 
-            new frmAdresBazliLotluUrun()
-            {
-                AmbarID = gridView1.GetFocusedRowCellValue(gridView1.Columns[0])._ToIntegerR(),
-                UrunID = _itemID
-            }.ShowDialog();
+            new frmUrunAdresleri(_itemID, gridView1.GetFocusedRowCellValue(gridView1.Columns[0])._ToIntegerR()).ShowDialog();
         }
 
 

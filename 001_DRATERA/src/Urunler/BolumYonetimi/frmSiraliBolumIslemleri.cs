@@ -22,6 +22,29 @@ namespace DRATERA.Urunler.BolumYonetimi
             // The Load handler replaces this caption with another localized text.
             this.Text = Language.clsLang.Instance.dilGetir(719);
         }
+        private void btnKaydet_Click(object sender, EventArgs e)
+        {
+            // As for floors: the start number runs up by one per section and each section takes
+            // the floor's next code; its barcode is the dotted address code, e.g. "001.001.001.001.003".
+            int katID = cmbKatBilgisi.SelectedValue._ToIntegerR();
+            int baslangicBolumNo = txtBaslangic.Text._ToIntegerR();
+            for (int i = 0; i < txtAdet.Text._ToIntegerR(); i++)
+            {
+                string bolumKodu = clsBolumler.Instance.BolumKodu(katID);
+                clsBolumler.Instance.BolumEkle(new clsBolum
+                {
+                    KatID = katID,
+                    BolumKodu = bolumKodu,
+                    BolumAciklamasi = (baslangicBolumNo++).ToString(),
+                    Barkod = string.Join(".", ((clsAlan)cmbAlanBilgisi.SelectedItem).AlanKodu, ((clsCadde)cmbCaddeBilgisi.SelectedItem).CaddeKodu,
+                        ((clsKapi)cmbKapiBilgisi.SelectedItem).KapiKodu, ((clsKat)cmbKatBilgisi.SelectedItem).KatKodu, bolumKodu),
+                    En = txtEn.Text._ToDoubleR(),
+                    Boy = txtBoy.Text._ToDoubleR(),
+                    Derinlik = txtDerinlik.Text._ToDoubleR()
+                });
+            }
+            Close();
+        }
         private void btnKapat_Click(object sender, EventArgs e)
         {
             this.Close();

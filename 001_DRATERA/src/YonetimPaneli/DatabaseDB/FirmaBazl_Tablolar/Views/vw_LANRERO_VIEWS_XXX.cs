@@ -31,6 +31,19 @@ namespace DRATERA.YonetimPaneli.DatabaseDB.FirmaBazlıTablolar.Views
                                               "dbo.LANRERO_{0}_CARILER AS CR ON FB.CARI_ID = CR.ID " +
                                               "WHERE (FB.IPTAL_EDEN IS NULL) AND (FB.SILEN_KULLANICI IS NULL) AND (FS.STOK_ETKILENSIN = 0)", frmNo);
             MyLibrary.MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, createView, System.Data.CommandType.Text, 20, out MyLibrary.MyConnect.Instance.exp);
+
+            MyLibrary.MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "DROP VIEW [dbo].[LANRERO_VW_" + frmNo + "_STOK]", System.Data.CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp);
+            // One row per stock slip line, its quantity in the product's main unit (BIRIM ADET),
+            // signed as the slips sign their lots: the receipt types (1, 2, 3, 9, 19, 20, 23, 24,
+            // 26, 29, 30) and the receiving side of a transfer (52) count in, all others out; the
+            // reserve lines (TURU 12) thus come out negative.
+            createView = string.Format("CREATE VIEW [dbo].[LANRERO_VW_{0}_STOK] AS " +
+                                       "SELECT FS.ID AS SATIR_ID, FB.ID AS FIS_ID, FS.AMBAR_ID, FS.ITEM_ID, FS.TURU, FB.TUR, FB.TARIH, " +
+                                       "CASE WHEN FS.TURU IN (1, 2, 3, 9, 19, 20, 23, 24, 26, 29, 30, 52) THEN 1 ELSE -1 END * FS.MIKTAR * (MB.CARPAN2 / MB.CARPAN1) AS [BIRIM ADET] " +
+                                       "FROM dbo.LANRERO_{0}_FSATIR AS FS LEFT OUTER JOIN dbo.LANRERO_{0}_FBASLIK AS FB ON FB.ID = FS.BASLIK_ID " +
+                                       "LEFT OUTER JOIN dbo.LANRERO_{0}_MALZEME_BIRIMI AS MB ON FS.BIRIM_ID = MB.ID " +
+                                       "WHERE (FB.IPTAL_EDEN IS NULL) AND (FB.SILEN_KULLANICI IS NULL) AND (FS.STOK_ETKILENSIN = 0)", frmNo);
+            MyLibrary.MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, createView, System.Data.CommandType.Text, 20, out MyLibrary.MyConnect.Instance.exp);
         }
     }
 }
