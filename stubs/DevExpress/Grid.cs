@@ -563,6 +563,17 @@ namespace DevExpress.XtraGrid.Views.Grid
                 new XAttribute("Width", c.Width)))).Save(xmlFile);
         }
 
+        public void RestoreLayoutFromXml(string xmlFile)
+        {
+            foreach (var e in XElement.Load(xmlFile).Elements("Column"))
+            {
+                var c = Columns.FirstOrDefault(x => x.FieldName == (string)e.Attribute("FieldName"));
+                if (c == null) continue;
+                c.VisibleIndex = (int)e.Attribute("VisibleIndex");
+                c.Width = (int)e.Attribute("Width");
+            }
+        }
+
         public void ExportToXlsx(string filePath) => RowWriter.WriteRows(filePath, ShownFields(), Enumerable.Range(0, rows.Count));
 
         public void ExportToPdf(string filePath) => RowWriter.WriteRows(filePath, ShownFields(), Enumerable.Range(0, rows.Count));

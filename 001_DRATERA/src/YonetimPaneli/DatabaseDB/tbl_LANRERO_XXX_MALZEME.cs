@@ -32,6 +32,8 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
                 "[EKLENME] [datetime] NULL,[GUNCELLEYEN_ID] [int] NULL,[GUNCELLENME] [datetime] NULL," +
                 "CONSTRAINT [PK_LANRERO_" + frmNo + "_MALZEME] PRIMARY KEY CLUSTERED ([ID] ASC)WITH (PAD_INDEX = OFF, STATISTICS_NORECOMPUTE = OFF, IGNORE_DUP_KEY = OFF, ALLOW_ROW_LOCKS = ON, ALLOW_PAGE_LOCKS = ON) ON [PRIMARY]) ON [PRIMARY]"
             });
+            // The card keeps the name of the unit set its units came from.
+            clsTabloIslemleri.instance.KolonEkle(new clsTabloIslemleri.kolonPrm { tabloAdi = "LANRERO_" + frmNo + "_MALZEME", kolonAdi = "BIRIM_SETI", createSorgu = "ALTER TABLE LANRERO_" + frmNo + "_MALZEME ADD BIRIM_SETI NVARCHAR(50) NULL" });
         }
     }
 }
