@@ -17,6 +17,7 @@ using DRATERA.Urunler.Raporlar_.Lot_Yeni;
 using DRATERA.YonetimPaneli.DatabaseDB;
 using MyLibrary;
 using Xunit;
+using clsAdresleme = DRATERA.AdresYonetimi.clsAdresleme;
 
 namespace DRATERA.Tests
 {
