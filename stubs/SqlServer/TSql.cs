@@ -1,7 +1,8 @@
 // Stand-in for Microsoft SQL Server: runs the T-SQL that DRATERA sends on SQLite (Mono.Data.Sqlite). It rewrites
 // only the forms the program uses (dbo. prefixes, IDENTITY keys, WITH (NOLOCK), TOP n, ISNULL, GETDATE, CONVERT,
-// UPDATE/DELETE alias ... FROM ... JOIN, ALTER TABLE ... ADD, catalogue views, ...); procedures, functions, triggers
-// and constraints SQLite can't add are kept by name and acknowledged, not run. Anything else is an error naming it.
+// UPDATE/DELETE alias ... FROM ... JOIN, ALTER TABLE ... ADD, catalogue views, ...); constraints SQLite can't add are
+// kept by name and acknowledged. Procedures, functions and triggers are kept with their text and run from it
+// (TSqlYordam.cs). Anything else is an error naming it.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -12,7 +13,7 @@ using Mono.Data.Sqlite;
 
 namespace SqlServer
 {
-    class TSql : IDisposable
+    partial class TSql : IDisposable
     {
         public class Sonuc
         {
@@ -73,26 +74,24 @@ namespace SqlServer
         public void Commit() { Sql("COMMIT"); }
         public void Rollback() { try { Sql("ROLLBACK"); } catch (SqliteException) { } }
 
-        /// <summary>The answer to an RPC naming a procedure: procedures are kept by name but not run here.</summary>
-        public string Yordam(string ad)
-        {
-            ad = Yalin(ad);
-            return Skaler("SELECT COUNT(*) FROM __tsql_objects WHERE name = @p0 AND type = 'P'", ad) > 0
-                ? "Procedure '" + ad + "' is kept by the SQL Server stand-in but not run"
-                : "Could not find stored procedure '" + ad + "'.";
-        }
-
         public static bool TarihMi(string s) { return Regex.IsMatch(s, @"^\d{4}-\d\d-\d\d \d\d:\d\d:\d\d(\.\d+)?$"); }
 
         /// <summary>Runs a batch statement by statement; each result goes to <paramref name="sonuc"/>, the first error ends the batch.</summary>
         public void Calistir(string sql, Dictionary<string, object> prm, Action<Sonuc> sonuc)
         {
             List<string> lit = new List<string>();
-            foreach (string d in Bol(Maskele(sql ?? "", lit)))
+            string maskeli = Maskele(sql ?? "", lit);
+            etkin = this;
+            if (Regex.IsMatch(maskeli, @"^\s*(DECLARE|IF|BEGIN\b(?!\s+TRAN)|SET\s+@|EXEC|EXECUTE|RAISERROR)\b", I))
+            {
+                Yigin(maskeli, lit, prm, sonuc);
+                return;
+            }
+            foreach (string d in Bol(maskeli))
             {
                 Sonuc s;
                 try { s = Deyim(d, lit, prm ?? new Dictionary<string, object>()); }
-                catch (Exception e)
+                catch (Exception e) when (!(e is KullaniciHatasi))
                 {
                     throw new TdsHata(e.Message.Replace("SQLite error", "").Trim() + " (statement: " + Ac(d, lit).Trim() + ")");
                 }
@@ -136,10 +135,12 @@ namespace SqlServer
             else if (bas.StartsWith("DELETE")) s = Silme(s);
             else if (bas == "CREATE VIEW") s = Regex.Replace(s, @"^(CREATE\s+VIEW\s+" + Ad + @"\s+AS\s*)\((.*)\)$", "$1$2", I);
             else if (bas.StartsWith("INSERT")) s = bas == "INSERT INTO" ? s : "INSERT INTO" + s.Substring(6);
+            else if (Regex.IsMatch(bas, @"^(SELECT|WITH)\b") && (m = Regex.Match(s, @"\bINTO\s+(?<t>\[#\w+\])\s*", I)).Success && UstSeviye(s, "INTO", 0) == m.Index)
+                s = "CREATE TEMP TABLE " + m.Groups["t"].Value + " AS " + s.Remove(m.Index, m.Length);  // SELECT ... INTO #table
             else if (!Regex.IsMatch(bas, @"^(SELECT|WITH|CREATE VIEW|DROP (TABLE|VIEW))\b"))
                 throw new TdsHata("The SQL Server stand-in does not run this statement");
 
-            Sonuc r = Yurut(Ac(s, lit), s, prm, ipucu);
+            Sonuc r = Tetikle(s, bas, () => Yurut(Ac(s, lit), s, prm, ipucu));
             r.Sql = ham;
             r.Komut = bas.StartsWith("INSERT") ? (byte)0xC3 : bas.StartsWith("DELETE") ? (byte)0xC4 : bas.StartsWith("UPDATE") ? (byte)0xC5 : (byte)0;
             if (bas == "DROP TABLE") Sql("DELETE FROM __tsql_objects WHERE parent = @p0", Yalin(Regex.Replace(s, @"^DROP\s+TABLE\s+", "", I)));
@@ -384,6 +385,9 @@ namespace SqlServer
             s = Regex.Replace(s, @"(\bWITH\s*)?\(\s*NOLOCK\s*\)", "", I);
             s = Regex.Replace(s, @"\b(INFORMATION_SCHEMA|sys)\s*\.\s*(\w+)", "$1_$2", I);
             s = Regex.Replace(s, @"(?<![\w\[#])#(?![\w#])", "[#]");
+            s = Regex.Replace(s, @"(?<![\w\[@#])#(\w+)", "[#$1]");
+            s = Regex.Replace(s, @"\bOPTION\s*\(\s*MAXRECURSION\s+\d+\s*\)", "", I);
+            s = Islevler(s);
             s = Regex.Replace(s, @"\bISNULL\s*\(", "IFNULL(", I);
             s = Regex.Replace(s, @"\bGETDATE\s*\(\s*\)", Simdi, I);
             s = Regex.Replace(s, @"\bNEWID\s*\(\s*\)", YeniId, I);
@@ -471,13 +475,39 @@ namespace SqlServer
             for (int i = s.IndexOf('+'); i >= 0 && i < s.Length; i = Atla(s, i, false))
             {
                 if (s[i] != '+') continue;
-                string sol = Regex.Match(s.Substring(0, i), @"(\u0001\d+\u0002|[\w\.\[\]@]+)\s*$").Groups[1].Value;
-                string sag = Regex.Match(s.Substring(i + 1), @"^\s*(\u0001\d+\u0002|[\w\.\[\]@]+)").Groups[1].Value;
-                int a = Tur(sol, prm), b = Tur(sag, prm);
+                string sol = Oncesi(s, i), sag;
+                if (sol == "") sol = Regex.Match(s.Substring(0, i), @"(\u0001\d+\u0002|[\w\.\[\]@]+)\s*$").Groups[1].Value;
+                Match c = Regex.Match(s.Substring(i + 1), @"^\s*\w*\s*\(");
+                if (c.Success) sag = s.Substring(i + 1, Atla(s, i + c.Length) - i - 1).Trim();
+                else sag = Regex.Match(s.Substring(i + 1), @"^\s*(\u0001\d+\u0002|[\w\.\[\]@]+)").Groups[1].Value;
+                int a = Terim(sol, prm), b = Terim(sag, prm);
                 if (Math.Max(a, b) == 1 && Math.Min(a, b) != -1) yerler.Add(i);
             }
             for (int k = yerler.Count - 1; k >= 0; k--) s = s.Substring(0, yerler[k]) + "||" + s.Substring(yerler[k] + 1);
             return s;
+        }
+
+        /// <summary>The call (or parenthesised expression) that ends just before i, or "".</summary>
+        static string Oncesi(string s, int i)
+        {
+            int j = i - 1;
+            while (j >= 0 && char.IsWhiteSpace(s[j])) j--;
+            if (j < 0 || s[j] != ')') return "";
+            for (int d = 0; j >= 0; j--)
+                if (s[j] == ')') d++;
+                else if (s[j] == '(' && --d == 0) break;
+            return j < 0 ? "" : (Regex.Match(s.Substring(0, j), @"\w*\s*$").Value + s.Substring(j, i - j)).Trim();
+        }
+
+        /// <summary>Tur of an operand; a call of a string function, or COALESCE/IFNULL over a string, is a string.</summary>
+        int Terim(string t, Dictionary<string, object> prm)
+        {
+            Match c = Regex.Match(t, @"^(\w*)\s*\((.*)\)$", RegexOptions.Singleline);
+            if (!c.Success) return Tur(t, prm);
+            string ad = c.Groups[1].Value.ToUpperInvariant();
+            if (Regex.IsMatch(ad, "^(REPLACE|SUBSTR|SUBSTRING|LTRIM|RTRIM|TRIM|UPPER|LOWER|PRINTF)$")) return 1;
+            if (ad != "" && ad != "COALESCE" && ad != "IFNULL") return 0;
+            return Argumanlar(c.Groups[2].Value).Max(x => x.Contains("\u0001") || x.Contains("||") ? 1 : Terim(x, prm));
         }
 
         /// <summary>1: a string, -1: a number, 0: not known.</summary>

@@ -1,6 +1,6 @@
 // Stand-in for Microsoft SQL Server: the TDS 7.4 side (PRELOGIN without encryption, LOGIN7, SQL batches,
-// RPC sp_executesql with typed parameters, transaction manager requests, result sets, row counts and
-// ERROR tokens), enough for System.Data.SqlClient. The statements themselves run in TSql (SQLite).
+// RPC sp_executesql or a procedure with typed and OUTPUT parameters, transaction manager requests, result sets,
+// row counts, return values and ERROR tokens), enough for System.Data.SqlClient. The statements themselves run in TSql (SQLite).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -233,19 +233,23 @@ namespace SqlServer
             if (ad == 0xFFFF) { yordam = BitConverter.ToUInt16(m, p) == 10 ? "sp_executesql" : "procedure id " + BitConverter.ToUInt16(m, p); p += 2; }
             else { yordam = Encoding.Unicode.GetString(m, p, ad * 2); p += ad * 2; }
             p += 2;  // option flags
-            List<KeyValuePair<string, object>> prm = new List<KeyValuePair<string, object>>();
+            List<TSql.Arguman> prm = new List<TSql.Arguman>();
             while (p < m.Length && m[p] != 0xFF && m[p] != 0x80 && m[p] != 0xFE)
             {
                 int n = m[p++];
-                string isim = Encoding.Unicode.GetString(m, p, n * 2);
+                TSql.Arguman a = new TSql.Arguman { Ad = Encoding.Unicode.GetString(m, p, n * 2), Cikis = (m[p + n * 2] & 0x01) != 0 };
                 p += n * 2 + 1;  // name, status flags
-                prm.Add(new KeyValuePair<string, object>(isim, Deger(m, ref p)));
+                a.Deger = Deger(m, ref p);
+                prm.Add(a);
             }
             if (!string.Equals(yordam.Replace("[", "").Replace("]", "").Replace("dbo.", ""), "sp_executesql", StringComparison.OrdinalIgnoreCase))
-                throw new TdsHata(db.Yordam(yordam));
+            {
+                Cevap(w, true, s => db.Yordam(yordam, prm, s), prm);
+                return;
+            }
             Dictionary<string, object> degerler = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
-            foreach (var kv in prm.Skip(2)) degerler[kv.Key] = kv.Value;
-            Yigin(prm.Count > 0 ? prm[0].Value as string : "", degerler, w, true);
+            foreach (TSql.Arguman a in prm.Skip(2)) degerler[a.Ad] = a.Deger;
+            Yigin(prm.Count > 0 ? prm[0].Deger as string : "", degerler, w, true);
         }
 
         /// <summary>Reads one RPC parameter value (TYPE_INFO then data).</summary>
@@ -331,10 +335,17 @@ namespace SqlServer
         /// <summary>Runs a batch: a result set or a row count per statement; the first failing statement ends it with an ERROR token.</summary>
         void Yigin(string sql, Dictionary<string, object> prm, TokenYazici w, bool rpc)
         {
+            Cevap(w, rpc, s => { db.Calistir(sql, prm, s); return 0; }, null);
+        }
+
+        /// <summary>The answer of a batch or an RPC: its results, then for an RPC the return status and the OUTPUT parameters.</summary>
+        void Cevap(TokenYazici w, bool rpc, Func<Action<TSql.Sonuc>, int> calis, List<TSql.Arguman> prm)
+        {
             byte done = rpc ? (byte)0xFF : (byte)0xFD;
+            int durum;
             try
             {
-                db.Calistir(sql, prm, s =>
+                durum = calis(s =>
                 {
                     if (s.Adlar != null) { Sonuc(w, s); w.Done(done, 0x11, SELECT, (ulong)s.Satirlar.Count); }
                     else if (s.Komut != 0) w.Done(done, 0x11, s.Komut, (ulong)s.Sayi);
@@ -347,8 +358,19 @@ namespace SqlServer
                 w.Done(rpc ? (byte)0xFE : done, 0x02, 0, 0);
                 return;
             }
-            if (rpc) { w.B.Write((byte)0x79); w.B.Write(0); w.Done(0xFE, 0, 0xE0, 0); }
-            else w.Done(0xFD, 0, 0, 0);
+            if (!rpc) { w.Done(0xFD, 0, 0, 0); return; }
+            w.B.Write((byte)0x79); w.B.Write(durum);
+            for (int i = 0; prm != null && i < prm.Count; i++)
+            {
+                if (!prm[i].Cikis) continue;
+                Kolon k = KolonTuru(prm[i].Tip, prm[i].Deger == null ? new List<object>() : new List<object> { prm[i].Deger });
+                object v = Cevir(prm[i].Deger, k);
+                k.Uzun = v is string && ((string)v).Length > 4000 || v is byte[] && ((byte[])v).Length > 8000;
+                w.B.Write((byte)0xAC); w.B.Write((ushort)i); TokenYazici.BVarChar(w.B, prm[i].Ad); w.B.Write((byte)1); w.B.Write(0); w.B.Write((ushort)0x0009);
+                Tip(w.B, k);
+                Yaz(w.B, k, v);
+            }
+            w.Done(0xFE, 0, 0xE0, 0);
         }
 
         enum Tur { I4, I8, Bit, F8, Dec, DateTime, Date, Metin, Ikili }
@@ -380,24 +402,30 @@ namespace SqlServer
             for (int i = 0; i < n; i++)
             {
                 b.Write(0); b.Write((ushort)0x0009);
-                switch (k[i].Tur)
-                {
-                    case Tur.I4: b.Write((byte)0x26); b.Write((byte)4); break;
-                    case Tur.I8: b.Write((byte)0x26); b.Write((byte)8); break;
-                    case Tur.Bit: b.Write((byte)0x68); b.Write((byte)1); break;
-                    case Tur.F8: b.Write((byte)0x6D); b.Write((byte)8); break;
-                    case Tur.Dec: b.Write((byte)0x6A); b.Write((byte)17); b.Write(k[i].Hassasiyet); b.Write(k[i].Olcek); break;
-                    case Tur.DateTime: b.Write((byte)0x6F); b.Write((byte)8); break;
-                    case Tur.Date: b.Write((byte)0x28); break;
-                    case Tur.Metin: b.Write((byte)0xE7); b.Write((ushort)(k[i].Uzun ? 0xFFFF : 8000)); b.Write(Harmanlama); break;
-                    case Tur.Ikili: b.Write((byte)0xA5); b.Write((ushort)(k[i].Uzun ? 0xFFFF : 8000)); break;
-                }
+                Tip(b, k[i]);
                 TokenYazici.BVarChar(b, s.Adlar[i].Length > 128 ? s.Adlar[i].Substring(0, 128) : s.Adlar[i]);
             }
             foreach (object[] r in s.Satirlar)
             {
                 b.Write((byte)0xD1);
                 for (int i = 0; i < n; i++) Yaz(b, k[i], r[i]);
+            }
+        }
+
+        /// <summary>TYPE_INFO of a column or a return value.</summary>
+        static void Tip(BinaryWriter b, Kolon k)
+        {
+            switch (k.Tur)
+            {
+                case Tur.I4: b.Write((byte)0x26); b.Write((byte)4); break;
+                case Tur.I8: b.Write((byte)0x26); b.Write((byte)8); break;
+                case Tur.Bit: b.Write((byte)0x68); b.Write((byte)1); break;
+                case Tur.F8: b.Write((byte)0x6D); b.Write((byte)8); break;
+                case Tur.Dec: b.Write((byte)0x6A); b.Write((byte)17); b.Write(k.Hassasiyet); b.Write(k.Olcek); break;
+                case Tur.DateTime: b.Write((byte)0x6F); b.Write((byte)8); break;
+                case Tur.Date: b.Write((byte)0x28); break;
+                case Tur.Metin: b.Write((byte)0xE7); b.Write((ushort)(k.Uzun ? 0xFFFF : 8000)); b.Write(Harmanlama); break;
+                case Tur.Ikili: b.Write((byte)0xA5); b.Write((ushort)(k.Uzun ? 0xFFFF : 8000)); break;
             }
         }
 
