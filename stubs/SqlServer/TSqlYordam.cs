@@ -73,12 +73,14 @@ namespace SqlServer
             if (metin.Count == 0) throw new TdsHata("Could not find stored procedure '" + ad + "'.");
             Tanim t = Coz(metin[0]);
             Kapsam k = new Kapsam { Sonuc = sonuc, Lit = t.Lit };
+            List<string> adlar = new List<string>();
             for (int i = 0; i < argumanlar.Count; i++)
             {
                 Arguman a = argumanlar[i];
                 string[] p = string.IsNullOrEmpty(a.Ad) ? t.Parametreler.ElementAtOrDefault(i) : t.Parametreler.FirstOrDefault(x => string.Equals(x[0], a.Ad, StringComparison.OrdinalIgnoreCase));
                 if (p == null) throw new TdsHata("Procedure or function '" + ad + "' has too many arguments specified or no parameter " + a.Ad + ".");
                 a.Tip = p[1];
+                adlar.Add(p[0]);
                 Koy(k, p, a.Deger);
             }
             foreach (string[] p in t.Parametreler.Where(x => !k.Degerler.ContainsKey(x[0])))
@@ -88,7 +90,7 @@ namespace SqlServer
             }
             Isle(t, k);
             for (int i = 0; i < argumanlar.Count; i++)
-                if (argumanlar[i].Cikis) argumanlar[i].Deger = k.Degerler[(string.IsNullOrEmpty(argumanlar[i].Ad) ? t.Parametreler[i] : t.Parametreler.First(x => string.Equals(x[0], argumanlar[i].Ad, StringComparison.OrdinalIgnoreCase)))[0]];
+                if (argumanlar[i].Cikis) argumanlar[i].Deger = k.Degerler[adlar[i]];
             Hatalar();
             return k.Donen == null ? 0 : Convert.ToInt32(k.Donen, CultureInfo.InvariantCulture);
         }
@@ -444,7 +446,7 @@ namespace SqlServer
             switch (m.Groups[1].Value.ToLowerInvariant())
             {
                 case "int": case "bigint": case "smallint": case "tinyint":
-                    return v is string ? long.Parse(metin.Trim(), c) : (long)Math.Truncate(Convert.ToDouble(v, c));
+                    return !(v is string) ? (long)Math.Truncate(Convert.ToDouble(v, c)) : metin.Trim() == "" ? 0L : long.Parse(metin.Trim(), c);
                 case "bit":
                     return v is string ? (metin.Trim() == "1" || metin.Trim().Equals("true", StringComparison.OrdinalIgnoreCase) ? 1L : 0L) : Convert.ToDouble(v, c) != 0 ? 1L : 0L;
                 case "float": case "real": case "decimal": case "numeric": case "money":
