@@ -505,7 +505,8 @@ namespace SqlServer
             Match c = Regex.Match(t, @"^(\w*)\s*\((.*)\)$", RegexOptions.Singleline);
             if (!c.Success) return Tur(t, prm);
             string ad = c.Groups[1].Value.ToUpperInvariant();
-            if (Regex.IsMatch(ad, "^(REPLACE|SUBSTR|SUBSTRING|LTRIM|RTRIM|TRIM|UPPER|LOWER|PRINTF)$")) return 1;
+            if (Regex.IsMatch(ad, "^(REPLACE|SUBSTR|SUBSTRING|LTRIM|RTRIM|TRIM|UPPER|LOWER|PRINTF|STRFTIME)$")) return 1;
+            if (ad == "CAST") return Regex.IsMatch(c.Groups[2].Value, @"\sAS\s+TEXT\s*$", I) ? 1 : 0;
             if (ad != "" && ad != "COALESCE" && ad != "IFNULL") return 0;
             return Argumanlar(c.Groups[2].Value).Max(x => x.Contains("\u0001") || x.Contains("||") ? 1 : Terim(x, prm));
         }
