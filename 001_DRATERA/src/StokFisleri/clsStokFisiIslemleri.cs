@@ -15,7 +15,7 @@ namespace DRATERA.StokFisleri
         /// Saves one slip for firm code frmNo: header first, then its lines in one transaction,
         /// then serial/lot rows and extra charges. Returns the new header ID, or 0 when any stage
         /// fails; on failure the rows written so far for this ID are deleted by hand, and the
-        /// database error is left in MyConnect.Instance.exp.
+        /// database error is left in MyLibrary.MyConnect.Instance.exp.
         /// </summary>
         internal int FisEkle(string frmNo, clsFisB gelen)
         {
@@ -50,7 +50,7 @@ namespace DRATERA.StokFisleri
 			}
 			var genelToplam = STOK_urunToplam + toplam_kdv;
 			clsFisB d = gelen;
-			d.ID = MyConnect.Instance.ExecuteScalar_Int(MyConnect, $"INSERT INTO LANRERO_{frmNo}_FBASLIK (CARI_ID, SEVKIYAT_ID, FIS_NO, BELGE_NO, ACIKLAMASI, TARIH, SAAT, AMBAR_ID1, AMBAR_ID2, TUR, MUSTERI_SIPARIS_NO, TESLIM_TARIHI, EKLEYEN_ID, EKLEYEN_TARIHI, EKLEYEN_SAATI, TOPLAM, EKSTRALAR_TOPLAMI, GENEL_TOPLAM, KDV_TUTAR, NET_, URETIM_ID, REZERV_TARIHI, KATEGORI_ID, FATURA_ID, KUR_ID, KUR_BILGISI, RAF_ACIK, RAF_ID, RAF_DESC, SATIR_RAF, SAYIM_ID, EK01, EK02, EK03, EK04, EK05, EK06, EK07, EK08, EK09, EK10, EK11, EK12, EK13, EK14, EK15, EK16, EK17, EK18, EK19, EK20, TESLIMAT_ID,VIRMAN_ID, TERMINAL_GONDERILDI, TERMINAL_ALINDI) VALUES (@CARI_ID, @SEVKIYAT_ID, @FIS_NO, @BELGE_NO, @ACIKLAMASI, @TARIH, @SAAT, @AMBAR_ID1, @AMBAR_ID2, @TUR, @MUSTERI_SIPARIS_NO, @TESLIM_TARIHI, @EKLEYEN_ID, @EKLEYEN_TARIHI, @EKLEYEN_SAATI, @TOPLAM, @EKSTRALAR_TOPLAMI, @GENEL_TOPLAM, @KDV_TUTAR, @NET_, @URETIM_ID, @REZERV_TARIHI, @KATEGORI_ID, @FATURA_ID, @KUR_ID, @KUR_BILGISI, @RAF_ACIK, @RAF_ID, @RAF_DESC, @SATIR_RAF, @SAYIM_ID, @EK01, @EK02, @EK03, @EK04, @EK05, @EK06, @EK07, @EK08, @EK09, @EK10, @EK11, @EK12, @EK13, @EK14, @EK15, @EK16, @EK17, @EK18, @EK19, @EK20, @TESLIMAT_ID,@VIRMAN_ID,0,0); SELECT SCOPE_IDENTITY()", CommandType.Text, 60, out MyConnect.Instance.exp, 
+			d.ID = MyLibrary.MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, $"INSERT INTO LANRERO_{frmNo}_FBASLIK (CARI_ID, SEVKIYAT_ID, FIS_NO, BELGE_NO, ACIKLAMASI, TARIH, SAAT, AMBAR_ID1, AMBAR_ID2, TUR, MUSTERI_SIPARIS_NO, TESLIM_TARIHI, EKLEYEN_ID, EKLEYEN_TARIHI, EKLEYEN_SAATI, TOPLAM, EKSTRALAR_TOPLAMI, GENEL_TOPLAM, KDV_TUTAR, NET_, URETIM_ID, REZERV_TARIHI, KATEGORI_ID, FATURA_ID, KUR_ID, KUR_BILGISI, RAF_ACIK, RAF_ID, RAF_DESC, SATIR_RAF, SAYIM_ID, EK01, EK02, EK03, EK04, EK05, EK06, EK07, EK08, EK09, EK10, EK11, EK12, EK13, EK14, EK15, EK16, EK17, EK18, EK19, EK20, TESLIMAT_ID,VIRMAN_ID, TERMINAL_GONDERILDI, TERMINAL_ALINDI) VALUES (@CARI_ID, @SEVKIYAT_ID, @FIS_NO, @BELGE_NO, @ACIKLAMASI, @TARIH, @SAAT, @AMBAR_ID1, @AMBAR_ID2, @TUR, @MUSTERI_SIPARIS_NO, @TESLIM_TARIHI, @EKLEYEN_ID, @EKLEYEN_TARIHI, @EKLEYEN_SAATI, @TOPLAM, @EKSTRALAR_TOPLAMI, @GENEL_TOPLAM, @KDV_TUTAR, @NET_, @URETIM_ID, @REZERV_TARIHI, @KATEGORI_ID, @FATURA_ID, @KUR_ID, @KUR_BILGISI, @RAF_ACIK, @RAF_ID, @RAF_DESC, @SATIR_RAF, @SAYIM_ID, @EK01, @EK02, @EK03, @EK04, @EK05, @EK06, @EK07, @EK08, @EK09, @EK10, @EK11, @EK12, @EK13, @EK14, @EK15, @EK16, @EK17, @EK18, @EK19, @EK20, @TESLIMAT_ID,@VIRMAN_ID,0,0); SELECT SCOPE_IDENTITY()", CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp, 
 			new MyConnect.KomutArgumanlari { Parametre = CARI_ID , ParametreAdi="@CARI_ID"},
 			new MyConnect.KomutArgumanlari { Parametre = MASRAF_MERKEZI_ID , ParametreAdi="@SEVKIYAT_ID"},
 			new MyConnect.KomutArgumanlari {Parametre =  gelen.SatirRafi ,ParametreAdi="@SATIR_RAF"},
@@ -182,7 +182,7 @@ namespace DRATERA.StokFisleri
 				// The unit's two multipliers are copied onto the line. If the unit ID matches no
 				// row, @CARPAN1 and @CARPAN2 are never added, and the insert's parameter list
 				// lacks them.
-				foreach (DataRow dr in MyConnect.Instance.ExecuteReader(MyConnect, "SELECT CARPAN1, CARPAN2 FROM LANRERO_" + frmNo + "_MALZEME_BIRIMI WHERE ID = " + satirlar.BirimID, CommandType.Text, 60, out MyConnect.Instance.exp).Rows)
+				foreach (DataRow dr in MyLibrary.MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, "SELECT CARPAN1, CARPAN2 FROM LANRERO_" + frmNo + "_MALZEME_BIRIMI WHERE ID = " + satirlar.BirimID, CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp).Rows)
 				{
 					param.Add(new MyConnect.KomutArgumanlari { Parametre = dr[0]._ToDoubleR(), ParametreAdi = "@CARPAN1" });
 					param.Add(new MyConnect.KomutArgumanlari { Parametre = dr[1]._ToDoubleR(), ParametreAdi = "@CARPAN2" });
@@ -219,7 +219,7 @@ namespace DRATERA.StokFisleri
 					param.Add(new MyConnect.KomutArgumanlari { Parametre = satirlar.SATIR_NO, ParametreAdi = "@SATIR_NO" });
 					param.Add(new MyConnect.KomutArgumanlari { Parametre = REZERV_TARIHI, ParametreAdi = "@REZERV_TARIHI" });
 					param.Add(new MyConnect.KomutArgumanlari { Parametre = satirlar.Guid_, ParametreAdi = "@GUI_ID" });
-					foreach (DataRow dr in MyConnect.Instance.ExecuteReader(MyConnect, "SELECT CARPAN1, CARPAN2 FROM LANRERO_" + frmNo + "_MALZEME_BIRIMI WHERE ID = " + satirlar.BirimID, CommandType.Text, 60, out MyConnect.Instance.exp).Rows)
+					foreach (DataRow dr in MyLibrary.MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, "SELECT CARPAN1, CARPAN2 FROM LANRERO_" + frmNo + "_MALZEME_BIRIMI WHERE ID = " + satirlar.BirimID, CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp).Rows)
 					{
 						param.Add(new MyConnect.KomutArgumanlari { Parametre = dr[0]._ToDoubleR(), ParametreAdi = "@CARPAN1" });
 						param.Add(new MyConnect.KomutArgumanlari { Parametre = dr[1]._ToDoubleR(), ParametreAdi = "@CARPAN2" });
@@ -235,7 +235,7 @@ namespace DRATERA.StokFisleri
 
             // All line inserts commit or fail together. On failure only the header is left to
             // remove, which the else branch does.
-            if (MyConnect.Instance.ExecuteNonQuery_WithTransaction(MyConnect, out MyConnect.Instance.exp, transactions.ToArray()))
+            if (MyLibrary.MyConnect.Instance.ExecuteNonQuery_WithTransaction(clsGenel.MyConnect, out MyLibrary.MyConnect.Instance.exp, transactions.ToArray()))
             {
 				transactions = null;
 				transactions = new List<MyConnect.TransacsionArgumanlari>();
@@ -246,7 +246,7 @@ namespace DRATERA.StokFisleri
 					if (satirlar.SeriLotlar == null) satirlar.SeriLotlar = new List<clsSeriLot>();
 					// Finds the saved line by its GUID. Type 5152 maps to 51 so the outgoing line
 					// is matched, not the type 52 mirror.
-					var FSATIR_ID = MyConnect.Instance.ExecuteScalar_Int(MyConnect, $"SELECT ID FROM LANRERO_{frmNo}_FSATIR WHERE BASLIK_ID = {gelen.ID} AND GUI_ID = @GUI_ID AND TURU = {((gelen.TUR == 5152) ? 51 : gelen.TUR) }", CommandType.Text, 60, out MyConnect.Instance.exp,
+					var FSATIR_ID = MyLibrary.MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, $"SELECT ID FROM LANRERO_{frmNo}_FSATIR WHERE BASLIK_ID = {gelen.ID} AND GUI_ID = @GUI_ID AND TURU = {((gelen.TUR == 5152) ? 51 : gelen.TUR) }", CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp,
 						new MyConnect.KomutArgumanlari { Parametre = satirlar.Guid_ ?? "", ParametreAdi = "@GUI_ID" });
 					bool urunsat;
 					// G_C is false for these types and true for all others; it is stored on every
@@ -258,7 +258,7 @@ namespace DRATERA.StokFisleri
 					// each lot number.
 					if(gelen.TUR == 7)
                     {
-                        if (MyConnect.Instance.ExecuteScalar(MyConnect, $"SELECT HEDIYE FROM LANRERO_{clsGenel.User.firmaBilgileri.FirmaKodu}_MALZEME WHERE ID = {satirlar.ItemID}", CommandType.Text, 60, out MyConnect.Instance.exp)._ToBooleanR())
+                        if (MyLibrary.MyConnect.Instance.ExecuteScalar(clsGenel.MyConnect, $"SELECT HEDIYE FROM LANRERO_{clsGenel.User.firmaBilgileri.FirmaKodu}_MALZEME WHERE ID = {satirlar.ItemID}", CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp)._ToBooleanR())
                         {
 							HEDIYE = true;
 						}
@@ -271,7 +271,7 @@ namespace DRATERA.StokFisleri
 						// Serial/lot rows and card activations run one by one outside any
 						// transaction, and their results are not checked, so a later failure does
 						// not remove them.
-						MyConnect.Instance.ExecuteNonQuery(MyConnect, $"INSERT INTO LANRERO_" + frmNo + "_SERILOT (TURU, SATIR_ID, ITEM_ID, BIRIM_ID, MIKTAR, LOT_NO, ACIKLAMA, SKT, AMBAR_ID, PERSONEL_ID, FIS_KILIT, G_C) VALUES (@TURU, @SATIR_ID, @ITEM_ID, @BIRIM_ID, @MIKTAR, @LOT_NO, @ACIKLAMA, @SKT, @AMBAR_ID, @PERSONEL_ID, 0, @G_C)", CommandType.Text, 60, out MyConnect.Instance.exp,
+						MyLibrary.MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, $"INSERT INTO LANRERO_" + frmNo + "_SERILOT (TURU, SATIR_ID, ITEM_ID, BIRIM_ID, MIKTAR, LOT_NO, ACIKLAMA, SKT, AMBAR_ID, PERSONEL_ID, FIS_KILIT, G_C) VALUES (@TURU, @SATIR_ID, @ITEM_ID, @BIRIM_ID, @MIKTAR, @LOT_NO, @ACIKLAMA, @SKT, @AMBAR_ID, @PERSONEL_ID, 0, @G_C)", CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp,
 						   new MyConnect.KomutArgumanlari { Parametre = (gelen.TUR == 5152) ? 51 : gelen.TUR, ParametreAdi = "@TURU" },
 						   new MyConnect.KomutArgumanlari { Parametre = FSATIR_ID, ParametreAdi = "@SATIR_ID" },
 						   new MyConnect.KomutArgumanlari { Parametre = satirlar.ItemID, ParametreAdi = "@ITEM_ID" },
@@ -288,7 +288,7 @@ namespace DRATERA.StokFisleri
 							// The card is matched by the current user's firm code and the product
 							// ID, and is tied to this slip's ID with the slip date as activation
 							// date.
-							MyConnect.Instance.ExecuteNonQuery(MyConnect, $"UPDATE HK SET AKTIF_IRSALIYE_ID = {gelen.ID}, AKTIF_TARIHI=@AKTIF_TARIHI, AKTIFLESTIREN = {clsGenel.User.ID}, AKTIF = 1 FROM LANRERO_HEDIYE_KART AS HK LEFT OUTER JOIN LANRERO_HEDIYE_KART_TIPI AS HT ON HK.TIP_ID = HT.ID WHERE HT.FIRMA_ID = {clsGenel.User.firmaBilgileri.FirmaKodu} AND HT.URUN_ID = {satirlar.ItemID} AND HK.KART_NO = @KART_NO", CommandType.Text, 60, out MyConnect.Instance.exp,
+							MyLibrary.MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, $"UPDATE HK SET AKTIF_IRSALIYE_ID = {gelen.ID}, AKTIF_TARIHI=@AKTIF_TARIHI, AKTIFLESTIREN = {clsGenel.User.ID}, AKTIF = 1 FROM LANRERO_HEDIYE_KART AS HK LEFT OUTER JOIN LANRERO_HEDIYE_KART_TIPI AS HT ON HK.TIP_ID = HT.ID WHERE HT.FIRMA_ID = {clsGenel.User.firmaBilgileri.FirmaKodu} AND HT.URUN_ID = {satirlar.ItemID} AND HK.KART_NO = @KART_NO", CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp,
 								new MyConnect.KomutArgumanlari { Parametre = lot.LotNo, ParametreAdi = "@KART_NO" },
 								new MyConnect.KomutArgumanlari { Parametre = gelen.TARIH, ParametreAdi = "@AKTIF_TARIHI" });
                         }
@@ -297,9 +297,9 @@ namespace DRATERA.StokFisleri
 						// AMBAR_ID2, with G_C false.
 						if (gelen.TUR == 5152)
 						{
-							FSATIR_ID = MyConnect.Instance.ExecuteScalar_Int(MyConnect, $"SELECT ID FROM LANRERO_{frmNo}_FSATIR WHERE BASLIK_ID = {gelen.ID} AND GUI_ID = @GUI_ID AND TURU = 52", CommandType.Text, 60, out MyConnect.Instance.exp,
+							FSATIR_ID = MyLibrary.MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, $"SELECT ID FROM LANRERO_{frmNo}_FSATIR WHERE BASLIK_ID = {gelen.ID} AND GUI_ID = @GUI_ID AND TURU = 52", CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp,
 								new MyConnect.KomutArgumanlari { Parametre = satirlar.Guid_ ?? "", ParametreAdi = "@GUI_ID" });
-							MyConnect.Instance.ExecuteNonQuery(MyConnect, $"INSERT INTO LANRERO_" + frmNo + "_SERILOT (TURU, SATIR_ID, ITEM_ID, BIRIM_ID, MIKTAR, LOT_NO, ACIKLAMA, SKT, AMBAR_ID, PERSONEL_ID, FIS_KILIT, G_C) VALUES (@TURU, @SATIR_ID, @ITEM_ID, @BIRIM_ID, @MIKTAR, @LOT_NO, @ACIKLAMA, @SKT, @AMBAR_ID, @PERSONEL_ID, 0, @G_C)", CommandType.Text, 60, out MyConnect.Instance.exp,
+							MyLibrary.MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, $"INSERT INTO LANRERO_" + frmNo + "_SERILOT (TURU, SATIR_ID, ITEM_ID, BIRIM_ID, MIKTAR, LOT_NO, ACIKLAMA, SKT, AMBAR_ID, PERSONEL_ID, FIS_KILIT, G_C) VALUES (@TURU, @SATIR_ID, @ITEM_ID, @BIRIM_ID, @MIKTAR, @LOT_NO, @ACIKLAMA, @SKT, @AMBAR_ID, @PERSONEL_ID, 0, @G_C)", CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp,
 							   new MyConnect.KomutArgumanlari { Parametre = 52, ParametreAdi = "@TURU" },
 							   new MyConnect.KomutArgumanlari { Parametre = FSATIR_ID, ParametreAdi = "@SATIR_ID" },
 							   new MyConnect.KomutArgumanlari { Parametre = satirlar.ItemID, ParametreAdi = "@ITEM_ID" },
@@ -333,7 +333,7 @@ namespace DRATERA.StokFisleri
 
                 // Extras commit as one batch. Failure undoes extras, lines and header, but not the
                 // serial/lot rows or card activations already written.
-                if (MyConnect.Instance.ExecuteNonQuery_WithTransaction(MyConnect, out MyConnect.Instance.exp, transactions.ToArray()))
+                if (MyLibrary.MyConnect.Instance.ExecuteNonQuery_WithTransaction(clsGenel.MyConnect, out MyLibrary.MyConnect.Instance.exp, transactions.ToArray()))
                 {
 					transactions = null;
 
@@ -358,27 +358,27 @@ namespace DRATERA.StokFisleri
 					}
 					// The header is marked exported and saved only after every stage has
 					// succeeded.
-					MyConnect.Instance.ExecuteNonQuery(MyConnect, $"UPDATE LANRERO_" + frmNo + "_FBASLIK SET AKTAR_FLAG = 1, KAYDEDILDI = 1 WHERE ID = " + gelen.ID, CommandType.Text, 60, out MyConnect.Instance.exp);
+					MyLibrary.MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, $"UPDATE LANRERO_" + frmNo + "_FBASLIK SET AKTAR_FLAG = 1, KAYDEDILDI = 1 WHERE ID = " + gelen.ID, CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp);
                     return gelen.ID;
                 }
                 else 
 				{
 					// The original error is kept because each cleanup delete overwrites exp; it is
 					// put back so callers see why the save failed.
-					var exxp = MyConnect.Instance.exp;
-					MyConnect.Instance.ExecuteNonQuery(MyConnect, "DELETE FROM LANRERO_" + frmNo + "_EKSTRALAR WHERE FIS_ID = " + gelen.ID, CommandType.Text, 60, out MyConnect.Instance.exp);
-					MyConnect.Instance.ExecuteNonQuery(MyConnect, "DELETE FROM LANRERO_" + frmNo + "_FSATIR WHERE BASLIK_ID = " + gelen.ID, CommandType.Text, 60, out MyConnect.Instance.exp);
-					MyConnect.Instance.ExecuteNonQuery(MyConnect, "DELETE FROM LANRERO_" + frmNo + "_FBASLIK WHERE ID = " + gelen.ID, CommandType.Text, 60, out MyConnect.Instance.exp);
-					MyConnect.Instance.exp = exxp;
+					var exxp = MyLibrary.MyConnect.Instance.exp;
+					MyLibrary.MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "DELETE FROM LANRERO_" + frmNo + "_EKSTRALAR WHERE FIS_ID = " + gelen.ID, CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp);
+					MyLibrary.MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "DELETE FROM LANRERO_" + frmNo + "_FSATIR WHERE BASLIK_ID = " + gelen.ID, CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp);
+					MyLibrary.MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "DELETE FROM LANRERO_" + frmNo + "_FBASLIK WHERE ID = " + gelen.ID, CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp);
+					MyLibrary.MyConnect.Instance.exp = exxp;
 					return 0;
 				}
 			}
             else
             {
-				var exxp = MyConnect.Instance.exp;
-				MyConnect.Instance.ExecuteNonQuery(MyConnect, "DELETE FROM LANRERO_" + frmNo + "_FSATIR WHERE BASLIK_ID = " + gelen.ID, CommandType.Text, 60, out MyConnect.Instance.exp);
-				MyConnect.Instance.ExecuteNonQuery(MyConnect, "DELETE FROM LANRERO_" + frmNo + "_FBASLIK WHERE ID = " + gelen.ID, CommandType.Text, 60, out MyConnect.Instance.exp);
-				MyConnect.Instance.exp = exxp;
+				var exxp = MyLibrary.MyConnect.Instance.exp;
+				MyLibrary.MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "DELETE FROM LANRERO_" + frmNo + "_FSATIR WHERE BASLIK_ID = " + gelen.ID, CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp);
+				MyLibrary.MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "DELETE FROM LANRERO_" + frmNo + "_FBASLIK WHERE ID = " + gelen.ID, CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp);
+				MyLibrary.MyConnect.Instance.exp = exxp;
 				return 0;
 			}
         }

@@ -1,0 +1,164 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using DRATERA.StokFisleri;
+using DRATERA.YonetimPaneli;
+using DRATERA.YonetimPaneli.DatabaseDB;
+using MyLibrary;
+using Xunit;
+
+namespace DRATERA.Tests
+{
+    /// <summary>
+    /// Stock slips of firm 001 in the SQL Server stand-in: a warehouse, a lot item whose box
+    /// unit holds 12 pieces, and an admin user.
+    /// </summary>
+    public class StokFisleriTests : IClassFixture<StokFisleriTests.Ortam>
+    {
+        public sealed class Ortam : IDisposable
+        {
+            public readonly SqlServerFixture Sql = new SqlServerFixture();
+            public readonly int Ambar, Ambar2, Malzeme, Adet, Koli;
+
+            public Ortam()
+            {
+                clsGenel.MyConnect = Sql.Baglanti;
+                knt_NormalTabloKontrol.instance.TabloKontrol();
+                knt_FirmaBazliTabloKontrol.instance.TabloKontrol("001");
+                Ambar = Ekle("AMBARLAR", "KODU,ACIKLAMASI,AKTIF_MI", "D1", "ANA DEPO", true);
+                Ambar2 = Ekle("AMBARLAR", "KODU,ACIKLAMASI,AKTIF_MI", "D2", "YAN DEPO", true);
+                Malzeme = Ekle("001_MALZEME", "KODU,ACIKLAMASI,SERI_LOT,KDV", "M1", "VİDA", true, 18);
+                Adet = Ekle("001_MALZEME_BIRIMI", "KODU,ITEM_ID,CARPAN1,CARPAN2", "AD", Malzeme, 1, 1);
+                Koli = Ekle("001_MALZEME_BIRIMI", "KODU,ITEM_ID,CARPAN1,CARPAN2", "KL", Malzeme, 1, 12);
+                MyConnect.Instance.ExecuteNonQuery(Sql.Baglanti, $"UPDATE LANRERO_001_MALZEME SET ANABIRIM_ID = {Adet}");
+            }
+
+            public int Ekle(string tablo, string kolonlar, params object[] degerler)
+            {
+                string[] ad = kolonlar.Split(',');
+                int id = MyConnect.Instance.ExecuteScalar_Int(Sql.Baglanti, $"INSERT INTO LANRERO_{tablo} ({kolonlar}) VALUES (@{string.Join(", @", ad)}); SELECT SCOPE_IDENTITY()", CommandType.Text, 60, out Exception exp,
+                    ad.Select((a, i) => new MyConnect.KomutArgumanlari { ParametreAdi = "@" + a, Parametre = degerler[i] }).ToArray());
+                Assert.True(id > 0, exp?.Message);
+                return id;
+            }
+
+            public void Dispose() => Sql.Dispose();
+        }
+
+        readonly Ortam o;
+
+        public StokFisleriTests(Ortam ortam)
+        {
+            o = ortam;
+            clsGenel.MyConnect = ortam.Sql.Baglanti;
+            clsGenel.User = new clsKullanici
+            {
+                ID = 1, Admin = true, genelParametreler = new clsParametreler(),
+                firmaBilgileri = new Firmalar.clsFirma { FirmaID = 1, FirmaKodu = "001" },
+                subeBilgileri = new Subeler.clsSube { SubeID = 1 }
+            };
+        }
+
+        static string Satirlar(string sql)
+        {
+            return string.Join(";", MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, sql).Select().Select(r => string.Join(",", r.ItemArray)));
+        }
+
+        clsSiparisSatir Satir(double miktar, int birim, double fiyat, params clsSeriLot[] lotlar)
+        {
+            return new clsSiparisSatir
+            {
+                ItemID = o.Malzeme, BirimID = birim, Miktar = miktar, Fiyat = fiyat, KdvOran = 18, visi = true, SeriLot = lotlar.Length > 0,
+                SeriLotlar = lotlar.ToList(), MusteriStokKodu = "", TeslimTarihi = DateTime.Today
+            };
+        }
+
+        static clsSeriLot Lot(string no, double miktar) => new clsSeriLot { LotNo = no, Miktar = miktar, Aciklama = "", Kutular = new List<string>() };
+
+        clsFisB Fis(int tur, params clsSiparisSatir[] satirlar)
+        {
+            return new clsFisB
+            {
+                TUR = tur, FIS_NO = clsStokFisiIslemleri.Instance.YeniFisNo(tur), BELGE_NO = "B1", ACIKLAMASI = "", TARIH = DateTime.Today, TESLIM_TARIHI = DateTime.Today,
+                AMBAR_ID1 = o.Ambar, AMBAR_ID2 = tur == 5152 ? o.Ambar2 : 0, MUSTERI_SIPARIS_NO = "", EKLEYEN_ID = 1, EKLEYEN_TARIHI = DateTime.Today, RafAciklamasi = "",
+                Satirlar = satirlar.ToList(), Ekstralar = new List<clsSEkstrasi>()
+            };
+        }
+
+        [Fact]
+        public void Slips_OfEveryMenuType_AreSavedReopenedChangedAndDeleted()
+        {
+            foreach (int tur in new[] { 1, 2, 3, 5, 6, 7, 9, 10, 11, 12, 13, 18, 19, 20, 21, 24, 26, 27, 28, 29, 30, 31, 5152 })
+            {
+                int id = clsStokFisiIslemleri.Instance.FisEkle(Fis(tur, Satir(2, o.Koli, 10, Lot("L" + tur, 2))));
+                Assert.True(id > 0, tur + " " + MyConnect.Instance.exp?.Message);
+
+                clsFisB fis = clsStokFisiIslemleri.Instance.FisGetir(id);
+                Assert.Equal(tur, fis.TUR);
+                clsSiparisSatir satir = Assert.Single(fis.Satirlar);
+                Assert.Equal(new object[] { 2.0, "KL", 12.0, "L" + tur }, new object[] { satir.Miktar, satir.Birim, satir.Carpan2, satir.SeriLotlar.Single().LotNo });
+
+                satir.Miktar = 3;
+                satir.SeriLotlar[0].Miktar = 3;
+                fis.BELGE_NO = "B2";
+                fis.GUNCELLEYEN_ID = 1;
+                fis.GUNCELLEME_TARIHI = DateTime.Now;
+                Assert.True(clsStokFisiIslemleri.Instance.FisGuncelle(fis));
+                fis = clsStokFisiIslemleri.Instance.FisGetir(id);
+                Assert.Equal("B2", fis.BELGE_NO);
+                Assert.Equal(3, fis.Satirlar.Single().SeriLotlar.Single().Miktar);
+
+                Assert.True(clsStokFisiIslemleri.Instance.FisinSilinmesi(id, tur));
+                Assert.Equal("S", Satirlar($"SELECT CASE WHEN SILEN_KULLANICI IS NOT NULL THEN 'S' ELSE '' END FROM LANRERO_001_FBASLIK WHERE ID = {id}"));
+            }
+            // A transfer writes an outgoing line in the first warehouse and an incoming one in the second.
+            Assert.Equal($"51,{o.Ambar};52,{o.Ambar2}", Satirlar("SELECT FS.TURU, FS.AMBAR_ID FROM LANRERO_001_FSATIR FS JOIN LANRERO_001_FBASLIK FB ON FB.ID = FS.BASLIK_ID WHERE FB.TUR = 5152 ORDER BY FS.TURU"));
+        }
+
+        [Fact]
+        public void Totals_TakeDiscountsExtrasAndVat_AndLotsCountInTheMainUnit()
+        {
+            clsSiparisSatir yuzde = Satir(10, o.Adet, 20, Lot("Y1", 10)), tutar = Satir(2, o.Koli, 100, Lot("K1", 2));
+            yuzde.IndirimCesidi = true;
+            yuzde.Indirim = 10;   // 200 - 10% = 180
+            tutar.Indirim = 20;   // 200 - 20 = 180
+            tutar.KdvOran = 8;
+            clsFisB fis = Fis((int)fisTip.depoGirisFisi, yuzde, tutar);
+            fis.BELGE_NO = "T";
+            fis.Ekstralar.Add(new clsSEkstrasi { EkstraID = 1, Durum = true, Tutar = 50 });
+            fis.Ekstralar.Add(new clsSEkstrasi { EkstraID = 2, Durum = false, Tutar = 14 });
+            int id = clsStokFisiIslemleri.Instance.FisEkle(fis);
+
+            // Extras 36 are spread half and half: VAT = 198 * 18% + 198 * 8% = 51.48.
+            Assert.Equal("360,36,396,51.48,447.48", Satirlar($"SELECT TOPLAM, EKSTRALAR_TOPLAMI, GENEL_TOPLAM, ROUND(KDV_TUTAR, 2), ROUND(NET_, 2) FROM LANRERO_001_FBASLIK WHERE ID = {id}"));
+            // Two boxes of twelve are 24 pieces in stock.
+            Assert.Equal("K1,24;Y1,10", Satirlar("SELECT LOT_NO, SUM([ANA MİKTAR]) FROM LotListesi001 WHERE BELGE_NO = 'T' GROUP BY LOT_NO ORDER BY LOT_NO"));
+            clsStokFisiIslemleri.Instance.FisinSilinmesi(id, 0);
+        }
+
+        [Fact]
+        public void SlipNumbers_FollowTheFirmsTemplate_OrCountOnWithoutOne()
+        {
+            string once = clsStokFisiIslemleri.Instance.YeniFisNo(13);
+            clsStokFisiIslemleri.Instance.FisEkle(Fis(13, Satir(1, o.Adet, 1)));
+            Assert.Equal(int.Parse(once) + 1, int.Parse(clsStokFisiIslemleri.Instance.YeniFisNo(13)));
+
+            MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "INSERT INTO LANRERO_NUMARA_SABLONU (FIRMA_ID, SUBE_ID, FIS_NO, SIRA, UZUNLUK, BOSLUK, BOSLUK_YONU, ARTACAK, VERI) VALUES " +
+                "(1, 1, 13, 2, 5, '0', 0, 1, ''), (1, 1, 13, 1, 0, '', 0, 0, 'SF-')");
+            Assert.Equal("SF-" + (int.Parse(once) + 1).ToString("D5"), clsStokFisiIslemleri.Instance.YeniFisNo(13));
+        }
+
+        [Fact]
+        public void LockedSlip_IsNotDeleted()
+        {
+            int id = clsStokFisiIslemleri.Instance.FisEkle(Fis(6, Satir(1, o.Adet, 1)));
+            MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, $"UPDATE LANRERO_001_FSATIR SET FIS_KILIT = 1 WHERE BASLIK_ID = {id}");
+            Assert.False(clsStokFisiIslemleri.Instance.FisinSilinmesi(id, 6));
+            Assert.Equal("", Satirlar($"SELECT SILEN_KULLANICI FROM LANRERO_001_FBASLIK WHERE ID = {id}"));
+        }
+    }
+}
