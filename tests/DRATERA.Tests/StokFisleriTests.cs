@@ -160,5 +160,72 @@ namespace DRATERA.Tests
             Assert.False(clsStokFisiIslemleri.Instance.FisinSilinmesi(id, 6));
             Assert.Equal("", Satirlar($"SELECT SILEN_KULLANICI FROM LANRERO_001_FBASLIK WHERE ID = {id}"));
         }
+
+        static void Olay(Form form, string ad, object sender, EventArgs e) =>
+            form.GetType().GetMethod(ad, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new[] { sender, e });
+
+        static T Bul<T>(Form form, string ad) where T : Control => (T)form.Controls.Find(ad, true)[0];
+
+        [Fact]
+        public void SlipExtras_AreShownAndSavedOnEverySelectedSlip()
+        {
+            int id1 = clsStokFisiIslemleri.Instance.FisEkle(Fis(6, Satir(1, o.Adet, 1))), id2 = clsStokFisiIslemleri.Instance.FisEkle(Fis(6, Satir(1, o.Adet, 1)));
+            MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, $"UPDATE LANRERO_001_FBASLIK SET EK02 = 'ESKİ' WHERE ID = {id1}");
+            using (frm_fbaslik_EKs form = new frm_fbaslik_EKs(new[] { id1, id2 }))
+            {
+                form.Show();
+                Assert.Equal("ESKİ", Bul<Control>(form, "txtEK2").Text);
+                Bul<Control>(form, "txtEK1").Text = "PLAKA 34";
+                Bul<Button>(form, "btnSave").PerformClick();
+            }
+            Assert.Equal("PLAKA 34,ESKİ,0;PLAKA 34,ESKİ,0", Satirlar($"SELECT EK01, EK02, __exported FROM LANRERO_001_FBASLIK WHERE ID IN ({id1}, {id2})"));
+        }
+
+        [Fact]
+        public void Drivers_TypedInTheListAreSaved_AndADoubleClickPutsTheDriverOnTheSlip()
+        {
+            int id = clsStokFisiIslemleri.Instance.FisEkle(Fis(7, Satir(1, o.Adet, 1)));
+            using (frmDrivers form = new frmDrivers(new[] { id }))
+            {
+                form.Show();
+                GridControl grid = Bul<GridControl>(form, "gridControl1");
+                GridView liste = (GridView)grid.MainView;
+                DataGridView tablo = grid.Controls.OfType<DataGridView>().First();
+                tablo.CurrentCell = tablo.Rows[0].Cells["NAME"];
+                tablo.Rows[0].Cells["TC_KIMLIKNO"].Value = "111";
+                tablo.Rows[0].Cells["NAME"].Value = "AHMET";
+                Olay(form, "grid_drivers_RowUpdated_1", liste, new DevExpress.XtraGrid.Views.Base.RowObjectEventArgs(0, liste.GetRow(0)));
+                Assert.Equal("111,AHMET", Satirlar("SELECT TC_KIMLIKNO, NAME FROM LANRERO_001_DRIVER"));
+
+                liste.FocusedRowHandle = 0;
+                Olay(form, "grid_drivers_DoubleClick_1", liste, EventArgs.Empty);
+            }
+            Assert.Equal("1,111,AHMET", Satirlar($"SELECT EK20, EK01, EK02 FROM LANRERO_001_FBASLIK WHERE ID = {id}"));
+        }
+
+        [Fact]
+        public void LotEntry_GeneratesNumberedLots_AndOffersTheWarehouseLotsInTheLineUnit()
+        {
+            using (frmSeriLotGirisi form = new frmSeriLotGirisi { itemID = o.Malzeme, BirimID = o.Adet, Birim = "AD", Durum = 1 })
+            {
+                form.Show();
+                Bul<Control>(form, "txtSeriNo").Text = "lot009";
+                Bul<Control>(form, "txtAdet").Text = "2";
+                Bul<Button>(form, "btnSeriOlustur").PerformClick();
+                Bul<Control>(form, "txtAdet").Text = "1";
+                Bul<Button>(form, "btnSeriOlustur").PerformClick();
+                Bul<Button>(form, "btnKaydet").PerformClick();
+                Assert.Equal("LOT009,LOT010,LOT011", string.Join(",", form.liste.Select(x => x.LotNo)));
+            }
+            clsFisB giris = Fis(1, Satir(2, o.Koli, 1, Lot("KL-1", 2)));
+            giris.BELGE_NO = "LOT";
+            clsStokFisiIslemleri.Instance.FisEkle(giris);
+            using (frmSeriLotGirisi form = new frmSeriLotGirisi { itemID = o.Malzeme, BirimID = o.Koli, Birim = "KL", AmbarID = o.Ambar, Durum = 0 })
+            {
+                form.Show();
+                // 24 pieces in the warehouse are two boxes.
+                Assert.Equal(2, form.liste.Single(x => x.LotNo == "KL-1").Miktar);
+            }
+        }
     }
 }
