@@ -227,5 +227,33 @@ namespace DRATERA.Tests
                 Assert.Equal(2, form.liste.Single(x => x.LotNo == "KL-1").Miktar);
             }
         }
+
+        [Fact]
+        public void LineExtras_OfOneKindAreKeptInTheList_AndPickedByDoubleClick()
+        {
+            using (SatirEkstralar.frmEkstraYonetimi form = new SatirEkstralar.frmEkstraYonetimi(SatirEkstralar.satirEkstra.Hizmet))
+            {
+                form.Show();
+                GridView liste = (GridView)Bul<GridControl>(form, "gridControl1").MainView;
+                Bul<Button>(form, "btnYeni").PerformClick();
+                liste.SetRowCellValue(liste.FocusedRowHandle, "KODU", "NAK");
+                liste.SetRowCellValue(liste.FocusedRowHandle, "ACIKLAMASI", "NAKLİYE");
+                liste.SetRowCellValue(liste.FocusedRowHandle, "KDV", 18);
+                Bul<Button>(form, "btnKaydet").PerformClick();
+            }
+            Assert.Equal("NAK,2", Satirlar("SELECT KODU, TIP FROM LANRERO_001_SATIR_EKSTRA"));
+            using (SatirEkstralar.frmEkstraYonetimi form = new SatirEkstralar.frmEkstraYonetimi(SatirEkstralar.satirEkstra.Masraf) { Secim = true })
+            {
+                form.Show();
+                Assert.Equal(0, ((GridView)Bul<GridControl>(form, "gridControl1").MainView).RowCount);
+            }
+            using (SatirEkstralar.frmEkstraYonetimi form = new SatirEkstralar.frmEkstraYonetimi(SatirEkstralar.satirEkstra.Hizmet) { Secim = true })
+            {
+                form.Show();
+                GridView liste = (GridView)Bul<GridControl>(form, "gridControl1").MainView;
+                Olay(form, "gridView1_DoubleClick", liste, EventArgs.Empty);
+                Assert.Equal("NAK,NAKLİYE,18", $"{form.eks.Kodu},{form.eks.Aciklamasi},{form.eks.Kdv:0}");
+            }
+        }
     }
 }
