@@ -77,7 +77,7 @@ namespace DRATERA.Tests
             };
         }
 
-        static clsSeriLot Lot(string no, double miktar) => new clsSeriLot { LotNo = no, Miktar = miktar, Aciklama = "", Kutular = new List<string>() };
+        static clsSeriLot Lot(string no, double miktar) => new clsSeriLot { LotNo = no, Miktar = miktar, Aciklama = "" };
 
         clsFisB Fis(int tur, params clsSiparisSatir[] satirlar)
         {

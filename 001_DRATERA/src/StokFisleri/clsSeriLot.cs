@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace DRATERA.StokFisleri
 {
     /// <summary>
-    /// Serial or lot entry of a line; Kutular is null until set.
+    /// Serial or lot entry of a line; Kutular (box numbers) starts empty.
     /// </summary>
     public class clsSeriLot
     {
@@ -22,7 +22,7 @@ namespace DRATERA.StokFisleri
         public string Birim { get; set; }
         public DateTime SKT { get; set; }
 
-        public List<string> Kutular { get; set; }
+        public List<string> Kutular { get; set; } = new List<string>();
 
     }
 }

@@ -115,7 +115,7 @@ namespace DRATERA.StokFisleri
 				foreach (DataRow l in MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, $"SELECT ID, G_C, LOT_NO, ACIKLAMA, MIKTAR, SKT FROM LANRERO_{frm}_SERILOT WHERE SATIR_ID = {satir.ID}", CommandType.Text, 60, out MyConnect.Instance.exp).Rows)
 				{
 					satir.SeriLotlar.Add(new clsSeriLot { ID = l[0]._ToIntegerR(), G_C = l[1]._ToBooleanR(), Guid_ = Guid.NewGuid().ToString(), visi = false, LotNo = l[2]._ToString(), Aciklama = l[3]._ToString(),
-						Miktar = l[4]._ToDoubleR(), Birim = satir.Birim, SKT = l[5] == DBNull.Value ? DateTime.MinValue : l[5]._ToDateTimeR(), Kutular = new List<string>() });
+						Miktar = l[4]._ToDoubleR(), Birim = satir.Birim, SKT = l[5] == DBNull.Value ? DateTime.MinValue : l[5]._ToDateTimeR() });
 				}
 				fis.Satirlar.Add(satir);
 			}
