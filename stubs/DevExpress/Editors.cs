@@ -621,6 +621,8 @@ namespace DevExpress.XtraEditors.Controls
     {
         public ExceptionMode ExceptionMode { get; set; }
     }
+
+    public delegate void InvalidValueExceptionEventHandler(object sender, InvalidValueExceptionEventArgs e);
 }
 
 namespace DevExpress.XtraEditors.Mask

@@ -397,6 +397,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event RowObjectEventHandler RowUpdated;
         public event RowDeletedEventHandler RowDeleted;
         public event CustomSummaryEventHandler CustomSummaryCalculate;
+        public event InvalidValueExceptionEventHandler InvalidValueException;
 
         /// <summary>Detail rows are not shown by this grid, so no master row is ever expanded.</summary>
         public event CustomMasterRowEventHandler MasterRowExpanded { add { } remove { } }
@@ -792,7 +793,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 if (t.IsCurrentCellDirty && t.CurrentCell is DataGridViewCheckBoxCell) t.CommitEdit(DataGridViewDataErrorContexts.Commit);
             };
-            t.DataError += (s, e) => e.ThrowException = false;
+            t.DataError += (s, e) =>
+            {
+                e.ThrowException = false;
+                InvalidValueException?.Invoke(this, new InvalidValueExceptionEventArgs());
+            };
             t.CurrentCellChanged += (s, e) => { if (!loading && t.CurrentCell != null) Focus(t.CurrentCell.RowIndex); };
             // A double click on a row; the program may close the form from it, so it is taken
             // from the table's last step of a double click.

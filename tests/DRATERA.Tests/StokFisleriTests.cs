@@ -22,7 +22,7 @@ namespace DRATERA.Tests
         public sealed class Ortam : IDisposable
         {
             public readonly SqlServerFixture Sql = new SqlServerFixture();
-            public readonly int Ambar, Ambar2, Malzeme, Adet, Koli;
+            public readonly int Ambar, Ambar2, Malzeme, Adet, Koli, Somun, SomunAdet, SomunKoli;
 
             public Ortam()
             {
@@ -35,6 +35,12 @@ namespace DRATERA.Tests
                 Adet = Ekle("001_MALZEME_BIRIMI", "KODU,ITEM_ID,CARPAN1,CARPAN2", "AD", Malzeme, 1, 1);
                 Koli = Ekle("001_MALZEME_BIRIMI", "KODU,ITEM_ID,CARPAN1,CARPAN2", "KL", Malzeme, 1, 12);
                 MyConnect.Instance.ExecuteNonQuery(Sql.Baglanti, $"UPDATE LANRERO_001_MALZEME SET ANABIRIM_ID = {Adet}");
+                // A product without lots, sold by the piece or in packs of six, with a barcode on the piece.
+                Somun = Ekle("001_MALZEME", "KODU,ACIKLAMASI,SERI_LOT,KDV,ANABIRIM_ID", "M2", "SOMUN", false, 8, 0);
+                SomunAdet = Ekle("001_MALZEME_BIRIMI", "KODU,ITEM_ID,CARPAN1,CARPAN2", "AD", Somun, 1, 1);
+                SomunKoli = Ekle("001_MALZEME_BIRIMI", "KODU,ITEM_ID,CARPAN1,CARPAN2", "PK", Somun, 1, 6);
+                Ekle("001_BARKOD", "BIRIM_ID,ITEM_ID,BARKOD,MARKA_KODU", SomunAdet, Somun, "8690001", "");
+                MyConnect.Instance.ExecuteNonQuery(Sql.Baglanti, $"UPDATE LANRERO_001_MALZEME SET ANABIRIM_ID = {SomunAdet} WHERE ID = {Somun}; UPDATE LANRERO_AMBARLAR SET FIRMA_ID = 1");
             }
 
             public int Ekle(string tablo, string kolonlar, params object[] degerler)
@@ -254,6 +260,167 @@ namespace DRATERA.Tests
                 Olay(form, "gridView1_DoubleClick", liste, EventArgs.Empty);
                 Assert.Equal("NAK,NAKLİYE,18", $"{form.eks.Kodu},{form.eks.Aciklamasi},{form.eks.Kdv:0}");
             }
+        }
+
+        // Acts on the first shown form that matches, once the program's modal loop is idle.
+        static void Diyalogda(Func<Form, bool> hangisi, Action<Form> islem)
+        {
+            EventHandler bekle = null;
+            bekle = (s, e) =>
+            {
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && hangisi(f));
+                if (form == null) return;
+                Application.Idle -= bekle;
+                islem(form);
+            };
+            Application.Idle += bekle;
+        }
+
+        static GridView Izgara(Form form, string ad = "gridControl1") => (GridView)Bul<GridControl>(form, ad).MainView;
+
+        static void Odakla(GridView liste, int id)
+        {
+            for (int i = 0; i < liste.RowCount; i++)
+                if ((liste.GetRow(i) as DataRowView)?["ID"]._ToIntegerR() == id) liste.FocusedRowHandle = i;
+        }
+
+        [Fact]
+        public void NewSlip_FromTheList_TakesALineByBarcode_WhosePackUnitMultipliesTheStock()
+        {
+            using (frmFisYonetimi liste = new frmFisYonetimi((int)fisTip.depoGirisFisi))
+            {
+                liste.Show();
+                Diyalogda(f => f is frmFisIslemleri, f =>
+                {
+                    Bul<ComboBox>(f, "cmbAmbar").SelectedValue = o.Ambar2;
+                    Bul<Control>(f, "txtBelgeNo").Text = "YENİ";
+                    Control barkod = Bul<Control>(f, "txtBarkod");
+                    barkod.Text = "8690001";
+                    Olay(f, "txtBarkod_KeyDown", barkod, new KeyEventArgs(Keys.Enter));
+                    GridView satirlar = Izgara(f);
+                    Assert.Equal(2, satirlar.RowCount);
+                    satirlar.FocusedRowHandle = 0;
+                    satirlar.SetRowCellValue(0, satirlar.Columns[8], 2);
+                    satirlar.SetRowCellValue(0, satirlar.Columns[9], "PK");
+                    Bul<Button>(f, "btnKaydet").PerformClick();
+                });
+                Bul<Button>(liste, "btnYeni").PerformClick();
+                Assert.Contains("YENİ", Enumerable.Range(0, Izgara(liste).RowCount).Select(i => Izgara(liste).GetRowCellValue(i, "BELGE NO")._ToString()));
+            }
+            Assert.Equal($"M2,2,PK,6,12", Satirlar($"SELECT MZ.KODU, FS.MIKTAR, MB.KODU, FS.CARPAN2, FS.MIKTAR * FS.CARPAN2 / FS.CARPAN1 FROM LANRERO_001_FSATIR FS JOIN LANRERO_001_FBASLIK FB ON FB.ID = FS.BASLIK_ID " +
+                "JOIN LANRERO_001_MALZEME MZ ON MZ.ID = FS.ITEM_ID JOIN LANRERO_001_MALZEME_BIRIMI MB ON MB.ID = FS.BIRIM_ID WHERE FB.BELGE_NO = 'YENİ'"));
+        }
+
+        [Fact]
+        public void SavedSlip_OpenedFromTheList_IsChanged()
+        {
+            clsFisB fis = Fis(6, Satir(1, o.Adet, 1));
+            fis.AMBAR_ID1 = o.Ambar;
+            int id = clsStokFisiIslemleri.Instance.FisEkle(fis);
+            using (frmFisYonetimi liste = new frmFisYonetimi(6))
+            {
+                liste.Show();
+                Diyalogda(f => f is frmFisIslemleri, f =>
+                {
+                    Assert.Equal(o.Ambar, Bul<ComboBox>(f, "cmbAmbar").SelectedValue);
+                    Bul<Control>(f, "txtBelgeNo").Text = "DEĞİŞTİ";
+                    Izgara(f).SetRowCellValue(0, Izgara(f).Columns[8], 5);
+                    Bul<Button>(f, "btnKaydet").PerformClick();
+                });
+                Odakla(Izgara(liste), id);
+                Olay(liste, "gridView1_DoubleClick", Izgara(liste), EventArgs.Empty);
+            }
+            Assert.Equal("DEĞİŞTİ,5", Satirlar($"SELECT FB.BELGE_NO, FS.MIKTAR FROM LANRERO_001_FBASLIK FB JOIN LANRERO_001_FSATIR FS ON FS.BASLIK_ID = FB.ID WHERE FB.ID = {id}"));
+        }
+
+        [Fact]
+        public void SlipDeletedFromTheList_IsMarkedDeleted()
+        {
+            int id = clsStokFisiIslemleri.Instance.FisEkle(Fis(5, Satir(1, o.Adet, 1)));
+            using (frmFisYonetimi liste = new frmFisYonetimi(5))
+            {
+                liste.Show();
+                Odakla(Izgara(liste), id);
+                Diyalogda(f => f.GetType().Name == "MessageBoxForm", f => f.DialogResult = DialogResult.Yes);
+                Bul<Button>(liste, "btnSil").PerformClick();
+            }
+            Assert.Equal("1", Satirlar($"SELECT SILEN_KULLANICI FROM LANRERO_001_FBASLIK WHERE ID = {id}"));
+        }
+
+        [Fact]
+        public void LockedSlip_OpensButCannotBeSaved()
+        {
+            int id = clsStokFisiIslemleri.Instance.FisEkle(Fis(6, Satir(1, o.Adet, 1)));
+            MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, $"UPDATE LANRERO_001_FSATIR SET FIS_KILIT = 1 WHERE BASLIK_ID = {id}");
+            using (frmFisIslemleri form = new frmFisIslemleri(id, 6, false))
+            {
+                form.Show();
+                Assert.True(form.degisiklikYapamaz);
+                Assert.False(Bul<Button>(form, "btnKaydet").Enabled);
+                Izgara(form).SetRowCellValue(0, Izgara(form).Columns[8], 9);
+                Olay(form, "btnKaydet_Click", null, EventArgs.Empty);
+            }
+            Assert.Equal("1", Satirlar($"SELECT MIKTAR FROM LANRERO_001_FSATIR WHERE BASLIK_ID = {id}"));
+        }
+
+        // A one-sheet workbook of inline strings and numbers.
+        static string Calisma(params string[][] satirlar)
+        {
+            string yol = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
+            Func<int, int, string, string> hucre = (r, c, v) => double.TryParse(v, out _) ? $"<c r=\"{(char)('A' + c)}{r}\"><v>{v}</v></c>" : $"<c r=\"{(char)('A' + c)}{r}\" t=\"inlineStr\"><is><t>{v}</t></is></c>";
+            var parcalar = new Dictionary<string, string>
+            {
+                ["[Content_Types].xml"] = "<Types xmlns=\"http://schemas.openxmlformats.org/package/2006/content-types\"><Default Extension=\"rels\" ContentType=\"application/vnd.openxmlformats-package.relationships+xml\"/><Default Extension=\"xml\" ContentType=\"application/xml\"/>" +
+                    "<Override PartName=\"/xl/workbook.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.sheet.main+xml\"/><Override PartName=\"/xl/worksheets/sheet1.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.worksheet+xml\"/></Types>",
+                ["_rels/.rels"] = "<Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\"><Relationship Id=\"rId1\" Type=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships/officeDocument\" Target=\"xl/workbook.xml\"/></Relationships>",
+                ["xl/workbook.xml"] = "<workbook xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\" xmlns:r=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships\"><sheets><sheet name=\"S1\" sheetId=\"1\" r:id=\"rId1\"/></sheets></workbook>",
+                ["xl/_rels/workbook.xml.rels"] = "<Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\"><Relationship Id=\"rId1\" Type=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships/worksheet\" Target=\"worksheets/sheet1.xml\"/></Relationships>",
+                ["xl/worksheets/sheet1.xml"] = "<worksheet xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\"><sheetData>" +
+                    string.Concat(satirlar.Select((s, r) => $"<row r=\"{r + 1}\">" + string.Concat(s.Select((v, c) => hucre(r + 1, c, v))) + "</row>")) + "</sheetData></worksheet>"
+            };
+            using (var zip = System.IO.Compression.ZipFile.Open(yol, System.IO.Compression.ZipArchiveMode.Create))
+                foreach (var p in parcalar)
+                    using (var w = new System.IO.StreamWriter(zip.CreateEntry(p.Key).Open())) w.Write(p.Value);
+            return yol;
+        }
+
+        [Fact]
+        public void ExcelLines_OfKnownProductsAreAdded_AndTheRestListedAsNotImported()
+        {
+            string yol = Calisma(new[] { "KOD", "MİKTAR", "AMBAR", "SKT" }, new[] { "m2", "3", "D1", "" }, new[] { "YOK", "1", "", "" });
+            using (frmFisIslemleri form = new frmFisIslemleri(0, (int)fisTip.sayimFazlasi, false))
+            {
+                form.Show();
+                Bul<ComboBox>(form, "cmbAmbar").SelectedValue = o.Ambar;
+                int hatali = -1;
+                Diyalogda(f => f.GetType().Name == "MessageBoxForm", f => f.DialogResult = DialogResult.OK);
+                Diyalogda(f => f is frmHataliAktarim, f => { hatali = Izgara(f).RowCount; f.Close(); });
+                form.GetType().GetMethod("ProcessFile", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { yol });
+                Assert.Equal(1, hatali);
+                var satir = (clsSiparisSatir)Izgara(form).GetRow(0);
+                Assert.Equal("M2,3,AD", $"{satir.Kodu},{satir.Miktar},{satir.Birim}");
+            }
+        }
+
+        [Fact]
+        public void LotLabelsOfSlips_PrintOneReportRowPerLot()
+        {
+            clsFisB fis = Fis(1, Satir(2, o.Koli, 1, Lot("E-1", 1), Lot("E-2", 1)));
+            fis.TARIH = new DateTime(2024, 5, 6);
+            int id = clsStokFisiIslemleri.Instance.FisEkle(fis);
+            var satirlar = new List<string>();
+            using (frmLotBarkoduBas form = new frmLotBarkoduBas(new List<int> { id }))
+            {
+                form.Show();
+                Diyalogda(f => f.Text == "rptBasim", f =>
+                {
+                    DataGridView tablo = f.Controls.OfType<DataGridView>().Single();
+                    foreach (DataGridViewRow r in tablo.Rows) satirlar.Add(string.Join(",", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value)));
+                    f.Close();
+                });
+                Bul<Button>(form, "btnYazdir").PerformClick();
+            }
+            Assert.Equal(new[] { "M1,KL,1,06/05/2024,E-1", "M1,KL,1,06/05/2024,E-2" }, satirlar);
         }
     }
 }

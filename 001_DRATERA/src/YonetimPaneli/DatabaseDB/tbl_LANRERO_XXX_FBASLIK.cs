@@ -48,6 +48,12 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
                 "[__exported] [nvarchar](10) NULL," +
                 "CONSTRAINT [PK_LANRERO_" + frmNo + "_FBASLIK] PRIMARY KEY CLUSTERED ([ID] ASC)WITH (PAD_INDEX = OFF, STATISTICS_NORECOMPUTE = OFF, IGNORE_DUP_KEY = OFF, ALLOW_ROW_LOCKS = ON, ALLOW_PAGE_LOCKS = ON) ON [PRIMARY]) ON [PRIMARY]"
             });
+            // The slip lists show the terminal state (YUKLEME_DAGITIM), the lock and the link of
+            // each header.
+            foreach (string kolon in new[] { "YUKLEME_DAGITIM [int] NULL", "FIS_KILIT [bit] NOT NULL DEFAULT ((0))", "LINK_NO [nvarchar](50) NULL", "LinkPrg [nvarchar](50) NULL" })
+            {
+                clsTabloIslemleri.instance.KolonEkle(new clsTabloIslemleri.kolonPrm { tabloAdi = "LANRERO_" + frmNo + "_FBASLIK", kolonAdi = kolon.Split(' ')[0], createSorgu = "ALTER TABLE LANRERO_" + frmNo + "_FBASLIK ADD " + kolon });
+            }
         }
     }
 }
