@@ -51,7 +51,6 @@ namespace DRATERA.StokFisleri
             cmbDovizBilgisi.DisplayMember = "KODU";
             cmbDovizBilgisi.ValueMember = "ID";
             cmbDovizBilgisi.DataSource = MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, "SELECT ID, KODU FROM LANRERO_DOVIZ_TURU ORDER BY ID", CommandType.Text, 60, out MyConnect.Instance.exp);
-            cmbBirim.SelectedIndexChanged += (s, a) => BirimDegisti((s as ComboBox)?.SelectedItem._ToString());
 
             _sip = _ID > 0 ? clsStokFisiIslemleri.Instance.FisGetir(_ID) : null;
             if (_sip == null)
@@ -75,6 +74,8 @@ namespace DRATERA.StokFisleri
             dtSiparisTarihi.Value = _sip.TARIH == DateTime.MinValue ? DateTime.Now : _sip.TARIH;
             txtKurBilgisi.Text = _sip.KurDegeri.ToString();
             cmbDovizBilgisi.Tag = 1;
+            // A new slip takes the day's rate of the first currency.
+            if (_sip.ID == 0) cmbDovizBilgisi_SelectedIndexChanged(cmbDovizBilgisi, EventArgs.Empty);
             btnKaydet.Enabled = !degisiklikYapamaz;
             gridView1.OptionsBehavior.Editable = !degisiklikYapamaz;
             txtBarkod.Enabled = !degisiklikYapamaz;
