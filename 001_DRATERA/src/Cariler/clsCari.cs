@@ -27,5 +27,7 @@ namespace DRATERA.Cariler
         public string TELEFON2 { get; set; }
         public string YETKILI { get; set; }
         public string ZiyaretGunu { get; set; }
+        /// <summary>The sales representative (T_KULLANICI_ID), a user ID.</summary>
+        public int TemsilciID { get; set; }
     }
 }

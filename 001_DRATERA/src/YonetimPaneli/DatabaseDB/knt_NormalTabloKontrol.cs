@@ -53,6 +53,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
             tbl_LANRERO_DEPARTMANLAR.instance.TabloKontrol();
             tbl_LANRERO_DOVIZ_KURLARI.instance.TabloKontrol();
             tbl_LANRERO_DOVIZ_TURU.instance.TabloKontrol();
+            tbl_LANRERO_HESAP_TURU.instance.TabloKontrol();
             tbl_LANRERO_EK_TANIMLAR.instance.TabloKontrol();
             tbl_LANRERO_EL_TERMINAL.instance.TabloKontrol();
             // LANRERO_FIRMALAR is checked here. The company routine later writes SURUM_NO into

@@ -140,5 +140,12 @@ namespace DRATERA.Finans.Tanimlar.BankaTanimi.HesapTanimi
 
             return chk == 0;
         }
+
+        /// <summary>False when the delete fails, e.g. while transfers or payments refer to the account.</summary>
+        public bool HesapSil(int ID)
+        {
+            return MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, $"DELETE FROM LANRERO_{clsGenel.User.firmaBilgileri.FirmaKodu}_HESAP WHERE ID = @ID", CommandType.Text, 60, out MyConnect.Instance.exp,
+                new MyConnect.KomutArgumanlari() { Parametre = ID, ParametreAdi = "@ID" });
+        }
     }
 }

@@ -1,0 +1,132 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using DRATERA.Finans.Tanimlar.BankaTanimi;
+using DRATERA.Finans.Tanimlar.BankaTanimi.HesapTanimi;
+using DRATERA.YonetimPaneli.DatabaseDB;
+using MyLibrary;
+using Xunit;
+
+namespace DRATERA.Tests
+{
+    public class CarilerFinansTests : IClassFixture<CarilerFinansTests.Ortam>
+    {
+        /// <summary>One database with the schema and firm 001 for the class.</summary>
+        public sealed class Ortam : IDisposable
+        {
+            public readonly SqlServerFixture Sql = new SqlServerFixture();
+
+            public Ortam()
+            {
+                clsGenel.MyConnect = Sql.Baglanti;
+                knt_NormalTabloKontrol.instance.TabloKontrol();
+                knt_FirmaBazliTabloKontrol.instance.TabloKontrol("001");
+            }
+
+            public void Dispose() => Sql.Dispose();
+        }
+
+        public CarilerFinansTests(Ortam ortam)
+        {
+            clsGenel.MyConnect = ortam.Sql.Baglanti;
+            clsGenel.User = new clsKullanici
+            {
+                ID = 1,
+                firmaBilgileri = new Firmalar.clsFirma { FirmaID = 1, FirmaKodu = "001" },
+                ambarBilgileri = new Ambarlar.clsAmbar { DEPO_ID = 1 },
+                YetkiKodu = new System.Collections.Generic.List<YetkiTablosu.clsYetkiKodu>(),
+                genelParametreler = new YonetimPaneli.clsParametreler { VirguldenSonraHane = 2 }
+            };
+        }
+
+        static T Bul<T>(Control form, string ad) where T : Control => (T)form.Controls.Find(ad, true)[0];
+
+        static GridView Liste(Form form, string ad = "gridControl1") => (GridView)Bul<GridControl>(form, ad).MainView;
+
+        static string Degerler(GridView v, params string[] kolonlar) =>
+            string.Join(";", Enumerable.Range(0, v.RowCount).Select(i => string.Join(",", kolonlar.Select(k => Convert.ToString(v.GetRowCellValue(i, k))))));
+
+        static string Satirlar(string sql) =>
+            string.Join(";", MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, sql).Select().Select(r => string.Join(",", r.ItemArray)));
+
+        /// <summary>Clicks a ribbon item of the form, as the user does on its button.</summary>
+        static void Tikla(Form form, string ad)
+        {
+            BarItem item = (BarItem)form.GetType().GetField(ad, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            typeof(BarItem).GetMethod("PerformClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(item, null);
+        }
+
+        /// <summary>Calls the form's handler of a grid's double-click (or any event), as the grid does.</summary>
+        static void Cagir(Form form, string handler) =>
+            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+
+        /// <summary>Runs <paramref name="ac"/>, which opens a modal window, and hands that window to <paramref name="yap"/>.</summary>
+        static void Modalda(Action ac, Action<Form> yap)
+        {
+            using (Timer t = new Timer { Interval = 50 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal);
+                    if (f == null) return;
+                    t.Stop();
+                    yap(f);
+                };
+                t.Start();
+                ac();
+            }
+        }
+
+        /// <summary>Answers the question <paramref name="ac"/> asks with Yes.</summary>
+        static void Evet(Action ac) =>
+            Modalda(ac, f => f.Controls.OfType<Button>().First(b => b.Text == "Yes").PerformClick());
+
+        [Fact]
+        public void BanksAndAccounts_AreAddedAndChangedThroughTheirScreens_AndAnAccountIsDeleted()
+        {
+            using (frmBankaIslemleri form = new frmBankaIslemleri(0))
+            {
+                form.Show();
+                Bul<Control>(form, "txtKasaKodu").Text = " 900 ";
+                Bul<Control>(form, "txtKasaAciklamasi").Text = "TEST BANKASI";
+                Bul<Button>(form, "btnKaydet").PerformClick();
+            }
+            int banka = MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "SELECT ID FROM LANRERO_001_BANKA WHERE KODU = '900'");
+            using (frmBankaIslemleri form = new frmBankaIslemleri(banka))
+            {
+                form.Show();
+                Bul<Control>(form, "txtKasaAciklamasi").Text = "DENEME BANKASI";
+                Bul<CheckBox>(form, "chkKasaDurumu").Checked = false;
+                Bul<Button>(form, "btnKaydet").PerformClick();
+            }
+            MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "INSERT INTO LANRERO_DOVIZ_TURU (KODU, ACIKLAMASI) VALUES ('TL', 'TÜRK LİRASI'), ('USD', 'DOLAR')");
+            using (frmHesapYonetimi form = new frmHesapYonetimi(banka, "DENEME BANKASI"))
+            {
+                form.Show();
+                foreach (string kod in new[] { "H1", "H2" })
+                {
+                    Bul<Button>(form, "btnYeni").PerformClick();
+                    Bul<Control>(form, "txtKodu").Text = kod;
+                    Bul<Control>(form, "txtAciklama").Text = "HESAP " + kod;
+                    Bul<ComboBox>(form, "cmbDoviz").SelectedIndex = 1;
+                    Bul<Button>(form, "btnKaydet").PerformClick();
+                }
+                Bul<Control>(form, "txtIban").Text = "TR01";
+                Bul<Button>(form, "btnKaydet").PerformClick();
+                GridView liste = Liste(form);
+                Assert.Equal("A,USD,H1,HESAP H1,;A,USD,H2,HESAP H2,TR01", Degerler(liste, "#", "D T", "KODU", "AÇIKLAMA", "IBAN"));
+                liste.FocusedRowHandle = 0;
+                Cagir(form, "gridView1_DoubleClick");
+                Assert.Equal("H1", Bul<Control>(form, "txtKodu").Text);
+                Evet(() => Bul<Button>(form, "btnSil").PerformClick());
+                Assert.Equal("H2", Degerler(liste, "KODU"));
+            }
+            Assert.Equal("P,900,DENEME BANKASI,1", Satirlar($"SELECT CASE AKTIF WHEN 1 THEN 'A' ELSE 'P' END, KODU, ACIKLAMA, (SELECT COUNT(ID) FROM LANRERO_001_HESAP WHERE BANKA_ID = {banka}) FROM LANRERO_001_BANKA WHERE ID = {banka}"));
+        }
+    }
+}
