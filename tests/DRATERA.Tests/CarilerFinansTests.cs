@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
+using DRATERA.Cariler;
 using DRATERA.Finans.Tanimlar.BankaTanimi;
 using DRATERA.Finans.Tanimlar.BankaTanimi.HesapTanimi;
 using DRATERA.YonetimPaneli.DatabaseDB;
@@ -14,7 +15,7 @@ using Xunit;
 
 namespace DRATERA.Tests
 {
-    public class CarilerFinansTests : IClassFixture<CarilerFinansTests.Ortam>
+    public partial class CarilerFinansTests : IClassFixture<CarilerFinansTests.Ortam>
     {
         /// <summary>One database with the schema and firm 001 for the class.</summary>
         public sealed class Ortam : IDisposable
@@ -29,6 +30,27 @@ namespace DRATERA.Tests
             }
 
             public void Dispose() => Sql.Dispose();
+        }
+
+        /// <summary>
+        /// The program finds its folder (clsGenel._pathAna, where grid layouts are kept) from the
+        /// entry assembly, which a test run has none of: an empty program run once in the test's
+        /// domain becomes it, so the layouts go to a temporary folder.
+        /// </summary>
+        static CarilerFinansTests()
+        {
+            if (Assembly.GetEntryAssembly() != null) return;
+            string klasor = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "dratera-" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(klasor);
+            var ad = new AssemblyName("bos");
+            var asm = AppDomain.CurrentDomain.DefineDynamicAssembly(ad, System.Reflection.Emit.AssemblyBuilderAccess.Save, klasor);
+            var tip = asm.DefineDynamicModule("bos", "bos.exe").DefineType("Program");
+            var main = tip.DefineMethod("Main", MethodAttributes.Static | MethodAttributes.Public, typeof(void), Type.EmptyTypes);
+            main.GetILGenerator().Emit(System.Reflection.Emit.OpCodes.Ret);
+            tip.CreateType();
+            asm.SetEntryPoint(main);
+            asm.Save("bos.exe");
+            AppDomain.CurrentDomain.ExecuteAssembly(System.IO.Path.Combine(klasor, "bos.exe"));
         }
 
         public CarilerFinansTests(Ortam ortam)
@@ -82,9 +104,17 @@ namespace DRATERA.Tests
             }
         }
 
-        /// <summary>Answers the question <paramref name="ac"/> asks with Yes.</summary>
-        static void Evet(Action ac) =>
-            Modalda(ac, f => f.Controls.OfType<Button>().First(b => b.Text == "Yes").PerformClick());
+        /// <summary>Runs <paramref name="ac"/>, answering each message box it shows with Yes (or OK).</summary>
+        static void Evet(Action ac)
+        {
+            using (Timer t = new Timer { Interval = 50 })
+            {
+                t.Tick += (s, e) => Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.GetType().Name == "MessageBoxForm")?
+                    .Controls.OfType<Button>().First(b => b.Text == "Yes" || b.Text == "OK").PerformClick();
+                t.Start();
+                ac();
+            }
+        }
 
         [Fact]
         public void BanksAndAccounts_AreAddedAndChangedThroughTheirScreens_AndAnAccountIsDeleted()
