@@ -18,8 +18,6 @@ namespace DRATERA.Tests
             return id;
         }
 
-        static void Temizle(string tablo) => MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "DELETE FROM LANRERO_" + tablo);
-
         static T Acik<T>() where T : Form => Application.OpenForms.OfType<T>().Last();
 
         [Fact]

@@ -7,7 +7,9 @@ using DevExpress.XtraBars;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DRATERA.Cariler;
+using DRATERA.Finans.Islemler.CariOdemeIslemleri;
 using DRATERA.Finans.Tanimlar.BankaTanimi;
+using DRATERA.Finans.Tanimlar.KasaTanimi;
 using DRATERA.Finans.Tanimlar.BankaTanimi.HesapTanimi;
 using DRATERA.YonetimPaneli.DatabaseDB;
 using MyLibrary;
@@ -104,6 +106,8 @@ namespace DRATERA.Tests
             }
         }
 
+        static void Temizle(string tablo) => MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "DELETE FROM LANRERO_" + tablo);
+
         /// <summary>Runs <paramref name="ac"/>, answering each message box it shows with Yes (or OK).</summary>
         static void Evet(Action ac)
         {
@@ -157,6 +161,50 @@ namespace DRATERA.Tests
                 Assert.Equal("H2", Degerler(liste, "KODU"));
             }
             Assert.Equal("P,900,DENEME BANKASI,1", Satirlar($"SELECT CASE AKTIF WHEN 1 THEN 'A' ELSE 'P' END, KODU, ACIKLAMA, (SELECT COUNT(ID) FROM LANRERO_001_HESAP WHERE BANKA_ID = {banka}) FROM LANRERO_001_BANKA WHERE ID = {banka}"));
+        }
+
+        [Fact]
+        public void CashDesks_AreAddedChangedAndDeleted_AndACodeIsUsedOnce()
+        {
+            using (frmKasaYonetimi form = new frmKasaYonetimi())
+            {
+                form.Show();
+                foreach (string kod in new[] { "K1", "K2", "K1" })
+                {
+                    Bul<Button>(form, "btnYeni").PerformClick();
+                    Bul<Control>(form, "txtKodu").Text = kod;
+                    Bul<Control>(form, "txtAciklama").Text = "KASA " + kod;
+                    Evet(() => Bul<Button>(form, "btnKaydet").PerformClick());
+                }
+                GridView liste = Liste(form);
+                liste.FocusedRowHandle = 1;
+                Cagir(form, "gridView1_DoubleClick");
+                Bul<CheckBox>(form, "chkAktif").Checked = false;
+                Bul<Button>(form, "btnKaydet").PerformClick();
+                Assert.Equal("A,K1,KASA K1;P,K2,KASA K2", Degerler(liste, "#", "KODU", "AÇIKLAMA"));
+                liste.FocusedRowHandle = 0;
+                Cagir(form, "gridView1_DoubleClick");
+                Evet(() => Bul<Button>(form, "btnSil").PerformClick());
+                Assert.Equal("K2", Degerler(liste, "KODU"));
+            }
+        }
+
+        [Fact]
+        public void CustomerPayments_AreAddedWithTheirType_AndListedBetweenTheDates()
+        {
+            Temizle("001_CARI_ODEMELERI_V2");
+            Temizle("001_CARILER");
+            int cari = clsCariler.Instance.CariEkle("001", new clsCari { KODU = "O-1", ACIKLAMASI = "ÖDEYEN", DURUMU = true });
+            MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, $"INSERT INTO LANRERO_001_CARI_ODEMELERI_V2 (CARI_ID, TARIH, ODEME_TIPI, TUTAR) VALUES ({cari}, '2020-01-01', 3, 5), ({cari}, '{DateTime.Today:yyyy-MM-dd}', 0, 7)");
+            using (frmCariOdemeleri form = new frmCariOdemeleri())
+            {
+                form.Show();
+                Bul<ComboBox>(form, "cmbOdemeTipi").SelectedItem = OdemeTipi.bank_transfer;
+                Bul<Control>(form, "txtTutar").Text = "150";
+                Bul<Button>(form, "btnKaydet").PerformClick();
+                Assert.Equal("O-1,,7.00;O-1,bank_transfer,150.00", Degerler(Liste(form), "CARİ KODU", "ÖDEME TİPİ", "TUTAR"));
+            }
+            Assert.Equal(",credit_card,bank_transfer,cash,cheque", string.Join(",", new[] { 0, 1, 2, 3, 4 }.Select(frmCariOdemeleri.OdemeTipiAdi)));
         }
     }
 }
