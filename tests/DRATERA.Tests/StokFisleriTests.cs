@@ -263,7 +263,7 @@ namespace DRATERA.Tests
         }
 
         // Acts on the first shown form that matches, once the program's modal loop is idle.
-        static void Diyalogda(Func<Form, bool> hangisi, Action<Form> islem)
+        internal static void Diyalogda(Func<Form, bool> hangisi, Action<Form> islem)
         {
             EventHandler bekle = null;
             bekle = (s, e) =>
