@@ -219,7 +219,7 @@ namespace DRATERA.Tests
                 Say(form, "PUL", 5);
                 Tikla(form, "btnFisKes");
                 Tikla(form, "btnFisKes");
-                // The reserve does not lower what the count is set against.
+                // A line counted after closing is not taken, and the reserve does not lower the stock the count is set against.
                 Assert.Equal("21,SOMUN,4,", Fisler(sayim));
             }
         }
