@@ -22,6 +22,10 @@ namespace DRATERA.Tests
 
             public Ortam()
             {
+                // The card keeps a product's files in the program's folder (the entry assembly's). The test
+                // host has none, so the SQL stand-in's exe beside the tests is made the entry: without
+                // arguments it returns at once.
+                if (Assembly.GetEntryAssembly() == null) AppDomain.CurrentDomain.ExecuteAssembly(typeof(SqlServer.TdsServer).Assembly.Location);
                 clsGenel.MyConnect = Sql.Baglanti;
                 knt_NormalTabloKontrol.instance.TabloKontrol();
                 knt_FirmaBazliTabloKontrol.instance.TabloKontrol("001");
@@ -75,6 +79,62 @@ namespace DRATERA.Tests
                 Assert.True(clsUrunler.Instance.UrunSil(id));
                 Assert.Null(clsUrunler.Instance.UrunGetir(id));
                 Assert.Equal("", Satirlar("SELECT ID FROM LANRERO_001_MALZEME_BIRIMI UNION ALL SELECT ID FROM LANRERO_001_BARKOD"));
+            }
+        }
+
+        static void Tikla(Form form, string ad) { Kontrol<Button>(form, ad).PerformClick(); }
+
+        [Fact]
+        public void ProductCard_NewProductWithCategoryUnitsAndAutomaticBarcode_IsSaved_ThenChanged()
+        {
+            using (Ortam o = new Ortam())
+            {
+                using (Form frm = new frmKategoriIslemleri(0, clsKategoriler.KategoriTipleri.UrunKategorisi, 0, ""))
+                {
+                    frm.Show();
+                    Kontrol<Control>(frm, "txtKategoriAciklamasi").Text = "İçecek";
+                    Tikla(frm, "btnKaydet");
+                }
+                Assert.Equal("0,001,İÇECEK,001", Satirlar("SELECT NERDEN, KODU, ACIKLAMA, SATIR_KODU FROM LANRERO_001_KATEGORI"));
+
+                using (frmUrunIslemleri frm = new frmUrunIslemleri(0))
+                {
+                    frm.Show();
+                    Assert.Equal("001 - İÇECEK", Kontrol<ComboBox>(frm, "cmbKategori").Text);
+                    Assert.Equal("", Kontrol<Control>(frm, "txtUrunKodu").Text);
+                    Kontrol<Control>(frm, "txtUrunKodu").Text = "0001";
+                    Kontrol<Control>(frm, "txtAciklamasi").Text = "Çay";
+                    Kontrol<ComboBox>(frm, "cmbBirim").SelectedIndex = 1;
+                    Assert.Equal("12", Kontrol<Control>(frm, "txtCarpan2").Text);
+                    Kontrol<Control>(frm, "txtCarpan2").Text = "24";
+                    Tikla(frm, "btnOtomatikBarkodEkle");
+                    Tikla(frm, "btnKaydet");
+                    Assert.False(frm.Visible);
+                }
+                Assert.Equal("1,001.0001,Çay,1,1,KOLİ SETİ", Satirlar("SELECT ID, KODU, ACIKLAMASI, KATEGORI_ID, ANABIRIM_ID, BIRIM_SETI FROM LANRERO_001_MALZEME"));
+                Assert.Equal("ADET,True,1,1;KOLI,False,1,24", Satirlar("SELECT KODU, ANABIRIM, CARPAN1, CARPAN2 FROM LANRERO_001_MALZEME_BIRIMI ORDER BY ID"));
+                string barkod = Satirlar("SELECT BARKOD FROM LANRERO_001_BARKOD WHERE BIRIM_ID = 2");
+                Assert.Equal(13, barkod.Length);
+
+                using (frmUrunIslemleri frm = new frmUrunIslemleri(1))
+                {
+                    frm.Show();
+                    Assert.False(Kontrol<Control>(frm, "txtUrunKodu").Enabled);
+                    Assert.Equal("ADET", Kontrol<ComboBox>(frm, "cmbBirim").Text);
+                    Kontrol<ComboBox>(frm, "cmbBirim").SelectedIndex = 1;
+                    Assert.Equal("24", Kontrol<Control>(frm, "txtCarpan2").Text);
+                    Kontrol<Control>(frm, "txtAciklamasi").Text = "SİYAH ÇAY";
+                    Tikla(frm, "btnKaydet");
+                }
+                Assert.Equal("SİYAH ÇAY", Satirlar("SELECT ACIKLAMASI FROM LANRERO_001_MALZEME"));
+                Assert.Equal(barkod, Satirlar("SELECT BARKOD FROM LANRERO_001_BARKOD"));
+
+                using (frmUrunYonetimi frm = new frmUrunYonetimi(1, 0, ""))
+                {
+                    frm.Show();
+                    Tikla(frm, "btnSec");
+                    Assert.Equal("001.0001", frm.URUNLER.Single().MALZEME_KODU);
+                }
             }
         }
     }

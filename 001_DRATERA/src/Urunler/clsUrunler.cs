@@ -161,7 +161,7 @@ namespace DRATERA.Urunler
         }
 
         /// <summary>
-        /// Updates the card. With birimlerYenilensin the units are written anew from the list;
+        /// Updates the card; its code stays as created (the card does not let it change). With birimlerYenilensin the units are written anew from the list;
         /// otherwise (the product has movement) the stored unit rows keep their IDs and only their
         /// factors and sizes change. Barcodes, pictures, critical stock and properties are
         /// rewritten.
@@ -169,7 +169,7 @@ namespace DRATERA.Urunler
         public bool UrunGuncelle(clsUrun urun, bool birimlerYenilensin)
         {
             if (!MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect,
-                "UPDATE LANRERO_" + Firma + "_MALZEME SET " + string.Join(", ", KartKolonlari.Select(k => k + " = @" + k)) + ", GUNCELLEYEN_ID = @KULLANICI_ID, GUNCELLENME = GETDATE() WHERE ID = @ID",
+                "UPDATE LANRERO_" + Firma + "_MALZEME SET " + string.Join(", ", KartKolonlari.Where(k => k != "KODU").Select(k => k + " = @" + k)) + ", GUNCELLEYEN_ID = @KULLANICI_ID, GUNCELLENME = GETDATE() WHERE ID = @ID",
                 CommandType.Text, 60, out MyConnect.Instance.exp, KartArgumanlari(urun).ToArray())) return false;
             BirimleriKaydet(urun, birimlerYenilensin);
             ParcalariKaydet(urun);
