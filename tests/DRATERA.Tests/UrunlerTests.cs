@@ -95,7 +95,18 @@ namespace DRATERA.Tests
                     Kontrol<Control>(frm, "txtKategoriAciklamasi").Text = "İçecek";
                     Tikla(frm, "btnKaydet");
                 }
-                Assert.Equal("0,001,İÇECEK,001", Satirlar("SELECT NERDEN, KODU, ACIKLAMA, SATIR_KODU FROM LANRERO_001_KATEGORI"));
+                using (Form frm = new frmProjeIslemleri(0))
+                {
+                    frm.Show();
+                    Kontrol<Control>(frm, "txtKategoriAciklamasi").Text = "Fuar";
+                    Tikla(frm, "btnKaydet");
+                }
+                Assert.Equal("0,001,İÇECEK,001;2,001,FUAR,001", Satirlar("SELECT NERDEN, KODU, ACIKLAMA, SATIR_KODU FROM LANRERO_001_KATEGORI"));
+                using (Form frm = new frmKategoriYonetimi(clsKategoriler.KategoriTipleri.ProjeKategorisi))
+                {
+                    frm.Show();
+                    Assert.Equal("FUAR", Kontrol<DevExpress.XtraGrid.Views.Grid.GridView>(frm, "gridView1").GetRowCellValue(0, "Aciklamasi"));
+                }
 
                 using (frmUrunIslemleri frm = new frmUrunIslemleri(0))
                 {
@@ -135,6 +146,109 @@ namespace DRATERA.Tests
                     Tikla(frm, "btnSec");
                     Assert.Equal("001.0001", frm.URUNLER.Single().MALZEME_KODU);
                 }
+            }
+        }
+
+        [Fact]
+        public void ProductParts_UnitSetsPropertiesPictureCriticalStockPricesAndHistory_ThroughTheirScreens()
+        {
+            using (Ortam o = new Ortam())
+            {
+                using (Form frm = new frmBirimsetiYonetimi())
+                {
+                    frm.Show();
+                    Kontrol<Control>(frm, "txtSetAdi").Text = "paket";
+                    Tikla(frm, "btnSetEkle");
+                    Kontrol<DevExpress.XtraGrid.Views.Grid.GridView>(frm, "gridView1").FocusedRowHandle = 1;
+                    Kontrol<Control>(frm, "txtBirimKodu").Text = "AD";
+                    Tikla(frm, "btnBirimEkle");
+                    Kontrol<Control>(frm, "txtBirimKodu").Text = "PK";
+                    Kontrol<Control>(frm, "txtCarpan1").Text = "1";
+                    Kontrol<Control>(frm, "txtCarpan2").Text = "6";
+                    Tikla(frm, "btnBirimEkle");
+                }
+                Assert.Equal("PAKET,AD,True,1,1;PAKET,PK,False,1,6", Satirlar("SELECT BS.ACIKLAMASI, BM.KODU, BM.ANABIRIM, BM.CARPAN1, BM.CARPAN2 FROM LANRERO_001_BIRIM AS BM JOIN LANRERO_001_BIRIMSET AS BS ON BM.BIRIMSET_ID = BS.ID WHERE BS.ID = 2"));
+
+                using (Form frm = new Urunler.OzellikSetleri.frmOzellikYonetim())
+                {
+                    frm.Show();
+                    Kontrol<Control>(frm, "txtKodu").Text = "TEKSTİL";
+                    Kontrol<Control>(frm, "txtSatir").Text = "RENK";
+                    Tikla(frm, "btnSatirEkle");
+                    Tikla(frm, "btnKaydet");
+                }
+                var ozellik = new Urunler.OzellikSetleri.frmUrunOzellikleri();
+                using (ozellik)
+                {
+                    ozellik.Show();
+                    Tikla(ozellik, "btnSetGetir");
+                    ozellik.Satirlar[0].Deger = "MAVİ";
+                    Tikla(ozellik, "btnKaydet");
+                }
+                Assert.True(ozellik.Kayit);
+
+                string dosya = System.IO.Path.GetTempFileName();
+                new System.Drawing.Bitmap(4, 4).Save(dosya, System.Drawing.Imaging.ImageFormat.Png);
+                var resim = new frmResimYonetimi();
+                using (resim)
+                {
+                    resim.Show();
+                    resim.ResimYukle(dosya);
+                    Tikla(resim, "btnKaydet");
+                }
+                System.IO.File.Delete(dosya);
+
+                MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "INSERT INTO LANRERO_AMBARLAR (KODU, ACIKLAMASI, FIRMA_ID) VALUES ('D1', 'ANA DEPO', 0)");
+                var kritik = new frmKritikStok(0);
+                using (kritik)
+                {
+                    kritik.Show();
+                    Kontrol<DevExpress.XtraGrid.Views.Grid.GridView>(kritik, "gridView1").SetRowCellValue(0, "Miktar", 5.0);
+                    Tikla(kritik, "btnKaydet");
+                }
+
+                int id = clsUrunler.Instance.UrunEkle(new clsUrun { MALZEME_KODU = "U1", BIRIM_SETI = "PAKET", BIRIMLER = clsBirimler.Instance.birimListesi(2),
+                    Ozellik = true, OZELLIKLER = ozellik.Satirlar, RESIMLER = new List<clsResimler> { resim._resim }, KritikStok = true, KritikStokList = kritik.liste });
+                clsUrun urun = clsUrunler.Instance.UrunGetir(id);
+                Assert.Equal("RENK=MAVİ", string.Join(";", urun.OZELLIKLER.Select(x => x.Aciklamasi + "=" + x.Deger)));
+                Assert.NotEmpty(urun.RESIMLER.Single().Resim);
+                Assert.Equal("ANA DEPO,5", string.Join(";", urun.KritikStokList.Select(x => x.AmbarAciklamasi + "," + x.Miktar)));
+
+                Assert.True(Urunler.FiyatYonetimi.clsFiyatlar.Instance.FiyatEkle(new Urunler.FiyatYonetimi.clsFiyat { TYP = 1, ItemID = id, BirimID = urun.ANABIRIM_ID, IlkTarih = DateTime.Today, SonTarih = DateTime.Today, Fiyat = 9.5 }));
+                Assert.Equal("AD,9.5", string.Join(";", Urunler.FiyatYonetimi.clsFiyatlar.Instance.Fiyatlar(id, 1).Select().Select(r => r["KODU"] + "," + r["FİYAT"])));
+
+                using (frmUrunKayitGecmisi frm = new frmUrunKayitGecmisi(id))
+                {
+                    frm.Show();
+                    Assert.Equal("U1", Kontrol<Control>(frm, "txtUrunKod").Text);
+                    Assert.NotEqual("-------------------------", Kontrol<Control>(frm, "txtOlusturulanTarih").Text);
+                    Assert.Equal("-------------------------", Kontrol<Control>(frm, "txtGuncellenenTarıh").Text);
+                }
+            }
+        }
+
+        [Fact]
+        public void AutomaticBarcodes_AreEan13WithAValidCheckDigit_AndFillTheFirstEmptySlotOfTheSelectedUnit()
+        {
+            using (Ortam o = new Ortam())
+            using (frmUrunIslemleri frm = new frmUrunIslemleri(0))
+            {
+                frm.Show();
+                Kontrol<ComboBox>(frm, "cmbBirim").SelectedIndex = 1;
+                var barkodlar = (List<clsBarkod>)Kontrol<DevExpress.XtraGrid.GridControl>(frm, "gridControl1").DataSource;
+                barkodlar[0].Barkod = "123";
+                Tikla(frm, "btnOtomatikBarkodEkle");
+                Tikla(frm, "btnOtomatikBarkodEkle");
+                barkodlar = (List<clsBarkod>)Kontrol<DevExpress.XtraGrid.GridControl>(frm, "gridControl1").DataSource;
+                Assert.Equal("123", barkodlar[0].Barkod);
+                foreach (string b in new[] { barkodlar[1].Barkod, barkodlar[2].Barkod })
+                {
+                    Assert.Equal(13, b.Length);
+                    int toplam = b.Take(12).Select((c, i) => (c - '0') * (i % 2 == 0 ? 1 : 3)).Sum();
+                    Assert.Equal((10 - toplam % 10) % 10, b[12] - '0');
+                }
+                Assert.NotEqual(barkodlar[1].Barkod, barkodlar[2].Barkod);
+                Assert.Equal("", barkodlar[3].Barkod);
             }
         }
     }
