@@ -4,7 +4,10 @@ using System.Data;
 
 namespace DRATERA
 {
-    /// <summary>User records the screens open for others (a customer's web login).</summary>
+    /// <summary>
+    /// User records: the user behind a record (product history, customer list, menu) and the user
+    /// records the screens open for others (a customer's web login).
+    /// </summary>
     public partial class clsIsKodlari
     {
         private static readonly Lazy<clsIsKodlari> lazy = new Lazy<clsIsKodlari>(() => new clsIsKodlari());
@@ -26,6 +29,18 @@ namespace DRATERA
                 new MyConnect.KomutArgumanlari { Parametre = kullanici.ambarBilgileri?.DEPO_ID ?? 0, ParametreAdi = "@DEPO_ID" },
                 new MyConnect.KomutArgumanlari { Parametre = kullanici.Admin, ParametreAdi = "@ADMIN_" },
                 new MyConnect.KomutArgumanlari { Parametre = kullanici.ANA_SAYFA, ParametreAdi = "@ANA_SAYFA" });
+        }
+
+        /// <summary>The user with the ID from LANRERO_KULLANICILAR; an empty user when none has it.</summary>
+        public clsKullanici KullaniciGetir(int ID)
+        {
+            clsKullanici kullanici = new clsKullanici();
+            foreach (DataRow row in MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, "SELECT ID, KULLANICI_ADI, UNVAN, TURU FROM LANRERO_KULLANICILAR WHERE ID = @ID", CommandType.Text, 60, out MyConnect.Instance.exp,
+                new MyConnect.KomutArgumanlari() { ParametreAdi = "@ID", Parametre = ID }).Rows)
+            {
+                kullanici = new clsKullanici() { ID = row[0]._ToIntegerR(), KULLANICI_ADI = row[1]._ToString(), UNVAN = row[2]._ToString(), TURU = row[3]._ToIntegerR() };
+            }
+            return kullanici;
         }
     }
 }
