@@ -17,5 +17,13 @@ namespace DRATERA.Urunler.AlanYonetimi
         /// </summary>
         public string ALL { get { return string.Format("({0}) {1}", AlanKodu, Aciklamasi); } }
         public int FirmaID { get; set; }
+        /// <summary>
+        /// DURUMU: true when the area is passive.
+        /// </summary>
+        public bool Durumu { get; set; }
+        /// <summary>
+        /// ISLETME: the area belongs to a restaurant branch (SUBE_ID) rather than a warehouse.
+        /// </summary>
+        public bool Isletme { get; set; }
     }
 }

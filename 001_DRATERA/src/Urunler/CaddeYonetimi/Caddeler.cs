@@ -16,6 +16,14 @@ namespace DRATERA.Urunler.CaddeYonetimi
         public string CaddeKodu { get; set; }
         public string CaddeAciklamasi { get; set; }
         /// <summary>
+        /// The inverse of DURUMU: true while the table is active.
+        /// </summary>
+        public bool Durum { get; set; }
+        /// <summary>
+        /// KULLANIMDA_MI: a restaurant table is occupied.
+        /// </summary>
+        public bool Kullanimda_mi { get; set; }
+        /// <summary>
         /// Display text: code "001" with description "North" gives "(001) North".
         /// </summary>
         public string CDD => $"({CaddeKodu}) {CaddeAciklamasi}";

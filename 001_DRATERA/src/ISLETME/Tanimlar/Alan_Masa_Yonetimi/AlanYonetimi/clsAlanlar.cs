@@ -4,6 +4,8 @@ using System.Linq;
 using System.Data;
 using MyLibrary;
 using System.Windows.Forms;
+using DRATERA.Urunler.AlanYonetimi;
+using DRATERA.Urunler.CaddeYonetimi;
 namespace DRATERA.ISLETME.Tanimlar.Alan_Masa_Yonetimi.AlanYonetimi
 {
     /// <summary>
@@ -199,10 +201,10 @@ namespace DRATERA.ISLETME.Tanimlar.Alan_Masa_Yonetimi.AlanYonetimi
                 caddeler.Add(new clsCadde
                 {
                     ID = item[0]._ToIntegerR(),
-                    Kodu = item[1]._ToString(),
-                    Aciklamasi = item[2]._ToString(),
+                    CaddeKodu = item[1]._ToString(),
+                    CaddeAciklamasi = item[2]._ToString(),
                     AlanKodu = item[3]._ToString(),
-                    AlanAciklamasi = item[4]._ToString(),
+                    Aciklamasi = item[4]._ToString(),
                     Durum = !item[5]._ToBooleanR(),
                     Kullanimda_mi = item[6]._ToBooleanR()
                 });

@@ -1,4 +1,5 @@
 using DevExpress.XtraEditors;
+using DRATERA.Urunler.AlanYonetimi;
 using System;
 using System.Windows.Forms;
 

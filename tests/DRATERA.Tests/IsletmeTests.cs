@@ -1,0 +1,202 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DRATERA.ISLETME.Kayitlar.RezervasyonIslemi;
+using DRATERA.ISLETME.Kayitlar.SatisKayitlari;
+using DRATERA.ISLETME.Tanimlar;
+using DRATERA.ISLETME.Tanimlar.Alan_Masa_Yonetimi.AlanYonetimi;
+using DRATERA.ISLETME.Tanimlar.IndirimTanimlari;
+using DRATERA.YonetimPaneli;
+using DRATERA.YonetimPaneli.DatabaseDB;
+using MyLibrary;
+using Xunit;
+
+namespace DRATERA.Tests
+{
+    public class IsletmeTests : IClassFixture<IsletmeTests.Ortam>
+    {
+        /// <summary>One database for the class after the version check, with firm 001 and its branch 1 marked as a restaurant.</summary>
+        public sealed class Ortam : IDisposable
+        {
+            public readonly SqlServerFixture Sql = new SqlServerFixture();
+
+            public Ortam()
+            {
+                clsGenel.MyConnect = Sql.Baglanti;
+                Assert.Equal("", clsSurumKontrol.Instance.SurumKontrol());
+                knt_FirmaBazliTabloKontrol.instance.TabloKontrol("001");
+                Calistir("INSERT INTO LANRERO_FIRMALAR (KODU) VALUES ('001')");
+                Calistir("INSERT INTO LANRERO_SUBELER (FIRMA_ID, KODU, ACIKLAMASI) VALUES (1, '01', 'MERKEZ')");
+            }
+
+            public void Dispose() => Sql.Dispose();
+        }
+
+        public IsletmeTests(Ortam o)
+        {
+            clsGenel.MyConnect = o.Sql.Baglanti;
+            clsGenel.User = new clsKullanici { ID = 1, firmaBilgileri = new Firmalar.clsFirma { FirmaID = 1, FirmaKodu = "001" }, subeBilgileri = new Subeler.clsSube { SubeID = 1 } };
+        }
+
+        static void Calistir(string sql) { Assert.True(MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, sql), sql + " " + MyConnect.Instance.exp); }
+
+        static string Satirlar(string sql)
+        {
+            return string.Join(";", MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, sql).Select().Select(r => string.Join(",", r.ItemArray)));
+        }
+
+        static T Kontrol<T>(Form form, string ad)
+        {
+            return (T)form.GetType().GetField(ad, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        static void Tikla(Form form, string ad) { Kontrol<Button>(form, ad).PerformClick(); }
+
+        /// <summary>Answers the next message box with the given button.</summary>
+        static void Yanitla(DialogResult cevap)
+        {
+            Timer t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                Form kutu = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                if (kutu == null) return;
+                t.Dispose();
+                kutu.DialogResult = cevap;
+            };
+            t.Start();
+        }
+
+        [Fact]
+        public void Areas_AddedAndChangedThroughTheirForm_AreListedWithTheirTables_AndADuplicateCodeIsRefused()
+        {
+            using (Form frm = new frmAlanIslemleri(0, 1))
+            {
+                frm.Show();
+                Kontrol<Control>(frm, "txtAlanKodu").Text = "bahce";
+                Kontrol<Control>(frm, "txtAlanAciklamasi").Text = "BAHÇE";
+                Tikla(frm, "btnKaydet");
+            }
+            DataTable alanlar = clsAlanlar.Instance.AlanListesi(1);
+            Assert.Equal("AKTİF,BAHCE,BAHÇE,0", string.Join(",", alanlar.Rows[0].ItemArray.Skip(1)));
+            int id = (int)alanlar.Rows[0]["ID"];
+            Calistir("INSERT INTO LANRERO_CADDELER (ALAN_ID, KODU, ACIKLAMASI, KULLANIMDA_MI) VALUES (" + id + ", 'M1', 'MASA 1', 1)");
+            Calistir("INSERT INTO LANRERO_CADDELER (ALAN_ID, KODU, ACIKLAMASI, DURUMU) VALUES (" + id + ", 'M2', 'MASA 2', 1)");
+            Assert.Equal(1, clsAlanlar.Instance.AlanListesi(1).Rows[0]["AKTİF MASA SAYISI"]._ToIntegerR());
+            Assert.Equal(2, clsAlanlar.Instance.ToplamMasa(id));
+            Assert.Equal(1, clsAlanlar.Instance.BosMasa(id));
+            Assert.False(clsAlanlar.Instance.CaddesiVarMi(id));
+            Assert.Equal("M1,MASA 1,BAHCE,BAHÇE,True,True;M2,MASA 2,BAHCE,BAHÇE,False,False",
+                string.Join(";", clsAlanlar.Instance.CaddeGetir(id).Select(c => string.Join(",", c.CaddeKodu, c.CaddeAciklamasi, c.AlanKodu, c.Aciklamasi, c.Durum, c.Kullanimda_mi))));
+
+            Assert.False(clsAlanlar.Instance.YeniAlanKontrolSube("BAHCE", 1));
+            Assert.True(clsAlanlar.Instance.YeniAlanKontrolSube("BAHCE", 2));
+            using (Form frm = new frmAlanIslemleri(id, 1))
+            {
+                frm.Show();
+                Assert.Equal("BAHCE", Kontrol<Control>(frm, "txtAlanKodu").Text);
+                Kontrol<Control>(frm, "txtAlanAciklamasi").Text = "TERAS";
+                Kontrol<CheckBox>(frm, "chkPasifeAl").Checked = true;
+                Tikla(frm, "btnKaydet");
+            }
+            Assert.Equal("PASİF,BAHCE,TERAS", string.Join(",", clsAlanlar.Instance.AlanListesi(1).Rows[0].ItemArray.Skip(1).Take(3)));
+        }
+    
+        [Fact]
+        public void Business_ABranchMarkedAsRestaurant_IsListedWithItsWarehouse_UntilDeactivated()
+        {
+            Calistir("INSERT INTO LANRERO_SUBELER (FIRMA_ID, KODU, ACIKLAMASI) VALUES (1, '02', 'ŞUBE')");
+            Calistir("INSERT INTO LANRERO_AMBARLAR (KODU, ACIKLAMASI) VALUES ('D9', 'MUTFAK')");
+            int ambar = MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "SELECT MAX(ID) FROM LANRERO_AMBARLAR");
+            Assert.True(clsTanimIslemleri.Instance.SubeIsletmeIsaretle(2, "KAFE", ambar));
+            Assert.Equal("KAFE", clsTanimIslemleri.Instance.IsletmeAciklamasiGetir(2));
+            Assert.Equal(ambar, clsTanimIslemleri.Instance.IsletmeDefaultAmbarGetir(2));
+            Assert.Contains("KAFE", clsTanimIslemleri.Instance.IsletmeleriGetirlist().Select(i => i.ACIKLAMASI));
+            Assert.Equal("(D9) MUTFAK", clsTanimIslemleri.Instance.SubeleriGetir().Select("ID = 2")[0]["İŞLEM AMBARI"]);
+            Assert.True(clsTanimIslemleri.Instance.DeAktifEt(2));
+            Assert.DoesNotContain(2, clsTanimIslemleri.Instance.IsletmeleriGetirlist().Select(i => i.ID));
+        }
+
+        [Fact]
+        public void Discounts_SavedOnlyWhenConfirmed_KeepTheirCategoryConditionAndDates_AndReloadIntoTheForm()
+        {
+            Calistir("INSERT INTO LANRERO_ISLETME_KATEGORILERI (FIRMA_ID, ACIKLAMASI, DURUMU) VALUES (1, 'İÇECEK', 1)");
+            using (Form frm = new frmIndirimIslemleri(0))
+            {
+                frm.Show();
+                Kontrol<Control>(frm, "txtAciklamasi").Text = "HAPPY HOUR";
+                Kontrol<Control>(frm, "txtOrani").Text = "15";
+                Kontrol<RadioGroup>(frm, "rgIndTipi").SelectedIndex = 1;
+                Assert.True(Kontrol<ComboBox>(frm, "cmbKategori").Visible);
+                Kontrol<RadioGroup>(frm, "rgKosul").SelectedIndex = 1;
+                Assert.True(Kontrol<Control>(frm, "txtKosulTutari").Visible);
+                Kontrol<Control>(frm, "txtKosulTutari").Text = "200";
+                Kontrol<DateTimePicker>(frm, "dtBas1").Value = new DateTime(2026, 6, 1, 17, 30, 0);
+                Kontrol<DateTimePicker>(frm, "dtBas2").Value = new DateTime(2026, 6, 30);
+                Yanitla(DialogResult.No);
+                Tikla(frm, "btnKaydet");
+                Assert.Equal("", Satirlar("SELECT ID FROM LANRERO_ISLETME_INDIRIM_TIPLERI"));
+                Yanitla(DialogResult.Yes);
+                Tikla(frm, "btnKaydet");
+            }
+            Assert.Equal("HAPPY HOUR,15,True,1,True,200.00,False,2026-06-01,2026-06-30,1", Satirlar("SELECT ACIKLAMASI, INDIRIM_ORANI, INDIRIM_TIP, KATEGORI_ID, KOSUL, KOSUL_TUTAR, INDIRIM_TURU, " +
+                "CONVERT(NVARCHAR(10), BASLANGIC, 23), CONVERT(NVARCHAR(10), BITIS, 23), FIRMA_ID FROM LANRERO_ISLETME_INDIRIM_TIPLERI"));
+            using (Form frm = new frmIndirimIslemleri(1))
+            {
+                frm.Show();
+                Assert.Equal("HAPPY HOUR", Kontrol<Control>(frm, "txtAciklamasi").Text);
+                Assert.Equal(1, Kontrol<ComboBox>(frm, "cmbKategori").SelectedValue);
+                Assert.Equal(new DateTime(2026, 6, 30), Kontrol<DateTimePicker>(frm, "dtBas2").Value.Date);
+                Kontrol<RadioGroup>(frm, "rgIndTipi").SelectedIndex = 0;
+                Kontrol<RadioGroup>(frm, "rgIngTuru").SelectedIndex = 1;
+                Assert.Equal("İNDİRİM TUTARI", Kontrol<Control>(frm, "lblIndirim").Text);
+                Yanitla(DialogResult.Yes);
+                Tikla(frm, "btnKaydet");
+            }
+            Assert.Equal("False,0,True", Satirlar("SELECT INDIRIM_TIP, KATEGORI_ID, INDIRIM_TURU FROM LANRERO_ISLETME_INDIRIM_TIPLERI"));
+        }
+
+        [Fact]
+        public void Reservations_AreSavedChangedAndListedWithinTheirDates_WithTheHourOfTheBooking()
+        {
+            clsRezervasyon.instance.SetData(new clsRezerv { Musteri = "AYŞE", Telefon = "555", Tarih = new DateTime(2026, 5, 10), Saat = MyTools.Instance.SaatiSayiya(19, 30, 0), KisiSayisi = 4, IsletmeID = 1, Aciklama = "", AlanID = 1, MasaNo = "M1" });
+            clsRezervasyon.instance.SetData(new clsRezerv { Musteri = "CAN", Telefon = "", Tarih = new DateTime(2026, 7, 1), Saat = 1200, KisiSayisi = 2, IsletmeID = 1, Aciklama = "", MasaNo = "" });
+            clsRezerv r = clsRezervasyon.instance.GetDataList(new DateTime(2026, 5, 1), new DateTime(2026, 5, 31)).Single();
+            Assert.Equal(new DateTime(2026, 5, 10, 19, 30, 0), r.Tarih);
+            Assert.Equal("SÜRESİ DOLDU", new clsRezerv { Tarih = DateTime.Now.AddMinutes(-1) }.KalanSure);
+            r = clsRezervasyon.instance.GetData(r.ID);
+            Assert.Equal("AYŞE,4,M1,BEKLEMEDE", string.Join(",", r.Musteri, r.KisiSayisi, r.MasaNo, r.Durumu));
+            r.Durumu = rezervDurumu.GELDI;
+            r.KisiSayisi = 6;
+            clsRezervasyon.instance.UpdData(r);
+            Assert.Equal("6,GELDI", string.Join(",", clsRezervasyon.instance.GetData(r.ID).KisiSayisi, clsRezervasyon.instance.GetData(r.ID).Durumu));
+            Assert.Null(clsRezervasyon.instance.GetData(99));
+        }
+
+        [Fact]
+        public void Bills_GetTheirNumbersFromTheProcedureAndTrigger_AndTheirAccountFollowsLinesAndLivePayments()
+        {
+            Calistir("INSERT INTO LANRERO_001_MALZEME (KODU, ACIKLAMASI, KDV) VALUES ('C1', 'ÇAY', 10)");
+            Calistir("INSERT INTO LANRERO_ISLETME_MASA_SATIS_B (ISLETME_ID, KAYIT_TARIH, KAYIT_SAAT, HESAP_DURUM) VALUES (1, '2026-03-02', 1415, 0)");
+            int id = MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "SELECT MAX(ID) FROM LANRERO_ISLETME_MASA_SATIS_B");
+            Assert.Equal("S000001", MyConnect.Instance.ExecuteScalar(clsGenel.MyConnect, "DECLARE @NO NVARCHAR(10) EXEC sp_ISLETME_SIP_NO 1, " + id + ", @NO OUTPUT SELECT @NO")._ToString());
+            Calistir("INSERT INTO LANRERO_ISLETME_MASA_SATIS_S (BASLIK_ID, URUN_ID, MIKTAR, SATIR_TIP, BIRIM_FIYAT, INDIRIM_ORAN) VALUES (" + id + ", 1, 2, 0, 50, 10)");
+            Calistir("INSERT INTO LANRERO_ISLETME_MASA_SATIS_S (BASLIK_ID, URUN_ID, MIKTAR, SATIR_TIP, BIRIM_FIYAT, INDIRIM_ORAN) VALUES (" + id + ", 1, 1, 2, 50, 0)");
+            Calistir("INSERT INTO LANRERO_ISLETME_MASA_SATIS_S (BASLIK_ID, URUN_ID, MIKTAR, SATIR_TIP, BIRIM_FIYAT, INDIRIM_ORAN) VALUES (" + id + ", 1, 1, 1, 50, 0)");
+            Calistir("INSERT INTO LANRERO_ISLETME_ODEME_TIPLERI (ACIKLAMASI, ODEME_TIP) VALUES ('NAKİT', 0)");
+            Calistir("INSERT INTO LANRERO_ISLETME_ODEME_HAREKETLERI_B (SIP_ID, REF_NO, FIS_TARIHI) VALUES (" + id + ", 'A', '2026-03-02')");
+            Calistir("INSERT INTO LANRERO_ISLETME_ODEME_HAREKETLERI_B (SIP_ID, REF_NO, FIS_TARIHI, SILINDI) VALUES (" + id + ", 'B', '2026-03-02', 0)");
+            Assert.Equal("A,0000000001;B,0000000002", Satirlar("SELECT REF_NO, ADISYON_NO FROM LANRERO_ISLETME_ODEME_HAREKETLERI_B ORDER BY ID"));
+            Calistir("INSERT INTO LANRERO_ISLETME_ODEME_HAREKETLERI_S (BASLIK_ID, TIP_ID, DV_TUTAR, KUR_ORAN) VALUES (1, 1, 60, 1)");
+            Calistir("INSERT INTO LANRERO_ISLETME_ODEME_HAREKETLERI_S (BASLIK_ID, TIP_ID, DV_TUTAR, KUR_ORAN) VALUES (2, 1, 30, 1)");
+
+            clsSatisBaslik b = clsIsletmeSiparis.Instance.SiparisleriGetir(id);
+            Assert.Equal("S000001,0001,BEKLEMEDE", string.Join(",", b.FIS_NO, b.GUNLUK_NO, b.HESAP_DURUM));
+            Assert.Equal(new[] { 100m, 50m, 50m, 10m, 90m, 60m, 30m }, new[] { b.HESAP_TOPLAM, b.IKRAM_TOPLAM, b.IPTAL_TOPLAM, b.INDIRIM_TOPLAM, b.ODENECEK, b.ODEME_TOPLAM, b.KALAN_TUTAR });
+            Assert.Equal("NAKİT", b.ODEME[0].OdemeDetay[0].tipACiklama);
+            Assert.Equal("S000001", clsIsletmeSiparis.Instance.SiparisleriGetir(new DateTime(2026, 3, 1), new DateTime(2026, 3, 31), "1,x").Rows[0]["FİŞ NO"]);
+        }
+}
+}
