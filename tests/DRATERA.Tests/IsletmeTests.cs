@@ -4,6 +4,8 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
 using DRATERA.ISLETME.Kayitlar.RezervasyonIslemi;
 using DRATERA.ISLETME.Kayitlar.SatisKayitlari;
 using DRATERA.ISLETME.Tanimlar;
@@ -186,17 +188,145 @@ namespace DRATERA.Tests
             Calistir("INSERT INTO LANRERO_ISLETME_MASA_SATIS_S (BASLIK_ID, URUN_ID, MIKTAR, SATIR_TIP, BIRIM_FIYAT, INDIRIM_ORAN) VALUES (" + id + ", 1, 1, 2, 50, 0)");
             Calistir("INSERT INTO LANRERO_ISLETME_MASA_SATIS_S (BASLIK_ID, URUN_ID, MIKTAR, SATIR_TIP, BIRIM_FIYAT, INDIRIM_ORAN) VALUES (" + id + ", 1, 1, 1, 50, 0)");
             Calistir("INSERT INTO LANRERO_ISLETME_ODEME_TIPLERI (ACIKLAMASI, ODEME_TIP) VALUES ('NAKİT', 0)");
+            int tip = MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "SELECT MAX(ID) FROM LANRERO_ISLETME_ODEME_TIPLERI");
             Calistir("INSERT INTO LANRERO_ISLETME_ODEME_HAREKETLERI_B (SIP_ID, REF_NO, FIS_TARIHI) VALUES (" + id + ", 'A', '2026-03-02')");
             Calistir("INSERT INTO LANRERO_ISLETME_ODEME_HAREKETLERI_B (SIP_ID, REF_NO, FIS_TARIHI, SILINDI) VALUES (" + id + ", 'B', '2026-03-02', 0)");
             Assert.Equal("A,0000000001;B,0000000002", Satirlar("SELECT REF_NO, ADISYON_NO FROM LANRERO_ISLETME_ODEME_HAREKETLERI_B ORDER BY ID"));
-            Calistir("INSERT INTO LANRERO_ISLETME_ODEME_HAREKETLERI_S (BASLIK_ID, TIP_ID, DV_TUTAR, KUR_ORAN) VALUES (1, 1, 60, 1)");
-            Calistir("INSERT INTO LANRERO_ISLETME_ODEME_HAREKETLERI_S (BASLIK_ID, TIP_ID, DV_TUTAR, KUR_ORAN) VALUES (2, 1, 30, 1)");
+            Calistir("INSERT INTO LANRERO_ISLETME_ODEME_HAREKETLERI_S (BASLIK_ID, TIP_ID, DV_TUTAR, KUR_ORAN) VALUES (1, " + tip + ", 60, 1)");
+            Calistir("INSERT INTO LANRERO_ISLETME_ODEME_HAREKETLERI_S (BASLIK_ID, TIP_ID, DV_TUTAR, KUR_ORAN) VALUES (2, " + tip + ", 30, 1)");
 
             clsSatisBaslik b = clsIsletmeSiparis.Instance.SiparisleriGetir(id);
             Assert.Equal("S000001,0001,BEKLEMEDE", string.Join(",", b.FIS_NO, b.GUNLUK_NO, b.HESAP_DURUM));
             Assert.Equal(new[] { 100m, 50m, 50m, 10m, 90m, 60m, 30m }, new[] { b.HESAP_TOPLAM, b.IKRAM_TOPLAM, b.IPTAL_TOPLAM, b.INDIRIM_TOPLAM, b.ODENECEK, b.ODEME_TOPLAM, b.KALAN_TUTAR });
             Assert.Equal("NAKİT", b.ODEME[0].OdemeDetay[0].tipACiklama);
             Assert.Equal("S000001", clsIsletmeSiparis.Instance.SiparisleriGetir(new DateTime(2026, 3, 1), new DateTime(2026, 3, 31), "1,x").Rows[0]["FİŞ NO"]);
+        }
+
+        static GridView Izgara(Form form, string ad = "gridView1") => Kontrol<GridView>(form, ad);
+
+        /// <summary>Opens the screen and returns the rows of its first list, failing on the first SQL error.</summary>
+        static DataTable Ac(Form frm)
+        {
+            MyConnect.Instance.exp = null;
+            frm.Show();
+            Assert.Null(MyConnect.Instance.exp);
+            return (DataTable)Kontrol<GridControl>(frm, "gridControl1").DataSource;
+        }
+
+        [Fact]
+        public void DefinitionScreens_Open_AndTheirListsAreWrittenBack_WithNewRowsBelongingToTheUsersBranch()
+        {
+            foreach (Form frm in new Form[] { new ISLETME.Tanimlar.Parametreler.frmParametreler(), new ISLETME.Tanimlar.SatirIptalSebepleri.frmSatirIptalSebepleri(),
+                new ISLETME.Tanimlar.IndirimTanimlari.frmIndirimTipleri(), new ISLETME.Tanimlar.HediyeKart.frmHediyeKartYonetim(), new ISLETME.Tanimlar.SadakartKart.frmSadakatKartYonetim() })
+            {
+                using (frm) Ac(frm);
+            }
+            using (Form frm = new ISLETME.Tanimlar.Personel.frmPersonelYonetimi())
+            {
+                Ac(frm);
+                Tikla(frm, "btnYeni");
+                Izgara(frm).SetFocusedRowCellValue(Izgara(frm).Columns["UNVAN"], "GARSON 1");
+                Izgara(frm).SetFocusedRowCellValue(Izgara(frm).Columns["SIFRE"], "11");
+                Tikla(frm, "btnYeni");
+                Izgara(frm).SetFocusedRowCellValue(Izgara(frm).Columns["UNVAN"], "GARSON 2");
+                Tikla(frm, "btnKaydet");
+                Assert.Equal(2, Izgara(frm).RowCount);
+                Izgara(frm).FocusedRowHandle = 0;
+                Tikla(frm, "btnSil");
+                Tikla(frm, "btnKaydet");
+            }
+            Assert.Equal("GARSON 2", Satirlar("SELECT UNVAN FROM LANRERO_ISLETME_USER WHERE ISLETME_ID = 1"));
+            Assert.Equal("GARSON 2", clsTanimIslemleri.Instance.IsletmePersonelleriGetir().Single().UNVAN);
+        }
+
+        [Fact]
+        public void BusinessScreen_MakesTheFocusedBranchARestaurantWithItsWarehouse_AndTakesItBack()
+        {
+            Calistir("INSERT INTO LANRERO_AMBARLAR (KODU, ACIKLAMASI) VALUES ('D1', 'SALON')");
+            using (Form frm = new ISLETME.Tanimlar.Isletme.frmIsletmeYonetim())
+            {
+                DataTable subeler = Ac(frm);
+                Izgara(frm).FocusedRowHandle = subeler.Rows.IndexOf(subeler.Select("ID = 1")[0]);
+                Kontrol<Control>(frm, "txtAciklama").Text = "RESTORAN";
+                Kontrol<ComboBox>(frm, "cmbAmbar").SelectedIndex = 0;
+                Tikla(frm, "btnKaydet");
+                Assert.Equal("RESTORAN", clsTanimIslemleri.Instance.IsletmeAciklamasiGetir(1));
+                Assert.True(clsTanimIslemleri.Instance.IsletmeDefaultAmbarGetir(1) > 0);
+                Assert.Contains(1, clsTanimIslemleri.Instance.IsletmeleriGetirlist().Select(i => i.ID));
+            }
+        }
+
+        [Fact]
+        public void AreaScreen_ListsTheBranchsAreas_AndKeepsTheTablesOfTheFocusedOne()
+        {
+            int alan = clsAlanlar.Instance.AlanEkle(new Urunler.AlanYonetimi.clsAlan { AlanKodu = "SALON", Aciklamasi = "SALON", AmbarID = 1, FirmaID = 1, Isletme = true }, 0);
+            using (Form frm = new ISLETME.Tanimlar.Alan_Masa_Yonetimi.frmAlanVeMasalar())
+            {
+                DataTable alanlar = Ac(frm);
+                Izgara(frm).FocusedRowHandle = alanlar.Rows.IndexOf(alanlar.Select("ID = " + alan)[0]);
+                Tikla(frm, "btnMasaEkle");
+                Izgara(frm, "gridView2").SetFocusedRowCellValue(Izgara(frm, "gridView2").Columns["KODU"], "S1");
+                Tikla(frm, "btnKaydet");
+            }
+            Assert.Equal("S1,SALON", string.Join(";", clsAlanlar.Instance.CaddeGetir(alan).Select(c => c.CaddeKodu + "," + c.AlanKodu)));
+            Assert.Equal(1, clsAlanlar.Instance.BosMasa(alan));
+        }
+
+        [Fact]
+        public void ProductScreen_KeepsOptionsAndBranchPricesUnderTheProduct()
+        {
+            Calistir("INSERT INTO LANRERO_001_MALZEME (KODU, ACIKLAMASI) VALUES ('K1', 'KAHVE')");
+            int malzeme = MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "SELECT ID FROM LANRERO_001_MALZEME WHERE KODU = 'K1'");
+            using (Form frm = new ISLETME.Tanimlar.IsletmeUrunleri.frmIsletmeUrunleri())
+            {
+                Ac(frm);
+                Tikla(frm, "btnYeni");
+                Izgara(frm).SetFocusedRowCellValue(Izgara(frm).Columns["ITEM_ID"], malzeme);
+                Tikla(frm, "btnKaydet");
+                Izgara(frm).FocusedRowHandle = 0;
+                Assert.Equal("KAHVE", Izgara(frm).GetFocusedRowCellValue(Izgara(frm).Columns["ACIKLAMASI"]));
+                Tikla(frm, "btnOpsiyon");
+                Izgara(frm, "gridView2").SetFocusedRowCellValue(Izgara(frm, "gridView2").Columns["ACIKLAMA"], "SÜTLÜ");
+                Tikla(frm, "btnFiyat");
+                Izgara(frm, "gridView3").SetFocusedRowCellValue(Izgara(frm, "gridView3").Columns["FIYAT"], 45m);
+                Tikla(frm, "btnKaydet");
+            }
+            Assert.Equal("SÜTLÜ", Satirlar("SELECT ACIKLAMA FROM LANRERO_ISLETME_URUN_OPSIYONLARI WHERE URUN_ID = " + malzeme));
+            Assert.Equal("1,45.000", Satirlar("SELECT SUBE_ID, FIYAT FROM LANRERO_ISLETME_SUBE_URUN_FIYATLARI WHERE URUN_ID = " + malzeme));
+        }
+
+        [Fact]
+        public void PaymentTypes_TerminalsAndNews_AreKeptThroughTheirScreens()
+        {
+            using (Form frm = new ISLETME.Tanimlar.OdemeTipleri.frmOdemeTipleriYonetim())
+            {
+                Ac(frm);
+                Kontrol<Control>(frm, "txtAciklama").Text = "VISA";
+                Kontrol<ComboBox>(frm, "cmbOdeme").SelectedItem = myOdemeYontemi.KrediKartı;
+                Tikla(frm, "btnKaydet");
+                DataTable tipler = (DataTable)Kontrol<GridControl>(frm, "gridControl1").DataSource;
+                Assert.Equal("KREDİ KARTI", tipler.Select("AÇIKLAMASI = 'VISA'")[0]["ÖDEME TİPİ"]);
+            }
+
+            Calistir("INSERT INTO LANRERO_ISLETME_TERMINALLERI (TERMINAL_ID, ISLETME_ID, KODU) VALUES ('PC-1', 1, 'T1')");
+            using (Form frm = new ISLETME.Tanimlar.Terminaller.frmTerminalYonetim())
+            {
+                Assert.Equal("AKTIF", Ac(frm).Rows[0]["TERMİNAL DURUMU"]);
+                Tikla(frm, "btnPasif");
+                Assert.Equal("PASİF", ((DataTable)Kontrol<GridControl>(frm, "gridControl1").DataSource).Rows[0]["TERMİNAL DURUMU"]);
+            }
+            Assert.False(clsTanimIslemleri.Instance.IsletmeTerminalleriGetir().Single().AKTIF);
+
+            using (Form frm = new ISLETME.Tanimlar.HaberPortali.frmHaberPortali())
+            {
+                Ac(frm);
+                foreach (string metin in new[] { "ESKİ", "YENİ" })
+                {
+                    Kontrol<Control>(frm, "txtMetin").Text = metin;
+                    Tikla(frm, "btnKaydet");
+                }
+            }
+            Assert.Equal("ESKİ,True;YENİ,False", Satirlar("SELECT METIN, AKTIF FROM LANRERO_ISLETME_HABERLER WHERE ISLETME_ID = 1 ORDER BY ID"));
         }
 }
 }

@@ -1,0 +1,137 @@
+namespace DRATERA.ISLETME.Tanimlar.HaberPortali
+{
+    partial class frmHaberPortali
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.gridControl1 = new DevExpress.XtraGrid.GridControl();
+            this.gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.panelControl1 = new DevExpress.XtraEditors.PanelControl();
+            this.txtMetin = new DevExpress.XtraEditors.TextEdit();
+            this.lblSonTarih = new DevExpress.XtraEditors.LabelControl();
+            this.dtSonTarih = new System.Windows.Forms.DateTimePicker();
+            this.btnKaydet = new DevExpress.XtraEditors.SimpleButton();
+            this.btnSil = new DevExpress.XtraEditors.SimpleButton();
+            this.btnKapat = new DevExpress.XtraEditors.SimpleButton();
+            ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridView1)).BeginInit();
+            this.panelControl1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // gridControl1
+            // 
+            this.gridControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gridControl1.MainView = this.gridView1;
+            this.gridControl1.Name = "gridControl1";
+            this.gridControl1.TabIndex = 0;
+            this.gridControl1.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gridView1});
+            // 
+            // gridView1
+            // 
+            this.gridView1.GridControl = this.gridControl1;
+            this.gridView1.Name = "gridView1";
+            this.gridView1.OptionsView.ShowGroupPanel = false;
+            // 
+            // panelControl1
+            // 
+            this.panelControl1.Controls.Add(this.txtMetin);
+            this.panelControl1.Controls.Add(this.lblSonTarih);
+            this.panelControl1.Controls.Add(this.dtSonTarih);
+            this.panelControl1.Controls.Add(this.btnKaydet);
+            this.panelControl1.Controls.Add(this.btnSil);
+            this.panelControl1.Controls.Add(this.btnKapat);
+            this.panelControl1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.panelControl1.Name = "panelControl1";
+            this.panelControl1.Size = new System.Drawing.Size(713, 40);
+            this.panelControl1.TabIndex = 1;
+            // 
+            // txtMetin
+            // 
+            this.txtMetin.Location = new System.Drawing.Point(12, 8);
+            this.txtMetin.Name = "txtMetin";
+            this.txtMetin.Size = new System.Drawing.Size(260, 23);
+            this.txtMetin.TabIndex = 0;
+            // 
+            // lblSonTarih
+            // 
+            this.lblSonTarih.Location = new System.Drawing.Point(278, 11);
+            this.lblSonTarih.Name = "lblSonTarih";
+            this.lblSonTarih.Size = new System.Drawing.Size(55, 13);
+            this.lblSonTarih.Text = "SON TARİH";
+            // 
+            // dtSonTarih
+            // 
+            this.dtSonTarih.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dtSonTarih.Location = new System.Drawing.Point(339, 8);
+            this.dtSonTarih.Name = "dtSonTarih";
+            this.dtSonTarih.Size = new System.Drawing.Size(100, 23);
+            this.dtSonTarih.TabIndex = 2;
+            // 
+            // btnKaydet
+            // 
+            this.btnKaydet.Location = new System.Drawing.Point(445, 8);
+            this.btnKaydet.Name = "btnKaydet";
+            this.btnKaydet.Size = new System.Drawing.Size(70, 23);
+            this.btnKaydet.TabIndex = 3;
+            this.btnKaydet.Text = "KAYDET";
+            this.btnKaydet.Click += new System.EventHandler(this.btnKaydet_Click);
+            // 
+            // btnSil
+            // 
+            this.btnSil.Location = new System.Drawing.Point(521, 8);
+            this.btnSil.Name = "btnSil";
+            this.btnSil.Size = new System.Drawing.Size(90, 23);
+            this.btnSil.TabIndex = 4;
+            this.btnSil.Text = "SEÇİLENİ SİL";
+            this.btnSil.Click += new System.EventHandler(this.btnSil_Click);
+            // 
+            // btnKapat
+            // 
+            this.btnKapat.Location = new System.Drawing.Point(617, 8);
+            this.btnKapat.Name = "btnKapat";
+            this.btnKapat.Size = new System.Drawing.Size(90, 23);
+            this.btnKapat.TabIndex = 5;
+            this.btnKapat.Text = "KAPAT";
+            this.btnKapat.Click += new System.EventHandler(this.btnKapat_Click);
+            // 
+            // frmHaberPortali
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(719, 400);
+            this.Controls.Add(this.gridControl1);
+            this.Controls.Add(this.panelControl1);
+            this.Name = "frmHaberPortali";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "HABER PORTALI";
+            this.Load += new System.EventHandler(this.frmHaberPortali_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridView1)).EndInit();
+            this.panelControl1.ResumeLayout(false);
+            this.ResumeLayout(false);
+
+        }
+
+        private DevExpress.XtraGrid.GridControl gridControl1;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
+        private DevExpress.XtraEditors.PanelControl panelControl1;
+        private DevExpress.XtraEditors.TextEdit txtMetin;
+        private DevExpress.XtraEditors.LabelControl lblSonTarih;
+        private System.Windows.Forms.DateTimePicker dtSonTarih;
+        private DevExpress.XtraEditors.SimpleButton btnKaydet;
+        private DevExpress.XtraEditors.SimpleButton btnSil;
+        private DevExpress.XtraEditors.SimpleButton btnKapat;
+    }
+}
