@@ -181,9 +181,9 @@ namespace DRATERA.Tests
         public void Bills_GetTheirNumbersFromTheProcedureAndTrigger_AndTheirAccountFollowsLinesAndLivePayments()
         {
             Calistir("INSERT INTO LANRERO_001_MALZEME (KODU, ACIKLAMASI, KDV) VALUES ('C1', 'ÇAY', 10)");
-            Calistir("INSERT INTO LANRERO_ISLETME_MASA_SATIS_B (ISLETME_ID, KAYIT_TARIH, KAYIT_SAAT, HESAP_DURUM) VALUES (1, '2026-03-02', 1415, 0)");
+            Calistir("INSERT INTO LANRERO_ISLETME_MASA_SATIS_B (ISLETME_ID, KAYIT_TARIH, KAYIT_SAAT, HESAP_DURUM) VALUES (7, '2026-03-02', 1415, 0)");
             int id = MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "SELECT MAX(ID) FROM LANRERO_ISLETME_MASA_SATIS_B");
-            Assert.Equal("S000001", MyConnect.Instance.ExecuteScalar(clsGenel.MyConnect, "DECLARE @NO NVARCHAR(10) EXEC sp_ISLETME_SIP_NO 1, " + id + ", @NO OUTPUT SELECT @NO")._ToString());
+            Assert.Equal("S000001", MyConnect.Instance.ExecuteScalar(clsGenel.MyConnect, "DECLARE @NO NVARCHAR(10) EXEC sp_ISLETME_SIP_NO 7, " + id + ", @NO OUTPUT SELECT @NO")._ToString());
             Calistir("INSERT INTO LANRERO_ISLETME_MASA_SATIS_S (BASLIK_ID, URUN_ID, MIKTAR, SATIR_TIP, BIRIM_FIYAT, INDIRIM_ORAN) VALUES (" + id + ", 1, 2, 0, 50, 10)");
             Calistir("INSERT INTO LANRERO_ISLETME_MASA_SATIS_S (BASLIK_ID, URUN_ID, MIKTAR, SATIR_TIP, BIRIM_FIYAT, INDIRIM_ORAN) VALUES (" + id + ", 1, 1, 2, 50, 0)");
             Calistir("INSERT INTO LANRERO_ISLETME_MASA_SATIS_S (BASLIK_ID, URUN_ID, MIKTAR, SATIR_TIP, BIRIM_FIYAT, INDIRIM_ORAN) VALUES (" + id + ", 1, 1, 1, 50, 0)");
@@ -199,7 +199,7 @@ namespace DRATERA.Tests
             Assert.Equal("S000001,0001,BEKLEMEDE", string.Join(",", b.FIS_NO, b.GUNLUK_NO, b.HESAP_DURUM));
             Assert.Equal(new[] { 100m, 50m, 50m, 10m, 90m, 60m, 30m }, new[] { b.HESAP_TOPLAM, b.IKRAM_TOPLAM, b.IPTAL_TOPLAM, b.INDIRIM_TOPLAM, b.ODENECEK, b.ODEME_TOPLAM, b.KALAN_TUTAR });
             Assert.Equal("NAKİT", b.ODEME[0].OdemeDetay[0].tipACiklama);
-            Assert.Equal("S000001", clsIsletmeSiparis.Instance.SiparisleriGetir(new DateTime(2026, 3, 1), new DateTime(2026, 3, 31), "1,x").Rows[0]["FİŞ NO"]);
+            Assert.Equal("S000001", clsIsletmeSiparis.Instance.SiparisleriGetir(new DateTime(2026, 3, 1), new DateTime(2026, 3, 31), "7,x").Rows[0]["FİŞ NO"]);
         }
 
         static GridView Izgara(Form form, string ad = "gridView1") => Kontrol<GridView>(form, ad);
@@ -210,7 +210,7 @@ namespace DRATERA.Tests
             MyConnect.Instance.exp = null;
             frm.Show();
             Assert.Null(MyConnect.Instance.exp);
-            return (DataTable)Kontrol<GridControl>(frm, "gridControl1").DataSource;
+            return Kontrol<GridControl>(frm, "gridControl1").DataSource as DataTable;
         }
 
         [Fact]
@@ -327,6 +327,70 @@ namespace DRATERA.Tests
                 }
             }
             Assert.Equal("ESKİ,True;YENİ,False", Satirlar("SELECT METIN, AKTIF FROM LANRERO_ISLETME_HABERLER WHERE ISLETME_ID = 1 ORDER BY ID"));
+        }
+
+        static void Tarihler(Form frm, DateTime ilk, DateTime son)
+        {
+            Kontrol<DateTimePicker>(frm, "dtBaslangic").Value = ilk;
+            Kontrol<DateTimePicker>(frm, "dtBitis").Value = son;
+            Tikla(frm, "btnListele");
+            Assert.Null(MyConnect.Instance.exp);
+        }
+
+        [Fact]
+        public void RecordScreens_KeepReservationsAndCashAdvances_AndListSalesLogsCashAndUnpaidBillsOfTheirDates()
+        {
+            using (Form frm = new ISLETME.Kayitlar.RezervasyonIslemi.frmRezervasyonYonetimi())
+            {
+                Ac(frm);
+                Tarihler(frm, new DateTime(2026, 8, 1), new DateTime(2026, 8, 31));
+                Tikla(frm, "btnYeni");
+                Izgara(frm).SetFocusedRowCellValue(Izgara(frm).Columns["Musteri"], "DENİZ");
+                Izgara(frm).SetFocusedRowCellValue(Izgara(frm).Columns["Tarih"], new DateTime(2026, 8, 15, 20, 15, 0));
+                Tikla(frm, "btnKaydet");
+                clsRezerv r = ((System.Collections.Generic.List<clsRezerv>)Kontrol<GridControl>(frm, "gridControl1").DataSource).Single();
+                Assert.Equal("DENİZ,2026-08-15 20:15,1", r.Musteri + "," + r.Tarih.ToString("yyyy-MM-dd HH:mm") + "," + r.IsletmeID);
+            }
+
+            using (Form frm = new ISLETME.Kayitlar.KasaAvansi.frmKasaAvansYonetimi())
+            {
+                Ac(frm);
+                Tikla(frm, "btnYeni");
+                Izgara(frm).SetFocusedRowCellValue(Izgara(frm).Columns["Tutar"], 250m);
+                Tikla(frm, "btnYeni");
+                Izgara(frm).SetFocusedRowCellValue(Izgara(frm).Columns["Tutar"], 100m);
+                Tikla(frm, "btnSil");
+                Tikla(frm, "btnKaydet");
+                Assert.Equal(1, Izgara(frm).RowCount);
+            }
+            Assert.Equal("250.00,;100.00,1", Satirlar("SELECT Tutar, Silen FROM LANRERO_ISLETME_KASA_AVANS ORDER BY ID"));
+
+            Calistir("INSERT INTO LANRERO_ISLETME_MASA_SATIS_B (ISLETME_ID, KAYIT_TARIH, KAYIT_SAAT, FIS_NO) VALUES (1, '2026-09-05', 3600, 'S000009')");
+            int fis = MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "SELECT MAX(ID) FROM LANRERO_ISLETME_MASA_SATIS_B");
+            Calistir("INSERT INTO LANRERO_ISLETME_MASA_SATIS_S (BASLIK_ID, URUN_ID, MIKTAR, SATIR_TIP, BIRIM_FIYAT) VALUES (" + fis + ", 0, 3, 0, 20)");
+            Calistir("INSERT INTO LANRERO_ISLETME_MASA_SATIS_ODEMESIZ (TARIH, MASA_SATIS_B_ID, ODEME, SUBE_ID) VALUES ('2026-09-05', " + fis + ", 0, 1)");
+            Calistir("INSERT INTO LANRERO_ISLETME_LOG_KAYITLARI (TERMINAL_ID, SUBE_ID, PERSONEL_ID, ZAMAN, ISLEM_TIP) VALUES (0, 1, 0, '2026-09-05 10:00', 2)");
+            Calistir("INSERT INTO LANRERO_ISLETME_KASA_ISLEMI (GIRIS_CIKIS, SILINDI, SUBE_ID, TARIH, TUTAR, KUR_ORAN) VALUES (1, 0, 1, '2026-09-05', 10, 30)");
+            clsTanimIslemleri.Instance.SubeIsletmeIsaretle(1, "RESTORAN", 0);
+            using (Form frm = new ISLETME.Kayitlar.SatisKayitlari.frmIsletmeSatislar())
+            {
+                Ac(frm);
+                Tarihler(frm, new DateTime(2026, 9, 1), new DateTime(2026, 9, 30));
+                Assert.Equal("S000009", ((DataTable)Kontrol<GridControl>(frm, "gridControl1").DataSource).Rows[0]["FİŞ NO"]);
+                Assert.Equal(60m, ((System.Collections.Generic.List<clsMasaSatirlar>)Kontrol<GridControl>(frm, "gridControl2").DataSource).Single().TUTAR);
+            }
+            foreach (var (frm, kolon, deger) in new (Form, string, string)[] {
+                (new ISLETME.Kayitlar.OdemesizKayitlar.frmOdemesizKayitlar(), "FİŞ NO", "S000009"),
+                (new ISLETME.Log.frmLogKayitlari(), "İŞLEM", "HesapKapatma"),
+                (new ISLETME.Kayitlar.KasaDurumu.frmKasaEkrani(), "TL TUTAR", "300") })
+            {
+                using (frm)
+                {
+                    Assert.Empty(Ac(frm).Rows);
+                    Tarihler(frm, new DateTime(2026, 9, 1), new DateTime(2026, 9, 30));
+                    Assert.Equal(deger, ((DataTable)Kontrol<GridControl>(frm, "gridControl1").DataSource).Rows[0][kolon].ToString());
+                }
+            }
         }
 }
 }
