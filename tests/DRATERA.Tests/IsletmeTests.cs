@@ -191,9 +191,9 @@ namespace DRATERA.Tests
             int tip = MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "SELECT MAX(ID) FROM LANRERO_ISLETME_ODEME_TIPLERI");
             Calistir("INSERT INTO LANRERO_ISLETME_ODEME_HAREKETLERI_B (SIP_ID, REF_NO, FIS_TARIHI) VALUES (" + id + ", 'A', '2026-03-02')");
             Calistir("INSERT INTO LANRERO_ISLETME_ODEME_HAREKETLERI_B (SIP_ID, REF_NO, FIS_TARIHI, SILINDI) VALUES (" + id + ", 'B', '2026-03-02', 0)");
-            Assert.Equal("A,0000000001;B,0000000002", Satirlar("SELECT REF_NO, ADISYON_NO FROM LANRERO_ISLETME_ODEME_HAREKETLERI_B ORDER BY ID"));
-            Calistir("INSERT INTO LANRERO_ISLETME_ODEME_HAREKETLERI_S (BASLIK_ID, TIP_ID, DV_TUTAR, KUR_ORAN) VALUES (1, " + tip + ", 60, 1)");
-            Calistir("INSERT INTO LANRERO_ISLETME_ODEME_HAREKETLERI_S (BASLIK_ID, TIP_ID, DV_TUTAR, KUR_ORAN) VALUES (2, " + tip + ", 30, 1)");
+            Assert.Equal("A,0000000001;B,0000000002", Satirlar("SELECT REF_NO, ADISYON_NO FROM LANRERO_ISLETME_ODEME_HAREKETLERI_B WHERE SIP_ID = " + id + " ORDER BY ID"));
+            Calistir("INSERT INTO LANRERO_ISLETME_ODEME_HAREKETLERI_S (BASLIK_ID, TIP_ID, DV_TUTAR, KUR_ORAN) VALUES ((SELECT ID FROM LANRERO_ISLETME_ODEME_HAREKETLERI_B WHERE REF_NO = 'A'), " + tip + ", 60, 1)");
+            Calistir("INSERT INTO LANRERO_ISLETME_ODEME_HAREKETLERI_S (BASLIK_ID, TIP_ID, DV_TUTAR, KUR_ORAN) VALUES ((SELECT ID FROM LANRERO_ISLETME_ODEME_HAREKETLERI_B WHERE REF_NO = 'B'), " + tip + ", 30, 1)");
 
             clsSatisBaslik b = clsIsletmeSiparis.Instance.SiparisleriGetir(id);
             Assert.Equal("S000001,0001,BEKLEMEDE", string.Join(",", b.FIS_NO, b.GUNLUK_NO, b.HESAP_DURUM));
@@ -389,6 +389,60 @@ namespace DRATERA.Tests
                     Assert.Empty(Ac(frm).Rows);
                     Tarihler(frm, new DateTime(2026, 9, 1), new DateTime(2026, 9, 30));
                     Assert.Equal(deger, ((DataTable)Kontrol<GridControl>(frm, "gridControl1").DataSource).Rows[0][kolon].ToString());
+                }
+            }
+        }
+
+        [Fact]
+        public void Reports_OverTheirDates_SumSalesTreatsCancelsPaymentsAndCash()
+        {
+            Calistir("INSERT INTO LANRERO_001_MALZEME (KODU, ACIKLAMASI) VALUES ('R1', 'ÇORBA')");
+            Calistir("INSERT INTO LANRERO_001_MALZEME (KODU, ACIKLAMASI) VALUES ('R2', 'PİLAV')");
+            int corba = MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "SELECT ID FROM LANRERO_001_MALZEME WHERE KODU = 'R1'");
+            int pilav = MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "SELECT ID FROM LANRERO_001_MALZEME WHERE KODU = 'R2'");
+            Calistir("INSERT INTO LANRERO_ISLETME_USER (ISLETME_ID, UNVAN) VALUES (1, 'AHMET')");
+            int ahmet = MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "SELECT MAX(ID) FROM LANRERO_ISLETME_USER");
+            Calistir("INSERT INTO LANRERO_ISLETME_MASA_SATIS_B (ISLETME_ID, KAYIT_TARIH, PERSONEL_ID, FIS_NO, HESAP_TOPLAM, IKRAM_TOPLAM, HESAP_DURUM, MASA_KISI_SAYI) VALUES (1, '2026-11-03', " + ahmet + ", 'S000077', 130, 15, 1, 4)");
+            int fis = MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "SELECT MAX(ID) FROM LANRERO_ISLETME_MASA_SATIS_B");
+            foreach (string satir in new[] { corba + ", 1, 0, 40", pilav + ", 3, 0, 30", pilav + ", 1, 2, 15", corba + ", 1, 1, 40" })
+                Calistir("INSERT INTO LANRERO_ISLETME_MASA_SATIS_S (BASLIK_ID, URUN_ID, MIKTAR, SATIR_TIP, BIRIM_FIYAT, ZAMAN, PERSONEL_ID) VALUES (" + fis + ", " + satir + ", '2026-11-03 12:00', " + ahmet + ")");
+            Calistir("INSERT INTO LANRERO_ISLETME_ODEME_TIPLERI (ACIKLAMASI, ODEME_TIP) VALUES ('KART', 1)");
+            int tip = MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "SELECT MAX(ID) FROM LANRERO_ISLETME_ODEME_TIPLERI");
+            foreach (string silindi in new[] { "1", "0" })
+            {
+                Calistir("INSERT INTO LANRERO_ISLETME_ODEME_HAREKETLERI_B (SIP_ID, FIS_TARIHI, SILINDI, SILEN_PERSONEL) VALUES (" + fis + ", '2026-11-03', " + silindi + ", " + ahmet + ")");
+                Calistir("INSERT INTO LANRERO_ISLETME_ODEME_HAREKETLERI_S (BASLIK_ID, TIP_ID, DV_TUTAR, KUR_ORAN) VALUES ((SELECT MAX(ID) FROM LANRERO_ISLETME_ODEME_HAREKETLERI_B), " + tip + ", 130, 1)");
+            }
+            Calistir("INSERT INTO LANRERO_ALANLAR (KODU, ACIKLAMASI, SUBE_ID, ISLETME) VALUES ('TRS', 'TERAS', 1, 1)");
+            Calistir("INSERT INTO LANRERO_CADDELER (ALAN_ID, KODU) VALUES ((SELECT MAX(ID) FROM LANRERO_ALANLAR), 'M9')");
+            Calistir("INSERT INTO LANRERO_ISLETME_MASA_SATIS (SATIS_BASLIK_ID, MASA_ID) VALUES (" + fis + ", (SELECT MAX(ID) FROM LANRERO_CADDELER))");
+            Calistir("INSERT INTO LANRERO_ISLETME_KASA_ISLEMI (GIRIS_CIKIS, SILINDI, SUBE_ID, PERSONEL_ID, TARIH, TUTAR, KUR_ORAN) VALUES (1, 0, 1, " + ahmet + ", '2026-11-03', 500, 1)");
+            Calistir("INSERT INTO LANRERO_ISLETME_KASA_ISLEMI (GIRIS_CIKIS, SILINDI, SUBE_ID, PERSONEL_ID, TARIH, TUTAR, KUR_ORAN) VALUES (0, 0, 1, " + ahmet + ", '2026-11-03', 120, 1)");
+
+            var raporlar = new (Form, string)[] {
+                (new ISLETME.Raporlar.Ralnora_Bey_Raporlar.frmKasaRaporu(), "KART,1,130"),
+                (new ISLETME.Raporlar.Ralnora_Bey_Raporlar.frmMasaPerformansRaporu(), "TERAS,M9,1,4,130"),
+                (new ISLETME.Raporlar.Ralnora_Bey_Raporlar.frmEnAzEnCokSatanRaporu(ISLETME.Raporlar.Ralnora_Bey_Raporlar.clsEnAzEnCokSatanRaporu.enmRaporlama.EnCokSatan), "R2,PİLAV,3,90;R1,ÇORBA,1,40"),
+                (new ISLETME.Raporlar.Ralnora_Bey_Raporlar.frmEnAzEnCokSatanRaporu(ISLETME.Raporlar.Ralnora_Bey_Raporlar.clsEnAzEnCokSatanRaporu.enmRaporlama.EnAzSatan), "R1,ÇORBA,1,40;R2,PİLAV,3,90"),
+                (new ISLETME.Raporlar.Ralnora_Bey_Raporlar.frmKategorikSatisRaporu(), ",4,130"),
+                (new ISLETME.Raporlar.Ralnora_Bey_Raporlar.frmPersonelSatisPerformansi(), "AHMET,1,130"),
+                (new ISLETME.Raporlar.Ralnora_Bey_Raporlar.frmEnYuksekSatis(), fis + ",S000077," + new DateTime(2026, 11, 3) + ",AHMET,130"),
+                (new ISLETME.Raporlar.Ralnora_Bey_Raporlar.frmAdisyonRaporu(), "ODENDI"),
+                (new ISLETME.Raporlar.frmSilinenOdemeSatirlari(), "130,AHMET,"),
+                (new ISLETME.Raporlar.frmSilinenSiparisSatirlari(), "ÇORBA,1.00,40,AHMET,"),
+                (new ISLETME.Raporlar.frmFisBazindaIkramlar(), "AHMET,1,15"),
+                (new ISLETME.Raporlar.frmUrunBazindaIkramSatirlari(), "PİLAV,1.00,15,AHMET"),
+                (new ISLETME.Raporlar.frmIsletmeUrunSatisFiyatlariLog(pilav), "R2,PİLAV,30"),
+                (new ISLETME.Raporlar.frmPersonelKasasi(), "AHMET,500,120,380") };
+            foreach (var (frm, beklenen) in raporlar)
+            {
+                using (frm)
+                {
+                    Ac(frm);
+                    Tarihler(frm, new DateTime(2026, 11, 1), new DateTime(2026, 11, 30));
+                    DataTable dt = (DataTable)Kontrol<GridControl>(frm, "gridControl1").DataSource;
+                    string satirlar = string.Join(";", dt.Select().Select(r => string.Join(",", r.ItemArray.Select(d => d.ToString()))));
+                    Assert.True(satirlar.Contains(beklenen), frm.Name + ": " + satirlar);
                 }
             }
         }
