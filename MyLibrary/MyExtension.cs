@@ -84,5 +84,17 @@ namespace MyLibrary
         {
             return deger == null ? null : deger.Replace(MyTools.Instance.OndalikYanSperator, MyTools.Instance.OndalikSperator);
         }
+
+        /// <summary>Runs a query on the connection string it is called on (MyConnect.Instance.ExecuteReader).</summary>
+        public static System.Data.DataTable ExecuteReader(this string cnn, string sql, System.Data.CommandType tip = System.Data.CommandType.Text)
+        {
+            return MyConnect.Instance.ExecuteReader(cnn, sql, tip);
+        }
+
+        /// <summary>The first cell of a query on the connection string it is called on, as an int.</summary>
+        public static int ExecuteScalar_Int(this string cnn, string sql, System.Data.CommandType tip = System.Data.CommandType.Text)
+        {
+            return MyConnect.Instance.ExecuteScalar_Int(cnn, sql, tip);
+        }
     }
 }

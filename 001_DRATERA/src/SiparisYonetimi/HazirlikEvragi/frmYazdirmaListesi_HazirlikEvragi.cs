@@ -103,6 +103,7 @@ namespace DRATERA.SiparisYonetimi.HazirlikEvragi
         private dtsHazirlik kayitGetir()
         {
             frmEvrakAciklamasi evrakAciklamasi = new frmEvrakAciklamasi();
+            evrakAciklamasi.ShowDialog();
             dtsHazirlik dataSource = new dtsHazirlik();
             // Exactly one header row is added, and every line row hangs off EvrakBilgileri[0]. An
             // empty cariler or sipler list joins to an empty string.
