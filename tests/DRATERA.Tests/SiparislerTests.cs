@@ -1,0 +1,239 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using DRATERA.SiparisYonetimi;
+using DRATERA.SiparisYonetimi.HazirlikEvragi;
+using DRATERA.SiparisYonetimi.SevkiyatModulu;
+using DRATERA.SiparisYonetimi.SevkiyatModulu.Model;
+using DRATERA.Urunler.OzellikSetleri;
+using DRATERA.YonetimPaneli;
+using DRATERA.YonetimPaneli.DatabaseDB;
+using MyLibrary;
+using Xunit;
+
+namespace DRATERA.Tests
+{
+    /// <summary>
+    /// Orders and requests of firm 001 in the SQL Server stand-in: a warehouse with one address,
+    /// a customer, a product sold by the piece or in boxes of 12, and an extra.
+    /// </summary>
+    public class SiparislerTests : IClassFixture<SiparislerTests.Ortam>
+    {
+        public sealed class Ortam : IDisposable
+        {
+            public readonly SqlServerFixture Sql = new SqlServerFixture();
+            public readonly int Ambar, Cari, Malzeme, Adet, Koli, Ekstra, Bolum;
+
+            public Ortam()
+            {
+                clsGenel.MyConnect = Sql.Baglanti;
+                knt_NormalTabloKontrol.instance.TabloKontrol();
+                knt_FirmaBazliTabloKontrol.instance.TabloKontrol("001");
+                Ambar = Ekle("AMBARLAR", "KODU,ACIKLAMASI,AKTIF_MI,FIRMA_ID", "D1", "ANA DEPO", true, 1);
+                Cari = Ekle("001_CARILER", "KODU,ACIKLAMASI", "C1", "ALICI AŞ");
+                int kategori = Ekle("001_KATEGORI", "ACIKLAMA", "BAĞLANTI");
+                Malzeme = Ekle("001_MALZEME", "KODU,ACIKLAMASI,KDV,KATEGORI_ID", "M1", "VİDA", 18, kategori);
+                Adet = Ekle("001_MALZEME_BIRIMI", "KODU,ITEM_ID,CARPAN1,CARPAN2", "AD", Malzeme, 1, 1);
+                Koli = Ekle("001_MALZEME_BIRIMI", "KODU,ITEM_ID,CARPAN1,CARPAN2", "KL", Malzeme, 1, 12);
+                MyConnect.Instance.ExecuteNonQuery(Sql.Baglanti, $"UPDATE LANRERO_001_MALZEME SET ANABIRIM_ID = {Adet}");
+                Ekstra = Ekle("001_EKSTRA", "ACIKLAMASI,DURUM", "NAKLİYE", true);
+                int alan = Ekle("ALANLAR", "KODU,ACIKLAMASI,AMBAR_ID", "A", "ALAN A", Ambar);
+                int cadde = Ekle("CADDELER", "ALAN_ID,KODU,ACIKLAMASI", alan, "C1", "CADDE 1");
+                int kapi = Ekle("KAPILAR", "CADDE_ID,KODU,ACIKLAMASI", cadde, "K1", "KAPI 1");
+                int kat = Ekle("KATLAR", "KAPI_ID,KODU,ACIKLAMASI", kapi, "1", "KAT 1");
+                Bolum = Ekle("BOLUMLER", "KAT_ID,KODU,ACIKLAMASI", kat, "B1", "BÖLÜM 1");
+            }
+
+            public int Ekle(string tablo, string kolonlar, params object[] degerler)
+            {
+                string[] ad = kolonlar.Split(',');
+                int id = MyConnect.Instance.ExecuteScalar_Int(Sql.Baglanti, $"INSERT INTO LANRERO_{tablo} ({kolonlar}) VALUES (@{string.Join(", @", ad)}); SELECT SCOPE_IDENTITY()", CommandType.Text, 60, out Exception exp,
+                    ad.Select((a, i) => new MyConnect.KomutArgumanlari { ParametreAdi = "@" + a, Parametre = degerler[i] }).ToArray());
+                Assert.True(id > 0, exp?.Message);
+                return id;
+            }
+
+            public void Dispose() => Sql.Dispose();
+        }
+
+        readonly Ortam o;
+
+        public SiparislerTests(Ortam ortam)
+        {
+            o = ortam;
+            clsGenel.MyConnect = ortam.Sql.Baglanti;
+            clsGenel.User = new clsKullanici
+            {
+                ID = 1, Admin = true, genelParametreler = new clsParametreler(),
+                firmaBilgileri = new Firmalar.clsFirma { FirmaID = 1, FirmaKodu = "001" },
+                subeBilgileri = new Subeler.clsSube { SubeID = 1 }
+            };
+        }
+
+        static string Satirlar(string sql)
+        {
+            return string.Join(";", MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, sql).Select().Select(r => string.Join(",", r.ItemArray)));
+        }
+
+        clsSiparisSatir Satir(int adet, double adetMiktar, double fiyat, int birim = 0)
+        {
+            return new clsSiparisSatir
+            {
+                ItemID = o.Malzeme, BirimID = birim == 0 ? o.Adet : birim, Adet = adet, AdetMiktar = adetMiktar, Fiyat = fiyat, KdvOran = 18, visi = true,
+                MusteriStokKodu = "", UreticiKodu = "", ACIKLAMAEK = "", TeslimTarihi = DateTime.Today, Ozellikleri = new List<clsSatirlari>()
+            };
+        }
+
+        clsSiparis Siparis(sipTip tur, params clsSiparisSatir[] satirlar)
+        {
+            return new clsSiparis
+            {
+                Tur = (int)tur, FisKodu = clsSiparisYonetimi.Instance.YeniFisNo((int)tur), BelgeNo = "B1", Aciklamasi = "", MusteriSiparisNo = "", UretimeGonderFrmNo = "",
+                Tarih = DateTime.Today, TeslimTarihi = DateTime.Today.AddDays(3), AmbarID = o.Ambar, CariID = o.Cari, EkleyenID = 1, EkleyenTarih = DateTime.Today,
+                Satirlar = satirlar.ToList(), Ekstralar = new List<clsSEkstrasi>()
+            };
+        }
+
+        [Fact]
+        public void OrdersAndRequests_OfEveryType_AreSavedReopenedChangedListedAndDeleted()
+        {
+            foreach (sipTip tur in Enum.GetValues(typeof(sipTip)))
+            {
+                string no = clsSiparisYonetimi.Instance.YeniFisNo((int)tur);
+                clsSiparisSatir satir = Satir(2, 1, 10, o.Koli);
+                satir.Ozellikleri.Add(new clsSatirlari { Aciklamasi = "RENK", Deger = "MAVİ" });
+                int id = clsSiparisYonetimi.Instance.SiparisEkle(Siparis(tur, satir));
+                Assert.True(id > 0, tur + " " + MyConnect.Instance.exp?.Message);
+                Assert.NotEqual(no, clsSiparisYonetimi.Instance.YeniFisNo((int)tur));
+
+                clsSiparis sip = clsSiparisYonetimi.Instance.SiparisGetir(id);
+                Assert.Equal(new object[] { (int)tur, no, o.Cari }, new object[] { sip.Tur, sip.FisKodu, sip.CariID });
+                clsSiparisSatir okunan = Assert.Single(sip.Satirlar);
+                Assert.Equal(new object[] { "KL", "VİDA", "BAĞLANTI", 2.0, "MAVİ" }, new object[] { okunan.Birim, okunan.Aciklamasi, okunan.Kategori, okunan.Miktar, okunan.Ozellikleri.Single().Deger });
+
+                // The first line is hidden (to be deleted) and a new one added.
+                okunan.visi = false;
+                sip.Satirlar.Add(Satir(5, 1, 3));
+                sip.BelgeNo = "B2";
+                sip.GuncelleyenID = 1;
+                sip.GuncellenenTarih = DateTime.Today;
+                Assert.True(clsSiparisYonetimi.Instance.SiparisGuncelle(sip), MyConnect.Instance.exp?.Message);
+                sip = clsSiparisYonetimi.Instance.SiparisGetir(id);
+                Assert.Equal("B2", sip.BelgeNo);
+                Assert.Equal(5, Assert.Single(sip.Satirlar).Miktar);
+                Assert.Equal("", Satirlar($"SELECT ID FROM LANRERO_001_S_OZELLIKLERI WHERE SATIR_ID = {okunan.ID}"));
+
+                DataTable liste = clsSiparisYonetimi.Instance.Siparisler(tur, DateTime.Today, DateTime.Today);
+                Assert.Contains(liste.Select(), r => r[0]._ToIntegerR() == id);
+                Assert.True(clsSiparisYonetimi.Instance.SiparisSil(id));
+                Assert.Null(clsSiparisYonetimi.Instance.SiparisGetir(id));
+                Assert.DoesNotContain(clsSiparisYonetimi.Instance.Siparisler(tur, DateTime.Today, DateTime.Today).Select(), r => r[0]._ToIntegerR() == id);
+            }
+        }
+
+        [Fact]
+        public void OrderTotals_TakeDiscountsExtrasAndVatOnTheSpreadExtras_AndKeepTheCurrency()
+        {
+            // 3 pieces of 2.5 at 8 is 60; 10 at 5 less 10 is 40; the hidden line does not count.
+            clsSiparisSatir yuzde = Satir(3, 2.5, 8), tutar = Satir(1, 10, 5), gizli = Satir(1, 100, 100);
+            tutar.Indirim = 10;
+            tutar.KdvOran = 8;
+            gizli.visi = false;
+            clsSiparis sip = Siparis(sipTip.satis, yuzde, tutar, gizli);
+            sip.Ekstralar.Add(new clsSEkstrasi { EkstraID = o.Ekstra, Durum = true, Tutar = 30 });
+            sip.Ekstralar.Add(new clsSEkstrasi { EkstraID = o.Ekstra, Durum = false, Tutar = 10 });
+            sip.CURRNECY_NAME = "USD";
+            sip.CURRNECY_RATE = 32.5m;
+            Assert.Equal(new[] { 100, 20, 16.8, 136.8 }, new[] { sip.Toplam, sip.EkstralarToplam, Math.Round(sip.KdvToplam, 2), Math.Round(sip.Net, 2) });
+
+            // A percent discount of 10 on the 60 line gives 54.
+            yuzde.IndirimCesidi = true;
+            yuzde.Indirim = 10;
+            Assert.Equal(54, yuzde.Hesap, 5);
+            yuzde.Indirim = 0;
+
+            int id = clsSiparisYonetimi.Instance.SiparisEkle(sip);
+            Assert.Equal("100,20,16.8,136.8,USD,32.50000", Satirlar($"SELECT TOPLAM, EKSTRALAR_TOPLAMI, ROUND(KDV_TUTAR, 2), ROUND(NET_, 2), CURRNECY_NAME, CURRNECY_RATE FROM LANRERO_001_SIPARIS_B WHERE ID = {id}"));
+            clsSiparis okunan = clsSiparisYonetimi.Instance.SiparisGetir(id);
+            Assert.Equal(2, okunan.Satirlar.Count);
+            Assert.Equal(new object[] { 136.8, "USD", 32.5m }, new object[] { Math.Round(okunan.Net, 2), okunan.CURRNECY_NAME, okunan.CURRNECY_RATE });
+            Assert.Equal("NAKLİYE,True,30;NAKLİYE,False,10", string.Join(";", okunan.Ekstralar.Select(x => $"{x.Aciklamasi},{x.Durum},{x.Tutar}")));
+
+            // Without a currency an order is kept in TL at rate 1.
+            sip = Siparis(sipTip.satinAlma, Satir(1, 1, 1));
+            Assert.Equal("TL,1.00000", Satirlar($"SELECT CURRNECY_NAME, CURRNECY_RATE FROM LANRERO_001_SIPARIS_B WHERE ID = {clsSiparisYonetimi.Instance.SiparisEkle(sip)}"));
+        }
+
+        [Fact]
+        public void ShipmentState_OfASalesOrder_IsWhatIsLeftAfterItsShipmentSlips()
+        {
+            int id = clsSiparisYonetimi.Instance.SiparisEkle(Siparis(sipTip.satis, Satir(10, 10, 1)));
+            int alis = clsSiparisYonetimi.Instance.SiparisEkle(Siparis(sipTip.satinAlma, Satir(10, 10, 1)));
+            Assert.Contains(clsSiparisYonetimi.Instance.SiparislerBasic(o.Ambar).Select(), r => r[0]._ToIntegerR() == id);
+
+            // A purchase order has nothing to ship; the sales order offers its 100 in 10 pieces.
+            var aciklar = clsSevkiyatIslemleri.Instance.sevkiyatSatirlari(new List<int> { id, alis }, false);
+            Assert.True(aciklar.Count == 1, MyConnect.Instance.exp?.Message);
+            SevkiyatS acik = aciklar[0];
+            Assert.Equal(new object[] { 10, 10.0, 100.0, "ALICI AŞ" }, new object[] { acik.SevkiyatAdet, acik.SevkiyatMiktar, acik.SiparisToplam, acik.CariBilgisi });
+
+            SevkiyatB sevk = clsSevkiyatIslemleri.Instance.SevkiyatGetir(0);
+            sevk.AmbarID = o.Ambar;
+            sevk.Not = "";
+            sevk.GuncellenmeTarihi = DateTime.Now;
+            acik.SevkiyatAdet = 3;
+            sevk.Satirlar.Add(acik);
+            sevk.Odemeler.Add(new SevkiyatO { CariID = o.Cari, Nakit = 25, BankaKodu = "", HesapKodu = "", CekNo = "" });
+            int sevkID = clsSevkiyatIslemleri.Instance.SevkiyatUpsert(sevk);
+
+            sevk = clsSevkiyatIslemleri.Instance.SevkiyatGetir(sevkID);
+            Assert.Equal(new object[] { 30.0, 25m, sevkiyatDurumu.Beklemede }, new object[] { sevk.Satirlar.Single().SevkiyatToplam, sevk.Odemeler.Single().Nakit, sevk.SevkiyatDurumu });
+            Assert.Equal(70, clsSevkiyatIslemleri.Instance.sevkiyatSatirlari(new List<int> { id }, false).Single().SiparisToplam);
+
+            clsSevkiyatIslemleri.Instance.SevkiyatDelete(sevkID);
+            Assert.Equal(100, clsSevkiyatIslemleri.Instance.sevkiyatSatirlari(new List<int> { id }, false).Single().SiparisToplam);
+        }
+
+        [Fact]
+        public void PreparationDocument_ListsTheOrderedBoxesInPiecesWithTheirAddress_AndTheNote()
+        {
+            int id = clsSiparisYonetimi.Instance.SiparisEkle(Siparis(sipTip.satis, Satir(2, 1, 10, o.Koli)));
+            o.Ekle("001_ADRES_SATIRLARI", "ADRESID,ITEM_ID,BIRIM_ID,AMBAR_ID,MIKTAR,G_C,CARPAN_1,CARPAN_2,TARIH", o.Bolum, o.Malzeme, o.Koli, o.Ambar, 5, false, 1, 12, DateTime.Today);
+
+            HazirliEvragiBModel satir = Assert.Single(clsHazirlikEvragi.Instance.Kayitlar(new List<int> { id }, o.Ambar, false, true));
+            Assert.Equal(new object[] { 2.0, "KL", 24.0, "AD", 60.0, "KL", 2.0 }, new object[] { satir.Miktar, satir.Birim, satir.AnaMiktar, satir.AnaBirim, satir.DepoAnaMiktar, satir.YanBirim1, satir.YanMiktar1 });
+            Assert.Equal("ALAN A,BÖLÜM 1,60", string.Join(",", satir.Detaylar.Select(x => $"{x.Alan},{x.Bolum},{x.AnaMiktar}")));
+            // Without stock on an address a product comes only when asked for.
+            Assert.Empty(clsHazirlikEvragi.Instance.Kayitlar(new List<int> { id }, 0, false, false));
+            Assert.Single(clsHazirlikEvragi.Instance.Kayitlar(new List<int> { id }, 0, true, false));
+
+            using (var form = new frmYazdirmaListesi_HazirlikEvragi(new List<int> { id }, o.Ambar, "ANA DEPO", new List<string> { "S1" }, new List<string>(), false))
+            {
+                Diyalogda(f => f is frmEvrakAciklamasi, f =>
+                {
+                    f.Controls.Find("txtAciklama", true)[0].Text = "ÖNCE KOLİLER";
+                    ((Button)f.Controls.Find("btnTamam", true)[0]).PerformClick();
+                });
+                var veri = (dtsHazirlik)form.GetType().GetMethod("kayitGetir", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, null);
+                Assert.Equal("ÖNCE KOLİLER,S1", $"{veri.EvrakBilgileri[0]["Aciklama"]},{veri.EvrakBilgileri[0]["Siparisler"]}");
+                Assert.Equal("24,1", $"{veri.EvrakSatirlari[0]["AnaMiktar"]},{veri.EvrakSatirlari[0].GetChildRows("EvrakSatirlari_SatirDetaylari").Length}");
+            }
+        }
+
+        // Acts on the first shown form that matches, once the program's modal loop is idle.
+        static void Diyalogda(Func<Form, bool> hangisi, Action<Form> islem)
+        {
+            EventHandler bekle = null;
+            bekle = (s, e) =>
+            {
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && hangisi(f));
+                if (form == null) return;
+                Application.Idle -= bekle;
+                islem(form);
+            };
+            Application.Idle += bekle;
+        }
+    }
+}
