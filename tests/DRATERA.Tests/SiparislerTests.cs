@@ -222,6 +222,26 @@ namespace DRATERA.Tests
             }
         }
 
+        static T Bul<T>(Form form, string ad) where T : Control => (T)form.Controls.Find(ad, true)[0];
+
+        [Fact]
+        public void PaymentsOfAnOrder_AreAddedInTheList_AndKeptUnderTheOrder()
+        {
+            int id = clsSiparisYonetimi.Instance.SiparisEkle(Siparis(sipTip.satis, Satir(1, 1, 50)));
+            using (var form = new frmOdemeHareketleri(id))
+            {
+                form.Show();
+                var liste = (DevExpress.XtraGrid.Views.Grid.GridView)Bul<DevExpress.XtraGrid.GridControl>(form, "gridControl1").MainView;
+                Bul<Button>(form, "btnYeni").PerformClick();
+                liste.SetRowCellValue(liste.FocusedRowHandle, "TYPE_", 1);
+                liste.SetRowCellValue(liste.FocusedRowHandle, "ACIKLAMA", "PEŞİNAT");
+                liste.SetRowCellValue(liste.FocusedRowHandle, "TUTAR", 20);
+                Bul<Button>(form, "btnKaydet").PerformClick();
+                Assert.Equal(1, liste.RowCount);
+            }
+            Assert.Equal($"{id},1,PEŞİNAT,20", Satirlar("SELECT SIP_ID, TYPE_, ACIKLAMA, TUTAR FROM LANRERO_001_SIPARIS_ODEMELERI"));
+        }
+
         // Acts on the first shown form that matches, once the program's modal loop is idle.
         static void Diyalogda(Func<Form, bool> hangisi, Action<Form> islem)
         {
