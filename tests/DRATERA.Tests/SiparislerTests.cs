@@ -222,6 +222,20 @@ namespace DRATERA.Tests
             }
         }
 
+        [Fact]
+        public void Requests_AreSettledOnce_AndListedWithTheirState()
+        {
+            int bekleyen = clsSiparisYonetimi.Instance.SiparisEkle(Siparis(sipTip.isletmeTalep, Satir(1, 3, 0)));
+            int reddedilen = clsSiparisYonetimi.Instance.SiparisEkle(Siparis(sipTip.isletmeTalep, Satir(1, 2, 0)));
+            Assert.True(clsSiparisYonetimi.Instance.TalepSonuclandir(reddedilen, false, "STOK VAR"));
+            // A settled request is not settled again.
+            Assert.False(clsSiparisYonetimi.Instance.TalepSonuclandir(reddedilen, true, ""));
+            DataTable liste = clsSiparisYonetimi.Instance.Talepler(sipTip.isletmeTalep, DateTime.Today, DateTime.Today);
+            Assert.Equal("BEKLİYOR", liste.Select($"ID = {bekleyen}")[0]["DURUM"]);
+            Assert.Equal("REDDEDİLDİ", liste.Select($"ID = {reddedilen}")[0]["DURUM"]);
+            Assert.Equal("2,1,STOK VAR", Satirlar($"SELECT TALEP_ONAY_DURUMU, TALEP_ONAY_KISISI, TALEP_RED_ACIKLAMA FROM LANRERO_001_SIPARIS_B WHERE ID = {reddedilen}"));
+        }
+
         static T Bul<T>(Form form, string ad) where T : Control => (T)form.Controls.Find(ad, true)[0];
 
         [Fact]

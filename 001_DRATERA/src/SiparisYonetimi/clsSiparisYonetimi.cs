@@ -213,5 +213,30 @@ AND EXISTS (SELECT SS.ID FROM LANRERO_{Frm}_SIPARIS_S AS SS WHERE SS.BASLIK_ID =
             foreach (DataRow r in dt.Rows) r[2] = false;
             return dt;
         }
+
+        /// <summary>
+        /// Requests of a type between two dates with their state: waiting (TALEP_ONAY_DURUMU 0),
+        /// approved (1) or rejected (2). Column 0 is the ID.
+        /// </summary>
+        public DataTable Talepler(sipTip tur, DateTime dt1, DateTime dt2)
+        {
+            return MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, $@"SELECT SB.ID, SB.FIS_NO AS [FİŞ NO], SB.TARIH AS [TARİH], AM.ACIKLAMASI AS [AMBAR], SB.BELGE_NO AS [BELGE NO], SB.ACIKLAMASI AS [AÇIKLAMA],
+CASE ISNULL(SB.TALEP_ONAY_DURUMU, 0) WHEN 1 THEN 'ONAYLANDI' WHEN 2 THEN 'REDDEDİLDİ' ELSE 'BEKLİYOR' END AS [DURUM], KL.UNVAN AS [ONAYLAYAN], SB.TALEP_ONAY_ZAMANI AS [ONAY ZAMANI]
+FROM LANRERO_{Frm}_SIPARIS_B AS SB LEFT OUTER JOIN LANRERO_AMBARLAR AS AM ON SB.AMBAR_ID = AM.ID LEFT OUTER JOIN LANRERO_KULLANICILAR AS KL ON SB.TALEP_ONAY_KISISI = KL.ID
+WHERE SB.TUR = @TUR AND SB.SILEN_KULLANICI IS NULL AND SB.TARIH BETWEEN @DT1 AND @DT2 ORDER BY SB.TARIH DESC, SB.ID DESC", CommandType.Text, 60, out MyConnect.Instance.exp,
+                Arg("@TUR", (int)tur), Arg("@DT1", dt1.Date), Arg("@DT2", dt2.Date));
+        }
+
+        /// <summary>
+        /// Approves or rejects a waiting request as the current user; a settled one stays as it
+        /// is. True when the request was settled.
+        /// </summary>
+        public bool TalepSonuclandir(int ID, bool onay, string redAciklama)
+        {
+            if (MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, $"SELECT COUNT(ID) FROM LANRERO_{Frm}_SIPARIS_B WHERE ID = @ID AND ISNULL(TALEP_ONAY_DURUMU, 0) = 0", CommandType.Text, 60, out MyConnect.Instance.exp, Arg("@ID", ID)) == 0)
+                return false;
+            return MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, $"UPDATE LANRERO_{Frm}_SIPARIS_B SET TALEP_ONAY_DURUMU = @DURUM, TALEP_ONAY_KISISI = @KULLANICI, TALEP_ONAY_ZAMANI = @ZAMAN, TALEP_RED_ACIKLAMA = @ACIKLAMA WHERE ID = @ID", CommandType.Text, 60, out MyConnect.Instance.exp,
+                Arg("@DURUM", onay ? 1 : 2), Arg("@KULLANICI", clsGenel.User.ID), Arg("@ZAMAN", DateTime.Now), Arg("@ACIKLAMA", redAciklama), Arg("@ID", ID));
+        }
     }
 }

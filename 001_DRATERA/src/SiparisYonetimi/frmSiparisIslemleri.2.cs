@@ -5,7 +5,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using MyLibrary;
 using DRATERA.Cariler;
-using DRATERA.EntityClasses;
 using DRATERA.Language;
 using DRATERA.Urunler;
 using DRATERA.Urunler.KategoriYonetimi;
