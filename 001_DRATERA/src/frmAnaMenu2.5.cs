@@ -43,6 +43,7 @@ using DRATERA.Urunler.Tanimlamalar.ZOPSTirbuson;
 using DRATERA.IPQC;
 using DevExpress.XtraEditors.Container;
 using DRATERA.Ayarlar.YFIParametreleri;
+using DRATERA.UretimYonetimi.IstasyonYonetimi.IsKodlari;
 
 namespace DRATERA
 {

@@ -13,6 +13,7 @@ namespace DRATERA.Cariler
     using MyLibrary;
     using DRATERA;
     using DRATERA.Cariler.Cariler;
+    using DRATERA.UretimYonetimi.IstasyonYonetimi.IsKodlari;
     using DRATERA.Cariler.SevkiyatYonetimi;
     using DRATERA.Language;
     using DRATERA.Urunler.KategoriYonetimi;

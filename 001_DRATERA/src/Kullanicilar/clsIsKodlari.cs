@@ -2,16 +2,14 @@ using MyLibrary;
 using System;
 using System.Data;
 
-namespace DRATERA
+namespace DRATERA.UretimYonetimi.IstasyonYonetimi.IsKodlari
 {
     /// <summary>
-    /// User records: the user behind a record (product history, customer list, menu) and the user
-    /// records the screens open for others (a customer's web login).
+    /// User records: the user behind a record (product history, customer list, menu), the user
+    /// records the screens open for others (a customer's web login) and the user's release.
     /// </summary>
     public partial class clsIsKodlari
     {
-        private static readonly Lazy<clsIsKodlari> lazy = new Lazy<clsIsKodlari>(() => new clsIsKodlari());
-        public static clsIsKodlari Instance { get { return lazy.Value; } }
 
         /// <summary>Adds the user in the firm, branch and warehouse it carries; returns its new ID.</summary>
         public int KullaniciEkle(clsKullanici kullanici)
@@ -41,6 +39,13 @@ namespace DRATERA
                 kullanici = new clsKullanici() { ID = row[0]._ToIntegerR(), KULLANICI_ADI = row[1]._ToString(), UNVAN = row[2]._ToString(), TURU = row[3]._ToIntegerR() };
             }
             return kullanici;
+        }
+
+        /// <summary>Releases what the user holds: the orders it has open are free for others again.</summary>
+        public void KullaniciDusur(int ID)
+        {
+            MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, $"UPDATE LANRERO_{clsGenel.User.firmaBilgileri.FirmaKodu}_SIPARIS_B SET AKTIFKULLANICI = 0 WHERE AKTIFKULLANICI = @ID", CommandType.Text, 60, out MyConnect.Instance.exp,
+                new MyConnect.KomutArgumanlari() { ParametreAdi = "@ID", Parametre = ID });
         }
     }
 }

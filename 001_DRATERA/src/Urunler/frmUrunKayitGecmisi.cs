@@ -1,5 +1,6 @@
 using DevExpress.XtraEditors;
 using DRATERA.Language;
+using DRATERA.UretimYonetimi.IstasyonYonetimi.IsKodlari;
 using MelreRio;
 using System;
 using System.Windows.Forms;

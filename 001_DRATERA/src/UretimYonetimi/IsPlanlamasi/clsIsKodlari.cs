@@ -1,4 +1,4 @@
-namespace DRATERA.UretimYonetimi.IsPlanlamasi
+namespace DRATERA.UretimYonetimi.IstasyonYonetimi.IsKodlari
 {
     using MyLibrary;
     using System;
@@ -8,7 +8,7 @@ namespace DRATERA.UretimYonetimi.IsPlanlamasi
     /// <summary>
     /// Lazily created singleton data helper. Every table name carries the current company code.
     /// </summary>
-    public class clsIsKodlari
+    public partial class clsIsKodlari
     {
         public static clsIsKodlari Instance
         {

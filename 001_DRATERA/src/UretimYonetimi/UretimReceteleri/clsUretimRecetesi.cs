@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using static MyLibrary.MyConnect;
-using static DRATERA.clsGenel;
 
 namespace DRATERA.UretimYonetimi.UretimReceteleri
 {

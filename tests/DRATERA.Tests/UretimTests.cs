@@ -1,0 +1,116 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraGrid;
+using DRATERA.UretimYonetimi;
+using DRATERA.UretimYonetimi.IsIstasyonlari;
+using DRATERA.UretimYonetimi.UretimReceteleri;
+using DRATERA.YonetimPaneli;
+using DRATERA.YonetimPaneli.DatabaseDB;
+using MyLibrary;
+using Xunit;
+
+namespace DRATERA.Tests
+{
+    /// <summary>
+    /// Production of firm 001 in the SQL Server stand-in: a warehouse, a table (the product) made of
+    /// boards and screws, each counted in pieces.
+    /// </summary>
+    public class UretimTests : IClassFixture<UretimTests.Ortam>
+    {
+        public sealed class Ortam : IDisposable
+        {
+            public readonly SqlServerFixture Sql = new SqlServerFixture();
+            public readonly int Ambar, Masa, MasaAdet, Tahta, TahtaAdet, Vida, VidaAdet;
+
+            public Ortam()
+            {
+                // Grid layouts live in the program's folder (the entry assembly's); the SQL stand-in's
+                // exe beside the tests is made the entry, as in the product tests.
+                if (Assembly.GetEntryAssembly() == null) AppDomain.CurrentDomain.ExecuteAssembly(typeof(SqlServer.TdsServer).Assembly.Location);
+                clsGenel.MyConnect = Sql.Baglanti;
+                knt_NormalTabloKontrol.instance.TabloKontrol();
+                knt_FirmaBazliTabloKontrol.instance.TabloKontrol("001");
+                Ambar = Ekle("AMBARLAR", "KODU,ACIKLAMASI,AKTIF_MI,FIRMA_ID", "D1", "ANA DEPO", true, 1);
+                Masa = Ekle("001_MALZEME", "KODU,ACIKLAMASI", "MASA", "MASA");
+                MasaAdet = Ekle("001_MALZEME_BIRIMI", "KODU,ITEM_ID,CARPAN1,CARPAN2", "AD", Masa, 1, 1);
+                Tahta = Ekle("001_MALZEME", "KODU,ACIKLAMASI", "TAHTA", "TAHTA");
+                TahtaAdet = Ekle("001_MALZEME_BIRIMI", "KODU,ITEM_ID,CARPAN1,CARPAN2", "AD", Tahta, 1, 1);
+                Vida = Ekle("001_MALZEME", "KODU,ACIKLAMASI", "VIDA", "VİDA");
+                VidaAdet = Ekle("001_MALZEME_BIRIMI", "KODU,ITEM_ID,CARPAN1,CARPAN2", "AD", Vida, 1, 1);
+                // The station list names its column after text 2374.
+                Ekle("LANG", "NR,TR,EN", 2374, "İSTASYON", "STATION");
+            }
+
+            public int Ekle(string tablo, string kolonlar, params object[] degerler)
+            {
+                string[] ad = kolonlar.Split(',');
+                int id = MyConnect.Instance.ExecuteScalar_Int(Sql.Baglanti, $"INSERT INTO LANRERO_{tablo} ({kolonlar}) VALUES (@{string.Join(", @", ad)}); SELECT SCOPE_IDENTITY()", CommandType.Text, 60, out Exception exp,
+                    ad.Select((a, i) => new MyConnect.KomutArgumanlari { ParametreAdi = "@" + a, Parametre = degerler[i] }).ToArray());
+                Assert.True(id > 0, exp?.Message);
+                return id;
+            }
+
+            public void Dispose() => Sql.Dispose();
+        }
+
+        readonly Ortam o;
+
+        public UretimTests(Ortam ortam)
+        {
+            o = ortam;
+            clsGenel.MyConnect = ortam.Sql.Baglanti;
+            clsGenel.User = new clsKullanici
+            {
+                ID = 1, Admin = true, genelParametreler = new clsParametreler(),
+                firmaBilgileri = new Firmalar.clsFirma { FirmaID = 1, FirmaKodu = "001" },
+                subeBilgileri = new Subeler.clsSube { SubeID = 1 },
+                ambarBilgileri = new Ambarlar.clsAmbar { DEPO_ID = ortam.Ambar }
+            };
+        }
+
+        static string Satirlar(string sql) =>
+            string.Join(";", MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, sql).Select().Select(r => string.Join(",", r.ItemArray)));
+
+        static void Olay(Form form, string ad, object sender, EventArgs e) =>
+            form.GetType().GetMethod(ad, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, new[] { sender, e });
+
+        static T Bul<T>(Form form, string ad) where T : Control => (T)form.Controls.Find(ad, true)[0];
+
+        // A control the designer declares but does not place on the form.
+        static T Alan<T>(Form form, string ad) => (T)form.GetType().GetField(ad, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+
+        [Fact]
+        public void WorkStation_SavedOnItsCard_WithItsCheckListAndStaff_IsListedAndChanged()
+        {
+            int personel = o.Ekle("001_IS_ISTASYONU_PERSONELLERI", "UNVAN,DURUMU", "AHMET", 1);
+            using (frmIslemler f = new frmIslemler(0))
+            {
+                f.Show();
+                Bul<TextBox>(f, "txtAciklamasi").Text = "PRES 1";
+                ((DataTable)Bul<GridControl>(f, "gridControl1").DataSource).Rows.Add("YAĞ KONTROLÜ");
+                ((DataTable)Bul<GridControl>(f, "gridControl2").DataSource).Select("ID = " + personel)[0]["SEÇ"] = true;
+                Olay(f, "btnKaydet_Click", null, EventArgs.Empty);
+            }
+            int istasyon = Satirlar("SELECT ID FROM LANRERO_001_IS_ISTASYONLARI WHERE ACIKLAMASI = 'PRES 1'")._ToIntegerR();
+            Assert.Equal("YAĞ KONTROLÜ", Satirlar($"SELECT ACIKLAMASI FROM LANRERO_001_IS_ISTASYONU_CHECKLIST WHERE BID = {istasyon}"));
+            Assert.Equal(personel.ToString(), Satirlar($"SELECT PERSONEL_ID FROM LANRERO_001_ISTASYON_PERSONELLERI WHERE ISTASYON_ID = {istasyon}"));
+            using (frmIsIstasyonlariYonetim liste = new frmIsIstasyonlariYonetim())
+            {
+                liste.Show();
+                Assert.Contains("PRES 1", ((DataTable)Alan<GridControl>(liste, "gridControl1").DataSource).Select().Select(r => r[3]._ToString()));
+            }
+            using (frmIslemler f = new frmIslemler(istasyon))
+            {
+                f.Show();
+                Assert.Equal("PRES 1", Bul<TextBox>(f, "txtAciklamasi").Text);
+                Bul<CheckBox>(f, "chkAktif").Checked = false;
+                ((DataTable)Bul<GridControl>(f, "gridControl2").DataSource).Select("ID = " + personel)[0]["SEÇ"] = false;
+                Olay(f, "btnKaydet_Click", null, EventArgs.Empty);
+            }
+            Assert.Equal("False,YAĞ KONTROLÜ,", Satirlar($"SELECT AKTIFMI, (SELECT ACIKLAMASI FROM LANRERO_001_IS_ISTASYONU_CHECKLIST WHERE BID = {istasyon}), (SELECT PERSONEL_ID FROM LANRERO_001_ISTASYON_PERSONELLERI WHERE ISTASYON_ID = {istasyon}) FROM LANRERO_001_IS_ISTASYONLARI WHERE ID = {istasyon}"));
+        }
+    }
+}
