@@ -39,6 +39,7 @@ namespace DRATERA.Tests
 
         public IsletmeTests(Ortam o)
         {
+            yanit?.Dispose();
             clsGenel.MyConnect = o.Sql.Baglanti;
             clsGenel.User = new clsKullanici { ID = 1, firmaBilgileri = new Firmalar.clsFirma { FirmaID = 1, FirmaKodu = "001" }, subeBilgileri = new Subeler.clsSube { SubeID = 1 } };
         }
@@ -58,9 +59,11 @@ namespace DRATERA.Tests
         static void Tikla(Form form, string ad) { Kontrol<Button>(form, ad).PerformClick(); }
 
         /// <summary>Answers the next message box with the given button.</summary>
+        static Timer yanit;
+
         static void Yanitla(DialogResult cevap)
         {
-            Timer t = new Timer { Interval = 50 };
+            Timer t = yanit = new Timer { Interval = 50 };
             t.Tick += (s, e) =>
             {
                 Form kutu = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");

@@ -263,6 +263,8 @@ namespace DRATERA.Tests
         }
 
         // Acts on the first shown form that matches, once the program's modal loop is idle.
+        static readonly List<EventHandler> bekleyenler = new List<EventHandler>();
+
         internal static void Diyalogda(Func<Form, bool> hangisi, Action<Form> islem)
         {
             EventHandler bekle = null;
@@ -271,9 +273,18 @@ namespace DRATERA.Tests
                 Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && hangisi(f));
                 if (form == null) return;
                 Application.Idle -= bekle;
+                bekleyenler.Remove(bekle);
                 islem(form);
             };
+            bekleyenler.Add(bekle);
             Application.Idle += bekle;
+        }
+
+        /// <summary>Drops the answers a test set up for dialogs that never came, so the next test's dialogs get their own.</summary>
+        internal static void DiyaloglariBirak()
+        {
+            foreach (EventHandler bekle in bekleyenler) Application.Idle -= bekle;
+            bekleyenler.Clear();
         }
 
         static GridView Izgara(Form form, string ad = "gridControl1") => (GridView)Bul<GridControl>(form, ad).MainView;
