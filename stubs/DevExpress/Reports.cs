@@ -154,6 +154,12 @@ namespace DevExpress.XtraReports.UI
         public void EndInit() { }
     }
 
+    public class XRLabel : Component
+    {
+        public string Name { get; set; }
+        public string Text { get; set; }
+    }
+
     public class ReportPrintTool : IDisposable
     {
         private readonly XtraReport report;

@@ -167,10 +167,10 @@ namespace DRATERA.Tests
             Assert.Equal("", Satirlar($"SELECT SILEN_KULLANICI FROM LANRERO_001_FBASLIK WHERE ID = {id}"));
         }
 
-        static void Olay(Form form, string ad, object sender, EventArgs e) =>
+        internal static void Olay(Form form, string ad, object sender, EventArgs e) =>
             form.GetType().GetMethod(ad, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new[] { sender, e });
 
-        static T Bul<T>(Form form, string ad) where T : Control => (T)form.Controls.Find(ad, true)[0];
+        internal static T Bul<T>(Form form, string ad) where T : Control => (T)form.Controls.Find(ad, true)[0];
 
         [Fact]
         public void SlipExtras_AreShownAndSavedOnEverySelectedSlip()
@@ -263,7 +263,7 @@ namespace DRATERA.Tests
         }
 
         // Acts on the first shown form that matches, once the program's modal loop is idle.
-        static void Diyalogda(Func<Form, bool> hangisi, Action<Form> islem)
+        internal static void Diyalogda(Func<Form, bool> hangisi, Action<Form> islem)
         {
             EventHandler bekle = null;
             bekle = (s, e) =>
@@ -276,7 +276,7 @@ namespace DRATERA.Tests
             Application.Idle += bekle;
         }
 
-        static GridView Izgara(Form form, string ad = "gridControl1") => (GridView)Bul<GridControl>(form, ad).MainView;
+        internal static GridView Izgara(Form form, string ad = "gridControl1") => (GridView)Bul<GridControl>(form, ad).MainView;
 
         static void Odakla(GridView liste, int id)
         {

@@ -27,6 +27,14 @@ namespace DRATERA.Ambarlar
             return Ambarlar("ID = @ID", ID).FirstOrDefault() ?? new clsAmbar();
         }
 
+        /// <summary>
+        /// True when the warehouse keeps its stock by address (ADRESLEMELI_TAKIP).
+        /// </summary>
+        public bool AmbarAdresliMi(int ID)
+        {
+            return AmbarGetir(ID).AdreslemeliTakipOlacak;
+        }
+
         private List<clsAmbar> Ambarlar(string kosul, int ID)
         {
             // Duzgun2 is "(KODU) ACIKLAMASI", e.g. "(D1) ANA DEPO".
