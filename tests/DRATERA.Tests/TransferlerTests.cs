@@ -40,7 +40,14 @@ namespace DRATERA.Tests
         static void Yaz(Form form, string kutu, string kod)
         {
             Bul<Control>(form, kutu).Text = kod;
-            Olay(form, "txtKod_KeyDown", Bul<Control>(form, "txtKod"), new KeyEventArgs(Keys.Enter));
+            // The quick transfer finds the handler on the transfer screen it extends.
+            for (Type t = form.GetType(); ; t = t.BaseType)
+            {
+                var m = t.GetMethod("txtKod_KeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                if (m == null) continue;
+                m.Invoke(form, new object[] { Bul<Control>(form, "txtKod"), new KeyEventArgs(Keys.Enter) });
+                return;
+            }
         }
 
         int Talep(int miktar)
@@ -59,7 +66,8 @@ namespace DRATERA.Tests
         public void Transfer_MovesTheLotOutOfTheSenderIntoTheReceiver_AndReopens()
         {
             int id;
-            using (frmAmbarTransferIslemi form = new frmAmbarTransferIslemi(0, 0))
+            // The menu's quick transfer opens a new transfer slip.
+            using (frmAmbarTransferIslemi form = new HizliTransfer.frmHizliTransfer())
             {
                 form.Show();
                 Bul<ComboBox>(form, "cmbGonderen").SelectedValue = o.Ambar;
@@ -200,6 +208,55 @@ namespace DRATERA.Tests
                 GridView g = Izgara(form);
                 Assert.Equal("M1,4,0,4", string.Join(",", new[] { "Kodu", "IstenenMiktar", "YuklenenMiktar", "KalanMiktar" }.Select(c => g.GetRowCellValue(0, g.Columns[c]))));
             }
+        }
+    
+        [Fact]
+        public void Virman_TakesOneProductOutAndAnotherIn_AndOncePostedIsNotChanged()
+        {
+            int id;
+            using (VirmanFisleri.frmVirmanYonetimi form = new VirmanFisleri.frmVirmanYonetimi())
+            {
+                form.Show();
+                Bul<ComboBox>(form, "cmbAmbar").SelectedValue = o.Ambar2;
+                Yaz(form, "txtKod", "M2");
+                Yaz(form, "txtKod", "M2");
+                Bul<CheckBox>(form, "chkGiren").Checked = true;
+                Yaz(form, "txtKod", "M1");
+                Bul<Button>(form, "btnKaydet").PerformClick();
+                id = MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "SELECT MAX(ID) FROM LANRERO_001_VIRMAN_B");
+                Assert.Equal($"{o.Somun},2,1;{o.Malzeme},1,0", Satirlar($"SELECT ITEM_ID, MIKTAR, GIRIS_CIKIS FROM LANRERO_001_VIRMAN_S WHERE BASLIK_ID = {id} AND AMBAR_ID = {o.Ambar2} ORDER BY ID"));
+
+                Bul<Button>(form, "btnVirmanOlustur").PerformClick();
+                Assert.False(Bul<Button>(form, "btnKaydet").Enabled);
+            }
+            Assert.Equal($"1,{o.Malzeme},1;6,{o.Somun},2", Satirlar($"SELECT FB.TUR, FS.ITEM_ID, FS.MIKTAR FROM LANRERO_001_FBASLIK FB JOIN LANRERO_001_FSATIR FS ON FS.BASLIK_ID = FB.ID WHERE FB.VIRMAN_ID = {id} AND FS.AMBAR_ID = {o.Ambar2} ORDER BY FB.TUR"));
+            Assert.Equal("1", Satirlar($"SELECT VIRMAN_OLUSTURULDU FROM LANRERO_001_VIRMAN_B WHERE ID = {id}"));
+        }
+
+        [Fact]
+        public void CustomerLotTransfer_HandsTheLotOverToTheChosenCustomer()
+        {
+            int a = o.Ekle("001_CARILER", "KODU,ACIKLAMASI", "C1", "ALICI A"), b = o.Ekle("001_CARILER", "KODU,ACIKLAMASI", "C2", "ALICI B");
+            int fis = clsStokFisiIslemleri.Instance.FisEkle(new clsFisB
+            {
+                TUR = 1, FIS_NO = clsStokFisiIslemleri.Instance.YeniFisNo(1), BELGE_NO = "", ACIKLAMASI = "", TARIH = DateTime.Today, TESLIM_TARIHI = DateTime.Today, AMBAR_ID1 = o.Ambar,
+                MUSTERI_SIPARIS_NO = "", RafAciklamasi = "", EKLEYEN_ID = 1, EKLEYEN_TARIHI = DateTime.Today, Ekstralar = new System.Collections.Generic.List<clsSEkstrasi>(),
+                Satirlar = new System.Collections.Generic.List<clsSiparisSatir> { new clsSiparisSatir { ItemID = o.Malzeme, BirimID = o.Adet, Miktar = 4, visi = true, SeriLot = true, Carpan1 = 1, Carpan2 = 1, MusteriStokKodu = "", TeslimTarihi = DateTime.Today,
+                    SeriLotlar = new System.Collections.Generic.List<clsSeriLot> { new clsSeriLot { LotNo = "CL-1", Miktar = 4, Aciklama = "" } } } }
+            });
+            MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, $"UPDATE LANRERO_001_SERILOT SET CARI_ID = {a} WHERE LOT_NO = 'CL-1'");
+            using (VirmanFisleri.frmCariLotVirmani form = new VirmanFisleri.frmCariLotVirmani())
+            {
+                form.Show();
+                GridView g = Izgara(form);
+                for (int i = 0; i < g.RowCount; i++)
+                    if (g.GetRowCellValue(i, g.Columns["LOT NO"])._ToString() == "CL-1") g.FocusedRowHandle = i;
+                Assert.Equal("4", g.GetFocusedRowCellValue(g.Columns["MİKTAR"])._ToString());
+                Bul<ComboBox>(form, "cmbCari").SelectedValue = b;
+                Diyalogda(f => f.GetType().Name == "MessageBoxForm", f => f.DialogResult = DialogResult.Yes);
+                Bul<Button>(form, "btnKaydet").PerformClick();
+            }
+            Assert.Equal($"{b}", Satirlar("SELECT DISTINCT CARI_ID FROM LANRERO_001_SERILOT WHERE LOT_NO = 'CL-1'"));
         }
     }
 }
