@@ -93,6 +93,25 @@ namespace DRATERA.Tests
         }
 
         [Fact]
+        public void TransferList_KeepsTheSentOrTheReceivedSlipsOfTheUsersWarehouse_AndFindsANumber()
+        {
+            int once = clsStokFisiIslemleri.Instance.AmbarTransfer(DateTime.Today, DateTime.Today, 1, 5152).Rows.Count;
+            using (frmAmbarTransferIslemi form = new frmAmbarTransferIslemi(0, 0))
+            {
+                form.Show();
+                Bul<ComboBox>(form, "cmbAlan").SelectedValue = o.Ambar2;
+                Yaz(form, "txtKod", "M2");
+                Bul<Control>(form, "txtFisNo").Text = "LST-77";
+                Bul<Button>(form, "btnKaydet").PerformClick();
+            }
+            Assert.Equal(once + 1, clsStokFisiIslemleri.Instance.AmbarTransfer(DateTime.Today, DateTime.Today, 1, 5152).Rows.Count);
+            Assert.DoesNotContain("LST-77", clsStokFisiIslemleri.Instance.AmbarTransfer(DateTime.Today, DateTime.Today, 2, 5152).Select().Select(r => r[5]));
+            Assert.Empty(clsStokFisiIslemleri.Instance.AmbarTransfer(DateTime.Today.AddDays(1), DateTime.Today.AddDays(2), 0, 5152).Rows);
+            DataRow bulunan = clsStokFisiIslemleri.Instance.AmbarTransfer("ST-7", 0, 5152).Select().Single();
+            Assert.Equal($"LST-77,{o.Ambar},{o.Ambar2}", $"{bulunan[5]},{bulunan[1]},{bulunan[2]}");
+        }
+
+        [Fact]
         public void Transfer_ToTheSameWarehouse_IsNotSaved()
         {
             int once = MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "SELECT COUNT(ID) FROM LANRERO_001_FBASLIK");

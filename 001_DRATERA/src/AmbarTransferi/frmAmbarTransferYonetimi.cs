@@ -29,14 +29,14 @@ namespace DRATERA.AmbarTransferi
         #region FORM
 
         //Parametreden Nereyi Çağırdığına Göre Ayarla
-        public frmAmbarTransferYonetimi(int _nereden)
+        public frmAmbarTransferYonetimi(clsAmbarTransferiYonetimi.transferTipleri _nereden)
         {
             InitializeComponent();
             //Genel Tarihleri düzenle
             dateTimePicker1.Value = MyTools.Instance.FirstWeekDay;
             dateTimePicker2.Value = MyTools.Instance.LastWeekDay;
             //Type Ayarla
-            _type = _nereden;
+            _type = (int)_nereden;
             //Başlık değişimi
             this.Text = _nereden == 0 ? this.Text : "AMBAR İADESİ";
         }

@@ -42,6 +42,45 @@ namespace DRATERA.StokFisleri
             return MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, komut, CommandType.Text, 60, out MyConnect.Instance.exp);
         }
         /// <summary>
+        /// The transfer (5152) or return (2223) slips of the dates, in the column order that
+        /// frmAmbarTransferYonetimi reads by position. tip 1 keeps the slips the user's warehouse
+        /// sent, 2 those it received, 0 both.
+        /// </summary>
+        internal DataTable AmbarTransfer(DateTime _dt1, DateTime _dt2, int tip, int tur)
+        {
+            return AmbarTransferListesi("FB.TARIH >= @ILK AND FB.TARIH < @SON", tip, tur, new MyConnect.KomutArgumanlari { Parametre = _dt1.Date, ParametreAdi = "@ILK" },
+                new MyConnect.KomutArgumanlari { Parametre = _dt2.Date.AddDays(1), ParametreAdi = "@SON" });
+        }
+
+        /// <summary>
+        /// The transfer or return slips whose number contains the text, whatever their date.
+        /// </summary>
+        internal DataTable AmbarTransfer(string fisNo, int tip, int tur)
+        {
+            return AmbarTransferListesi("FB.FIS_NO LIKE @FIS_NO", tip, tur, new MyConnect.KomutArgumanlari { Parametre = "%" + fisNo + "%", ParametreAdi = "@FIS_NO" });
+        }
+
+        private DataTable AmbarTransferListesi(string kosul, int tip, int tur, params MyConnect.KomutArgumanlari[] arg)
+        {
+            string frm = clsGenel.User.firmaBilgileri.FirmaKodu;
+            string yon = tip == 1 ? " AND FB.AMBAR_ID1 = @DEPO" : tip == 2 ? " AND FB.AMBAR_ID2 = @DEPO" : "";
+            string komut = "SELECT FB.ID, FB.AMBAR_ID1, FB.AMBAR_ID2, FB.KAYIP_ZAYI, CONVERT(BIT, 0) AS S, FB.FIS_NO AS [FİŞ NO], " +
+                "CASE WHEN FB.TALEP_MI = 1 THEN 'TESLİM ALINMADI' WHEN FB.KAYIP_ZAYI = 1 THEN 'KAYIP ZAYİ' ELSE 'TESLİM ALINDI' END AS [TESLİM DURUMU], FB.BELGE_NO AS [BELGE NO], FB.TARIH AS TARİH, " +
+                "'(' + AM1.KODU + ') ' + AM1.ACIKLAMASI AS [GÖNDEREN AMBAR], '(' + AM2.KODU + ') ' + AM2.ACIKLAMASI AS [TESLİM ALAN AMBAR], FB.ACIKLAMASI AS AÇIKLAMA, " +
+                "KL1.UNVAN AS [GÖNDEREN PERSONEL], FB.GONDERI_ZAMANI AS [GÖNDERİ ZAMANI], KL2.UNVAN AS [TESLİM ALAN PERSONEL], CASE FB.XOX WHEN 0 THEN 'BEKLENİYOR' ELSE 'AKTARILDI' END AS [AKTARIM DURUMU], " +
+                "FB.ALINMA_ZAMANI AS [ALINMA ZAMANI], KL.UNVAN AS EKLEYEN " +
+                $"FROM LANRERO_{frm}_FBASLIK AS FB LEFT OUTER JOIN LANRERO_AMBARLAR AS AM1 ON FB.AMBAR_ID1 = AM1.ID LEFT OUTER JOIN LANRERO_AMBARLAR AS AM2 ON FB.AMBAR_ID2 = AM2.ID " +
+                "LEFT OUTER JOIN LANRERO_KULLANICILAR AS KL ON FB.EKLEYEN_ID = KL.ID LEFT OUTER JOIN LANRERO_KULLANICILAR AS KL1 ON FB.GONDEREN_PERSONEL_ID = KL1.ID " +
+                "LEFT OUTER JOIN LANRERO_KULLANICILAR AS KL2 ON FB.TESLIM_ALACAK_PERSONEL_ID = KL2.ID " +
+                $"WHERE FB.TUR = @TUR AND FB.SILEN_KULLANICI IS NULL AND {kosul}{yon} ORDER BY FB.TARIH DESC, FB.ID DESC";
+            var prm = new System.Collections.Generic.List<MyConnect.KomutArgumanlari>(arg)
+            {
+                new MyConnect.KomutArgumanlari { Parametre = tur, ParametreAdi = "@TUR" },
+                new MyConnect.KomutArgumanlari { Parametre = clsGenel.User.ambarBilgileri?.DEPO_ID ?? 0, ParametreAdi = "@DEPO" }
+            };
+            return MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, komut, CommandType.Text, 60, out MyConnect.Instance.exp, prm.ToArray());
+        }
+        /// <summary>
         /// Lists slips whose TARIH falls between the two dates inclusive, with BETWEEN including
         /// both ends. Deleted slips are hidden unless the user is an admin. fatura picks invoice
         /// slips (IS_FATURA = 1) or plain stock slips (IS_FATURA = 0).
