@@ -1,4 +1,6 @@
+using System;
 using System.Windows.Forms;
+using DRATERA.Cariler;
 using DevExpress.XtraGrid.Views.Grid;
 using DRATERA.Finans.Islemler.BankaIslemleri;
 using MyLibrary;
@@ -43,6 +45,76 @@ namespace DRATERA.Tests
                 Cagir(form, "gridView1_DoubleClick");
                 Evet(() => Bul<Button>(form, "btnSil").PerformClick());
                 Assert.Equal(0, liste.RowCount);
+            }
+        }
+        /// <summary>A customer and a product, for the screens that tie the two.</summary>
+        static (int cari, int urun) CariVeUrun()
+        {
+            Temizle("001_CARILER");
+            Temizle("001_MALZEME");
+            int cari = clsCariler.Instance.CariEkle("001", new clsCari { KODU = "C-1", ACIKLAMASI = "ALFA", DURUMU = true });
+            clsCariler.Instance.CariEkle("001", new clsCari { KODU = "C-2", ACIKLAMASI = "BETA", DURUMU = true });
+            int urun = MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "INSERT INTO LANRERO_001_MALZEME (KODU, ACIKLAMASI) VALUES ('M-1', 'SÜT'); SELECT SCOPE_IDENTITY()");
+            return (cari, urun);
+        }
+
+        [Fact]
+        public void CustomerExpiryRecords_AreAddedChangedAndDeleted()
+        {
+            Temizle("001_SKT_KAYITLARI");
+            var (cari, urun) = CariVeUrun();
+            using (frmCariSktKayitlari form = new frmCariSktKayitlari())
+            {
+                form.Show();
+                Bul<ComboBox>(form, "cmbCari").SelectedValue = cari;
+                Bul<ComboBox>(form, "cmbUrun").SelectedValue = urun;
+                Bul<Control>(form, "txtSkt").Text = "90";
+                Bul<Button>(form, "btnKaydet").PerformClick();
+                GridView liste = Liste(form);
+                Assert.Equal("C-1,M-1,90", Degerler(liste, "CARİ KODU", "MALZEME KODU", "SKT"));
+                Bul<Button>(form, "btnYeni").PerformClick();
+                Cagir(form, "gridView1_DoubleClick");
+                Bul<Control>(form, "txtSkt").Text = "120";
+                Bul<Button>(form, "btnKaydet").PerformClick();
+                Assert.Equal("C-1,120", Degerler(liste, "CARİ KODU", "SKT"));
+                Evet(() => Bul<Button>(form, "btnSil").PerformClick());
+                Assert.Equal(0, liste.RowCount);
+            }
+        }
+
+        [Fact]
+        public void CustomerBasedProducts_AreListedPerCustomer_AddedAndRemoved()
+        {
+            Temizle("001_CARI_URUNLERI");
+            var (cari, urun) = CariVeUrun();
+            using (frmCariBazliUrunEkrani form = new frmCariBazliUrunEkrani())
+            {
+                form.Show();
+                ComboBox cariler = Bul<ComboBox>(form, "cmbCari");
+                cariler.SelectedValue = cari;
+                Bul<Button>(form, "btnEkle").PerformClick();
+                GridView liste = Liste(form);
+                Assert.Equal("M-1,SÜT", Degerler(liste, "MALZEME KODU", "MALZEME AÇIKLAMASI"));
+                cariler.SelectedIndex = 1;
+                Assert.Equal(0, liste.RowCount);
+                cariler.SelectedValue = cari;
+                Evet(() => Bul<Button>(form, "btnSil").PerformClick());
+                Assert.Equal(0, liste.RowCount);
+            }
+        }
+
+        [Fact]
+        public void CustomerFollowUp_ListsTheSalesOrdersBetweenTheDates_WithoutDeletedOnes()
+        {
+            Temizle("001_SIPARIS_B");
+            var (cari, _) = CariVeUrun();
+            string bugun = DateTime.Today.ToString("yyyy-MM-dd"), eski = DateTime.Today.AddDays(-60).ToString("yyyy-MM-dd");
+            MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "INSERT INTO LANRERO_001_SIPARIS_B (CARI_ID, FIS_NO, TARIH, TUR, SILEN_KULLANICI, GENEL_TOPLAM) VALUES " +
+                $"({cari}, 'S-1', '{bugun}', 1, NULL, 10), ({cari}, 'A-1', '{bugun}', 0, NULL, 20), ({cari}, 'S-2', '{bugun}', 1, 1, 30), ({cari}, 'S-3', '{eski}', 1, NULL, 40)");
+            using (frmMusteriTakip form = new frmMusteriTakip())
+            {
+                form.Show();
+                Assert.Equal("S-1,C-1,10", Degerler(Liste(form), "FİŞ NO", "CARİ KODU", "GENEL TOPLAM"));
             }
         }
     }
