@@ -1,6 +1,10 @@
 using System;
 using System.Windows.Forms;
 using DRATERA.Cariler;
+using DRATERA.Cariler.Cariler;
+using DRATERA.Cariler.ExceldenOkuma;
+using DRATERA.Cariler.HesapEkstresi;
+using DRATERA.Cariler.SevkiyatYonetimi;
 using DevExpress.XtraGrid.Views.Grid;
 using DRATERA.Finans.Islemler.BankaIslemleri;
 using MyLibrary;
@@ -116,6 +120,76 @@ namespace DRATERA.Tests
                 form.Show();
                 Assert.Equal("S-1,C-1,10", Degerler(Liste(form), "FİŞ NO", "CARİ KODU", "GENEL TOPLAM"));
             }
+        }
+        [Fact]
+        public void Statement_RunsTheBalanceLineByLine_AndTheBalanceIsDebitLessCreditWithTheRemainingRiskLimit()
+        {
+            foreach (string sql in new[]
+            {
+                "CREATE TABLE LG_001_CLCARD (LOGICALREF INT, CODE NVARCHAR(50))",
+                "CREATE TABLE LG_001_PAYLINES (PAYPLANREF INT, DAY_ NVARCHAR(10))",
+                "CREATE TABLE LG_001_01_CLFLINE (CLIENTREF INT, DATE_ DATETIME, TRANNO NVARCHAR(20), TRCODE INT, LINEEXP NVARCHAR(100), SIGN INT, AMOUNT FLOAT, TRNET FLOAT, CANCELLED INT, PAYDEFREF INT)",
+                "CREATE TABLE LG_001_01_CLRNUMS (CLCARDREF INT, ACCRISKLIMIT FLOAT, ACCRISKTOTAL FLOAT, CSTCSCIRORISKTOTAL FLOAT, CSTCSOWNRISKTOTAL FLOAT)",
+                "CREATE TABLE LV_001_01_CLTOTFIL (CARDREF INT, DEBIT FLOAT, CREDIT FLOAT, MONTH_ INT, TOTTYP INT, BRANCH INT)",
+                "INSERT INTO LG_001_CLCARD VALUES (7, 'L-1')",
+                "INSERT INTO LG_001_PAYLINES VALUES (1, '+30')",
+                "INSERT INTO LG_001_01_CLFLINE VALUES (7, '2024-01-01', 'F1', 38, 'SATIŞ', 0, 100, 100, 0, 1), (7, '2024-01-05', 'T1', 1, 'TAHSİLAT', 1, 30, 30, 0, 0), " +
+                    "(7, '2024-01-03', 'F2', 38, 'İPTAL', 0, 999, 999, 1, 0), (7, '2024-01-09', 'F3', 38, 'SATIŞ', 0, 50, 50, 0, 0)",
+                "INSERT INTO LG_001_01_CLRNUMS VALUES (7, 1000, 300, 50, 50)",
+                "INSERT INTO LV_001_01_CLTOTFIL VALUES (7, 150, 0, 1, 1, 0), (7, 0, 30, 2, 1, -1), (7, 500, 0, 2, 2, 0), (7, 500, 0, 2, 1, 5)"
+            })
+                MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, sql);
+            using (frmHesapEkstresi form = new frmHesapEkstresi(clsGenel.MyConnect, "001", "L-1", 0))
+            {
+                form.Show();
+                Assert.Equal("01/01/2024,100,0,31/01/2024,100;05/01/2024,0,30,05/01/2024,70;09/01/2024,50,0,09/01/2024,120",
+                    Degerler(Liste(form), "C.Hareket Tarihi", "BORÇ", "ALACAK", "VADE", "BAKİYE"));
+            }
+            Assert.Equal(Tuple.Create(800d, 120d), clsLogoBakiyeleri.Instance.LogoCariBakiye(clsGenel.MyConnect, "001", "L-1"));
+            Assert.Equal(Tuple.Create(0d, 0d), clsLogoBakiyeleri.Instance.LogoCariBakiye(clsGenel.MyConnect, "001", "YOK"));
+        }
+
+        [Fact]
+        public void ShipmentAddresses_AreKeptPerCustomer_AddedChangedAndDeleted()
+        {
+            Temizle("001_SEVKIYAT_ADRESLERI");
+            var (cari, _) = CariVeUrun();
+            clsSevkiyatlar.Instance.SevkiyatAdresiKaydet(0, cari + 1, "X", "BAŞKA CARİ", "");
+            using (frmSevkiyatYonetimi form = new frmSevkiyatYonetimi(cari))
+            {
+                form.Show();
+                foreach (string kod in new[] { "A1", "A2" })
+                {
+                    Bul<Control>(form, "txtKodu").Text = kod;
+                    Bul<Control>(form, "txtAdres").Text = "ADRES " + kod;
+                    Bul<Button>(form, "btnKaydet").PerformClick();
+                }
+                GridView liste = Liste(form);
+                Cagir(form, "gridView1_DoubleClick");
+                Bul<Control>(form, "txtTelefon").Text = "555";
+                Bul<Button>(form, "btnKaydet").PerformClick();
+                Assert.Equal("A1,ADRES A1,555;A2,ADRES A2,", Degerler(liste, "KODU", "ADRES", "TELEFON"));
+                liste.FocusedRowHandle = 1;
+                Cagir(form, "gridView1_DoubleClick");
+                Evet(() => Bul<Button>(form, "btnSil").PerformClick());
+                Assert.Equal("A1", Degerler(liste, "KODU"));
+            }
+        }
+
+        [Fact]
+        public void ExcelImport_AddsTheCustomersOfTheSheet_AndSkipsCodesInUse()
+        {
+            var (cari, _) = CariVeUrun();
+            string yol = StokFisleriTests.Calisma(new[] { "KOD", "ÜNVAN", "ADRES", "TELEFON", "EPOSTA", "VD", "VN" },
+                new[] { "C-1", "YENİ ALFA", "", "", "", "", "" }, new[] { "C-3", "GAMA", "İZMİR", "555", "g@x", "KONAK", "123" });
+            using (frmExceldenAktarim form = new frmExceldenAktarim())
+            {
+                form.Show();
+                form.Oku(yol);
+                Assert.Equal(2, Liste(form).RowCount);
+                Evet(() => Bul<Button>(form, "btnAktar").PerformClick());
+            }
+            Assert.Equal("C-1,ALFA,;C-2,BETA,;C-3,GAMA,İZMİR", Satirlar("SELECT KODU, ACIKLAMASI, ADRES FROM LANRERO_001_CARILER ORDER BY KODU"));
         }
     }
 }

@@ -364,7 +364,7 @@ namespace DRATERA.Tests
         }
 
         // A one-sheet workbook of inline strings and numbers.
-        static string Calisma(params string[][] satirlar)
+        internal static string Calisma(params string[][] satirlar)
         {
             string yol = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
             Func<int, int, string, string> hucre = (r, c, v) => double.TryParse(v, out _) ? $"<c r=\"{(char)('A' + c)}{r}\"><v>{v}</v></c>" : $"<c r=\"{(char)('A' + c)}{r}\" t=\"inlineStr\"><is><t>{v}</t></is></c>";
