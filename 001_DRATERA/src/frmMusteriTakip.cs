@@ -6,7 +6,7 @@ using System.Data;
 namespace DRATERA
 {
     /// <summary>
-    /// Follow-up of the customers' orders: the sales orders (LANRERO_&lt;firm code&gt;_SIPARIS_B, TUR 1)
+    /// Follow-up of the customers' orders: the sales orders (LANRERO_&lt;firm code&gt;_SIPARIS_B, TUR sipTip.satis)
     /// between two dates with their customer, delivery date and total; deleted ones left out.
     /// </summary>
     public partial class frmMusteriTakip : XtraForm
@@ -31,8 +31,7 @@ namespace DRATERA
                 "SB.TESLIM_TARIHI AS [TESLİM TARİHİ], SB.GENEL_TOPLAM AS [GENEL TOPLAM], SB.ACIKLAMASI AS AÇIKLAMA FROM " + firma + "_SIPARIS_B AS SB LEFT OUTER JOIN " + firma + "_CARILER AS CR ON SB.CARI_ID = CR.ID " +
                 "WHERE SB.TUR = @TUR AND ISNULL(SB.SILEN_KULLANICI, 0) = 0 AND SB.TARIH BETWEEN @BASLANGIC AND @BITIS ORDER BY SB.TARIH, SB.ID",
                 CommandType.Text, 60, out MyConnect.Instance.exp,
-                // 1: sales order (sipTip.satis)
-                new MyConnect.KomutArgumanlari { Parametre = 1, ParametreAdi = "@TUR" },
+                new MyConnect.KomutArgumanlari { Parametre = (int)SiparisYonetimi.sipTip.satis, ParametreAdi = "@TUR" },
                 new MyConnect.KomutArgumanlari { Parametre = dtBaslangic.Value.Date, ParametreAdi = "@BASLANGIC" },
                 new MyConnect.KomutArgumanlari { Parametre = dtBitis.Value.Date, ParametreAdi = "@BITIS" });
             gridView1.Columns[0].Visible = false;
