@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using DRATERA.Cariler;
 using DRATERA.Cariler.Cariler;
@@ -190,6 +191,23 @@ namespace DRATERA.Tests
                 Evet(() => Bul<Button>(form, "btnAktar").PerformClick());
             }
             Assert.Equal("C-1,ALFA,;C-2,BETA,;C-3,GAMA,İZMİR", Satirlar("SELECT KODU, ACIKLAMASI, ADRES FROM LANRERO_001_CARILER ORDER BY KODU"));
+        }
+        [Fact]
+        public void CustomerBarcodes_PrintOneRowPerListedCustomer()
+        {
+            CariVeUrun();
+            using (frmCariYonetimi form = new frmCariYonetimi(frmCariYonetimi.CariIslemi.CariMenusu))
+            {
+                form.Show();
+                string satirlar = null;
+                Modalda(() => Tikla(form, "btnYaziciCiktisi"), f =>
+                {
+                    DataGridView tablo = f.Controls.OfType<DataGridView>().Single();
+                    satirlar = string.Join(";", tablo.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + "," + r.Cells[2].Value));
+                    f.Close();
+                });
+                Assert.Equal("C-1,ALFA;C-2,BETA", satirlar);
+            }
         }
     }
 }
