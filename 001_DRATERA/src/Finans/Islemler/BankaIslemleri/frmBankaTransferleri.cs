@@ -35,22 +35,21 @@ namespace DRATERA.Finans.Islemler.BankaIslemleri
             gridView1.BestFitColumns();
         }
 
-        /// <summary>Opens the bank list to pick an account; false when none was picked.</summary>
-        private bool HesapSec(out int bankaID, out int hesapID, TextEdit txt)
+        /// <summary>Opens the bank list to pick an account; returns the account's currency.</summary>
+        private string HesapSec(out int bankaID, out int hesapID, TextEdit txt)
         {
             frmBankaYonetimi fr = new frmBankaYonetimi { Secim = true };
             fr.ShowDialog();
             bankaID = fr.BankaID;
             hesapID = fr.HesapID;
-            if (hesapID == 0) return false;
             txt.Text = fr.BankaHesap;
-            _kurAdi = fr.HesapDv;
-            return true;
+            return fr.HesapDv;
         }
 
+        /// <summary>The amount is in the currency of the account it leaves.</summary>
         private void btnCikanHesap_Click(object sender, EventArgs e)
         {
-            HesapSec(out _cikanBankaID, out _cikanHesapID, txtCikanHesap);
+            _kurAdi = HesapSec(out _cikanBankaID, out _cikanHesapID, txtCikanHesap);
         }
 
         private void btnGirenHesap_Click(object sender, EventArgs e)
