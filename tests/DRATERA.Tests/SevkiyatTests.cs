@@ -1,0 +1,233 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using DRATERA.Sevkiyat_Vol_2;
+using DRATERA.Sevkiyat_Vol_2.Toplama;
+using DRATERA.StokFisleri;
+using DRATERA.Urunler.AlanYonetimi;
+using DRATERA.Urunler.BolumYonetimi;
+using DRATERA.Urunler.CaddeYonetimi;
+using DRATERA.Urunler.KapiYonetimi;
+using DRATERA.Urunler.KatYonetimi;
+using DRATERA.YonetimPaneli;
+using DRATERA.YonetimPaneli.DatabaseDB;
+using MyLibrary;
+using Xunit;
+using static DRATERA.Tests.StokFisleriTests;
+
+namespace DRATERA.Tests
+{
+    /// <summary>
+    /// Shipment and picking of firm 001: a warehouse with two addresses, a lot item sold by the
+    /// piece or in boxes of 12 and an unlotted item sold by the piece or in packs of 6.
+    /// </summary>
+    public class SevkiyatTests : IClassFixture<SevkiyatTests.Ortam>
+    {
+        public sealed class Ortam : IDisposable
+        {
+            public readonly StokFisleriTests.Ortam Stok;
+            public readonly int Adres1, Adres2;
+
+            public Ortam()
+            {
+                // Grid layouts are kept in the program's folder, taken from the entry assembly; the SQL
+                // stand-in's exe returns at once without arguments and becomes it.
+                if (Assembly.GetEntryAssembly() == null) AppDomain.CurrentDomain.ExecuteAssembly(typeof(SqlServer.TdsServer).Assembly.Location);
+                Stok = new StokFisleriTests.Ortam();
+                Kullanici();
+                int alan = clsAlanlar.Instance.AlanEkle(new clsAlan { AlanKodu = "A", Aciklamasi = "ALAN", FirmaID = 1, AmbarID = Stok.Ambar }, 0);
+                int cadde = clsCaddeler.Instance.CaddeEkle(new clsCadde { AlanID = alan, CaddeKodu = "C", CaddeAciklamasi = "CADDE" });
+                int kapi = clsKapilar.Instance.KapiEkle(new clsKapi { CaddeID = cadde, KapiKodu = "K", KapiAciklamasi = "KAPI" });
+                int kat = clsKatlar.Instance.KatEkle(new clsKat { KapiID = kapi, KatKodu = "1", KatAciklamasi = "KAT" });
+                Adres1 = clsBolumler.Instance.BolumEkle(new clsBolum { KatID = kat, BolumKodu = "01", BolumAciklamasi = "B1" });
+                Adres2 = clsBolumler.Instance.BolumEkle(new clsBolum { KatID = kat, BolumKodu = "02", BolumAciklamasi = "B2" });
+            }
+
+            public void Dispose() => Stok.Dispose();
+        }
+
+        readonly Ortam o;
+        StokFisleriTests.Ortam s => o.Stok;
+
+        public SevkiyatTests(Ortam ortam)
+        {
+            o = ortam;
+            clsGenel.MyConnect = ortam.Stok.Sql.Baglanti;
+            Kullanici();
+        }
+
+        static void Kullanici()
+        {
+            clsGenel.User = new clsKullanici
+            {
+                ID = 1, Admin = true, genelParametreler = new clsParametreler(),
+                firmaBilgileri = new Firmalar.clsFirma { FirmaID = 1, FirmaKodu = "001" },
+                subeBilgileri = new Subeler.clsSube { SubeID = 1 }
+            };
+        }
+
+        static string Satirlar(string sql) =>
+            string.Join(";", MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, sql).Select().Select(r => string.Join(",", r.ItemArray)));
+
+        static void Olay(Form form, string ad, object sender, EventArgs e) =>
+            form.GetType().GetMethod(ad, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new[] { sender, e });
+
+        static T Bul<T>(Form form, string ad) where T : Control => (T)form.Controls.Find(ad, true)[0];
+
+        static GridView Izgara(Form form) => (GridView)Bul<GridControl>(form, "gridControl1").MainView;
+
+        static T Alan<T>(Form form, string ad) => (T)form.GetType().GetField(ad, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+
+        /// <summary>A slip of the given type in the warehouse with one line; lots make it lot tracked.</summary>
+        int Fis(int tur, int item, int birim, double miktar, params string[] lotlar)
+        {
+            clsFisB fis = new clsFisB
+            {
+                TUR = tur, FIS_NO = clsStokFisiIslemleri.Instance.YeniFisNo(tur), BELGE_NO = "S" + tur, ACIKLAMASI = "", TARIH = DateTime.Today, TESLIM_TARIHI = DateTime.Today,
+                AMBAR_ID1 = s.Ambar, MUSTERI_SIPARIS_NO = "", EKLEYEN_ID = 1, EKLEYEN_TARIHI = DateTime.Today, RafAciklamasi = "", Ekstralar = new List<clsSEkstrasi>(),
+                Satirlar = new List<clsSiparisSatir> { new clsSiparisSatir { ItemID = item, BirimID = birim, Miktar = miktar, Fiyat = 1, KdvOran = 18, visi = true, SeriLot = lotlar.Length > 0,
+                    SeriLotlar = lotlar.Select(l => new clsSeriLot { LotNo = l, Miktar = miktar / lotlar.Length, Aciklama = "" }).ToList(), MusteriStokKodu = "", TeslimTarihi = DateTime.Today } }
+            };
+            int id = clsStokFisiIslemleri.Instance.FisEkle(fis);
+            Assert.True(id > 0, MyConnect.Instance.exp?.Message);
+            return id;
+        }
+
+        /// <summary>Saves the picking screen, answering its question and its closing message.</summary>
+        static void Kaydet(frmToplama form)
+        {
+            Diyalogda(f => f.GetType().Name == "MessageBoxForm", f =>
+            {
+                Diyalogda(g => g.GetType().Name == "MessageBoxForm", g => g.DialogResult = DialogResult.OK);
+                f.DialogResult = DialogResult.Yes;
+            });
+            Olay(form, "btnKaydet_ItemClick", null, null);
+        }
+
+        double AdrestekiMiktar(int adres, int birim)
+        {
+            clsSevkiyatYonetimiVol2.Instance.AdresMiktarGetir(adres, birim, 0, out double miktar);
+            return miktar;
+        }
+
+        [Fact]
+        public void ReceiptPutAway_AllLinesToOneAddress_WritesTheAddressRowsInTheMainUnit()
+        {
+            int id = Fis(1, s.Somun, s.SomunKoli, 2);
+            double once = AdrestekiMiktar(o.Adres2, s.SomunKoli);
+            using (frmToplama form = new frmToplama(1, id.ToString(), false, true))
+            {
+                form.Show();
+                Diyalogda(f => f is frmAdresListesi, f =>
+                {
+                    Izgara(f).FocusedRowHandle = 1;
+                    Olay(f, "btnSec_ItemClick", null, null);
+                });
+                Olay(form, "btnAdresBilgisi_ButtonClick", null, null);
+                Olay(form, "btnAtamaIslemi_ItemClick", null, null);
+                Assert.Equal(2.0, Izgara(form).GetRowCellValue(0, "IslenenMiktar"));
+                Kaydet(form);
+            }
+            int satir = Satirlar($"SELECT ID FROM LANRERO_001_FSATIR WHERE BASLIK_ID = {id}")._ToIntegerR();
+            Assert.Equal($"{o.Adres2},A/C/K/1/02,2,False,1,{satir}", Satirlar($"SELECT ADRESID, KISA_ACIKLAMA, MIKTAR, G_C, TIP, FSATIR_ID FROM LANRERO_001_ADRES_SATIRLARI WHERE FSATIR_ID = {satir}"));
+            // Two packs of six are twelve pieces on the address.
+            Assert.Equal(once + 12, AdrestekiMiktar(o.Adres2, s.SomunKoli));
+        }
+
+        [Fact]
+        public void Picking_TakesFromTheAddressesThatHoldTheItem_InTheLineUnit_UpToWhatIsLeftOfTheLine()
+        {
+            clsSevkiyatYonetimiVol2.Instance.AmbarVeUrunBazliAdresKayitlariniSil(s.Ambar, s.Somun);
+            int giris = Fis(1, s.Somun, s.SomunKoli, 3);
+            using (frmToplama form = new frmToplama(1, giris.ToString(), false, false))
+            {
+                form.Show();
+                Izgara(form).FocusedRowHandle = 0;
+                Diyalogda(f => f is frmAdresListesi, f =>
+                {
+                    Assert.Equal("3", ((frmAdresListesi)f).lblMiktar.Caption);
+                    Izgara(f).SetRowCellValue(0, "MİKTAR", 2);
+                    Izgara(f).SetRowCellValue(1, "MİKTAR", 1);
+                    Olay(f, "btnSec_ItemClick", null, null);
+                });
+                Olay(form, "tsSatiraAdres_Click", null, EventArgs.Empty);
+                Kaydet(form);
+            }
+            int cikis = Fis(7, s.Somun, s.SomunKoli, 3);
+            using (frmToplama form = new frmToplama(7, cikis.ToString(), true, false))
+            {
+                form.Show();
+                Izgara(form).FocusedRowHandle = 0;
+                Diyalogda(f => f is frmLotListesi, f =>
+                {
+                    Assert.Equal("A/C/K/1/01,2;A/C/K/1/02,1", string.Join(";", ((frmLotListesi)f).liste.Select(x => x.KISA_ACIKLAMA + "," + x.MIKTAR)));
+                    Assert.Equal("3", ((frmLotListesi)f).lblToplanacakMkt.Caption);
+                    Izgara(f).SetRowCellValue(0, "SecilenMiktar", 2);
+                    Olay(f, "btnSec_ItemClick", null, null);
+                });
+                Olay(form, "tsSatiraAdres_Click", null, EventArgs.Empty);
+                Kaydet(form);
+            }
+            Assert.Equal(0, AdrestekiMiktar(o.Adres1, s.SomunKoli));
+            // Reopened, the line offers only the pack that is left.
+            using (frmToplama form = new frmToplama(7, cikis.ToString(), true, false))
+            {
+                form.Show();
+                Izgara(form).FocusedRowHandle = 0;
+                Diyalogda(f => f is frmLotListesi, f =>
+                {
+                    Assert.Equal("1", ((frmLotListesi)f).lblToplanacakMkt.Caption);
+                    Assert.Equal("A/C/K/1/02,1", string.Join(";", ((frmLotListesi)f).liste.Select(x => x.KISA_ACIKLAMA + "," + x.MIKTAR)));
+                    Olay(f, "btnKapat_ItemClick", null, null);
+                });
+                Olay(form, "tsSatiraAdres_Click", null, EventArgs.Empty);
+                Assert.Equal(2.0, Izgara(form).GetRowCellValue(0, "IslenenMiktar"));
+            }
+        }
+
+        [Fact]
+        public void LotsOfALine_ArePlacedOnAddressesLotByLot()
+        {
+            int id = Fis(1, s.Malzeme, s.Koli, 2, "SV-1", "SV-2");
+            using (frmToplama form = new frmToplama(1, id.ToString(), false, false))
+            {
+                form.Show();
+                Izgara(form).FocusedRowHandle = 0;
+                Diyalogda(f => f is frmLotlariAdrese, f =>
+                {
+                    GridView lotlar = Izgara(f);
+                    // Each lot is offered on both addresses.
+                    Assert.Equal(4, lotlar.RowCount);
+                    lotlar.SetRowCellValue(0, "MİKTAR", 1);
+                    lotlar.SetRowCellValue(3, "MİKTAR", 1);
+                    Olay(f, "btnSec_ItemClick", null, null);
+                });
+                Olay(form, "tsSatiraAdres_Click", null, EventArgs.Empty);
+                Kaydet(form);
+            }
+            Assert.Equal($"{o.Adres1},SV-1,1;{o.Adres2},SV-2,1", Satirlar($"SELECT ADRESID, LOT_NO, MIKTAR FROM LANRERO_001_ADRES_SATIRLARI WHERE LOT_NO LIKE 'SV-%' ORDER BY LOT_NO"));
+            Assert.Equal("SV-2,12", string.Join(";", clsSevkiyatYonetimiVol2.Instance.SevkiyatGetirLstAdrestekiUrun(s.Koli, o.Adres2).Select(x => x.LOT_NO + "," + x.MIKTAR)));
+        }
+
+        [Fact]
+        public void CancelledSlip_IsShownButCannotBeSaved()
+        {
+            int id = Fis(7, s.Somun, s.SomunAdet, 1);
+            MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, $"UPDATE LANRERO_001_FBASLIK SET IPTAL_EDEN = 1 WHERE ID = {id}");
+            string uyari = null;
+            using (frmToplama form = new frmToplama(7, id.ToString(), true, false))
+            {
+                Diyalogda(f => f.GetType().Name == "MessageBoxForm", f => { uyari = f.Text; f.DialogResult = DialogResult.OK; });
+                form.Show();
+                Assert.NotNull(uyari);
+                Assert.Equal(1, Izgara(form).RowCount);
+                Assert.Equal(DevExpress.XtraBars.BarItemVisibility.Never, Alan<DevExpress.XtraBars.BarButtonItem>(form, "btnKaydet").Visibility);
+            }
+        }
+    }
+}
