@@ -13,6 +13,9 @@ namespace MyLibrary
         private static readonly Lazy<MyTools> lazy = new Lazy<MyTools>(() => new MyTools());
         public static MyTools Instance { get { return lazy.Value; } }
 
+        /// <summary>The integer of a value, called as a plain function where MyTools is imported statically.</summary>
+        public static int _ToIntegerR(object deger) => MyExtension._ToIntegerR(deger);
+
         public class FizikselDosya
         {
             /// <summary>The file name with a leading backslash, as it stands under its folder.</summary>

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DRATERA.Sevkiyat_Vol_2;
+using DRATERA.SevkiyatModulu;
 using DRATERA.Sevkiyat_Vol_2.Toplama;
 using DRATERA.StokFisleri;
 using DRATERA.Urunler.AlanYonetimi;
@@ -227,6 +228,110 @@ namespace DRATERA.Tests
                 Assert.NotNull(uyari);
                 Assert.Equal(1, Izgara(form).RowCount);
                 Assert.Equal(DevExpress.XtraBars.BarItemVisibility.Never, Alan<DevExpress.XtraBars.BarButtonItem>(form, "btnKaydet").Visibility);
+            }
+        }
+
+        /// <summary>A sales order of the warehouse with one line; the id of its line.</summary>
+        int Siparis(string no, int item, int birim, double miktar)
+        {
+            int b = s.Ekle("001_SIPARIS_B", "FIS_NO,TARIH,AMBAR_ID,TUR", no, DateTime.Today, s.Ambar, 1);
+            return s.Ekle("001_SIPARIS_S", "BASLIK_ID,ITEM_ID,BIRIM_ID,MIKTAR", b, item, birim, miktar);
+        }
+
+        static string Degerler(GridView liste, params string[] kolonlar) =>
+            string.Join(";", Enumerable.Range(0, liste.RowCount).Select(i => string.Join(",", kolonlar.Select(k => liste.GetRowCellDisplayText(i, liste.Columns[k])))));
+
+        [Fact]
+        public void ShipmentSlip_TakesOpenSalesOrderLines_ShowsHowMuchIsRead_ChangesStaffAndIsDeleted()
+        {
+            int satir = Siparis("SP-1", s.Somun, s.SomunKoli, 4);
+            Siparis("SP-2", s.Somun, s.SomunAdet, 5);
+            int personel = s.Ekle("KULLANICILAR", "UNVAN,KULLANICI_ADI,DEPO_ID", "AHMET", "ahmet", s.Ambar);
+            using (frmSevkiyatModulu form = new frmSevkiyatModulu())
+            {
+                form.Show();
+                Diyalogda(f => f is frmSevkiyatIslemleri, f =>
+                {
+                    Bul<ComboBox>(f, "cmbAmbar").SelectedValue = s.Ambar;
+                    Bul<Control>(f, "txtSevkiyatNo").Text = "SV-1";
+                    GridView satirlar = Izgara(f);
+                    Assert.Equal("SP-1,4;SP-2,5", Degerler(satirlar, "SİPARİŞ NO", "MİKTAR"));
+                    satirlar.SetRowCellValue(0, "S", true);
+                    Bul<Button>(f, "btnKaydet").PerformClick();
+                });
+                Olay(form, "btnSevkiyatFisiEkle_ItemClick", null, null);
+                GridView liste = Izgara(form);
+                Assert.Equal("SV-1,0", Degerler(liste, "SEVKİYAT NO", "TOPLAMA DURUMU"));
+
+                // One of the four packs read on the terminal is a quarter of the slip.
+                MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, $"UPDATE LANRERO_001_SEVKIYAT_S SET OKUTULAN_M = 1 WHERE SIPARIS_S_ID = {satir}");
+                Olay(form, "btnRaporla_ItemClick", null, null);
+                Assert.Equal("SV-1,25", Degerler(liste, "SEVKİYAT NO", "TOPLAMA DURUMU"));
+
+                Olay(form, "btnSevkiyatPersoneliniDegistir_ItemClick", null, null);
+                Form degistir = Application.OpenForms.OfType<frmSevkiyatPersoneliniDegistir>().Single();
+                Assert.Equal("AHMET", Degerler(Izgara(degistir), "PERSONEL"));
+                Bul<Button>(degistir, "btnKaydet").PerformClick();
+                Olay(form, "btnRaporla_ItemClick", null, null);
+                Assert.Equal("SV-1,AHMET", Degerler(liste, "SEVKİYAT NO", "SEVKİYAT PERSONELİ"));
+
+                // The order line taken by this slip is not offered to another.
+                Diyalogda(f => f is frmSevkiyatIslemleri, f =>
+                {
+                    Bul<ComboBox>(f, "cmbAmbar").SelectedValue = s.Ambar;
+                    Assert.Equal("SP-2", Degerler(Izgara(f), "SİPARİŞ NO"));
+                    Bul<Button>(f, "btnKapat").PerformClick();
+                });
+                Olay(form, "btnSevkiyatFisiEkle_ItemClick", null, null);
+
+                Diyalogda(f => f.GetType().Name == "MessageBoxForm", f => f.DialogResult = DialogResult.Yes);
+                Olay(form, "btnSevkiyatFisiniSil_ItemClick", null, null);
+                Assert.Equal(0, liste.RowCount);
+            }
+            Assert.Equal("0", Satirlar("SELECT COUNT(*) FROM LANRERO_001_SEVKIYAT_S"));
+        }
+
+        [Fact]
+        public void BarcodesOfAShipmentSlip_ListItsLotsAndTheBarcodesOfItsProducts()
+        {
+            int sevkiyat = s.Ekle("001_SEVKIYAT_B", "AMBAR_ID,SEVKIYAT_NO,TARIH", s.Ambar, "SV-B", DateTime.Today);
+            int ss = s.Ekle("001_SEVKIYAT_S", "BID,ITEM_ID,BIRIM_ID,MIKTAR,OKUTULAN_M", sevkiyat, s.Somun, s.SomunAdet, 2, 2);
+            s.Ekle("001_SEVKIYAT_LOTLARI", "SATIR_ID,LOT_NO,MIKTAR", ss, "SL-1", 2);
+            using (frmLotBarkodlariniBas form = new frmLotBarkodlariniBas(sevkiyat))
+            {
+                form.Show();
+                Assert.Equal("M2,AD,2,SL-1", Degerler(Izgara(form), "KODU", "BIRIM", "MIKTAR", "LOT_NO"));
+            }
+            // The product list names its columns by screen texts.
+            MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "INSERT INTO LANRERO_LANG (NR, TR, EN) VALUES (292, 'KATEGORI', 'KATEGORI'), (172, 'KODU', 'KODU'), (148, 'ACIKLAMA', 'ACIKLAMA'), (1227, 'BIRIM', 'BIRIM')");
+            using (frmUrunBarkodlariniBas form = new frmUrunBarkodlariniBas(sevkiyat))
+            {
+                form.Show();
+                // Both units of the product, the piece with its barcode.
+                Assert.Equal("AD,8690001,True;PK,,True", string.Join(";", Degerler(Izgara(form), "BIRIM", "BARKOD", "S").Split(';').OrderBy(x => x)));
+            }
+            clsSevkiyatYonetimi.Instance.SevkiyatSil(sevkiyat);
+        }
+
+        [Fact]
+        public void LotTracking_ShowsEachIncomingLotWithWhatLeftIt_AndOpensTheSlipsOfTheTickedLots()
+        {
+            int giris = Fis(1, s.Malzeme, s.Adet, 10, "TK-1");
+            int cikis = Fis(7, s.Malzeme, s.Adet, 4, "TK-1");
+            MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "UPDATE LANRERO_001_SERILOT SET GIRIS_SERI_ID = (SELECT MIN(ID) FROM LANRERO_001_SERILOT WHERE LOT_NO = 'TK-1') " +
+                $"WHERE LOT_NO = 'TK-1' AND SATIR_ID IN (SELECT ID FROM LANRERO_001_FSATIR WHERE BASLIK_ID = {cikis})");
+            using (frmLotTakibi form = new frmLotTakibi(s.Malzeme))
+            {
+                form.Show();
+                GridView liste = Izgara(form);
+                Assert.Equal("TK-1,10,4,6", Degerler(liste, "LotNo", "Miktar", "CikanMiktar", "KalanMiktar"));
+                liste.SetRowCellValue(0, "S", true);
+                Diyalogda(f => f is frmLotBarkoduBas, f =>
+                {
+                    Assert.Equal("TK-1", Degerler(Izgara(f), "LOT_NO"));
+                    f.Close();
+                });
+                Bul<Button>(form, "btnSecilenLotlarinFisCiktilariniAl").PerformClick();
             }
         }
     }

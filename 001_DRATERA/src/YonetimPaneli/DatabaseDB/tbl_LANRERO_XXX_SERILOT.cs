@@ -52,6 +52,8 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
             clsTabloIslemleri.instance.KolonEkle(new clsTabloIslemleri.kolonPrm()      { tabloAdi = tabloAdi, kolonAdi = "SAP_AMEIN", createSorgu = "ALTER TABLE LANRERO_" + frmNo + "_SERILOT ADD SAP_AMEIN NVARCHAR(500) NOT NULL DEFAULT(N'')" });
             clsTabloIslemleri.instance.KolonEkle(new clsTabloIslemleri.kolonPrm()      { tabloAdi = tabloAdi, kolonAdi = "SAP_MJAHR", createSorgu = "ALTER TABLE LANRERO_" + frmNo + "_SERILOT ADD SAP_MJAHR INT NOT NULL DEFAULT(0)" });
             clsTabloIslemleri.instance.KolonEkle(new clsTabloIslemleri.kolonPrm()      { tabloAdi = tabloAdi, kolonAdi = "DEPO_STOK", createSorgu = "ALTER TABLE LANRERO_" + frmNo + "_SERILOT ADD DEPO_STOK BIT NOT NULL DEFAULT(0)" });
+            // An outgoing lot row names the incoming lot row it takes from; lot tracking lists the rows without one as receipts.
+            clsTabloIslemleri.instance.KolonEkle(new clsTabloIslemleri.kolonPrm()      { tabloAdi = tabloAdi, kolonAdi = "GIRIS_SERI_ID", createSorgu = "ALTER TABLE LANRERO_" + frmNo + "_SERILOT ADD GIRIS_SERI_ID INT NULL" });
             // Must run after the column additions, since the trigger body reads FIS_KILIT from
             // deleted rows.
             TriggerKontrol(frmNo);
