@@ -109,6 +109,12 @@ namespace DRATERA.Tests
             Assert.Empty(clsStokFisiIslemleri.Instance.AmbarTransfer(DateTime.Today.AddDays(1), DateTime.Today.AddDays(2), 0, 5152).Rows);
             DataRow bulunan = clsStokFisiIslemleri.Instance.AmbarTransfer("ST-7", 0, 5152).Select().Single();
             Assert.Equal($"LST-77,{o.Ambar},{o.Ambar2}", $"{bulunan[5]},{bulunan[1]},{bulunan[2]}");
+            using (frmAmbarTransferYonetimi liste = new frmAmbarTransferYonetimi(clsAmbarTransferiYonetimi.transferTipleri.AmbarTransferi))
+            {
+                liste.Show();
+                GridView g = Izgara(liste);
+                Assert.Contains("LST-77", Enumerable.Range(0, g.RowCount).Select(i => g.GetRowCellValue(i, g.Columns[5])._ToString()));
+            }
         }
 
         [Fact]
