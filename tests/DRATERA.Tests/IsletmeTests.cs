@@ -53,7 +53,9 @@ namespace DRATERA.Tests
 
         static T Kontrol<T>(Form form, string ad)
         {
-            return (T)form.GetType().GetField(ad, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            Type tip = form.GetType();
+            while (tip.GetField(ad, BindingFlags.NonPublic | BindingFlags.Instance) == null) tip = tip.BaseType;
+            return (T)tip.GetField(ad, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
         static void Tikla(Form form, string ad) { Kontrol<Button>(form, ad).PerformClick(); }

@@ -7,17 +7,24 @@ using System.Windows.Forms;
 namespace DRATERA.ISLETME.Tanimlar.HediyeKart
 {
     /// <summary>
-    /// The firm's gift card types (left, LANRERO_HEDIYE_KART_TIPI with HEDIYE_SADAKAT = 0, each
+    /// The firm's gift card types (left, LANRERO_HEDIYE_KART_TIPI with HEDIYE_SADAKAT = 0, or 1 for
+    /// the loyalty cards of frmSadakatKartYonetim; each
     /// sold as the product URUN_ID) and the cards of the focused type (right, LANRERO_HEDIYE_KART). KAYDET
     /// writes both lists.
     /// </summary>
     public partial class frmHediyeKartYonetim : DevExpress.XtraEditors.XtraForm
     {
         private DataTable _tipler, _kartlar;
+        private readonly bool _sadakat;
 
-        public frmHediyeKartYonetim()
+        public frmHediyeKartYonetim() : this(false)
+        {
+        }
+
+        protected frmHediyeKartYonetim(bool sadakat)
         {
             InitializeComponent();
+            _sadakat = sadakat;
         }
 
         private void frmHediyeKartYonetim_Load(object sender, EventArgs e)
@@ -27,10 +34,11 @@ namespace DRATERA.ISLETME.Tanimlar.HediyeKart
 
         private void VeriGetir()
         {
-            _tipler = MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, "SELECT ID, FIRMA_ID, HEDIYE_SADAKAT, ACIKLAMA, TUTAR, URUN_ID FROM LANRERO_HEDIYE_KART_TIPI WHERE FIRMA_ID = @FIRMA_ID AND HEDIYE_SADAKAT = 0 ORDER BY ACIKLAMA", CommandType.Text, 60, out MyConnect.Instance.exp,
-                new MyConnect.KomutArgumanlari { ParametreAdi = "@FIRMA_ID", Parametre = clsGenel.User.firmaBilgileri.FirmaID });
+            _tipler = MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, "SELECT ID, FIRMA_ID, HEDIYE_SADAKAT, ACIKLAMA, TUTAR, URUN_ID FROM LANRERO_HEDIYE_KART_TIPI WHERE FIRMA_ID = @FIRMA_ID AND HEDIYE_SADAKAT = @SADAKAT ORDER BY ACIKLAMA", CommandType.Text, 60, out MyConnect.Instance.exp,
+                new MyConnect.KomutArgumanlari { ParametreAdi = "@FIRMA_ID", Parametre = clsGenel.User.firmaBilgileri.FirmaID },
+                new MyConnect.KomutArgumanlari { ParametreAdi = "@SADAKAT", Parametre = _sadakat });
             _tipler.Columns["FIRMA_ID"].DefaultValue = clsGenel.User.firmaBilgileri.FirmaID;
-            _tipler.Columns["HEDIYE_SADAKAT"].DefaultValue = false;
+            _tipler.Columns["HEDIYE_SADAKAT"].DefaultValue = _sadakat;
             gridControl1.DataSource = _tipler;
             gridView1.Columns["ID"].Visible = false;
             gridView1.Columns["FIRMA_ID"].Visible = false;
