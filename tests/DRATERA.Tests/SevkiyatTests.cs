@@ -10,6 +10,8 @@ using DRATERA.Sevkiyat_Vol_2;
 using DRATERA.SevkiyatModulu;
 using DRATERA.Sevkiyat_Vol_2.Toplama;
 using DRATERA.StokFisleri;
+using DRATERA.Paketleme;
+using frmTerminaleGonder = DRATERA.SiparisYonetimi.frmTerminaleGonder;
 using DRATERA.Urunler.AlanYonetimi;
 using DRATERA.Urunler.BolumYonetimi;
 using DRATERA.Urunler.CaddeYonetimi;
@@ -232,9 +234,9 @@ namespace DRATERA.Tests
         }
 
         /// <summary>A sales order of the warehouse with one line; the id of its line.</summary>
-        int Siparis(string no, int item, int birim, double miktar)
+        int Siparis(string no, int item, int birim, double miktar, int ambar = 0)
         {
-            int b = s.Ekle("001_SIPARIS_B", "FIS_NO,TARIH,AMBAR_ID,TUR", no, DateTime.Today, s.Ambar, 1);
+            int b = s.Ekle("001_SIPARIS_B", "FIS_NO,TARIH,AMBAR_ID,TUR", no, DateTime.Today, ambar > 0 ? ambar : s.Ambar, 1);
             return s.Ekle("001_SIPARIS_S", "BASLIK_ID,ITEM_ID,BIRIM_ID,MIKTAR", b, item, birim, miktar);
         }
 
@@ -332,6 +334,82 @@ namespace DRATERA.Tests
                     f.Close();
                 });
                 Bul<Button>(form, "btnSecilenLotlarinFisCiktilariniAl").PerformClick();
+            }
+        }
+
+        static string Bunlar(GridView liste, string onek, params string[] kolonlar) =>
+            string.Join(";", Degerler(liste, kolonlar).Split(';').Where(x => x.StartsWith(onek)));
+
+        [Fact]
+        public void OrdersReadyToShip_AreTheOpenSalesOrdersOfTheWarehouse_ByOrderAndByLineWithWhatIsLeft()
+        {
+            // In the second warehouse, out of the way of the shipment slips.
+            int acik = Siparis("SH-1", s.Somun, s.SomunAdet, 4, s.Ambar2);
+            int yuklenen = Siparis("SH-2", s.Somun, s.SomunAdet, 3, s.Ambar2);
+            Siparis("SH-3", s.Somun, s.SomunAdet, 2, s.Ambar2);
+            MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, $"UPDATE LANRERO_001_SIPARIS_S SET YUKLENEN_MIKTAR = 1 WHERE ID = {acik}; UPDATE LANRERO_001_SIPARIS_S SET YUKLENEN_MIKTAR = 3 WHERE ID = {yuklenen}; " +
+                "UPDATE LANRERO_001_SIPARIS_B SET MANUEL_KAPAT = 1 WHERE FIS_NO = 'SH-3'");
+            using (frmSevkiyataHazirSiparisler form = new frmSevkiyataHazirSiparisler())
+            {
+                form.Show();
+                Bul<ComboBox>(form, "cmbAmbar").SelectedValue = s.Ambar2;
+                Assert.Equal("SH-1", Bunlar(Izgara(form), "SH-", "SİPARİŞ NO"));
+            }
+            using (frmSevkiyataHazirSiparislerDetayli form = new frmSevkiyataHazirSiparislerDetayli())
+            {
+                form.Show();
+                Bul<ComboBox>(form, "cmbAmbar").SelectedValue = s.Ambar2;
+                Assert.Equal("SH-1,4,1,3", Bunlar(Izgara(form), "SH-", "SİPARİŞ NO", "SİPARİŞ MİKTARI", "YÜKLENEN MİKTAR", "KALAN MİKTAR"));
+                Bul<ComboBox>(form, "cmbAmbar").SelectedValue = s.Ambar;
+                Assert.Equal("", Bunlar(Izgara(form), "SH-", "SİPARİŞ NO"));
+            }
+        }
+
+        [Fact]
+        public void SendingOrdersToTheTerminal_HandsThemToTheChosenStaff()
+        {
+            int b1 = s.Ekle("001_SIPARIS_B", "FIS_NO,TARIH,AMBAR_ID,TUR", "ST-1", DateTime.Today, s.Ambar2, 1);
+            int b2 = s.Ekle("001_SIPARIS_B", "FIS_NO,TARIH,AMBAR_ID,TUR", "ST-2", DateTime.Today, s.Ambar2, 1);
+            int personel = s.Ekle("KULLANICILAR", "UNVAN,KULLANICI_ADI,DEPO_ID", "VELI", "veli", s.Ambar2);
+            using (frmTerminaleGonder form = new frmTerminaleGonder("0," + b1, _CikisYeri: 1, AmbarId: s.Ambar2))
+            {
+                form.Show();
+                // The staff of the second warehouse.
+                Assert.Equal("VELI", Degerler(Izgara(form), "PERSONEL"));
+                Bul<Button>(form, "btnKaydet").PerformClick();
+            }
+            Assert.Equal($"ST-1,{personel};ST-2,", Satirlar($"SELECT FIS_NO, DEPO_PERSONELI FROM LANRERO_001_SIPARIS_B WHERE ID IN ({b1}, {b2}) ORDER BY ID"));
+        }
+
+        [Fact]
+        public void StartingPacking_GivesTheDaysNextPackageNumber()
+        {
+            using (frmPaketlemeyeBasla form = new frmPaketlemeyeBasla())
+            {
+                form.Show();
+                Bul<Button>(form, "btnPaketlemeyeBasla").PerformClick();
+                int ilk = Bul<Control>(form, "lblPaketNo").Text._ToIntegerR();
+                Bul<Button>(form, "btnPaketlemeyeBasla").PerformClick();
+                Assert.True(ilk > 0);
+                Assert.Equal((ilk + 1).ToString(), Bul<Control>(form, "lblPaketNo").Text);
+                Assert.Equal($"{ilk + 1};{ilk}", string.Join(";", Degerler(Izgara(form), "PAKET NO").Split(';').Take(2)));
+            }
+        }
+
+        [Fact]
+        public void PlanningStateReport_ShowsThePlannedShipmentsOfTheRangeWithTheirStates()
+        {
+            s.Ekle("001_SEVKIYAT_V2_B", "AMBAR_ID,TARIH,DURUMU,TOPLAMA_DURUMU,NOT_", s.Ambar, DateTime.Today, 0, 0, "P1");
+            s.Ekle("001_SEVKIYAT_V2_B", "AMBAR_ID,TARIH,DURUMU,TOPLAMA_DURUMU,NOT_", s.Ambar, DateTime.Today, 1, 1, "P2");
+            s.Ekle("001_SEVKIYAT_V2_B", "AMBAR_ID,TARIH,DURUMU,TOPLAMA_DURUMU,NOT_", s.Ambar, DateTime.Today, 1, 2, "P3");
+            s.Ekle("001_SEVKIYAT_V2_B", "AMBAR_ID,TARIH,DURUMU,TOPLAMA_DURUMU,NOT_", s.Ambar, DateTime.Today.AddDays(-30), 0, 0, "P4");
+            using (frmSevkiyatPlanlamaDurumRaporu form = new frmSevkiyatPlanlamaDurumRaporu())
+            {
+                form.Show();
+                Assert.Equal("BEKLEME,BEKLEME;SEVK EDİLDİ,PARÇALI TOPLANDI;SEVK EDİLDİ,TAMAMI TOPLANDI", Degerler(Izgara(form), "SEVKİYAT DURUMU", "TOPLANMA DURUMU"));
+                Bul<DateTimePicker>(form, "dtBaslangic").Value = DateTime.Today.AddDays(-31);
+                Bul<Button>(form, "btnRaporla").PerformClick();
+                Assert.Equal(4, Izgara(form).RowCount);
             }
         }
     }
