@@ -24,7 +24,7 @@ namespace DRATERA.Tests
         public sealed class Ortam : IDisposable
         {
             public readonly SqlServerFixture Sql = new SqlServerFixture();
-            public readonly int Ambar, Cari, Malzeme, Adet, Koli, Ekstra, Bolum;
+            public readonly int Ambar, Cari, Malzeme, Adet, Koli, Ekstra, Bolum, Firma;
 
             public Ortam()
             {
@@ -32,12 +32,14 @@ namespace DRATERA.Tests
                 knt_NormalTabloKontrol.instance.TabloKontrol();
                 knt_FirmaBazliTabloKontrol.instance.TabloKontrol("001");
                 Ambar = Ekle("AMBARLAR", "KODU,ACIKLAMASI,AKTIF_MI,FIRMA_ID", "D1", "ANA DEPO", true, 1);
-                Cari = Ekle("001_CARILER", "KODU,ACIKLAMASI", "C1", "ALICI AŞ");
+                Firma = Ekle("FIRMALAR", "KODU,FIRMA_UNVANI", "001", "MERKEZ");
+                Cari = Ekle("001_CARILER", "KODU,ACIKLAMASI,DURUMU", "C1", "ALICI AŞ", true);
                 int kategori = Ekle("001_KATEGORI", "ACIKLAMA", "BAĞLANTI");
                 Malzeme = Ekle("001_MALZEME", "KODU,ACIKLAMASI,KDV,KATEGORI_ID", "M1", "VİDA", 18, kategori);
                 Adet = Ekle("001_MALZEME_BIRIMI", "KODU,ITEM_ID,CARPAN1,CARPAN2", "AD", Malzeme, 1, 1);
                 Koli = Ekle("001_MALZEME_BIRIMI", "KODU,ITEM_ID,CARPAN1,CARPAN2", "KL", Malzeme, 1, 12);
                 MyConnect.Instance.ExecuteNonQuery(Sql.Baglanti, $"UPDATE LANRERO_001_MALZEME SET ANABIRIM_ID = {Adet}");
+                Ekle("001_BARKOD", "BIRIM_ID,ITEM_ID,BARKOD,MARKA_KODU", Koli, Malzeme, "8690012", "");
                 Ekstra = Ekle("001_EKSTRA", "ACIKLAMASI,DURUM", "NAKLİYE", true);
                 int alan = Ekle("ALANLAR", "KODU,ACIKLAMASI,AMBAR_ID", "A", "ALAN A", Ambar);
                 int cadde = Ekle("CADDELER", "ALAN_ID,KODU,ACIKLAMASI", alan, "C1", "CADDE 1");
@@ -60,13 +62,16 @@ namespace DRATERA.Tests
 
         readonly Ortam o;
 
+        // Grid layouts go under the program's folder, found from an entry assembly.
+        static SiparislerTests() => System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(CarilerFinansTests).TypeHandle);
+
         public SiparislerTests(Ortam ortam)
         {
             o = ortam;
             clsGenel.MyConnect = ortam.Sql.Baglanti;
             clsGenel.User = new clsKullanici
             {
-                ID = 1, Admin = true, genelParametreler = new clsParametreler(),
+                ID = 1, Admin = true, genelParametreler = new clsParametreler(), YetkiKodu = new List<YetkiTablosu.clsYetkiKodu>(),
                 firmaBilgileri = new Firmalar.clsFirma { FirmaID = 1, FirmaKodu = "001" },
                 subeBilgileri = new Subeler.clsSube { SubeID = 1 }
             };
@@ -211,7 +216,7 @@ namespace DRATERA.Tests
 
             using (var form = new frmYazdirmaListesi_HazirlikEvragi(new List<int> { id }, o.Ambar, "ANA DEPO", new List<string> { "S1" }, new List<string>(), false))
             {
-                Diyalogda(f => f is frmEvrakAciklamasi, f =>
+                StokFisleriTests.Diyalogda(f => f is frmEvrakAciklamasi, f =>
                 {
                     f.Controls.Find("txtAciklama", true)[0].Text = "ÖNCE KOLİLER";
                     ((Button)f.Controls.Find("btnTamam", true)[0]).PerformClick();
@@ -256,18 +261,128 @@ namespace DRATERA.Tests
             Assert.Equal($"{id},1,PEŞİNAT,20", Satirlar("SELECT SIP_ID, TYPE_, ACIKLAMA, TUTAR FROM LANRERO_001_SIPARIS_ODEMELERI"));
         }
 
-        // Acts on the first shown form that matches, once the program's modal loop is idle.
-        static void Diyalogda(Func<Form, bool> hangisi, Action<Form> islem)
+        static DevExpress.XtraGrid.Views.Grid.GridView Izgara(Form form, string ad = "gridControl1") => (DevExpress.XtraGrid.Views.Grid.GridView)Bul<DevExpress.XtraGrid.GridControl>(form, ad).MainView;
+
+        static void Olay(Form form, string ad, object sender, EventArgs e) =>
+            form.GetType().GetMethod(ad, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new[] { sender, e });
+
+        // Focuses the row with the ID and double-clicks it.
+        static void Sec(Form form, int id)
         {
-            EventHandler bekle = null;
-            bekle = (s, e) =>
+            var liste = Izgara(form);
+            for (int i = 0; i < liste.RowCount; i++)
+                if ((liste.GetRow(i) as DataRowView)?["ID"]._ToIntegerR() == id) liste.FocusedRowHandle = i;
+            Olay(form, "gridView1_DoubleClick", liste, EventArgs.Empty);
+        }
+
+        // Picks the customer in the customer list when it opens.
+        static void CariSec(int id) => StokFisleriTests.Diyalogda(c => c is Cariler.frmCariYonetimi, c => Sec(c, id));
+
+        [Fact]
+        public void NewSalesOrder_FromTheList_TakesTheCustomerAndALineByBarcode()
+        {
+            using (var liste = new frmSiparisYonetimi(sipTip.satis))
             {
-                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && hangisi(f));
-                if (form == null) return;
-                Application.Idle -= bekle;
-                islem(form);
-            };
-            Application.Idle += bekle;
+                liste.Show();
+                StokFisleriTests.Diyalogda(f => f is frmSiparisIslemleri, f =>
+                {
+                    Bul<ComboBox>(f, "cmbAmbar").SelectedValue = o.Ambar;
+                    Bul<Control>(f, "txtBelgeNo").Text = "YENİ";
+                    CariSec(o.Cari);
+                    // With no product yet there is nothing to re-price for the customer.
+                    StokFisleriTests.Diyalogda(m => m.GetType().Name == "MessageBoxForm", m => m.DialogResult = DialogResult.No);
+                    Olay(f, "btnCariHesap_ButtonClick", null, null);
+                    Control barkod = Bul<Control>(f, "txtBarkod");
+                    barkod.Text = "8690012";
+                    Olay(f, "txtBarkod_KeyDown", barkod, new KeyEventArgs(Keys.Enter));
+                    var satirlar = Izgara(f);
+                    Assert.Equal(2, satirlar.RowCount);
+                    satirlar.SetRowCellValue(0, satirlar.Columns[29], 3.0);
+                    satirlar.SetRowCellValue(0, satirlar.Columns[9], 4.0);
+                    satirlar.SetRowCellValue(0, satirlar.Columns[12], 8.0);
+                    Bul<Button>(f, "btnKaydet").PerformClick();
+                });
+                Bul<Button>(liste, "btnYeni").PerformClick();
+                Assert.Contains("YENİ", Enumerable.Range(0, Izgara(liste).RowCount).Select(i => Izgara(liste).GetRowCellValue(i, "BELGE NO")._ToString()));
+            }
+            Assert.Equal($"{o.Ambar},{o.Cari},KL,3,4,8,12.96", Satirlar("SELECT SB.AMBAR_ID, SB.CARI_ID, MB.KODU, SS.MIKTAR, SS.BIRIM_FIYAT, SS.KDV_ORAN, ROUND(SB.NET_, 2) FROM LANRERO_001_SIPARIS_B SB " +
+                "JOIN LANRERO_001_SIPARIS_S SS ON SS.BASLIK_ID = SB.ID JOIN LANRERO_001_MALZEME_BIRIMI MB ON MB.ID = SS.BIRIM_ID WHERE SB.BELGE_NO = 'YENİ'"));
+        }
+
+        [Fact]
+        public void SavedOrder_OpenedFromTheList_IsChanged()
+        {
+            int id = clsSiparisYonetimi.Instance.SiparisEkle(Siparis(sipTip.satinAlma, Satir(1, 2, 10)));
+            using (var liste = new frmSiparisYonetimi(sipTip.satinAlma))
+            {
+                liste.Show();
+                StokFisleriTests.Diyalogda(f => f is frmSiparisIslemleri, f =>
+                {
+                    Assert.Equal(o.Ambar, Bul<ComboBox>(f, "cmbAmbar").SelectedValue);
+                    Bul<Control>(f, "txtBelgeNo").Text = "DEĞİŞTİ";
+                    Izgara(f).SetRowCellValue(0, Izgara(f).Columns[29], 5.0);
+                    Bul<Button>(f, "btnKaydet").PerformClick();
+                });
+                Sec(liste, id);
+            }
+            Assert.Equal("DEĞİŞTİ,5,50", Satirlar($"SELECT SB.BELGE_NO, SS.MIKTAR, SB.TOPLAM FROM LANRERO_001_SIPARIS_B SB JOIN LANRERO_001_SIPARIS_S SS ON SS.BASLIK_ID = SB.ID WHERE SB.ID = {id}"));
+        }
+
+        [Fact]
+        public void RequestPool_ApprovesAndRejectsTheFocusedRequest()
+        {
+            int onaylanan = clsSiparisYonetimi.Instance.SiparisEkle(Siparis(sipTip.satinAlmaTalep, Satir(1, 1, 0)));
+            int reddedilen = clsSiparisYonetimi.Instance.SiparisEkle(Siparis(sipTip.satinAlmaTalep, Satir(1, 1, 0)));
+            using (var havuz = new TalepYonetimi.TalepHavuzu.frmSiparisYonetimi(sipTip.satinAlmaTalep))
+            {
+                havuz.Show();
+                foreach (var islem in new[] { (onaylanan, "btnOnayla"), (reddedilen, "btnReddet") })
+                {
+                    var liste = Izgara(havuz);
+                    liste.FocusedRowHandle = Enumerable.Range(0, liste.RowCount).First(i => (liste.GetRow(i) as DataRowView)["ID"]._ToIntegerR() == islem.Item1);
+                    Bul<Button>(havuz, islem.Item2).PerformClick();
+                }
+            }
+            Assert.Equal("1;2", Satirlar($"SELECT TALEP_ONAY_DURUMU FROM LANRERO_001_SIPARIS_B WHERE ID IN ({onaylanan}, {reddedilen}) ORDER BY ID"));
+        }
+
+        [Fact]
+        public void LineExtras_ArePickedFromTheExtrasList_AndSavedWithTheOrder()
+        {
+            int id = clsSiparisYonetimi.Instance.SiparisEkle(Siparis(sipTip.satis, Satir(1, 1, 100)));
+            using (var form = new frmSiparisIslemleri(id, (int)sipTip.satis))
+            {
+                form.Show();
+                var ekstralar = Izgara(form, "gridControl2");
+                StokFisleriTests.Diyalogda(f => f is Ekstralar.frmEkstraYonetimi, f => Sec(f, o.Ekstra));
+                Olay(form, "Btn_ButtonClick", null, null);
+                ekstralar.SetRowCellValue(0, ekstralar.Columns[4], 15.0);
+                Bul<Button>(form, "btnKaydet").PerformClick();
+            }
+            Assert.Equal("NAKLİYE,True,15", string.Join(";", clsSiparisYonetimi.Instance.SiparisGetir(id).Ekstralar.Select(x => $"{x.Aciklamasi},{x.Durum},{x.Tutar}")));
+        }
+
+        [Fact]
+        public void SendToProduction_KeepsTheFirmAndSupplierPicked()
+        {
+            int id = clsSiparisYonetimi.Instance.SiparisEkle(Siparis(sipTip.satis, Satir(1, 1, 1)));
+            using (var form = new frmSiparisIslemleri(id, (int)sipTip.satis))
+            {
+                form.Show();
+                Bul<CheckBox>(form, "chkUretimeGonder").Checked = true;
+                StokFisleriTests.Diyalogda(f => f is frmFirmaSecimi, f =>
+                {
+                    StokFisleriTests.Diyalogda(a => a is frmAmbar, a =>
+                    {
+                        CariSec(o.Cari);
+                        Sec(a, o.Ambar);
+                    });
+                    Sec(f, o.Firma);
+                });
+                Olay(form, "btnUretimeGonder_ButtonClick", null, null);
+                Bul<Button>(form, "btnKaydet").PerformClick();
+            }
+            Assert.Equal($"True,001,{o.Cari}", Satirlar($"SELECT URETIME_GONDER, URETIME_GONDER_FRM_NO, URETIME_GONDER_KAYIT_ID FROM LANRERO_001_SIPARIS_B WHERE ID = {id}"));
         }
     }
 }
