@@ -262,28 +262,28 @@ namespace DRATERA.Tests
             }
         }
 
-        // Acts on the first shown form that matches, once the program's modal loop is idle.
-        static readonly List<EventHandler> bekleyenler = new List<EventHandler>();
+        // Acts on the first shown form that matches, checked on a timer so that it also runs inside the program's modal loop.
+        static readonly List<Timer> bekleyenler = new List<Timer>();
 
         internal static void Diyalogda(Func<Form, bool> hangisi, Action<Form> islem)
         {
-            EventHandler bekle = null;
-            bekle = (s, e) =>
+            Timer bekle = new Timer { Interval = 20 };
+            bekle.Tick += (s, e) =>
             {
                 Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && hangisi(f));
                 if (form == null) return;
-                Application.Idle -= bekle;
+                bekle.Dispose();
                 bekleyenler.Remove(bekle);
                 islem(form);
             };
             bekleyenler.Add(bekle);
-            Application.Idle += bekle;
+            bekle.Start();
         }
 
         /// <summary>Drops the answers a test set up for dialogs that never came, so the next test's dialogs get their own.</summary>
         internal static void DiyaloglariBirak()
         {
-            foreach (EventHandler bekle in bekleyenler) Application.Idle -= bekle;
+            foreach (Timer bekle in bekleyenler) bekle.Dispose();
             bekleyenler.Clear();
         }
 
