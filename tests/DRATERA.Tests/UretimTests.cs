@@ -40,6 +40,7 @@ namespace DRATERA.Tests
                 TahtaAdet = Ekle("001_MALZEME_BIRIMI", "KODU,ITEM_ID,CARPAN1,CARPAN2", "AD", Tahta, 1, 1);
                 Vida = Ekle("001_MALZEME", "KODU,ACIKLAMASI", "VIDA", "VİDA");
                 VidaAdet = Ekle("001_MALZEME_BIRIMI", "KODU,ITEM_ID,CARPAN1,CARPAN2", "AD", Vida, 1, 1);
+                MyConnect.Instance.ExecuteNonQuery(Sql.Baglanti, $"UPDATE LANRERO_001_MALZEME SET ANABIRIM_ID = (SELECT MIN(ID) FROM LANRERO_001_MALZEME_BIRIMI WHERE ITEM_ID = LANRERO_001_MALZEME.ID)", CommandType.Text, 60, out Exception _);
                 // The station list names its column after text 2374.
                 Ekle("LANG", "NR,TR,EN", 2374, "İSTASYON", "STATION");
             }
@@ -111,6 +112,36 @@ namespace DRATERA.Tests
                 Olay(f, "btnKaydet_Click", null, EventArgs.Empty);
             }
             Assert.Equal("False,YAĞ KONTROLÜ,", Satirlar($"SELECT AKTIFMI, (SELECT ACIKLAMASI FROM LANRERO_001_IS_ISTASYONU_CHECKLIST WHERE BID = {istasyon}), (SELECT PERSONEL_ID FROM LANRERO_001_ISTASYON_PERSONELLERI WHERE ISTASYON_ID = {istasyon}) FROM LANRERO_001_IS_ISTASYONLARI WHERE ID = {istasyon}"));
+        }
+
+        [Fact]
+        public void Recipe_WithItsMaterials_IsSavedChangedAndDeletedInItsList()
+        {
+            string recete = "SELECT MIKTAR, (SELECT GROUP_CONCAT(URUN_ID || ':' || BIRIM_ID || ':' || MIKTAR) FROM LANRERO_001_RECETE_S WHERE BID = B.ID) FROM LANRERO_001_RECETE_B AS B WHERE KODU = 'R-MASA'";
+            using (frmUretimReceteleriYonetimi f = new frmUretimReceteleriYonetimi())
+            {
+                f.Show();
+                Bul<TextBox>(f, "txtKodu").Text = "R-MASA";
+                Bul<TextBox>(f, "txtUrunKodu").Text = "MASA";
+                Bul<TextBox>(f, "txtMiktar").Text = "2";
+                DataTable satirlar = (DataTable)Bul<GridControl>(f, "gridControl2").DataSource;
+                satirlar.Rows.Add("TAHTA", 5);
+                satirlar.Rows.Add("VIDA", 16);
+                Bul<Button>(f, "btnKaydet").PerformClick();
+                Assert.Equal($"2,{o.Tahta}:{o.TahtaAdet}:5.0,{o.Vida}:{o.VidaAdet}:16.0", Satirlar(recete));
+
+                StokFisleriTests.Izgara(f).FocusedRowHandle = 0;
+                Olay(f, "gridView1_DoubleClick", null, EventArgs.Empty);
+                Assert.Equal("MASA", Bul<TextBox>(f, "txtUrunKodu").Text);
+                satirlar = (DataTable)Bul<GridControl>(f, "gridControl2").DataSource;
+                satirlar.Rows[1][1] = 20;
+                Bul<Button>(f, "btnKaydet").PerformClick();
+                Assert.Equal($"2,{o.Tahta}:{o.TahtaAdet}:5.0,{o.Vida}:{o.VidaAdet}:20.0", Satirlar(recete));
+
+                StokFisleriTests.Diyalogda(d => d.GetType().Name == "MessageBoxForm", d => d.DialogResult = DialogResult.Yes);
+                Bul<Button>(f, "btnSil").PerformClick();
+                Assert.Equal("", Satirlar(recete) + Satirlar("SELECT ID FROM LANRERO_001_RECETE_S"));
+            }
         }
     }
 }
