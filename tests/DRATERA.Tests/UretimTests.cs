@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
 using DRATERA.UretimYonetimi;
 using DRATERA.UretimYonetimi.IsIstasyonlari;
 using DRATERA.UretimYonetimi.UretimReceteleri;
@@ -114,6 +115,12 @@ namespace DRATERA.Tests
             Assert.Equal("False,YAĞ KONTROLÜ,", Satirlar($"SELECT AKTIFMI, (SELECT ACIKLAMASI FROM LANRERO_001_IS_ISTASYONU_CHECKLIST WHERE BID = {istasyon}), (SELECT PERSONEL_ID FROM LANRERO_001_ISTASYON_PERSONELLERI WHERE ISTASYON_ID = {istasyon}) FROM LANRERO_001_IS_ISTASYONLARI WHERE ID = {istasyon}"));
         }
 
+        // Focuses the recipe list's row of a recipe code.
+        static void Sec(GridView v, string kodu)
+        {
+            for (int i = 0; i < v.RowCount; i++) if (v.GetRowCellValue(i, v.Columns[1])._ToString() == kodu) v.FocusedRowHandle = i;
+        }
+
         [Fact]
         public void Recipe_WithItsMaterials_IsSavedChangedAndDeletedInItsList()
         {
@@ -130,7 +137,7 @@ namespace DRATERA.Tests
                 Bul<Button>(f, "btnKaydet").PerformClick();
                 Assert.Equal($"2,{o.Tahta}:{o.TahtaAdet}:5.0,{o.Vida}:{o.VidaAdet}:16.0", Satirlar(recete));
 
-                StokFisleriTests.Izgara(f).FocusedRowHandle = 0;
+                Sec(StokFisleriTests.Izgara(f), "R-MASA");
                 Olay(f, "gridView1_DoubleClick", null, EventArgs.Empty);
                 Assert.Equal("MASA", Bul<TextBox>(f, "txtUrunKodu").Text);
                 satirlar = (DataTable)Bul<GridControl>(f, "gridControl2").DataSource;
@@ -138,9 +145,67 @@ namespace DRATERA.Tests
                 Bul<Button>(f, "btnKaydet").PerformClick();
                 Assert.Equal($"2,{o.Tahta}:{o.TahtaAdet}:5.0,{o.Vida}:{o.VidaAdet}:20.0", Satirlar(recete));
 
+                Sec(StokFisleriTests.Izgara(f), "R-MASA");
                 StokFisleriTests.Diyalogda(d => d.GetType().Name == "MessageBoxForm", d => d.DialogResult = DialogResult.Yes);
                 Bul<Button>(f, "btnSil").PerformClick();
-                Assert.Equal("", Satirlar(recete) + Satirlar("SELECT ID FROM LANRERO_001_RECETE_S"));
+                Assert.Equal("", Satirlar(recete) + Satirlar("SELECT ID FROM LANRERO_001_RECETE_S WHERE BID NOT IN (SELECT ID FROM LANRERO_001_RECETE_B)"));
+            }
+        }
+
+        [Fact]
+        public void ProductionOrder_FromARecipe_NeedsTheRecipeScaledToItsQuantity_IsSavedReopenedAndDeleted()
+        {
+            clsUretimRecetesi.Instance.receteEkle(new clsReceteB { KODU = "R-EMIR", URUN_ID = o.Masa, BIRIM_ID = o.MasaAdet, MIKTAR = 2, SATIRLAR = {
+                new clsReceteS { URUN_ID = o.Tahta, BIRIM_ID = o.TahtaAdet, MIKTAR = 5 }, new clsReceteS { URUN_ID = o.Vida, BIRIM_ID = o.VidaAdet, MIKTAR = 16 } } });
+            Func<Form, bool> kutu = d => d.GetType().Name == "MessageBoxForm";
+            using (frmUretimYonetimi liste = new frmUretimYonetimi())
+            {
+                liste.Show();
+                StokFisleriTests.Diyalogda(f => f is frmUretimEmriIslemleri, f =>
+                {
+                    Bul<TextBox>(f, "txtMiktar").Text = "4";
+                    StokFisleriTests.Diyalogda(r => r is frmUretimReceteleriYonetimi, r =>
+                    {
+                        Sec(StokFisleriTests.Izgara(r), "R-EMIR");
+                        Olay(r, "gridView1_DoubleClick", null, EventArgs.Empty);
+                    });
+                    Olay(f, "btnReceteBilgisi_ButtonClick", null, null);
+                    StokFisleriTests.Diyalogda(kutu, d =>
+                    {
+                        StokFisleriTests.Diyalogda(kutu, d2 => d2.DialogResult = DialogResult.No);
+                        d.DialogResult = DialogResult.Yes;
+                    });
+                    Olay(f, "btnKaydet_Click", null, EventArgs.Empty);
+                });
+                Bul<Button>(liste, "btnYeni").PerformClick();
+                Assert.Equal($"{o.Masa},4,{o.Tahta}:10.0,{o.Vida}:32.0", Satirlar("SELECT URUN_ID, MIKTAR, (SELECT GROUP_CONCAT(URUN_ID || ':' || MIKTAR) FROM LANRERO_001_URETIM_EMRI_S WHERE BID = B.ID) FROM LANRERO_001_URETIM_EMRI_B AS B"));
+
+                string miktar = null;
+                StokFisleriTests.Diyalogda(f => f is frmUretimEmriIslemleri, f => { miktar = Bul<TextBox>(f, "txtMiktar").Text; f.Close(); });
+                Bul<Button>(liste, "btnAc").PerformClick();
+                Assert.Equal("4", miktar);
+
+                StokFisleriTests.Diyalogda(kutu, d => d.DialogResult = DialogResult.Yes);
+                Bul<Button>(liste, "btnSil").PerformClick();
+                Assert.Equal(0, StokFisleriTests.Izgara(liste).RowCount);
+                Assert.Equal("", Satirlar("SELECT ID FROM LANRERO_001_URETIM_EMRI_B UNION ALL SELECT ID FROM LANRERO_001_URETIM_EMRI_S"));
+            }
+        }
+
+        [Fact]
+        public void SubcontractingSlipSentOut_IsListedInItsDateRange()
+        {
+            foreach (var (talep, tarih) in new[] { ("F-1", DateTime.Today), ("F-ESKI", DateTime.Today.AddMonths(-2)) })
+                FasonTakibi.clsFasonIslemler.Instance.FasonKaydet(new FasonTakibi.Modal.clsFasonB
+                {
+                    Tarih = tarih, TalepNo = talep, AmbarID = o.Ambar, Ekleyen = 1, Eklenme = DateTime.Now,
+                    GonderilenMalzeme = new System.Collections.Generic.List<FasonTakibi.Modal.clsFasonU> { new FasonTakibi.Modal.clsFasonU { ItemID = o.Tahta, BirimID = o.TahtaAdet, Miktar = 3, Carpan1 = 1, Carpan2 = 1, LotListesi = new System.Collections.Generic.List<StokFisleri.clsSeriLot>() } },
+                    IadeEdilenMalzeme = new System.Collections.Generic.List<FasonTakibi.Modal.clsFasonU>(), GelenUrunBilgileri = new System.Collections.Generic.List<FasonTakibi.Modal.clsFasonU>(), GelmesiGerekenMalzeme = new System.Collections.Generic.List<FasonTakibi.Modal.clsFasonU>()
+                });
+            using (FasonTakibi.frmFasonTakipleri f = new FasonTakibi.frmFasonTakipleri())
+            {
+                f.Show();
+                Assert.Equal("BEKLEMEDE,F-1", string.Join(";", ((DataTable)Bul<GridControl>(f, "gridControl1").DataSource).Select().Select(r => r[1] + "," + r[2])));
             }
         }
     }
