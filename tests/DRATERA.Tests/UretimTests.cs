@@ -208,5 +208,25 @@ namespace DRATERA.Tests
                 Assert.Equal("BEKLEMEDE,F-1", string.Join(";", ((DataTable)Bul<GridControl>(f, "gridControl1").DataSource).Select().Select(r => r[1] + "," + r[2])));
             }
         }
+
+        [Fact]
+        public void StationGroup_AddedFromItsList_IsListedAndDeleted()
+        {
+            using (UretimYonetimi.IsIstasyonlariGruplama.frmIsIstasyonlariGrupListesi liste = new UretimYonetimi.IsIstasyonlariGruplama.frmIsIstasyonlariGrupListesi())
+            {
+                liste.Show();
+                StokFisleriTests.Diyalogda(f => f is UretimYonetimi.IsIstasyonlariGruplama.frmIsIstasyonlariGrupIslemleri, f =>
+                {
+                    Bul<TextBox>(f, "txtAciklamasi").Text = "KAYNAK";
+                    Bul<Button>(f, "btnKaydet").PerformClick();
+                });
+                Bul<Button>(liste, "btnYeni").PerformClick();
+                GridView v = StokFisleriTests.Izgara(liste);
+                Assert.Equal("KAYNAK", v.GetRowCellValue(0, v.Columns[1]));
+                StokFisleriTests.Diyalogda(d => d.GetType().Name == "MessageBoxForm", d => d.DialogResult = DialogResult.Yes);
+                Bul<Button>(liste, "btnSil").PerformClick();
+                Assert.Equal(0, v.RowCount);
+            }
+        }
     }
 }
