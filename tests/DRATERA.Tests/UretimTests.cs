@@ -228,5 +228,25 @@ namespace DRATERA.Tests
                 Assert.Equal(0, v.RowCount);
             }
         }
+
+        [Fact]
+        public void StationStaff_AddedInTheirList_AreActiveAndOfferedToTheStationCard_AndDeleted()
+        {
+            using (UretimYonetimi.IstasyonYonetimi.IstasyonPersonelleri.frmPersonelYonetimi f = new UretimYonetimi.IstasyonYonetimi.IstasyonPersonelleri.frmPersonelYonetimi())
+            {
+                f.Show();
+                GridView v = StokFisleriTests.Izgara(f);
+                Bul<Button>(f, "btnYeni").PerformClick();
+                v.SetFocusedRowCellValue(v.Columns["UNVAN"], "MEHMET");
+                Bul<Button>(f, "btnKaydet").PerformClick();
+                Assert.Equal("MEHMET,True", Satirlar("SELECT UNVAN, DURUMU FROM LANRERO_001_IS_ISTASYONU_PERSONELLERI WHERE UNVAN = 'MEHMET'"));
+                Assert.Contains("MEHMET", UretimYonetimi.IstasyonYonetimi.IsKodlari.clsIsKodlari.Instance.PersonelListesi().Select().Select(r => r[1]._ToString()));
+
+                for (int i = 0; i < v.RowCount; i++) if (v.GetRowCellValue(i, v.Columns["UNVAN"])._ToString() == "MEHMET") v.FocusedRowHandle = i;
+                Bul<Button>(f, "btnSil").PerformClick();
+                Bul<Button>(f, "btnKaydet").PerformClick();
+                Assert.Equal("", Satirlar("SELECT ID FROM LANRERO_001_IS_ISTASYONU_PERSONELLERI WHERE UNVAN = 'MEHMET'"));
+            }
+        }
     }
 }
