@@ -39,7 +39,6 @@ namespace DRATERA.Tests
 
         public IsletmeTests(Ortam o)
         {
-            yanit?.Dispose();
             clsGenel.MyConnect = o.Sql.Baglanti;
             clsGenel.User = new clsKullanici { ID = 1, firmaBilgileri = new Firmalar.clsFirma { FirmaID = 1, FirmaKodu = "001" }, subeBilgileri = new Subeler.clsSube { SubeID = 1 } };
         }
@@ -61,19 +60,9 @@ namespace DRATERA.Tests
         static void Tikla(Form form, string ad) { Kontrol<Button>(form, ad).PerformClick(); }
 
         /// <summary>Answers the next message box with the given button.</summary>
-        static Timer yanit;
-
         static void Yanitla(DialogResult cevap)
         {
-            Timer t = yanit = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                Form kutu = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
-                if (kutu == null) return;
-                t.Dispose();
-                kutu.DialogResult = cevap;
-            };
-            t.Start();
+            StokFisleriTests.Diyalogda(f => f.GetType().Name == "MessageBoxForm", f => f.DialogResult = cevap);
         }
 
         [Fact]

@@ -280,11 +280,12 @@ namespace DRATERA.Tests
             bekle.Start();
         }
 
-        /// <summary>Drops the answers a test set up for dialogs that never came, so the next test's dialogs get their own.</summary>
+        /// <summary>Drops the answers a test set up for dialogs that never came and handles what an earlier test left in the message queue, so the next test's dialogs get their own.</summary>
         internal static void DiyaloglariBirak()
         {
             foreach (Timer bekle in bekleyenler) bekle.Dispose();
             bekleyenler.Clear();
+            Application.DoEvents();
         }
 
         internal static GridView Izgara(Form form, string ad = "gridControl1") => (GridView)Bul<GridControl>(form, ad).MainView;
