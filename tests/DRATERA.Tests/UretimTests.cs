@@ -19,7 +19,7 @@ namespace DRATERA.Tests
     /// Production of firm 001 in the SQL Server stand-in: a warehouse, a table (the product) made of
     /// boards and screws, each counted in pieces.
     /// </summary>
-    public class UretimTests : IClassFixture<UretimTests.Ortam>
+    public partial class UretimTests : IClassFixture<UretimTests.Ortam>
     {
         public sealed class Ortam : IDisposable
         {
