@@ -1,0 +1,110 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Grid;
+using DRATERA.Raporlar.StokRaporlari.StokRaporlari;
+using DRATERA.StokFisleri;
+using DRATERA.YonetimPaneli;
+using DRATERA.YonetimPaneli.DatabaseDB;
+using MyLibrary;
+using Xunit;
+
+namespace DRATERA.Tests
+{
+    /// <summary>
+    /// The stock movement reports over slips entered through the slip class, for March 2024: a product
+    /// counted by the piece, one warehouse, two customers and two projects of firm 001.
+    /// </summary>
+    public class StokHareketRaporlariTests : IClassFixture<StokHareketRaporlariTests.Ortam>
+    {
+        public sealed class Ortam : IDisposable
+        {
+            public readonly StokFisleriTests.Ortam Db = new StokFisleriTests.Ortam();
+            public int Ambar => Db.Ambar;
+
+            public void Dispose() => Db.Dispose();
+        }
+
+        readonly Ortam o;
+        static readonly DateTime Mart = new DateTime(2024, 3, 1);
+
+        public StokHareketRaporlariTests(Ortam ortam)
+        {
+            o = ortam;
+            clsGenel.MyConnect = ortam.Db.Sql.Baglanti;
+            clsGenel.User = new clsKullanici
+            {
+                ID = 1, Admin = true, genelParametreler = new clsParametreler(),
+                firmaBilgileri = new Firmalar.clsFirma { FirmaID = 1, FirmaKodu = "001" },
+                subeBilgileri = new Subeler.clsSube { SubeID = 1 },
+                ambarBilgileri = new Ambarlar.clsAmbar { DEPO_ID = ortam.Ambar }
+            };
+        }
+
+        // A slip of one line of the new product, on day `gun` of March (negative: days before it).
+        void Fis(int urun, int birim, int tur, double miktar, int gun, int cari = 0, int proje = 0, double fiyat = 1)
+        {
+            DateTime tarih = Mart.AddDays(gun - 1);
+            int id = clsStokFisiIslemleri.Instance.FisEkle(new clsFisB
+            {
+                TUR = tur, FIS_NO = clsStokFisiIslemleri.Instance.YeniFisNo(tur), BELGE_NO = "R" + tur, ACIKLAMASI = "", TARIH = tarih, TESLIM_TARIHI = tarih,
+                AMBAR_ID1 = o.Ambar, CARI_ID = cari, PROJE_ID = proje, MUSTERI_SIPARIS_NO = "", EKLEYEN_ID = 1, EKLEYEN_TARIHI = tarih, RafAciklamasi = "", Ekstralar = new List<clsSEkstrasi>(),
+                Satirlar = new List<clsSiparisSatir> { new clsSiparisSatir { ItemID = urun, BirimID = birim, Miktar = miktar, Fiyat = fiyat, visi = true, SeriLotlar = new List<clsSeriLot>(), MusteriStokKodu = "", TeslimTarihi = tarih } }
+            });
+            Assert.True(id > 0, MyConnect.Instance.exp?.Message);
+        }
+
+        int Urun(string kodu)
+        {
+            int urun = o.Db.Ekle("001_MALZEME", "KODU,ACIKLAMASI,SERI_LOT,KDV", kodu, kodu, false, 0);
+            int birim = o.Db.Ekle("001_MALZEME_BIRIMI", "KODU,ITEM_ID,CARPAN1,CARPAN2", "AD", urun, 1, 1);
+            MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, $"UPDATE LANRERO_001_MALZEME SET ANABIRIM_ID = {birim} WHERE ID = {urun}");
+            return urun;
+        }
+
+        int Birim(int urun) => MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, $"SELECT ANABIRIM_ID FROM LANRERO_001_MALZEME WHERE ID = {urun}", System.Data.CommandType.Text, 60, out _);
+
+        static string toplamlar;
+
+        // Opens the report for March, makes the choice, presses Listele and gives the columns of the product's rows, joined; the footer's sums go to toplamlar.
+        static string Rapor(Form form, string urun, string kolonlar, Action<Form> secim = null)
+        {
+            using (form)
+            {
+                form.Show();
+                if (form.Controls.Find("dtBaslangic", true).Length > 0)
+                {
+                    StokFisleriTests.Bul<DateTimePicker>(form, "dtBaslangic").Value = Mart;
+                    StokFisleriTests.Bul<DateTimePicker>(form, "dtBitis").Value = Mart.AddMonths(1).AddDays(-1);
+                }
+                secim?.Invoke(form);
+                StokFisleriTests.Bul<Button>(form, "btnListele").PerformClick();
+                GridView liste = StokFisleriTests.Izgara(form);
+                toplamlar = StokFisleriTests.Bul<DevExpress.XtraGrid.GridControl>(form, "gridControl1").Controls.OfType<Label>().Single().Text;
+                return string.Join(";", Enumerable.Range(0, liste.RowCount).Where(i => liste.GetRowCellValue(i, "MALZEME KODU") is DBNull || (string)liste.GetRowCellValue(i, "MALZEME KODU") == urun).Select(i => string.Join(",", kolonlar.Split(',').Select(k => liste.GetRowCellValue(i, k)))));
+            }
+        }
+
+        static Action<Form> Sec(string combo, int deger) => f => StokFisleriTests.Bul<ComboBox>(f, combo).SelectedValue = deger;
+
+        [Fact]
+        public void Statement_CarriesTheStockOverAndRunsTheBalance_AndTheTotalsCountOnlyTheRange()
+        {
+            int urun = Urun("EKS"), birim = Birim(urun);
+            Fis(urun, birim, 1, 10, -20);   // before March: carried over
+            Fis(urun, birim, 6, 3, 5);
+            Fis(urun, birim, 3, 5, 10);
+            Fis(urun, birim, 12, 2, 12);    // a reservation moves no stock
+            Fis(urun, birim, 7, 4, 33);     // after March
+
+            Assert.Equal("DEVİR,0,0,10;DEPO ÇIKIŞ FİŞİ,0,3,7;SATINALMA İRSALİYESİ,5,0,12",
+                Rapor(new frmStokEkstresi(), "EKS", "FİŞ TÜRÜ,GİRİŞ,ÇIKIŞ,BAKİYE", Sec("cmbUrun", urun)));
+            Assert.Equal("10,5,3,12", Rapor(new frmOzetStokToplamiAll(), "EKS", "DEVİR,GİRİŞ,ÇIKIŞ,KALAN"));
+            Assert.Equal("0,3;5,0", Rapor(new frmTarihArasiGirisCikisRaporu(), "EKS", "GİRİŞ,ÇIKIŞ"));
+
+            o.Db.Ekle("FIRMALAR", "KODU,FIRMA_UNVANI", "001", "FİRMA");
+            Assert.Equal("8", Rapor(new frmFirmaBazliStokKiyaslama(), "EKS", "001"));
+        }
+    }
+}
