@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
+using DRATERA.Raporlar.StokRaporlari.ProjeRaporlari;
 using DRATERA.Raporlar.StokRaporlari.StokRaporlari;
 using DRATERA.StokFisleri;
 using DRATERA.YonetimPaneli;
@@ -105,6 +106,23 @@ namespace DRATERA.Tests
 
             o.Db.Ekle("FIRMALAR", "KODU,FIRMA_UNVANI", "001", "FİRMA");
             Assert.Equal("8", Rapor(new frmFirmaBazliStokKiyaslama(), "EKS", "001"));
+        }
+
+        [Fact]
+        public void ProjectReports_TakeTheSlipsOfTheProject_AndTheCostPerUnitOfItsPurchases()
+        {
+            int urun = Urun("PRJ"), birim = Birim(urun);
+            int p1 = o.Db.Ekle("001_KATEGORI", "NERDEN,KODU,ACIKLAMA,SATIR_KODU", 2, "P1", "KÖPRÜ", "P1"), p2 = o.Db.Ekle("001_KATEGORI", "NERDEN,KODU,ACIKLAMA,SATIR_KODU", 2, "P2", "YOL", "P2");
+            Fis(urun, birim, 3, 4, 3, proje: p1, fiyat: 10);
+            Fis(urun, birim, 3, 6, 4, proje: p1, fiyat: 15);
+            Fis(urun, birim, 6, 1, 6, proje: p1);
+            Fis(urun, birim, 3, 2, 7, proje: p2, fiyat: 5);
+            Fis(urun, birim, 3, 9, 8);      // no project
+
+            Assert.Equal("P1,4,0;P1,6,0;P1,0,1", Rapor(new frmProjeBazindaTumStokGirisCikisi(), "PRJ", "PROJE KODU,GİRİŞ,ÇIKIŞ", Sec("cmbProje", p1)));
+            Assert.Equal("10    1    131", toplamlar);
+            Assert.Equal("P1,PRJ,10,130,13", Rapor(new frmSatinalmaMaliyetRaporu(), "PRJ", "PROJE KODU,MALZEME KODU,MİKTAR,TUTAR,BİRİM MALİYET", Sec("cmbProje", p1)));
+            Assert.Equal("P1,4,40;P1,6,90;P2,2,10", Rapor(new frmProjeKoduBazindaSatinAlinanlar(), "PRJ", "PROJE KODU,GİRİŞ,TUTAR", Sec("cmbProje", 0)));
         }
     }
 }
