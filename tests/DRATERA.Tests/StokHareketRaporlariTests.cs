@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
+using DRATERA.Raporlar.StokRaporlari;
 using DRATERA.Raporlar.StokRaporlari.ProjeRaporlari;
 using DRATERA.Raporlar.StokRaporlari.StokRaporlari;
 using DRATERA.StokFisleri;
@@ -123,6 +124,25 @@ namespace DRATERA.Tests
             Assert.Equal("10    1    131", toplamlar);
             Assert.Equal("P1,PRJ,10,130,13", Rapor(new frmSatinalmaMaliyetRaporu(), "PRJ", "PROJE KODU,MALZEME KODU,MİKTAR,TUTAR,BİRİM MALİYET", Sec("cmbProje", p1)));
             Assert.Equal("P1,4,40;P1,6,90;P2,2,10", Rapor(new frmProjeKoduBazindaSatinAlinanlar(), "PRJ", "PROJE KODU,GİRİŞ,TUTAR", Sec("cmbProje", 0)));
+        }
+
+        [Fact]
+        public void CustomerConsignmentSubcontractAndReserveReports_TakeTheirSlipTypes()
+        {
+            int urun = Urun("CRI"), birim = Birim(urun);
+            int c1 = o.Db.Ekle("001_CARILER", "KODU,ACIKLAMASI,DURUMU", "C1", "ALICI", 1), c2 = o.Db.Ekle("001_CARILER", "KODU,ACIKLAMASI,DURUMU", "C2", "BAYİ", 1);
+            Fis(urun, birim, 7, 3, 2, cari: c1);
+            Fis(urun, birim, 10, 5, 3, cari: c2);
+            Fis(urun, birim, 9, 2, 4, cari: c2);
+            Fis(urun, birim, 11, 1, 5, cari: c2);
+            Fis(urun, birim, 27, 4, 6, cari: c1);
+            Fis(urun, birim, 26, 3, 7, cari: c1);
+            Fis(urun, birim, 12, 2, 8, cari: c1);
+
+            Assert.Equal("(C1) ALICI,0,3;(C1) ALICI,0,4;(C1) ALICI,3,0", Rapor(new frmCariBazdaStokGirisCikislari(), "CRI", "CARİ,GİRİŞ,ÇIKIŞ", Sec("cmbCari", c1)));
+            Assert.Equal("KONSİNYE SEVK,0,5;KONSİNYE GİRİŞ,2,0;KONSİNYE FATURA,0,1", Rapor(new frmKonsinyeRaporu(), "CRI", "FİŞ TÜRÜ,GİRİŞ,ÇIKIŞ"));
+            Assert.Equal("FASON SARF FİŞİ,0,4;FASON ÜRETİM FİŞİ,3,0", Rapor(new frmFasonRaporu(), "CRI", "FİŞ TÜRÜ,GİRİŞ,ÇIKIŞ"));
+            Assert.Equal("(C1) ALICI,2", Rapor(new frmRezervRaporu(), "CRI", "CARİ,ÇIKIŞ"));
         }
     }
 }
