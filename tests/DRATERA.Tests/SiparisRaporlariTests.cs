@@ -166,6 +166,20 @@ namespace DRATERA.Tests
         }
 
         [Fact]
+        public void OrderPrintList_FillsItsDataSetWithTheOrderAndItsLines()
+        {
+            List<int> satir = Siparis(sipTip.satis, out int siparis, 3, 2);
+            using (var form = new frmYazdirmaListesi(siparis, false))
+            {
+                System.Data.DataSet dts = form.kayitGetir();
+                Assert.Equal($"{clsSiparisYonetimi.Instance.SiparisGetir(siparis).FisKodu},C1,ALICI AŞ,ANA DEPO,50",
+                    string.Join(",", new[] { "FIS_NO", "CARI_KODU", "CARI", "AMBAR", "TOPLAM" }.Select(k => dts.Tables["dtSiparisB"].Rows.Cast<System.Data.DataRow>().Single()[k])));
+                Assert.Equal("1,M2,3,AD,35.4;2,M2,2,AD,23.6", string.Join(";", dts.Tables["dtSiparisS"].Rows.Cast<System.Data.DataRow>()
+                    .Select(r => string.Join(",", r["SIRA"], r["KODU"], r["MIKTAR"], r["BIRIM"], ((double)r["TUTAR"]).ToString(System.Globalization.CultureInfo.InvariantCulture)))));
+            }
+        }
+
+        [Fact]
         public void ShipmentState_NothingIsNotShipped_LessThanOrderedIsPartly_EnoughOrMoreIsShipped()
         {
             Assert.Equal(new[] { sevkDurumu.SevkEdilmedi, sevkDurumu.KismiSevkEdildi, sevkDurumu.SevkEdildi, sevkDurumu.SevkEdildi },
