@@ -5,9 +5,17 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
+using DRATERA.Raporlar.StokRaporlari.AdresRaporlari;
+using DRATERA.Raporlar.StokRaporlari.EnvanterRaporlari;
 using DRATERA.Raporlar.StokRaporlari.LotRaporlari;
 using DRATERA.Raporlar.StokRaporlari.SKTyaklasanUrunler;
+using DRATERA.Sevkiyat_Vol_2;
 using DRATERA.StokFisleri;
+using DRATERA.Urunler.AlanYonetimi;
+using DRATERA.Urunler.BolumYonetimi;
+using DRATERA.Urunler.CaddeYonetimi;
+using DRATERA.Urunler.KapiYonetimi;
+using DRATERA.Urunler.KatYonetimi;
 using DRATERA.YonetimPaneli.DatabaseDB;
 using MyLibrary;
 using Xunit;
@@ -139,6 +147,107 @@ namespace DRATERA.Tests
             {
                 form.Show();
                 Assert.Equal("A1,7", Degerler(form, K("LotNo", "KALANMIKTAR")));
+            }
+        }
+
+        /// <summary>A section at the end of a full area/street/door/floor chain in the warehouse, coded 001 down to the given section code.</summary>
+        int Bolum(string kod)
+        {
+            int alan = clsAlanlar.Instance.AlanEkle(new clsAlan { AlanKodu = "001", Aciklamasi = "A", FirmaID = 1, AmbarID = ambar }, 0);
+            int cadde = clsCaddeler.Instance.CaddeEkle(new clsCadde { AlanID = alan, CaddeKodu = "001", CaddeAciklamasi = "C" });
+            int kapi = clsKapilar.Instance.KapiEkle(new clsKapi { CaddeID = cadde, KapiKodu = "001", KapiAciklamasi = "K" });
+            int kat = clsKatlar.Instance.KatEkle(new clsKat { KapiID = kapi, KatKodu = "001", KatAciklamasi = "T" });
+            return clsBolumler.Instance.BolumEkle(new clsBolum { KatID = kat, BolumKodu = kod, BolumAciklamasi = "B" + kod });
+        }
+
+        /// <summary>Puts (or, cikis, takes) a quantity of the line unit (carpan pieces each) on an address, as the picking screen saves it.</summary>
+        void Yerlestir(int bolum, int satir, int tip, string lot, double miktar, double carpan, bool cikis = false) =>
+            Assert.True(clsSevkiyatYonetimiVol2.Instance.SevkiyatKaydet(new clsSevkiyatvol2
+            {
+                ADRESID = bolum, AMBAR_ID = ambar, ITEM_ID = malzeme, BIRIM_ID = carpan == 1 ? adet : koli, CARPAN_1 = 1, CARPAN_2 = carpan, FSATIR_ID = satir, G_C = cikis,
+                KISA_ACIKLAMA = "", UZUN_ACIKLAMA = "", LOT_NO = lot, MIKTAR = miktar, PERSONEL = 1, TARIH = DateTime.Today.AddHours(cikis ? 1 : 2), TIP = tip
+            }) > 0, MyConnect.Instance.exp?.Message);
+
+        [Fact]
+        public void AddressReports_SumWhatStandsOnEachAddressAndLot_ListLinesNotYetPlaced_AndCorrectMovesBetweenAddresses()
+        {
+            Hazirla("ADR1");
+            int b1 = Bolum("001"), b2 = Bolum("002");
+            int g1 = Fis((int)fisTip.depoGirisFisi, 2, true, DateTime.Today, ("B1", 1, 100), ("B2", 1, 100));
+            Fis((int)fisTip.depoGirisFisi, 5, false, DateTime.Today);
+            Fis((int)fisTip.rezervasyon, 3, false, DateTime.Today);
+            Yerlestir(b1, g1, 1, "B1", 1, 12);
+            Yerlestir(b2, g1, 1, "B2", 0.5, 12);
+            Yerlestir(b1, 0, -2, "B1", 2, 1, cikis: true);
+            Yerlestir(b2, 0, -2, "B1", 2, 1);
+
+            using (frmAdresBazliUrunListesi form = new frmAdresBazliUrunListesi())
+            {
+                form.Show();
+                Assert.Equal("001/001/001/001/001,10;001/001/001/001/002,8", Degerler(form, K("ADRES KODU", "MİKTAR")));
+            }
+            using (frmAdresBazliLotluUrunler form = new frmAdresBazliLotluUrunler())
+            {
+                form.Show();
+                Assert.Equal("001/001/001/001/001,B1,10;001/001/001/001/002,B1,2;001/001/001/001/002,B2,6", Degerler(form, K("ADRES KODU", "LOT NO", "MİKTAR")));
+            }
+            // Half a box of the first receipt and all of the second are still to be placed; the reserve line is never placed.
+            using (frmAdreslereDagitilmayanKayitlar form = new frmAdreslereDagitilmayanKayitlar())
+            {
+                form.Show();
+                Assert.Equal("ADR1,24,18,6;ADR1,5,0,5", Degerler(form, K("ÜRÜN KODU", "MİKTAR", "DAĞITILAN", "KALAN")));
+                MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, $"UPDATE LANRERO_AMBARLAR SET ADRESLEMELI_TAKIP = 0 WHERE ID = {ambar}");
+                Tikla(form, "btnListele");
+                Assert.Equal("", Degerler(form, K("ÜRÜN KODU")));
+            }
+            // Only the ticked move takes its corrected quantity.
+            using (frmAdresTransferKayitlari form = new frmAdresTransferKayitlari())
+            {
+                form.Show();
+                Assert.Equal("ÇIKIŞ,2;GİRİŞ,2", Degerler(form, K("G_C", "MIKTAR")));
+                GridView v = (GridView)Bul<GridControl>(form, "gridControl1").MainView;
+                v.SetRowCellValue(0, "S", true);
+                v.SetRowCellValue(0, "MIKTAR", 3.0);
+                v.SetRowCellValue(1, "MIKTAR", 5.0);
+                Tikla(form, "btnKaydet");
+                Assert.Equal("ÇIKIŞ,3;GİRİŞ,2", Degerler(form, K("G_C", "MIKTAR")));
+            }
+            using (frmUrunAdresYonetimi form = new frmUrunAdresYonetimi())
+            {
+                form.Show();
+                Bul<ComboBox>(form, "cmbUrun").SelectedValue = malzeme;
+                Bul<ComboBox>(form, "cmbAdres").SelectedValue = b2;
+                Tikla(form, "btnEkle");
+                Assert.Equal("ADR1,001/001/001/001/002", Degerler(form, K("ÜRÜN KODU", "ADRES KODU"), "ADR1"));
+                Tikla(form, "btnSil");
+                Assert.Equal("", Degerler(form, K("ÜRÜN KODU"), "ADR1"));
+            }
+        }
+
+        [Fact]
+        public void InventoryReports_CarryInTheStockBeforeTheRange_AddItsInsAndOuts_AndLeaveOutReserveAndLaterSlips()
+        {
+            Hazirla("ENV1", adresli: false);
+            Fis((int)fisTip.depoGirisFisi, 2, true, DateTime.Today.AddDays(-10));
+            Fis((int)fisTip.depoGirisFisi, 10, false, DateTime.Today);
+            Fis((int)fisTip.satisIrsFaturasi, 4, false, DateTime.Today);
+            Fis((int)fisTip.rezervasyon, 5, false, DateTime.Today);
+            Fis((int)fisTip.depoGirisFisi, 100, false, DateTime.Today.AddDays(5));
+
+            using (frmEnvanterRaporu form = new frmEnvanterRaporu())
+            {
+                form.Show();
+                Bul<DateTimePicker>(form, "dtBaslangic").Value = DateTime.Today.AddDays(-2);
+                Tikla(form, "btnListele");
+                Assert.Equal("ENV1,24,10,4,30", Degerler(form, K("ÜRÜN KODU", "DEVİR", "GİRİŞ", "ÇIKIŞ", "KALAN")));
+            }
+            using (frmEnvanterRaporuBasic form = new frmEnvanterRaporuBasic())
+            {
+                form.Show();
+                Assert.Equal("ENV1,30", Degerler(form, K("ÜRÜN KODU", "KALAN")));
+                Bul<DateTimePicker>(form, "dtBitis").Value = DateTime.Today.AddDays(-5);
+                Tikla(form, "btnListele");
+                Assert.Equal("ENV1,24", Degerler(form, K("ÜRÜN KODU", "KALAN")));
             }
         }
     }

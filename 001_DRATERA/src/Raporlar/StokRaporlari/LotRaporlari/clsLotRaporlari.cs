@@ -15,13 +15,13 @@ namespace DRATERA.Raporlar.StokRaporlari.LotRaporlari
 
         /// <summary>
         /// Every movement of the lots whose number contains lotNo (all lots when empty), of the
-        /// product itemID (every product when 0), in date order.
+        /// product itemID (every product when 0), in date order, a day's ins before its outs.
         /// </summary>
         public DataTable LotHareketleri(string lotNo, int itemID)
         {
             return MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, string.Format(@"SELECT TARIH AS [TARİH], FIS_NO AS [FİŞ NO], [FİŞ TÜRÜ], AMBAR,
 KODU AS [ÜRÜN KODU], ACIKLAMASI AS [ÜRÜN], LOT_NO AS [LOT NO], [ANA MİKTAR] AS [MİKTAR], [ANA BİRİM] AS [BİRİM], SKT, [CARİ BİLGİSİ]
-FROM LotListesi{0} WHERE (@LOT_NO = '' OR LOT_NO LIKE @ARANAN) AND (@ITEM_ID = 0 OR ITEM_ID = @ITEM_ID) ORDER BY TARIH, FIS_NO", clsGenel.User.firmaBilgileri.FirmaKodu), CommandType.Text, 60, out MyConnect.Instance.exp,
+FROM LotListesi{0} WHERE (@LOT_NO = '' OR LOT_NO LIKE @ARANAN) AND (@ITEM_ID = 0 OR ITEM_ID = @ITEM_ID) ORDER BY TARIH, G_C, FIS_NO", clsGenel.User.firmaBilgileri.FirmaKodu), CommandType.Text, 60, out MyConnect.Instance.exp,
                 new MyConnect.KomutArgumanlari { Parametre = lotNo ?? "", ParametreAdi = "@LOT_NO" },
                 new MyConnect.KomutArgumanlari { Parametre = "%" + lotNo + "%", ParametreAdi = "@ARANAN" },
                 new MyConnect.KomutArgumanlari { Parametre = itemID, ParametreAdi = "@ITEM_ID" });
