@@ -4,13 +4,21 @@ using DevExpress.XtraEditors;
 namespace DRATERA.Raporlar.StokRaporlari.AdresRaporlari
 {
     /// <summary>
-    /// The products on each address of the user's warehouse with their quantities.
+    /// The products on each address of the user's warehouse with their quantities, lot by lot
+    /// when opened as frmAdresBazliLotluUrunler.
     /// </summary>
     public partial class frmAdresBazliUrunListesi : XtraForm
     {
-        public frmAdresBazliUrunListesi()
+        private readonly bool _lotlu;
+
+        public frmAdresBazliUrunListesi() : this(false)
+        {
+        }
+
+        protected frmAdresBazliUrunListesi(bool lotlu)
         {
             InitializeComponent();
+            _lotlu = lotlu;
         }
 
         private void frmAdresBazliUrunListesi_Load(object sender, EventArgs e)
@@ -20,7 +28,7 @@ namespace DRATERA.Raporlar.StokRaporlari.AdresRaporlari
 
         private void VeriGetir()
         {
-            gridControl1.DataSource = clsAdresRaporlari.Instance.AdresMiktarlari(clsGenel.User.ambarBilgileri.DEPO_ID, false);
+            gridControl1.DataSource = clsAdresRaporlari.Instance.AdresMiktarlari(clsGenel.User.ambarBilgileri.DEPO_ID, _lotlu);
             gridView1.Columns[0].Visible = gridView1.Columns[1].Visible = false;
             clsRaporToplamlari.Ekle(gridView1, "MİKTAR");
         }
