@@ -1,0 +1,13 @@
+namespace DRATERA.Raporlar.StokRaporlari.AdresRaporlari
+{
+    /// <summary>
+    /// The products on each address of the user's warehouse with their quantities, lot by lot.
+    /// </summary>
+    public class frmAdresBazliLotluUrunler : frmAdresBazliUrunListesi
+    {
+        public frmAdresBazliLotluUrunler() : base(true)
+        {
+            Text = "ADRES BAZLI LOTLU ÜRÜNLER";
+        }
+    }
+}
