@@ -6,7 +6,6 @@ using DevExpress.XtraSplashScreen;
 using DevExpress.XtraWaitForm;
 using MyLibrary;
 using DRATERA.Language;
-using DRATERA.StkUrun_Git_New;
 using System;
 using System.Data;
 using System.Windows.Forms;

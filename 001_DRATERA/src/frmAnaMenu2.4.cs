@@ -3,19 +3,13 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using MyLibrary;
 using DRATERA.AmbarTransferi;
-using DRATERA.Esleme;
-using DRATERA.Esleme.EsleFisleri;
-using DRATERA.Esleme.EsleSaymaFisi;
 using DRATERA.FasonTakibi;
 using DRATERA.FasonTakibi.Raporlar;
 using DRATERA.ISLETME.Raporlar;
-using DRATERA.Kalite;
-using DRATERA.Kalite.KaliteSablonu;
 using DRATERA.Language;
 using DRATERA.Paketleme;
 using DRATERA.Raporlar;
 using DRATERA.Raporlar.SiparisRaporlari;
-using DRATERA.Raporlar.UretimRaporlar;
 using DRATERA.Raporlar.StokRaporlari;
 using DRATERA.SevkiyatModulu;
 using DRATERA.SiparisYonetimi;
@@ -40,30 +34,14 @@ using System.Data;
 using System.Security.Cryptography;
 using System.Threading;
 using System.Windows.Forms;
-using static DRATERA.ISLETME.frmIsletmeSatisAyarlari;
-using static DRATERA.MainMenu.clsGenel;
-using static DRATERA.StokKartlari.clsStokKart;
 using static DRATERA.UretimYonetimi.IstasyonYonetimi.IsKodlari.clsIsKodlari;
 
 namespace DRATERA
 {
     public partial class frmAnaMenu2 : DevExpress.XtraEditors.XtraForm
     {
-        System.Windows.Forms.Form _frm;
-        /// <summary>
-        /// True only during the logout path. FormClosing reads it to decide between returning to
-        /// _frm and ending the application.
-        /// </summary>
-        private bool oturumuKapat;
         public int hataTekrari { get; set; }
         public int urunID { get; set; }
-
-        /// <summary>
-        /// The System.Windows.Forms timers raise their events on the UI thread. The System.Timers
-        /// timers raise Elapsed on thread-pool threads unless a SynchronizingObject is assigned.
-        /// </summary>
-        System.Windows.Forms.Timer tmrZaman; System.Windows.Forms.Timer tmrYazici; System.Timers.Timer tmrKullaniciAktif; System.Timers.Timer tmr10saniye;
-        System.Timers.Timer tmrLisansWeb; System.Timers.Timer tmrUretimPlaniGirildi;
 
         #region ISLETME MODÜLÜ 
 

@@ -4,23 +4,7 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraNavBar;
 using MyLibrary;
-using DRATERA.BakimVeOnarim.BakimPaneli;
-using DRATERA.FormKobifix;
-using DRATERA.Inspections;
-using DRATERA.Mail;
-using DRATERA.Muhasebe;
-using DRATERA.Raporlar.MarsRaporlar;
-using DRATERA.Raporlar.StokRaporlari.HareketRaporlari;
-using DRATERA.Raporlar.StokRaporlari.LogoRaporlari;
-using DRATERA.Raporlar.StokRaporlari.Onaylar;
-using DRATERA.Raporlar.StokRaporlari.SatisRaporlari;
-using DRATERA.TescilleriTamamlanmamisMalzemeler;
-using DRATERA.TnmOtomatikSiparisleri;
-using DRATERA.Urunler.Orkide;
 using DRATERA.Urunler.Raporlar_.Lot_Yeni;
-using DRATERA.Urunler.SktIslemleri;
-using DRATERA.Urunler.Tanimlamalar.UAK;
-using DRATERA.XtraReports.ReportsV2.SAPReports.BHSInspectionGramsCollect;
 using MelreRio.TeslimatIslemi.Business;
 using DevExpress.XtraWizard;
 using System;
@@ -35,14 +19,10 @@ using System.Timers;
 using Tulpep.NotificationWindow;
 using DevExpress.XtraGrid.Views.Grid;
 using DRATERA.Finans.Islemler.CariOdemeIslemleri;
-using DRATERA.Urunler.Raporlar_.Lot_;
 using DRATERA.SiparisYonetimi;
 using DRATERA.SiparisYonetimi.HazirlikEvragi;
 using DRATERA.Raporlar.StokRaporlari.LotRaporlari;
-using DRATERA.Urunler.Tanimlamalar.ZOPSTirbuson;
-using DRATERA.IPQC;
 using DevExpress.XtraEditors.Container;
-using DRATERA.Ayarlar.YFIParametreleri;
 using DRATERA.UretimYonetimi.IstasyonYonetimi.IsKodlari;
 
 namespace DRATERA
@@ -152,7 +132,7 @@ namespace DRATERA
 						{
 							// With SAP integration on, orders whose delivery is no longer approved
 							// in SAP are reported and skipped while the rest are still assigned.
-							if (clsTeslimatIslemleri.Instance.TeslimatSevkOnaylimi(gridView3.GetRowCellDisplayText(i, gridView3.Columns[3]), clsTeslimatIslemleri.TeslimatTipi.SoDeliveryCollect) == false)
+							if (clsTeslimatIslemleri.Instance.TeslimatSevkOnaylimi(gridView3.GetRowCellDisplayText(i, gridView3.Columns[3]), clsTeslimatIslemleri.TeslimatTipi.toplamayaGonder) == false)
 							{
 								MessageBox.Show(gridView3.GetRowCellDisplayText(i, gridView3.Columns[3]) + " nolu sipariş SAP de değiştirilmiş veya engellenmiştir.\nÇıkışı yapılamaz.", DRATERA.Language.clsLang.Instance.dilGetir(2658), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 								continue;
@@ -170,7 +150,7 @@ namespace DRATERA
 					IDLER += "," + gridView3.GetFocusedRowCellDisplayText(gridView3.Columns[0]);
 					if (clsGenel.User.genelParametreler.SAP_Entegrasyonu == true)
 					{
-						if (clsTeslimatIslemleri.Instance.TeslimatSevkOnaylimi(gridView3.GetFocusedRowCellDisplayText(gridView3.Columns[3]), clsTeslimatIslemleri.TeslimatTipi.SoDeliveryCollect) == false)
+						if (clsTeslimatIslemleri.Instance.TeslimatSevkOnaylimi(gridView3.GetFocusedRowCellDisplayText(gridView3.Columns[3]), clsTeslimatIslemleri.TeslimatTipi.toplamayaGonder) == false)
 						{
 							MessageBox.Show(gridView3.GetFocusedRowCellDisplayText(gridView3.Columns[3]) + " nolu sipariş SAP de değiştirilmiş veya engellenmiştir.\nÇıkışı yapılamaz.", DRATERA.Language.clsLang.Instance.dilGetir(2658), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 							return;

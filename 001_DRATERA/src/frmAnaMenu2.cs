@@ -15,33 +15,19 @@ using DevExpress.XtraBars;
 using DevExpress.XtraSplashScreen;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraDashboard;
-using DRATERA.Skins;
-using DRATERA.Raporlar.OplossRaporlari;
-using DRATERA.Query;
-using DRATERA.Balance;
 using DRATERA.Repositories;
 using MyLibrary.UpdateForm;
-using DRATERA.Common.MyEvents;
 using DRATERA.Raporlar;
 using Tulpep.NotificationWindow;
-using DRATERA.Report;
-using DRATERA.Raporlar.StokYonetimi;
-using DRATERA.Raporlar.SiparisYonetimi;
 using DevExpress.XtraPrintingLinks;
 using DevExpress.XtraEditors.Controls;
 using static DRATERA.clsGenel;
-using DRATERA.Contract;
-using DRATERA.YoneticiPaneli.FirmaOzellikleri.Formlar.CariLotVirmaniKaliteIslemleri;
 using DevExpress.Utils.Serializing;
-using DRATERA.clasVeriIslemleri;
 using System.Collections.Concurrent;
 using DevExpress.XtraPrinting;
 using DRATERA.Raporlar.AnaEkranRaporlari;
 using System.Xml.Serialization;
 using DevExpress.XtraGrid.Views.Layout;
-using static DRATERA.clsGenel.CariFiyatRecord;
-using DRATERA.Raporlar.Uretim;
-using DRATERA.UrunKategoriYonetimi;
 
 namespace DRATERA
 {
@@ -49,6 +35,10 @@ namespace DRATERA
     {
         Form _frm;
         bool HepsiAcildi;
+        /// <summary>
+        /// True only during the logout path. FormClosing reads it to decide between returning to
+        /// _frm and ending the application.
+        /// </summary>
         bool oturumuKapat;
         /// <summary>
         /// Last backup time for the status bar. Null means no backup time was returned.
@@ -63,6 +53,10 @@ namespace DRATERA
         private DevExpress.XtraBars.Navigation.AccordionControlElement grpUretimMerkezi;
         private DevExpress.XtraBars.Navigation.AccordionControlElement btnReceteler;
         private DevExpress.XtraBars.Navigation.AccordionControlElement btnUretimEmirleri;
+        /// <summary>
+        /// The System.Windows.Forms timers raise their events on the UI thread. The System.Timers
+        /// timers raise Elapsed on thread-pool threads unless a SynchronizingObject is assigned.
+        /// </summary>
         private System.Windows.Forms.Timer tmrZaman;
         private DevExpress.XtraBars.Navigation.AccordionControlElement btnCariYonetimi;
         private DevExpress.XtraBars.Navigation.AccordionControlElement grpSiparisYonetimi;
@@ -355,12 +349,12 @@ namespace DRATERA
 
             // The user's saved skin is read from LANRERO_KULLANICILAR by user ID with a 60 second
             // command timeout.
-            cmbTheme.SelectedItem = MyConnect.Instance.ExecuteScalar(clsGenel.MyConnect, "SELECT SKINS FROM LANRERO_KULLANICILAR WHERE ID = " + clsGenel.User.ID + "", CommandType.Text, 60, out MyConnect.Instance.exp).ToString();
+            cmbTheme.SelectedItem = MyLibrary.MyConnect.Instance.ExecuteScalar(clsGenel.MyConnect, "SELECT SKINS FROM LANRERO_KULLANICILAR WHERE ID = " + clsGenel.User.ID + "", CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp).ToString();
             // Keeps the form passed in by the caller for later use by this window.
             _frm = frm;
             // The last backup time is read once here and shown by the timer. Null means no time
             // was returned.
-            str = MyConnect.Instance.SonBackupAlmaZamani(clsGenel.MyConnect, ref MyConnect.Instance.exp);
+            str = MyLibrary.MyConnect.Instance.SonBackupAlmaZamani(clsGenel.MyConnect, ref MyLibrary.MyConnect.Instance.exp);
         }
 
         List<Form> AcikFormlar;
@@ -378,7 +372,7 @@ namespace DRATERA
                 // backup part is read from str, which is loaded only once in the constructor, so
                 // it does not change while this window stays open. A null str shows language text
                 // 3082 in its place.
-                tsZaman1.Text = DateTime.Now.ToLongDateString() + " - " + DateTime.Now.ToLongTimeString() + " || " + MyConnect.Instance.ConnectionString(clsGenel.MyConnect).DataSource + "\\" + MyConnect.Instance.ConnectionString(clsGenel.MyConnect).Database + " || " + DRATERA.Language.clsLang.Instance.dilGetir(3081) + " : " + (str == null ? DRATERA.Language.clsLang.Instance.dilGetir(3082) : MyExtension._ToDateTimeR(str).ToLongDateString() + "-" + MyExtension._ToDateTimeR(str).ToLongTimeString());
+                tsZaman1.Text = DateTime.Now.ToLongDateString() + " - " + DateTime.Now.ToLongTimeString() + " || " + MyLibrary.MyConnect.Instance.ConnectionString(clsGenel.MyConnect).DataSource + "\\" + MyLibrary.MyConnect.Instance.ConnectionString(clsGenel.MyConnect).Database + " || " + DRATERA.Language.clsLang.Instance.dilGetir(3081) + " : " + (str == null ? DRATERA.Language.clsLang.Instance.dilGetir(3082) : MyExtension._ToDateTimeR(str).ToLongDateString() + "-" + MyExtension._ToDateTimeR(str).ToLongTimeString());
 
                 // Second status line shows the user, company, branch and warehouse labels from
                 // language texts 3005 and 3083 to 3085. It is rebuilt on every tick, so a change

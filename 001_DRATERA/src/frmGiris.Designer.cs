@@ -172,7 +172,7 @@ namespace DRATERA
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = "frmGiris";
+            this.Name = "frmKullaniciGirisi2";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "DRATERA";
             this.Load += new System.EventHandler(this.frmGiris_Load);

@@ -120,9 +120,9 @@ namespace DRATERA
                 MessageBox.Show("KULLANICI ADI, ŞİFRE YA DA FİRMA / ŞUBE / AMBAR SEÇİMİ HATALIDIR.", clsLang.Instance.dilGetir(3005), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            // Once the main menu is in the build it opens here instead of the panel:
-            // Hide(); new frmAnaMenu2(this).Show(); - it shows this form again on logout.
-            PaneliAc();
+            // The menu shows this form again on logout; closing it any other way ends the program.
+            Hide();
+            new frmAnaMenu2(this).Show();
         }
 
         /// <summary>

@@ -317,6 +317,8 @@ namespace DevExpress.XtraBars.Navigation
         public bool AllowItemSelection { get; set; }
         public ScrollBarMode ScrollBarMode { get; set; }
         public ShowFilterControl ShowFilterControl { get; set; }
+        // No filter box is drawn, so nothing raises it.
+        public event FilterContentEventHandler FilterContent;
 
         internal void Arrange()
         {
@@ -436,6 +438,8 @@ namespace DevExpress.XtraBars.Navigation
             Button.Font = new Font(SystemFonts.DefaultFont, style == ElementStyle.Group ? FontStyle.Bold : FontStyle.Regular);
         }
     }
+
+    public delegate void FilterContentEventHandler(object sender, FilterContentEventArgs e);
 
     public class FilterContentEventArgs : EventArgs
     {

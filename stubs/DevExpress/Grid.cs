@@ -303,6 +303,8 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public delegate void RowObjectEventHandler(object sender, RowObjectEventArgs e);
 
+    public delegate void RowObjectCustomDrawEventHandler(object sender, RowObjectCustomDrawEventArgs e);
+
     public class RowObjectCustomDrawEventArgs : EventArgs
     {
         public object Info { get; set; }
@@ -389,6 +391,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event RowClickEventHandler RowClick;
         public event FocusedRowChangedEventHandler FocusedRowChanged;
         public event CellValueChangedEventHandler CellValueChanging;
+        // Group rows are drawn with their own text, so nothing raises it.
+        public event RowObjectCustomDrawEventHandler CustomDrawGroupRow;
         public event CellValueChangedEventHandler CellValueChanged;
         public event RowCellStyleEventHandler RowCellStyle;
         public event RowStyleEventHandler RowStyle;

@@ -69,7 +69,7 @@ namespace DRATERA.Tests
                     Assert.Null(clsGenel.User);
 
                     Yaz(giris, "txtSifre", "1234");
-                    Tikla(giris, "btnGiris");
+                    Tikla(giris, "btnYonetimPaneli");
                     Form panel = Application.OpenForms.OfType<frmYonetimPaneli>().Single();
                     Assert.False(giris.Visible);
                     Tikla(panel, "btnYonetimiKapat");

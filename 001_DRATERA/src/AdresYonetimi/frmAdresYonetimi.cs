@@ -84,7 +84,7 @@ namespace DRATERA.AdresYonetimi
             dstBarkod barkodlar = new dstBarkod();
             foreach (clsAdres adres in _adresler.Where(x => x.S && x.Turu_ == 5))
                 barkodlar.dtBarkod.AdddtBarkodRow(adres.AdresKodu, adres.AdresUzun, adres.Barkod);
-            new frmYazdirmaListesi(barkodlar).ShowDialog();
+            new Urunler.BolumYonetimi.frmYazdirmaListesi(barkodlar).ShowDialog();
         }
 
         // A street opens in its edit form; the other levels have none.

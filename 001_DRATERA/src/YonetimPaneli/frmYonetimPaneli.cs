@@ -218,6 +218,12 @@ namespace DRATERA.YonetimPaneli
                 btnNumaraSablonu.Elements.Add(btn);
             }
 
+            // The main menu's rights are registered here, so that the roles screen can grant them.
+            foreach (frmAnaMenu2.MenuYetkisi yetki in frmAnaMenu2.MenuYetkileri)
+            {
+                YetkiKayit(yetki.Kod, yetki.Major, yetki.DeMajor, yetki.DeMinor, yetki.Minor, yetki.Aciklama);
+            }
+
             // Texts are applied last, after the dynamic elements are added. DilGetir does not
             // touch the receipt type elements, so they keep the language chosen above.
             DilGetir();

@@ -25,6 +25,7 @@ namespace MelreRio.TeslimatIslemi.Business
             duzgunAktarilmis = 1,
             toplamayaGonder = 2,
             lotVeMiktarlarGonderildi = 3,
+            SoDeliveryIssue = 4,
         }
         /// <summary>
         /// Returns true only when the reply's MTYPE is "S". The action is appended with "&amp;",
