@@ -237,25 +237,15 @@ namespace DRATERA
 
         /// <summary>
         /// The address list of the selected warehouse: what stands on each address per product and
-        /// lot, from the address lines in the product's main unit; addresses that come to zero are
-        /// left out.
+        /// lot, as the address report computes it.
         /// </summary>
         private async void GetProductAdressAsync()
         {
             int ambar = cmbCalistigiAmbar.SelectedValue._ToIntegerR();
             if (ambar == 0) return;
-            string sql = string.Format(@"SELECT AR.ITEM_ID, AD.KODU AS [ADRES KODU], AD.AÇIKLAMASI AS [ADRES], MZ.KODU AS [ÜRÜN KODU], MZ.ACIKLAMASI AS [ÜRÜN], AR.LOT_NO AS [LOT NO],
-SUM(CASE AR.G_C WHEN 0 THEN AR.MIKTAR * (AR.CARPAN_2 / AR.CARPAN_1) ELSE AR.MIKTAR * (AR.CARPAN_2 / AR.CARPAN_1) * -1 END) AS [MİKTAR], MB.KODU AS [BİRİM]
-FROM LANRERO_{0}_ADRES_SATIRLARI AS AR LEFT OUTER JOIN dbo.ADRESLER AS AD ON AR.ADRESID = AD.BOLUM_ID
-LEFT OUTER JOIN LANRERO_{0}_MALZEME AS MZ ON AR.ITEM_ID = MZ.ID LEFT OUTER JOIN LANRERO_{0}_MALZEME_BIRIMI AS MB ON MZ.ANABIRIM_ID = MB.ID
-WHERE AR.AMBAR_ID = @AMBAR_ID
-GROUP BY AR.ITEM_ID, AD.KODU, AD.AÇIKLAMASI, MZ.KODU, MZ.ACIKLAMASI, AR.LOT_NO, MB.KODU
-HAVING SUM(CASE AR.G_C WHEN 0 THEN AR.MIKTAR * (AR.CARPAN_2 / AR.CARPAN_1) ELSE AR.MIKTAR * (AR.CARPAN_2 / AR.CARPAN_1) * -1 END) <> 0
-ORDER BY AD.KODU, MZ.KODU, AR.LOT_NO", clsGenel.User.firmaBilgileri.FirmaKodu);
-            DataTable dt = await Task.Run(() => MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, sql, CommandType.Text, 60, out MyConnect.Instance.exp,
-                new MyConnect.KomutArgumanlari { Parametre = ambar, ParametreAdi = "@AMBAR_ID" }));
+            DataTable dt = await Task.Run(() => Raporlar.StokRaporlari.AdresRaporlari.clsAdresRaporlari.Instance.AdresMiktarlari(ambar, true));
             gridControl1.DataSource = dt;
-            if (gridView1.Columns.Count > 0) gridView1.Columns[0].Visible = false;
+            if (gridView1.Columns.Count > 1) gridView1.Columns[0].Visible = gridView1.Columns[1].Visible = false;
             gridView1.BestFitColumns();
         }
 
