@@ -130,6 +130,35 @@ namespace DRATERA.Tests
         }
 
         [Fact]
+        public void ClosingOrdersByHand_ClosesOnlyTheCheckedOnes_AndTheWaitingListDropsThem()
+        {
+            MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "INSERT INTO LANRERO_001_SIPARIS_B (FIS_NO, TUR, AMBAR_ID, MANUEL_KAPAT, TARIH) VALUES ('K-1', 1, 1, 0, '2024-06-01'), ('K-2', 1, 1, 0, '2024-06-02')");
+            MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "INSERT INTO LANRERO_001_SIPARIS_S (BASLIK_ID, MIKTAR, YUKLENEN_MIKTAR) SELECT ID, 5, 0 FROM LANRERO_001_SIPARIS_B WHERE FIS_NO LIKE 'K-%'");
+            try
+            {
+                using (frmGiris giris = new frmGiris())
+                {
+                    frmAnaMenu2 menu = GirisYap(giris, "ali");
+                    GridView liste = Alan<GridView>(menu, "gridView3");
+                    Func<string[]> siparisler = () => Enumerable.Range(0, liste.RowCount).Select(i => liste.GetRowCellDisplayText(i, liste.Columns[3])).ToArray();
+                    Olay(menu, "btnSevkedilmeyiBekleyenKayitlariYenile_Click", null, EventArgs.Empty);
+                    for (int i = 0; i < 100 && !siparisler().Contains("K-2"); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                    liste.SetRowCellValue(Array.IndexOf(siparisler(), "K-1"), liste.Columns[2], true);
+
+                    MesajaCevap(DialogResult.Yes);
+                    Olay(menu, "tsSecilenleriManuelKapat_Click", null, EventArgs.Empty);
+                    for (int i = 0; i < 100 && siparisler().Contains("K-1"); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+
+                    Assert.Equal("K-1,1,ALI;K-2,0,", string.Join(";", MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, "SELECT SB.FIS_NO, SB.MANUEL_KAPAT, KL.UNVAN FROM LANRERO_001_SIPARIS_B AS SB LEFT OUTER JOIN LANRERO_KULLANICILAR AS KL ON KL.ID = SB.MANUEL_KAPATAN WHERE SB.FIS_NO LIKE 'K-%' ORDER BY SB.FIS_NO").Select().Select(r => r[0] + "," + r[1] + "," + r[2])));
+                    Assert.DoesNotContain("K-1", siparisler());
+                    Assert.Contains("K-2", siparisler());
+                    OturumuKapat(menu);
+                }
+            }
+            finally { MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "DELETE FROM LANRERO_001_SIPARIS_S WHERE BASLIK_ID IN (SELECT ID FROM LANRERO_001_SIPARIS_B WHERE FIS_NO LIKE 'K-%'); DELETE FROM LANRERO_001_SIPARIS_B WHERE FIS_NO LIKE 'K-%'"); }
+        }
+
+        [Fact]
         public void TakingOrdersBackFromStaff_WithTheSapLinkOn_ClearsOnlyTheOrdersSapApproves()
         {
             MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "INSERT INTO LANRERO_001_SIPARIS_B (FIS_NO, TUR, AMBAR_ID, MANUEL_KAPAT, DEPO_PERSONELI, TARIH) VALUES ('S-1', 1, 1, 0, 7, '2024-05-02'), ('', 1, 1, 0, 7, '2024-05-03')");
