@@ -112,6 +112,7 @@ namespace DRATERA.Tests
             int satis = frmAnaMenu2.MenuYetkileri.Single(y => y.Eleman == "btnSatisSiparisi").Kod;
             int yetki = MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, $"SELECT ID FROM LANRERO_AUTHORITIES WHERE KODU = {satis}");
             Assert.Equal(frmAnaMenu2.MenuYetkileri.Length, MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "SELECT COUNT(ID) FROM LANRERO_AUTHORITIES WHERE KODU > 1000"));
+            Assert.Equal(14, MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "SELECT COUNT(ID) FROM LANRERO_AUTHORITIES WHERE KODU BETWEEN 153 AND 164 OR KODU IN (173, 174)"));
             int veli = MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "SELECT ID FROM LANRERO_KULLANICILAR WHERE UNVAN = 'VELI'");
             MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, $"INSERT INTO LANRERO_USR_AUTH (USER_ID, AUTH_ID) VALUES ({veli}, {yetki})");
             try

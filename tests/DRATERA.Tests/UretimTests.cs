@@ -131,17 +131,20 @@ namespace DRATERA.Tests
                 Bul<TextBox>(f, "txtKodu").Text = "R-MASA";
                 Bul<TextBox>(f, "txtUrunKodu").Text = "MASA";
                 Bul<TextBox>(f, "txtMiktar").Text = "2";
-                DataTable satirlar = (DataTable)Bul<GridControl>(f, "gridControl2").DataSource;
-                satirlar.Rows.Add("TAHTA", 5);
-                satirlar.Rows.Add("VIDA", 16);
+                GridView malzemeler = StokFisleriTests.Izgara(f, "gridControl2");
+                foreach (var (kod, miktar) in new[] { ("TAHTA", 5), ("VIDA", 16) })
+                {
+                    Bul<Button>(f, "btnSatirEkle").PerformClick();
+                    malzemeler.SetFocusedRowCellValue(malzemeler.Columns[0], kod);
+                    malzemeler.SetFocusedRowCellValue(malzemeler.Columns[1], miktar);
+                }
                 Bul<Button>(f, "btnKaydet").PerformClick();
                 Assert.Equal($"2,{o.Tahta}:{o.TahtaAdet}:5.0,{o.Vida}:{o.VidaAdet}:16.0", Satirlar(recete));
 
                 Sec(StokFisleriTests.Izgara(f), "R-MASA");
                 Olay(f, "gridView1_DoubleClick", null, EventArgs.Empty);
                 Assert.Equal("MASA", Bul<TextBox>(f, "txtUrunKodu").Text);
-                satirlar = (DataTable)Bul<GridControl>(f, "gridControl2").DataSource;
-                satirlar.Rows[1][1] = 20;
+                ((DataTable)Bul<GridControl>(f, "gridControl2").DataSource).Rows[1][1] = 20;
                 Bul<Button>(f, "btnKaydet").PerformClick();
                 Assert.Equal($"2,{o.Tahta}:{o.TahtaAdet}:5.0,{o.Vida}:{o.VidaAdet}:20.0", Satirlar(recete));
 

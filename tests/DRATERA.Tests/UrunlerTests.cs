@@ -31,7 +31,6 @@ namespace DRATERA.Tests
                 knt_FirmaBazliTabloKontrol.instance.TabloKontrol("001");
                 clsGenel.User = new clsKullanici { ID = 1, firmaBilgileri = new Firmalar.clsFirma { FirmaKodu = "001" } };
                 clsGenel.SistemParametreleri = new YonetimPaneli.clsParametreler();
-                Calistir("INSERT INTO LANRERO_TURU (CODE) VALUES ('TİCARİ MAL')");
                 Set = clsBirimsetleri.Instance.birimSetiEkle("KOLİ SETİ");
                 clsBirimler.Instance.birimEkle(new clsBirim { BirimsetID = Set, Kodu = "ADET", AnaBirim = true, Carpan1 = 1, Carpan2 = 1 });
                 clsBirimler.Instance.birimEkle(new clsBirim { BirimsetID = Set, Kodu = "KOLI", Carpan1 = 1, Carpan2 = 12 });

@@ -223,6 +223,13 @@ namespace DRATERA.YonetimPaneli
             {
                 YetkiKayit(yetki.Kod, yetki.Major, yetki.DeMajor, yetki.DeMinor, yetki.Minor, yetki.Aciklama);
             }
+            // So are the rights the customer and work station screens check for their buttons (153-164, 173, 174).
+            string[] cariYetkileri = { "KATEGORİ EKLE", "CARİ EKLE", "CARİ GÜNCELLE", "CARİLERİ PASİF ET", "CARİLERİ AKTİF ET", "WEB GİRİŞİ",
+                "SEVKİYAT ADRESLERİ", "CARİLERİ SİL", "EXCEL", "TÜMÜNÜ EXCELE AKTAR", "EXCELDEN CARİ AKTAR", "YAZICI ÇIKTISI" };
+            for (int i = 0; i < cariYetkileri.Length; i++)
+                YetkiKayit(0x99 + i, 4, 1, 1, i + 1, "CARİ YÖNETİMİ - " + cariYetkileri[i]);
+            YetkiKayit(173, 8, 1, 1, 1, "İŞ İSTASYONLARI - İSTASYON EKLE");
+            YetkiKayit(174, 8, 1, 1, 2, "İŞ İSTASYONLARI - İSTASYON GÜNCELLE");
 
             // Texts are applied last, after the dynamic elements are added. DilGetir does not
             // touch the receipt type elements, so they keep the language chosen above.

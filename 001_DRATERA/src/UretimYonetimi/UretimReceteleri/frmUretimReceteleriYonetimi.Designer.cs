@@ -31,6 +31,7 @@ namespace DRATERA.UretimYonetimi.UretimReceteleri
             this.txtMiktar = new DevExpress.XtraEditors.TextEdit();
             this.btnYeni = new DevExpress.XtraEditors.SimpleButton();
             this.btnSil = new DevExpress.XtraEditors.SimpleButton();
+            this.btnSatirEkle = new DevExpress.XtraEditors.SimpleButton();
             this.btnKaydet = new DevExpress.XtraEditors.SimpleButton();
             this.btnKapat = new DevExpress.XtraEditors.SimpleButton();
             ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).BeginInit();
@@ -153,6 +154,7 @@ namespace DRATERA.UretimYonetimi.UretimReceteleri
             // 
             this.panelControl1.Controls.Add(this.btnYeni);
             this.panelControl1.Controls.Add(this.btnSil);
+            this.panelControl1.Controls.Add(this.btnSatirEkle);
             this.panelControl1.Controls.Add(this.btnKaydet);
             this.panelControl1.Controls.Add(this.btnKapat);
             this.panelControl1.Dock = System.Windows.Forms.DockStyle.Bottom;
@@ -178,6 +180,15 @@ namespace DRATERA.UretimYonetimi.UretimReceteleri
             this.btnSil.TabIndex = 1;
             this.btnSil.Text = "SİL";
             this.btnSil.Click += new System.EventHandler(this.btnSil_Click);
+            // 
+            // btnSatirEkle
+            // 
+            this.btnSatirEkle.Location = new System.Drawing.Point(204, 8);
+            this.btnSatirEkle.Name = "btnSatirEkle";
+            this.btnSatirEkle.Size = new System.Drawing.Size(90, 23);
+            this.btnSatirEkle.TabIndex = 4;
+            this.btnSatirEkle.Text = "SATIR EKLE";
+            this.btnSatirEkle.Click += new System.EventHandler(this.btnSatirEkle_Click);
             // 
             // btnKaydet
             // 
@@ -236,6 +247,7 @@ namespace DRATERA.UretimYonetimi.UretimReceteleri
         private DevExpress.XtraEditors.TextEdit txtMiktar;
         private DevExpress.XtraEditors.SimpleButton btnYeni;
         private DevExpress.XtraEditors.SimpleButton btnSil;
+        private DevExpress.XtraEditors.SimpleButton btnSatirEkle;
         private DevExpress.XtraEditors.SimpleButton btnKaydet;
         private DevExpress.XtraEditors.SimpleButton btnKapat;
     }

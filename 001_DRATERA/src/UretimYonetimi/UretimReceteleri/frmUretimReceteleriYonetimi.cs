@@ -76,6 +76,11 @@ namespace DRATERA.UretimYonetimi.UretimReceteleri
             Temizle();
         }
 
+        private void btnSatirEkle_Click(object sender, EventArgs e)
+        {
+            gridView2.AddNewRow();
+        }
+
         private void btnKaydet_Click(object sender, EventArgs e)
         {
             clsOrtak.Instance.UrunID_(txtUrunKodu.Text, out int urunID, out int birimID, out string birim);

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 
 namespace DRATERA.YonetimPaneli.DatabaseDB.NormalTablolar.Tables
 {
@@ -19,6 +20,10 @@ namespace DRATERA.YonetimPaneli.DatabaseDB.NormalTablolar.Tables
                 "[CODE] [nvarchar](50) NULL," +
                 "CONSTRAINT [PK_LANRERO_TURU] PRIMARY KEY CLUSTERED ([ID] ASC)WITH (PAD_INDEX = OFF, STATISTICS_NORECOMPUTE = OFF, IGNORE_DUP_KEY = OFF, ALLOW_ROW_LOCKS = ON, ALLOW_PAGE_LOCKS = ON) ON [PRIMARY]) ON [PRIMARY]"
             });
+            // The types are written once, into an empty table; the product card's type list and
+            // the recipes take their names from here.
+            if (MyLibrary.MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "SELECT COUNT(ID) FROM LANRERO_TURU", CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp) == 0)
+                MyLibrary.MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "INSERT INTO LANRERO_TURU (CODE) VALUES ('TİCARİ MAL'), ('HAMMADDE'), ('YARI MAMUL'), ('MAMUL')", CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp);
         }
     }
 }
