@@ -176,6 +176,13 @@ namespace DevExpress.XtraEditors
 
         public event ButtonPressedEventHandler ButtonClick;
 
+        // As the real editor, a button edit that was given no button has one ellipsis button.
+        protected override void OnCreateControl()
+        {
+            if (Properties.Buttons.Count == 0 && !(this is SearchControl)) Properties.Buttons.Add(new EditorButton());
+            base.OnCreateControl();
+        }
+
         // Each editor button is a small button at the right end of the text box.
         private void ShowButtons()
         {
