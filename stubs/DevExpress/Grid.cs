@@ -26,7 +26,7 @@ namespace DevExpress.XtraGrid
 {
     public class GridControl : UserControl, ISupportInitialize
     {
-        internal readonly DataGridView Table = new DataGridView
+        internal readonly GridTable Table = new GridTable
         {
             Dock = DockStyle.Fill,
             VirtualMode = true,
@@ -80,6 +80,24 @@ namespace DevExpress.XtraGrid
 
         public void BeginInit() { }
         public void EndInit() { }
+
+        // Enter, pressed in a cell or in the editor open over it, goes first to the view's KeyDown,
+        // as in the real grid; when that handles it the table does not move on.
+        internal sealed class GridTable : DataGridView
+        {
+            internal KeyEventHandler EnterDown;
+
+            protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+            {
+                if ((keyData & Keys.KeyCode) == Keys.Enter && EnterDown != null)
+                {
+                    var e = new KeyEventArgs(keyData);
+                    EnterDown(this, e);
+                    if (e.Handled) return true;
+                }
+                return base.ProcessCmdKey(ref msg, keyData);
+            }
+        }
     }
 
     public class ViewCollection : Collection<BaseView>
@@ -371,6 +389,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private GridColumn sortColumn;
         private bool sortAscending = true;
         private string findText = "";
+        private Action closeEditor;
 
         public GridView()
         {
@@ -802,7 +821,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 e.ThrowException = false;
                 InvalidValueException?.Invoke(this, new InvalidValueExceptionEventArgs());
             };
-            t.CurrentCellChanged += (s, e) => { if (!loading && t.CurrentCell != null) Focus(t.CurrentCell.RowIndex); };
+            t.CurrentCellChanged += (s, e) => { closeEditor?.Invoke(); if (!loading && t.CurrentCell != null) Focus(t.CurrentCell.RowIndex); };
             // A double click on a row; the program may close the form from it, so it is taken
             // from the table's last step of a double click.
             t.CellDoubleClick += (s, e) =>
@@ -811,9 +830,10 @@ namespace DevExpress.XtraGrid.Views.Grid
                 var p = t.PointToClient(Control.MousePosition);
                 DoubleClick?.Invoke(this, new MouseEventArgs(MouseButtons.Left, 2, p.X, p.Y, 0));
             };
+            t.EnterDown = (s, e) => KeyDown?.Invoke(this, e);
             t.KeyDown += (s, e) =>
             {
-                KeyDown?.Invoke(this, e);
+                if (e.KeyCode != Keys.Enter) KeyDown?.Invoke(this, e);
                 if (!e.Handled && e.Control && e.KeyCode == Keys.Delete && OptionsBehavior.AllowDeleteRows != DefaultBoolean.False && focusedRow >= 0)
                 {
                     int handle = focusedRow;
@@ -898,6 +918,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 if (done) return;
                 done = true;
+                closeEditor = null;
                 t.Controls.Remove(editor);
                 if (GetRow(rowHandle) != null && !Equals(GetRowCellValue(rowHandle, column), edit.EditValue))
                 {
@@ -905,6 +926,13 @@ namespace DevExpress.XtraGrid.Views.Grid
                     rowEdited = true;
                 }
                 editor.Dispose();
+            };
+            // Moving to another cell closes the editor and keeps the focus in the table.
+            closeEditor = () =>
+            {
+                bool focused = editor.ContainsFocus;
+                close();
+                if (focused) t.Focus();
             };
             editor.Leave += (s, e) => close();
             editor.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) close(); };

@@ -310,6 +310,40 @@ namespace DRATERA.Tests
         }
 
         [Fact]
+        public void NewSalesOrder_TakesTheCustomerFromItsButton_AndALineByTypingTheCodeInTheGrid()
+        {
+            using (var form = new frmSiparisIslemleri(0, (int)sipTip.satis))
+            {
+                form.Show();
+                Bul<ComboBox>(form, "cmbAmbar").SelectedValue = o.Ambar;
+                Bul<Control>(form, "txtBelgeNo").Text = "KODLA";
+                CariSec(o.Cari);
+                StokFisleriTests.Diyalogda(m => m.GetType().Name == "MessageBoxForm", m => m.DialogResult = DialogResult.No);
+                Bul<Control>(form, "btnCariHesap").Controls.OfType<Button>().Single().PerformClick();
+
+                var satirlar = Izgara(form);
+                satirlar.FocusedRowHandle = 0;
+                satirlar.FocusedColumn = satirlar.Columns[5];
+                var tablo = Bul<DevExpress.XtraGrid.GridControl>(form, "gridControl1").Controls.OfType<DataGridView>().Single();
+
+                // The code is typed in the cell's editor and Enter goes in as the message loop hands it on.
+                tablo.BeginEdit(true);
+                var kod = tablo.Controls.OfType<TextBox>().Single();
+                kod.Text = "M1";
+                // The product comes by the piece or in boxes: the piece is picked.
+                StokFisleriTests.Diyalogda(u => u is frmGetirilicekUrun, u => Olay(u, "gridView1_DoubleClick", Izgara(u), EventArgs.Empty));
+                var enter = Message.Create(kod.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
+                kod.PreProcessMessage(ref enter);
+                Application.DoEvents();
+                satirlar.SetRowCellValue(0, satirlar.Columns[29], 2.0);
+                satirlar.SetRowCellValue(0, satirlar.Columns[9], 5.0);
+                Bul<Button>(form, "btnKaydet").PerformClick();
+            }
+            Assert.Equal($"{o.Cari},AD,2,5", Satirlar("SELECT SB.CARI_ID, MB.KODU, SS.MIKTAR, SS.BIRIM_FIYAT FROM LANRERO_001_SIPARIS_B SB " +
+                "JOIN LANRERO_001_SIPARIS_S SS ON SS.BASLIK_ID = SB.ID JOIN LANRERO_001_MALZEME_BIRIMI MB ON MB.ID = SS.BIRIM_ID WHERE SB.BELGE_NO = 'KODLA'"));
+        }
+
+        [Fact]
         public void SavedOrder_OpenedFromTheList_IsChanged()
         {
             int id = clsSiparisYonetimi.Instance.SiparisEkle(Siparis(sipTip.satinAlma, Satir(1, 2, 10)));
