@@ -337,7 +337,44 @@ namespace DevExpress.XtraBars.Navigation
             };
             walk(Elements, 0);
             for (int i = shown.Count - 1; i >= 0; i--) Controls.Add(shown[i]);
+            Place();
             ResumeLayout();
+        }
+
+        // The elements stand one under another and scroll as a whole: the scroll bar follows their
+        // height, its arrow steps one element, and the wheel scrolls over any element.
+        private void Place()
+        {
+            var shown = Controls.OfType<Button>().Reverse().ToList();
+            int height = shown.Sum(c => c.Height);
+            if (height <= ClientSize.Height) AutoScrollPosition = Point.Empty;
+            int y = AutoScrollPosition.Y, width = DisplayRectangle.Width;
+            foreach (var c in shown)
+            {
+                c.Dock = DockStyle.None;
+                c.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+                c.SetBounds(0, y, width, c.Height);
+                y += c.Height;
+            }
+            AutoScrollMinSize = new Size(0, height);
+        }
+
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+            VerticalScroll.SmallChange = Controls.OfType<Button>().Select(c => c.Height).DefaultIfEmpty(32).First();
+        }
+
+        protected override void OnClientSizeChanged(EventArgs e)
+        {
+            base.OnClientSizeChanged(e);
+            Place();
+        }
+
+        protected override void OnMouseWheel(MouseEventArgs e)
+        {
+            int step = SystemInformation.MouseWheelScrollLines * VerticalScroll.SmallChange * e.Delta / 120;
+            AutoScrollPosition = new Point(0, Math.Max(0, -AutoScrollPosition.Y - step));
         }
 
         public void BeginInit() { }
