@@ -82,7 +82,7 @@ namespace DevExpress.XtraGrid
         public void EndInit() { }
 
         // Enter, pressed in a cell or in the editor open over it, goes first to the view's KeyDown,
-        // as in the real grid; when that handles it the table does not move on.
+        // as in the real grid; when that handles it or moves the focus the table does not move on.
         internal sealed class GridTable : DataGridView
         {
             internal KeyEventHandler EnterDown;
@@ -92,8 +92,9 @@ namespace DevExpress.XtraGrid
                 if ((keyData & Keys.KeyCode) == Keys.Enter && EnterDown != null)
                 {
                     var e = new KeyEventArgs(keyData);
+                    var cell = CurrentCell;
                     EnterDown(this, e);
-                    if (e.Handled) return true;
+                    if (e.Handled || CurrentCell != cell) return true;
                 }
                 return base.ProcessCmdKey(ref msg, keyData);
             }
