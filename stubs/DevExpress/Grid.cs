@@ -880,7 +880,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                 var column = ColumnOf(e.ColumnIndex);
                 if (column?.ColumnEdit == null) return;
                 e.Cancel = true;
-                ShowEditor(column, e.RowIndex);
+                // The table may ask again for the same key; the open editor stays.
+                if (closeEditor == null) ShowEditor(column, e.RowIndex);
             };
             t.RowValidating += (s, e) =>
             {
@@ -915,11 +916,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             edit.EditValueChanged += (s, e) =>
                 CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, edit.EditValue));
             bool done = false;
+            Action moved = null;
             Action close = () =>
             {
                 if (done) return;
                 done = true;
-                closeEditor = null;
+                if (closeEditor == moved) closeEditor = null;
                 t.Controls.Remove(editor);
                 if (GetRow(rowHandle) != null && !Equals(GetRowCellValue(rowHandle, column), edit.EditValue))
                 {
@@ -929,12 +931,22 @@ namespace DevExpress.XtraGrid.Views.Grid
                 editor.Dispose();
             };
             // Moving to another cell closes the editor and keeps the focus in the table.
-            closeEditor = () =>
+            closeEditor = moved = () =>
             {
                 bool focused = editor.ContainsFocus;
                 close();
                 if (focused) t.Focus();
             };
+            // The key that opened the editor comes to the table after it: it is typed into the editor.
+            KeyPressEventHandler first = null;
+            first = (s, e) =>
+            {
+                t.KeyPress -= first;
+                if (done || !(editor is TextBox box) || char.IsControl(e.KeyChar)) return;
+                box.SelectedText = e.KeyChar.ToString();
+                e.Handled = true;
+            };
+            t.KeyPress += first;
             editor.Leave += (s, e) => close();
             editor.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) close(); };
             t.Controls.Add(editor);
