@@ -237,7 +237,7 @@ namespace DRATERA
                             grpX.Location = new Point(x, 23);
                             x += 155;
                             grpX.Tag = obj;
-                            grpX.CustomButtonClick += EkraniAc;
+                            grpX.CustomButtonClick += GrpX_CustomButtonClick;
                             grpX.Size = new Size(149, 69);
                             grpAcikEkranlar.Controls.Add(grpX);
                         }

@@ -106,6 +106,24 @@ namespace DRATERA.Tests
         }
 
         [Fact]
+        public void OpenScreens_ListEachOpenedScreenAsATile_WhoseCloseButtonClosesIt()
+        {
+            using (frmGiris giris = new frmGiris())
+            {
+                frmAnaMenu2 menu = GirisYap(giris, "ali");
+                Olay(menu, "btnSatisSiparisi_Click", null, EventArgs.Empty);
+                Form ekran = Application.OpenForms.Cast<Form>().Single(f => f != menu && f != giris && f.Visible);
+                typeof(frmAnaMenu2).GetMethod("AcikFormlariGosterme", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(menu, null);
+                GroupControl kutu = Alan<GroupControl>(menu, "grpAcikEkranlar").Controls.OfType<GroupControl>().Single();
+                Assert.Same(ekran, kutu.Tag);
+
+                kutu.Controls.OfType<Button>().Single().PerformClick();
+                Assert.DoesNotContain(ekran, Application.OpenForms.Cast<Form>());
+                OturumuKapat(menu);
+            }
+        }
+
+        [Fact]
         public void MenuElements_ShowOnlyForTheRightsGrantedToTheUser_AfterTheAdminPanelRegistersThem()
         {
             using (Form panel = new frmYonetimPaneli(new Form())) panel.Show();
