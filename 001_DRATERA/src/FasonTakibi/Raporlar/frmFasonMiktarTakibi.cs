@@ -20,9 +20,7 @@ namespace DRATERA.FasonTakibi.Raporlar
         private void VeriGetir()
         {
             gridControl1.DataSource = clsFasonMiktarTakibi.Instance.MiktarTakibi(dtBaslangic.Value.Date, dtBitis.Value.Date);
-            foreach (string kolon in new[] { "GÖNDERİLEN", "İADE EDİLEN", "GELMESİ GEREKEN", "GELEN", "KALAN" })
-                if (gridView1.Columns[kolon].Summary.Count == 0)
-                    gridView1.Columns[kolon].Summary.Add(DevExpress.Data.SummaryItemType.Sum, kolon, "{0:n" + clsGenel.User.genelParametreler.VirguldenSonraHane + "}");
+            DRATERA.Raporlar.StokRaporlari.clsRaporToplamlari.Ekle(gridView1, "GÖNDERİLEN", "İADE EDİLEN", "GELMESİ GEREKEN", "GELEN", "KALAN");
         }
 
         private void btnListele_Click(object sender, EventArgs e)

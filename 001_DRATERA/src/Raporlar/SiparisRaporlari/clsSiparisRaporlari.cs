@@ -93,9 +93,7 @@ namespace DRATERA.Raporlar.SiparisRaporlari
         {
             view.OptionsBehavior.Editable = false;
             view.Columns["ID"].Visible = view.Columns["SIPARIS_ID"].Visible = false;
-            foreach (string kolon in new[] { "SİPARİŞ MİKTARI", "SEVK MİKTARI", "KALAN MİKTAR" })
-                if (view.Columns[kolon].Summary.Count == 0) view.Columns[kolon].Summary.Add(DevExpress.Data.SummaryItemType.Sum, kolon, "{0:n" + clsGenel.User.genelParametreler.VirguldenSonraHane + "}");
-            view.BestFitColumns();
+            StokRaporlari.clsRaporToplamlari.Ekle(view, "SİPARİŞ MİKTARI", "SEVK MİKTARI", "KALAN MİKTAR");
         }
     }
 }

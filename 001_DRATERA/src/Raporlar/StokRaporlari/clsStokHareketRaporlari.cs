@@ -117,16 +117,7 @@ GROUP BY KT.KODU, KT.ACIKLAMA, MZ.KODU, MZ.ACIKLAMASI, MB.KODU ORDER BY KT.KODU,
         public static void Kolonlar(GridView view, params string[] toplamlar)
         {
             if (view.Columns["FIS_ID"] != null) view.Columns["FIS_ID"].Visible = false;
-            string format = "{0:n" + clsGenel.User.genelParametreler.VirguldenSonraHane + "}";
-            foreach (string ad in toplamlar)
-            {
-                var kolon = view.Columns[ad];
-                if (kolon == null) continue;
-                kolon.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-                kolon.DisplayFormat.FormatString = format;
-                if (kolon.Summary.Count == 0) kolon.Summary.Add(DevExpress.Data.SummaryItemType.Sum, ad, format);
-            }
-            view.BestFitColumns();
+            clsRaporToplamlari.Ekle(view, toplamlar);
         }
     }
 }

@@ -34,9 +34,7 @@ namespace DRATERA.Raporlar.StokRaporlari.LogoRaporlari
                 new MyConnect.KomutArgumanlari { ParametreAdi = "@SON", Parametre = dtBitis.Value.Date.AddDays(1) });
             gridView1.OptionsBehavior.Editable = false;
             gridView1.Columns["ID"].Visible = false;
-            foreach (string kolon in new[] { "MİKTAR", "MALİYET TUTARI" })
-                if (gridView1.Columns[kolon].Summary.Count == 0) gridView1.Columns[kolon].Summary.Add(DevExpress.Data.SummaryItemType.Sum, kolon, "{0:n" + clsGenel.User.genelParametreler.VirguldenSonraHane + "}");
-            gridView1.BestFitColumns();
+            clsRaporToplamlari.Ekle(gridView1, "MİKTAR", "MALİYET TUTARI");
         }
 
         private void btnListele_Click(object sender, EventArgs e)

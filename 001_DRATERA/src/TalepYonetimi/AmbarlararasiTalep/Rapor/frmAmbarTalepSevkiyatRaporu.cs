@@ -37,9 +37,7 @@ namespace DRATERA.TalepYonetimi.AmbarlararasiTalep.Rapor
             gridControl1.DataSource = clsSiparisRaporlari.KalanlariHesapla(dt, "İSTENEN MİKTAR", "GÖNDERİLEN MİKTAR");
             gridView1.OptionsBehavior.Editable = false;
             gridView1.Columns["ID"].Visible = false;
-            foreach (string kolon in new[] { "İSTENEN MİKTAR", "GÖNDERİLEN MİKTAR", "KALAN MİKTAR" })
-                if (gridView1.Columns[kolon].Summary.Count == 0) gridView1.Columns[kolon].Summary.Add(DevExpress.Data.SummaryItemType.Sum, kolon, "{0:n" + clsGenel.User.genelParametreler.VirguldenSonraHane + "}");
-            gridView1.BestFitColumns();
+            DRATERA.Raporlar.StokRaporlari.clsRaporToplamlari.Ekle(gridView1, "İSTENEN MİKTAR", "GÖNDERİLEN MİKTAR", "KALAN MİKTAR");
         }
 
         private void btnListele_Click(object sender, EventArgs e)

@@ -35,9 +35,7 @@ namespace DRATERA.UretimYonetimi.Raporlar.IsIstasyonuKapasiteRaporu
             foreach (clsUretimIsIstasyonlari ist in clsIsPlanlari.Instance.IstasyonKapasiteleri(dtBaslangic.Value, dtBitis.Value))
                 dt.Rows.Add(ist.IstasyonBilgisi, ist.ReceteNo, ist.UretilecekUrun, ist.S_Baslangic, ist.S_Bitis, ist.BirimCevrimSuresi, ist.YirmiDortSaatlikUretim, ist.UretilebilecekUrunSayisi, ist.UretimMiktar);
             gridControl1.DataSource = dt;
-            foreach (string kolon in new[] { "ÜRETİLEBİLECEK MİKTAR", "PLANLANAN MİKTAR" })
-                if (gridView1.Columns[kolon].Summary.Count == 0)
-                    gridView1.Columns[kolon].Summary.Add(DevExpress.Data.SummaryItemType.Sum, kolon, "{0:n" + clsGenel.User.genelParametreler.VirguldenSonraHane + "}");
+            DRATERA.Raporlar.StokRaporlari.clsRaporToplamlari.Ekle(gridView1, "ÜRETİLEBİLECEK MİKTAR", "PLANLANAN MİKTAR");
         }
 
         private void btnListele_Click(object sender, EventArgs e)

@@ -24,9 +24,7 @@ namespace DRATERA.UretimYonetimi.Raporlar.IsPlaniDurumRaporu
             gridControl1.DataSource = clsIsPlanlari.Instance.PlanListesi(dtBaslangic.Value, dtBitis.Value);
             gridView1.Columns["ID"].Visible = false;
             gridView1.Columns["SON_DURUMU"].Visible = false;
-            foreach (string kolon in new[] { "PLANLANAN MİKTAR", "ÜRETİLEN MİKTAR" })
-                if (gridView1.Columns[kolon].Summary.Count == 0)
-                    gridView1.Columns[kolon].Summary.Add(DevExpress.Data.SummaryItemType.Sum, kolon, "{0:n" + clsGenel.User.genelParametreler.VirguldenSonraHane + "}");
+            DRATERA.Raporlar.StokRaporlari.clsRaporToplamlari.Ekle(gridView1, "PLANLANAN MİKTAR", "ÜRETİLEN MİKTAR");
         }
 
         private void btnListele_Click(object sender, EventArgs e)
