@@ -304,13 +304,11 @@ namespace DRATERA.Tests
                 form.Show();
                 Assert.Equal("M2,AD,2,SL-1", Degerler(Izgara(form), "KODU", "BIRIM", "MIKTAR", "LOT_NO"));
             }
-            // The product list names its columns by screen texts.
-            MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "INSERT INTO LANRERO_LANG (NR, TR, EN) VALUES (292, 'KATEGORI', 'KATEGORI'), (172, 'KODU', 'KODU'), (148, 'ACIKLAMA', 'ACIKLAMA'), (1227, 'BIRIM', 'BIRIM')");
             using (frmUrunBarkodlariniBas form = new frmUrunBarkodlariniBas(sevkiyat))
             {
                 form.Show();
                 // Both units of the product, the piece with its barcode.
-                Assert.Equal("AD,8690001,True;PK,,True", string.Join(";", Degerler(Izgara(form), "BIRIM", "BARKOD", "S").Split(';').OrderBy(x => x)));
+                Assert.Equal("AD,8690001,True;PK,,True", string.Join(";", Degerler(Izgara(form), Language.clsLang.Instance.dilGetir(1227), "BARKOD", "S").Split(';').OrderBy(x => x)));
             }
             clsSevkiyatYonetimi.Instance.SevkiyatSil(sevkiyat);
         }

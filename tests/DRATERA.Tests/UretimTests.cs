@@ -42,8 +42,6 @@ namespace DRATERA.Tests
                 Vida = Ekle("001_MALZEME", "KODU,ACIKLAMASI", "VIDA", "VİDA");
                 VidaAdet = Ekle("001_MALZEME_BIRIMI", "KODU,ITEM_ID,CARPAN1,CARPAN2", "AD", Vida, 1, 1);
                 MyConnect.Instance.ExecuteNonQuery(Sql.Baglanti, $"UPDATE LANRERO_001_MALZEME SET ANABIRIM_ID = (SELECT MIN(ID) FROM LANRERO_001_MALZEME_BIRIMI WHERE ITEM_ID = LANRERO_001_MALZEME.ID)", CommandType.Text, 60, out Exception _);
-                // The station list names its column after text 2374.
-                Ekle("LANG", "NR,TR,EN", 2374, "İSTASYON", "STATION");
             }
 
             public int Ekle(string tablo, string kolonlar, params object[] degerler)

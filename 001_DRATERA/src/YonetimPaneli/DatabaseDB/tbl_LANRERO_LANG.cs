@@ -40,6 +40,11 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
                 createSorgu = "CREATE TABLE [dbo].[LANRERO_LANG]([ID] [int] IDENTITY(1,1) NOT NULL,[NR] [int] NULL,[TR] [nvarchar](max) NULL,[EN] [nvarchar](max) NULL," +
                 "CONSTRAINT [PK_LANRERO_LANG] PRIMARY KEY CLUSTERED ([ID] ASC)WITH (PAD_INDEX = OFF, STATISTICS_NORECOMPUTE = OFF, IGNORE_DUP_KEY = OFF, ALLOW_ROW_LOCKS = ON, ALLOW_PAGE_LOCKS = ON) ON [PRIMARY]) ON [PRIMARY] TEXTIMAGE_ON [PRIMARY]"
             });
+            // Queries that name a column after a text (the station list, the product barcode list)
+            // need these rows; they are written once, into an empty table.
+            if (MyLibrary.MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "SELECT COUNT(ID) FROM LANRERO_LANG", System.Data.CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp) == 0)
+                MyLibrary.MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "INSERT INTO LANRERO_LANG (NR, TR, EN) VALUES (2374, N'İSTASYON', N'STATION'), (292, N'KATEGORİ', N'CATEGORY'), " +
+                    "(172, N'KODU', N'CODE'), (148, N'AÇIKLAMA', N'DESCRIPTION'), (1227, N'BİRİM', N'UNIT')", System.Data.CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp);
         }
     }
 }
