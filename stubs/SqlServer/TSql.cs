@@ -117,6 +117,8 @@ namespace SqlServer
                 Sil(m.Groups["n"].Value, m.Groups[1].Value.ToUpperInvariant().StartsWith("PROC") ? "P" : m.Groups[1].Value.ToUpperInvariant() == "TRIGGER" ? "TR" : "FN");
                 return bos;
             }
+            // Session options (SET IDENTITY_INSERT t ON, SET NOCOUNT ON) change nothing here: SQLite takes a given key as it is.
+            if (Regex.IsMatch(d, @"^\s*SET\s+\w+(\s+" + Ad + @")?\s+(ON|OFF)\s*$", I)) return bos;
             Dictionary<string, string> ipucu = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
             string s = Ortak(d, ipucu, prm).Trim();
             string bas = Regex.Match(s, @"^\w+(\s+\w+)?").Value.ToUpperInvariant();
