@@ -1,9 +1,12 @@
+using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DRATERA.Departmanlar;
+using DRATERA.StokFisleri;
 using DRATERA.YetkiTablosu;
 using DRATERA.YonetimPaneli;
 using DRATERA.YonetimPaneli.DatabaseDB;
@@ -108,6 +111,51 @@ namespace DRATERA.Tests
 
                 Bul<Button>(form, "btnSil").PerformClick();
                 Assert.Equal("", Satirlar("SELECT ROLLID FROM LANRERO_ROLL_AUTH UNION ALL SELECT ROLLID FROM LANRERO_USR_ROLL UNION ALL SELECT USER_ID FROM LANRERO_USR_AUTH"));
+            }
+        }
+
+        static void Fis(int tur, int ambar, DateTime tarih, int urun, int birim, double miktar, params clsSeriLot[] lotlar)
+        {
+            Assert.True(clsStokFisiIslemleri.Instance.FisEkle(new clsFisB
+            {
+                TUR = tur, FIS_NO = "", BELGE_NO = "", ACIKLAMASI = "", TARIH = tarih, TESLIM_TARIHI = tarih, EKLEYEN_TARIHI = tarih, AMBAR_ID1 = ambar, Ekstralar = new List<clsSEkstrasi>(),
+                Satirlar = new List<clsSiparisSatir> { new clsSiparisSatir { ItemID = urun, BirimID = birim, Miktar = miktar, visi = true, SeriLot = lotlar.Length > 0, SeriLotlar = lotlar.ToList() } }
+            }) > 0, MyConnect.Instance.exp?.Message);
+        }
+
+        [Fact]
+        public void FirmCarryOver_CopiesTheCardsWithTheirIDs_AndOpensTheRemainingStockPerWarehouse_ThenRefusesATargetWithProducts()
+        {
+            using (StokFisleriTests.Ortam o = new StokFisleriTests.Ortam())
+            {
+                clsGenel.User = new clsKullanici { ID = 1, genelParametreler = new clsParametreler(), firmaBilgileri = new Firmalar.clsFirma { FirmaID = 1, FirmaKodu = "001" } };
+                knt_FirmaBazliTabloKontrol.instance.TabloKontrol("002");
+                int d1 = o.Ekle("AMBARLAR", "KODU,ACIKLAMASI,FIRMA_ID", "D1", "ANA DEPO", 2);
+                int cari = o.Ekle("001_CARILER", "KODU,ACIKLAMASI", "C1", "ALICI");
+                o.Ekle("001_SEVKIYAT_ADRESLERI", "CARI_ID,KODU,ADRES", cari, "A1", "İSTANBUL");
+                o.Ekle("002_CARILER", "KODU,ACIKLAMASI", "002", "ESKİ CARİ");
+                DateTime bugun = DateTime.Today;
+                Fis(1, o.Ambar, bugun, o.Malzeme, o.Adet, 12, new clsSeriLot { LotNo = "L1", Miktar = 8 }, new clsSeriLot { LotNo = "L2", Miktar = 4 });
+                Fis(6, o.Ambar, bugun, o.Malzeme, o.Adet, 2, new clsSeriLot { LotNo = "L1", Miktar = 2 });
+                Fis(1, o.Ambar, bugun, o.Somun, o.SomunKoli, 1);
+                Fis(6, o.Ambar, bugun, o.Somun, o.SomunAdet, 1);
+                Fis(12, o.Ambar, bugun, o.Somun, o.SomunAdet, 3);           // a reserve is no stock
+                Fis(1, o.Ambar, bugun.AddDays(1), o.Somun, o.SomunAdet, 9); // after the carry-over date
+                Fis(1, o.Ambar2, bugun, o.Somun, o.SomunAdet, 3);           // D2: the target has no such warehouse
+
+                Firmalar.clsFirma kaynak = new Firmalar.clsFirma { FirmaID = 1, FirmaKodu = "001" }, hedef = new Firmalar.clsFirma { FirmaID = 2, FirmaKodu = "002" };
+                List<string> eksik;
+                Assert.Equal("", clsFirmaDevri.Instance.DevirYap(kaynak, hedef, bugun, out eksik));
+                Assert.Equal(new[] { "D2" }, eksik);
+
+                foreach (string kart in new[] { "ID, KODU, ANABIRIM_ID, SERI_LOT FROM {0}_MALZEME", "ID, ITEM_ID, KODU, CARPAN2 FROM {0}_MALZEME_BIRIMI", "ID, BIRIM_ID, BARKOD FROM {0}_BARKOD",
+                    "ID, KODU, ACIKLAMASI FROM {0}_CARILER", "ID, CARI_ID, ADRES FROM {0}_SEVKIYAT_ADRESLERI" })
+                    Assert.Equal(Satirlar("SELECT " + string.Format(kart, "LANRERO_001") + " ORDER BY ID"), Satirlar("SELECT " + string.Format(kart, "LANRERO_002") + " ORDER BY ID"));
+                Assert.Equal($"2,{d1},{o.Malzeme},10;2,{d1},{o.Somun},5", Satirlar("SELECT FB.TUR, FS.AMBAR_ID, FS.ITEM_ID, FS.MIKTAR FROM LANRERO_002_FSATIR FS JOIN LANRERO_002_FBASLIK FB ON FB.ID = FS.BASLIK_ID ORDER BY FS.ITEM_ID"));
+                Assert.Equal("L1,6;L2,4", Satirlar("SELECT LOT_NO, SUM([ANA MİKTAR]) FROM LotListesi002 GROUP BY LOT_NO ORDER BY LOT_NO"));
+
+                Assert.Equal("HEDEF FİRMADA MALZEME KARTLARI BULUNMAKTADIR, DEVİR YAPILAMAZ.", clsFirmaDevri.Instance.DevirYap(kaynak, hedef, bugun, out eksik));
+                Assert.Equal("1", Satirlar("SELECT COUNT(ID) FROM LANRERO_002_FBASLIK"));
             }
         }
     }
