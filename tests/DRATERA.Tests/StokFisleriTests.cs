@@ -235,6 +235,31 @@ namespace DRATERA.Tests
         }
 
         [Fact]
+        public void LotEntry_TakesTheQuantitiesTypedUnderItsQuantityColumn_AndTotalsThem()
+        {
+            using (frmSeriLotGirisi form = new frmSeriLotGirisi { itemID = o.Malzeme, BirimID = o.Adet, Birim = "AD", Durum = 1 })
+            {
+                form.Show();
+                Bul<Control>(form, "txtSeriNo").Text = "P-1";
+                Bul<Control>(form, "txtAdet").Text = "2";
+                Bul<Button>(form, "btnSeriOlustur").PerformClick();
+                GridControl grid = Bul<GridControl>(form, "gridControl1");
+                DataGridView tablo = grid.Controls.OfType<DataGridView>().First();
+                int miktar = tablo.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == Language.clsLang.Instance.dilGetir(2430)).Index;
+                foreach (var yaz in new[] { Tuple.Create(0, "5"), Tuple.Create(1, "7") })
+                {
+                    tablo.CurrentCell = tablo.Rows[yaz.Item1].Cells[miktar];
+                    Assert.True(tablo.BeginEdit(true));
+                    tablo.EditingControl.Text = yaz.Item2;
+                    tablo.EndEdit();
+                }
+                Assert.StartsWith("12", grid.Controls.OfType<Label>().Single().Text);
+                Bul<Button>(form, "btnKaydet").PerformClick();
+                Assert.Equal("P-1,5;P-2,7", string.Join(";", form.liste.Select(x => $"{x.LotNo},{x.Miktar}")));
+            }
+        }
+
+        [Fact]
         public void LineExtras_OfOneKindAreKeptInTheList_AndPickedByDoubleClick()
         {
             using (SatirEkstralar.frmEkstraYonetimi form = new SatirEkstralar.frmEkstraYonetimi(SatirEkstralar.satirEkstra.Hizmet))

@@ -12,15 +12,15 @@ namespace DRATERA.StokFisleri
         public bool G_C { get; set; }
         public string Guid_ { get; set; }
         public bool visi { get; set; }
-        /// <summary>
-        /// visi has the opposite meaning from the order line: true marks the entry for removal.
-        /// </summary>
-        public string Islem { get { return visi == true ? "Silinecek" : "Kaydedilecek"; } }
         public string LotNo { get; set; }
         public string Aciklama { get; set; }
         public double Miktar { get; set; }
         public string Birim { get; set; }
         public DateTime SKT { get; set; }
+        /// <summary>
+        /// visi has the opposite meaning from the order line: true marks the entry for removal.
+        /// </summary>
+        public string Islem { get { return visi == true ? "Silinecek" : "Kaydedilecek"; } }
 
         public List<string> Kutular { get; set; } = new List<string>();
 
