@@ -126,6 +126,26 @@ namespace DRATERA.Tests
         }
 
         [Fact]
+        public void TransferEdited_MovesBothWarehouses_ByItsChangedAddedAndDroppedLines()
+        {
+            clsSiparisSatir somun = Satir(10, o.SomunAdet, 0);
+            somun.ItemID = o.Somun;
+            clsFisB fis = Fis(5152, somun, Satir(5, o.Adet, 0, Lot("TR-1", 5)));
+            fis.BELGE_NO = "TRF";
+            int id = clsStokFisiIslemleri.Instance.FisEkle(fis);
+
+            fis = clsStokFisiIslemleri.Instance.FisGetir(id);
+            fis.Satirlar[0].Miktar = 12;
+            fis.Satirlar[1].visi = false;
+            fis.Satirlar.Add(Satir(6, o.Adet, 0, Lot("TR-2", 6)));
+            Assert.True(clsStokFisiIslemleri.Instance.FisGuncelle(fis));
+
+            Assert.Equal($"{o.Ambar},M1,-6;{o.Ambar},M2,-12;{o.Ambar2},M1,6;{o.Ambar2},M2,12", Satirlar("SELECT ST.AMBAR_ID, MZ.KODU, SUM(ST.[BIRIM ADET]) FROM LANRERO_VW_001_STOK ST " +
+                $"JOIN LANRERO_001_MALZEME MZ ON MZ.ID = ST.ITEM_ID WHERE ST.FIS_ID = {id} GROUP BY ST.AMBAR_ID, MZ.KODU ORDER BY ST.AMBAR_ID, MZ.KODU"));
+            Assert.Equal($"{o.Ambar},TR-2,-6;{o.Ambar2},TR-2,6", Satirlar("SELECT AMBAR_ID, LOT_NO, SUM([ANA MİKTAR]) FROM LotListesi001 WHERE BELGE_NO = 'TRF' GROUP BY AMBAR_ID, LOT_NO ORDER BY AMBAR_ID"));
+        }
+
+        [Fact]
         public void Totals_TakeDiscountsExtrasAndVat_AndLotsCountInTheMainUnit()
         {
             clsSiparisSatir yuzde = Satir(10, o.Adet, 20, Lot("Y1", 10)), tutar = Satir(2, o.Koli, 100, Lot("K1", 2));

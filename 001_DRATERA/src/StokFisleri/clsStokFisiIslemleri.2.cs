@@ -10,9 +10,9 @@ namespace DRATERA.StokFisleri
 	{
 		/// <summary>
 		/// Saves an edited stock document. The header is updated first, then each line with an
-		/// ItemID is inserted, updated or deleted, and finally the document's extra charges are
-		/// deleted and rewritten. Every statement runs as its own command with no shared
-		/// transaction, so a failure partway leaves the earlier writes in place. The method always
+		/// ItemID is inserted, updated or deleted, a transfer's incoming lines following, and finally
+		/// the document's extra charges are deleted and rewritten. Every statement runs as its own
+		/// command with no shared transaction, so a failure partway leaves the earlier writes in place. The method always
 		/// returns true; a database error is only stored in MyConnect.Instance.exp and is not
 		/// checked here.
 		/// </summary>
@@ -1182,6 +1182,14 @@ namespace DRATERA.StokFisleri
 					MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, string.Format("DELETE FROM LANRERO_{0}_ADRES_SATIRLARI WHERE FSATIR_ID <> 0 AND FSATIR_ID = {1}", clsGenel.User.firmaBilgileri.FirmaKodu, satir.ID), CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0]);
 				}
 			}
+			// A transfer's incoming lines follow the outgoing lines just written.
+			if (gelen.TUR == 5152)
+			{
+				foreach (clsSiparisSatir satir in gelen.Satirlar.Where((clsSiparisSatir x) => x.ItemID != 0))
+				{
+					TransferGirisiniEsitle(gelen, satir);
+				}
+			}
 			MyConnect instance9 = MyConnect.Instance;
 			string myConnect9 = clsGenel.MyConnect;
 			// All extras for the document are deleted and rewritten from the list. A failure after
@@ -1231,6 +1239,37 @@ namespace DRATERA.StokFisleri
 				}
 			}
 			return true;
+		}
+
+		/// <summary>
+		/// The incoming line of a transfer (TURU 52, the outgoing line's GUI_ID) is brought in step
+		/// with its outgoing line as FisEkle writes it: the same values in the receiving warehouse
+		/// (AMBAR_ID2), added when missing, removed with the outgoing line; its lots are the outgoing
+		/// line's lots again, coming in (G_C false).
+		/// </summary>
+		private void TransferGirisiniEsitle(clsFisB gelen, clsSiparisSatir satir)
+		{
+			string frm = clsGenel.User.firmaBilgileri.FirmaKodu;
+			string giris = "SELECT ID FROM LANRERO_" + frm + "_FSATIR WHERE BASLIK_ID = @BASLIK_ID AND GUI_ID = @GUI_ID AND TURU = 52";
+			string[] kolonlar = { "SIPARIS_SATIR_ID", "ITEM_ID", "BIRIM_ID", "MIKTAR", "BIRIM_FIYAT", "INDIRIM_TURU", "INDIRIM", "KDV_ORAN", "KDV_TUTAR", "TUTAR", "MUSTERI_STOK_KODU", "TESLIM_TARIHI", "SERI_LOT", "SATIR_NO", "REZERV_TARIHI", "CARPAN1", "CARPAN2", "SATIR_TIP", "SATIR_EKSTRA_ID" };
+			string komut = "DELETE FROM LANRERO_" + frm + "_SERILOT WHERE SATIR_ID IN (" + giris + "); ";
+			if (!satir.visi || satir.Miktar <= 0.0)
+			{
+				komut += "DELETE FROM LANRERO_" + frm + "_FSATIR WHERE ID IN (" + giris + ")";
+			}
+			else
+			{
+				komut += "UPDATE LANRERO_" + frm + "_FSATIR SET AMBAR_ID = @AMBAR_ID, " + string.Join(", ", kolonlar.Select((string k) => k + " = (SELECT C." + k + " FROM LANRERO_" + frm + "_FSATIR AS C WHERE C.ID = @SATIR_ID)")) + " WHERE ID IN (" + giris + "); " +
+					"INSERT INTO LANRERO_" + frm + "_FSATIR (BASLIK_ID, TURU, AMBAR_ID, GUI_ID, YUKLENEN_MIKTAR, " + string.Join(", ", kolonlar) + ") SELECT BASLIK_ID, 52, @AMBAR_ID, GUI_ID, 0, " + string.Join(", ", kolonlar) +
+					" FROM LANRERO_" + frm + "_FSATIR WHERE ID = @SATIR_ID AND NOT EXISTS (" + giris + "); " +
+					"INSERT INTO LANRERO_" + frm + "_SERILOT (TURU, SATIR_ID, ITEM_ID, BIRIM_ID, MIKTAR, LOT_NO, ACIKLAMA, SKT, AMBAR_ID, PERSONEL_ID, FIS_KILIT, G_C) SELECT 52, G.ID, L.ITEM_ID, L.BIRIM_ID, L.MIKTAR, L.LOT_NO, L.ACIKLAMA, L.SKT, @AMBAR_ID, L.PERSONEL_ID, 0, 0 " +
+					"FROM LANRERO_" + frm + "_SERILOT AS L INNER JOIN LANRERO_" + frm + "_FSATIR AS G ON G.ID IN (" + giris + ") WHERE L.SATIR_ID = @SATIR_ID";
+			}
+			MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, komut, CommandType.Text, 60, out MyConnect.Instance.exp,
+				new MyConnect.KomutArgumanlari { Parametre = gelen.ID, ParametreAdi = "@BASLIK_ID" },
+				new MyConnect.KomutArgumanlari { Parametre = satir.Guid_ ?? "", ParametreAdi = "@GUI_ID" },
+				new MyConnect.KomutArgumanlari { Parametre = satir.ID, ParametreAdi = "@SATIR_ID" },
+				new MyConnect.KomutArgumanlari { Parametre = (gelen.AMBAR_ID2 > 0) ? (object)gelen.AMBAR_ID2 : DBNull.Value, ParametreAdi = "@AMBAR_ID" });
 		}
 	}
 }
