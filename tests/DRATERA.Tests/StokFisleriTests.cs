@@ -63,7 +63,7 @@ namespace DRATERA.Tests
             clsGenel.MyConnect = ortam.Sql.Baglanti;
             clsGenel.User = new clsKullanici
             {
-                ID = 1, Admin = true, genelParametreler = new clsParametreler(),
+                ID = 1, Admin = true, genelParametreler = new clsParametreler(), YetkiKodu = new List<YetkiTablosu.clsYetkiKodu>(),
                 firmaBilgileri = new Firmalar.clsFirma { FirmaID = 1, FirmaKodu = "001" },
                 subeBilgileri = new Subeler.clsSube { SubeID = 1 }
             };
@@ -388,6 +388,33 @@ namespace DRATERA.Tests
                 Olay(liste, "gridView1_DoubleClick", Izgara(liste), EventArgs.Empty);
             }
             Assert.Equal("DEĞİŞTİ,5", Satirlar($"SELECT FB.BELGE_NO, FS.MIKTAR FROM LANRERO_001_FBASLIK FB JOIN LANRERO_001_FSATIR FS ON FS.BASLIK_ID = FB.ID WHERE FB.ID = {id}"));
+        }
+
+        [Fact]
+        public void SalesSlip_TakesTheCustomerFromItsButtonAndAProject_AndReopensWithBoth()
+        {
+            // The customer list keeps its layout in the program's folder, taken from the entry assembly.
+            if (System.Reflection.Assembly.GetEntryAssembly() == null) AppDomain.CurrentDomain.ExecuteAssembly(typeof(SqlServer.TdsServer).Assembly.Location);
+            int cari = o.Ekle("001_CARILER", "KODU,ACIKLAMASI,DURUMU", "C9", "ALICI", true), proje = o.Ekle("001_KATEGORI", "NERDEN,KODU,ACIKLAMA,SATIR_KODU", 2, "P9", "KÖPRÜ", "P9");
+            using (frmFisIslemleri form = new frmFisIslemleri(0, (int)fisTip.satisIrsFaturasi, false))
+            {
+                form.Show();
+                Bul<ComboBox>(form, "cmbAmbar").SelectedValue = o.Ambar;
+                Diyalogda(f => f is Cariler.frmCariYonetimi, f => { Odakla(Izgara(f), cari); Olay(f, "gridView1_DoubleClick", Izgara(f), EventArgs.Empty); });
+                Bul<Control>(form, "btnCariHesap").Controls.OfType<Button>().Single().PerformClick();
+                Bul<ComboBox>(form, "cmbProje").SelectedValue = proje;
+                Control barkod = Bul<Control>(form, "txtBarkod");
+                barkod.Text = "8690001";
+                Olay(form, "txtBarkod_KeyDown", barkod, new KeyEventArgs(Keys.Enter));
+                Izgara(form).SetRowCellValue(0, Izgara(form).Columns[8], 2);
+                Bul<Button>(form, "btnKaydet").PerformClick();
+            }
+            int id = MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, $"SELECT ID FROM LANRERO_001_FBASLIK WHERE CARI_ID = {cari} AND KATEGORI_ID = {proje}");
+            using (frmFisIslemleri form = new frmFisIslemleri(id, (int)fisTip.satisIrsFaturasi, false))
+            {
+                form.Show();
+                Assert.Equal($"ALICI,{proje}", $"{Bul<Control>(form, "btnCariHesap").Text},{Bul<ComboBox>(form, "cmbProje").SelectedValue}");
+            }
         }
 
         [Fact]

@@ -51,6 +51,9 @@ namespace DRATERA.StokFisleri
             cmbDovizBilgisi.DisplayMember = "KODU";
             cmbDovizBilgisi.ValueMember = "ID";
             cmbDovizBilgisi.DataSource = MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, "SELECT ID, KODU FROM LANRERO_DOVIZ_TURU ORDER BY ID", CommandType.Text, 60, out MyConnect.Instance.exp);
+            cmbProje.DisplayMember = "DetayAciklama";
+            cmbProje.ValueMember = "ID";
+            ProjeleriDoldur();
 
             _sip = _ID > 0 ? clsStokFisiIslemleri.Instance.FisGetir(_ID) : null;
             if (_sip == null)
@@ -66,6 +69,7 @@ namespace DRATERA.StokFisleri
                 btnCariHesap.Tag = _sip.CARI_ID;
                 btnCariHesap.Text = MyConnect.Instance.ExecuteScalar(clsGenel.MyConnect, $"SELECT ACIKLAMASI FROM LANRERO_{clsGenel.User.firmaBilgileri.FirmaKodu}_CARILER WHERE ID = @ID", CommandType.Text, 60, out MyConnect.Instance.exp,
                     new MyConnect.KomutArgumanlari { Parametre = _sip.CARI_ID, ParametreAdi = "@ID" })._ToString();
+                cmbProje.SelectedValue = _sip.PROJE_ID;
                 degisiklikYapamaz = degisiklikYapamaz || clsStokFisiIslemleri.Instance.FisKilitliMi(_ID);
             }
             txtFisNo.Text = _sip.FIS_NO;
@@ -120,6 +124,30 @@ namespace DRATERA.StokFisleri
             gridView1.Columns[15].Summary.Add(DevExpress.Data.SummaryItemType.Sum, gridView1.Columns[15].FieldName, "{0:n2}");
             ToplamYaz();
             gridView1.BestFitColumns();
+        }
+
+        // The project categories, led by a "no project" row with ID 0, as on the order form.
+        private void ProjeleriDoldur()
+        {
+            DataTable dTable = MyTools.Instance.ListToDataTable(Urunler.KategoriYonetimi.clsKategoriler.Instance.KategoriListesi(Urunler.KategoriYonetimi.clsKategoriler.KategoriTipleri.ProjeKategorisi, false));
+            DataRow dTempRow = dTable.NewRow();
+            dTempRow[0] = 0;
+            dTempRow[11] = clsLang.Instance.dilGetir(1332);
+            dTable.Rows.InsertAt(dTempRow, 0);
+            cmbProje.DataSource = dTable;
+        }
+
+        // The customer is picked from the customer list, as on the order form.
+        private void btnCariHesap_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
+        {
+            Cariler.frmCariYonetimi frm = new Cariler.frmCariYonetimi(Cariler.frmCariYonetimi.CariIslemi.CariSecimi);
+            frm.CariBilgisi = btnCariHesap.Text;
+            frm.ShowDialog();
+            if (frm.CariID != 0)
+            {
+                btnCariHesap.Text = frm.CariBilgisi;
+                btnCariHesap.Tag = frm.CariID;
+            }
         }
 
         void ToplamYaz()
@@ -227,6 +255,7 @@ namespace DRATERA.StokFisleri
             _sip.SAAT = MyTools.Instance.SaatiSayiya(simdi.Hour, simdi.Minute, simdi.Second);
             _sip.AMBAR_ID1 = cmbAmbar.SelectedValue._ToIntegerR();
             _sip.CARI_ID = btnCariHesap.Tag._ToIntegerR();
+            _sip.PROJE_ID = cmbProje.SelectedValue._ToIntegerR();
             _sip.KurID = cmbDovizBilgisi.SelectedValue._ToIntegerR();
             _sip.KurDegeri = txtKurBilgisi.Text._ToDoubleR();
             _sip.TUR = _TURU;

@@ -42,6 +42,8 @@ namespace DRATERA.StokFisleri
             this.lblKur = new DevExpress.XtraEditors.LabelControl();
             this.txtKurBilgisi = new DevExpress.XtraEditors.TextEdit();
             this.chkFiyat = new DevExpress.XtraEditors.CheckEdit();
+            this.lblProje = new DevExpress.XtraEditors.LabelControl();
+            this.cmbProje = new System.Windows.Forms.ComboBox();
             this.radioGroup1 = new DevExpress.XtraEditors.RadioGroup();
             this.txtBarkod = new DevExpress.XtraEditors.TextEdit();
             this.btnSatirlariExceldenAktar = new DevExpress.XtraEditors.SimpleButton();
@@ -79,6 +81,8 @@ namespace DRATERA.StokFisleri
             this.panelControl1.Controls.Add(this.lblKur);
             this.panelControl1.Controls.Add(this.txtKurBilgisi);
             this.panelControl1.Controls.Add(this.chkFiyat);
+            this.panelControl1.Controls.Add(this.lblProje);
+            this.panelControl1.Controls.Add(this.cmbProje);
             this.panelControl1.Controls.Add(this.radioGroup1);
             this.panelControl1.Controls.Add(this.txtBarkod);
             this.panelControl1.Dock = System.Windows.Forms.DockStyle.Top;
@@ -164,6 +168,7 @@ namespace DRATERA.StokFisleri
             this.btnCariHesap.Size = new System.Drawing.Size(200, 20);
             this.btnCariHesap.Name = "btnCariHesap";
             this.btnCariHesap.TabIndex = 9;
+            this.btnCariHesap.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.btnCariHesap_ButtonClick);
             this.btnCariHesap.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.btnCariHesap_KeyPress);
             // 
             // lblAciklama
@@ -220,6 +225,22 @@ namespace DRATERA.StokFisleri
             this.chkFiyat.Text = "FİYATLARI GÜNCELLE";
             this.chkFiyat.Name = "chkFiyat";
             this.chkFiyat.TabIndex = 16;
+            // 
+            // lblProje
+            // 
+            this.lblProje.Location = new System.Drawing.Point(590, 97);
+            this.lblProje.Size = new System.Drawing.Size(90, 13);
+            this.lblProje.Text = "PROJE";
+            this.lblProje.Name = "lblProje";
+            this.lblProje.TabIndex = 19;
+            // 
+            // cmbProje
+            // 
+            this.cmbProje.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbProje.Location = new System.Drawing.Point(686, 94);
+            this.cmbProje.Size = new System.Drawing.Size(200, 21);
+            this.cmbProje.Name = "cmbProje";
+            this.cmbProje.TabIndex = 20;
             // 
             // radioGroup1
             // 
@@ -433,6 +454,8 @@ namespace DRATERA.StokFisleri
         private DevExpress.XtraEditors.LabelControl lblKur;
         private DevExpress.XtraEditors.TextEdit txtKurBilgisi;
         private DevExpress.XtraEditors.CheckEdit chkFiyat;
+        private DevExpress.XtraEditors.LabelControl lblProje;
+        private System.Windows.Forms.ComboBox cmbProje;
         private DevExpress.XtraEditors.RadioGroup radioGroup1;
         private DevExpress.XtraEditors.TextEdit txtBarkod;
         private DevExpress.XtraEditors.SimpleButton btnSatirlariExceldenAktar;
