@@ -63,7 +63,7 @@ namespace DRATERA.Tests
             clsGenel.MyConnect = ortam.Sql.Baglanti;
             clsGenel.User = new clsKullanici
             {
-                ID = 1, Admin = true, genelParametreler = new clsParametreler(),
+                ID = 1, Admin = true, genelParametreler = new clsParametreler(), YetkiKodu = new List<YetkiTablosu.clsYetkiKodu>(),
                 firmaBilgileri = new Firmalar.clsFirma { FirmaID = 1, FirmaKodu = "001" },
                 subeBilgileri = new Subeler.clsSube { SubeID = 1 }
             };
@@ -123,6 +123,26 @@ namespace DRATERA.Tests
             }
             // A transfer writes an outgoing line in the first warehouse and an incoming one in the second.
             Assert.Equal($"51,{o.Ambar};52,{o.Ambar2}", Satirlar("SELECT FS.TURU, FS.AMBAR_ID FROM LANRERO_001_FSATIR FS JOIN LANRERO_001_FBASLIK FB ON FB.ID = FS.BASLIK_ID WHERE FB.TUR = 5152 ORDER BY FS.TURU"));
+        }
+
+        [Fact]
+        public void TransferEdited_MovesBothWarehouses_ByItsChangedAddedAndDroppedLines()
+        {
+            clsSiparisSatir somun = Satir(10, o.SomunAdet, 0);
+            somun.ItemID = o.Somun;
+            clsFisB fis = Fis(5152, somun, Satir(5, o.Adet, 0, Lot("TR-1", 5)));
+            fis.BELGE_NO = "TRF";
+            int id = clsStokFisiIslemleri.Instance.FisEkle(fis);
+
+            fis = clsStokFisiIslemleri.Instance.FisGetir(id);
+            fis.Satirlar[0].Miktar = 12;
+            fis.Satirlar[1].visi = false;
+            fis.Satirlar.Add(Satir(6, o.Adet, 0, Lot("TR-2", 6)));
+            Assert.True(clsStokFisiIslemleri.Instance.FisGuncelle(fis));
+
+            Assert.Equal($"{o.Ambar},M1,-6;{o.Ambar},M2,-12;{o.Ambar2},M1,6;{o.Ambar2},M2,12", Satirlar("SELECT ST.AMBAR_ID, MZ.KODU, SUM(ST.[BIRIM ADET]) FROM LANRERO_VW_001_STOK ST " +
+                $"JOIN LANRERO_001_MALZEME MZ ON MZ.ID = ST.ITEM_ID WHERE ST.FIS_ID = {id} GROUP BY ST.AMBAR_ID, MZ.KODU ORDER BY ST.AMBAR_ID, MZ.KODU"));
+            Assert.Equal($"{o.Ambar},TR-2,-6;{o.Ambar2},TR-2,6", Satirlar("SELECT AMBAR_ID, LOT_NO, SUM([ANA MİKTAR]) FROM LotListesi001 WHERE BELGE_NO = 'TRF' GROUP BY AMBAR_ID, LOT_NO ORDER BY AMBAR_ID"));
         }
 
         [Fact]
@@ -235,6 +255,31 @@ namespace DRATERA.Tests
         }
 
         [Fact]
+        public void LotEntry_TakesTheQuantitiesTypedUnderItsQuantityColumn_AndTotalsThem()
+        {
+            using (frmSeriLotGirisi form = new frmSeriLotGirisi { itemID = o.Malzeme, BirimID = o.Adet, Birim = "AD", Durum = 1 })
+            {
+                form.Show();
+                Bul<Control>(form, "txtSeriNo").Text = "P-1";
+                Bul<Control>(form, "txtAdet").Text = "2";
+                Bul<Button>(form, "btnSeriOlustur").PerformClick();
+                GridControl grid = Bul<GridControl>(form, "gridControl1");
+                DataGridView tablo = grid.Controls.OfType<DataGridView>().First();
+                int miktar = tablo.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == Language.clsLang.Instance.dilGetir(2430)).Index;
+                foreach (var yaz in new[] { Tuple.Create(0, "5"), Tuple.Create(1, "7") })
+                {
+                    tablo.CurrentCell = tablo.Rows[yaz.Item1].Cells[miktar];
+                    Assert.True(tablo.BeginEdit(true));
+                    tablo.EditingControl.Text = yaz.Item2;
+                    tablo.EndEdit();
+                }
+                Assert.StartsWith("12", grid.Controls.OfType<Label>().Single().Text);
+                Bul<Button>(form, "btnKaydet").PerformClick();
+                Assert.Equal("P-1,5;P-2,7", string.Join(";", form.liste.Select(x => $"{x.LotNo},{x.Miktar}")));
+            }
+        }
+
+        [Fact]
         public void LineExtras_OfOneKindAreKeptInTheList_AndPickedByDoubleClick()
         {
             using (SatirEkstralar.frmEkstraYonetimi form = new SatirEkstralar.frmEkstraYonetimi(SatirEkstralar.satirEkstra.Hizmet))
@@ -343,6 +388,33 @@ namespace DRATERA.Tests
                 Olay(liste, "gridView1_DoubleClick", Izgara(liste), EventArgs.Empty);
             }
             Assert.Equal("DEĞİŞTİ,5", Satirlar($"SELECT FB.BELGE_NO, FS.MIKTAR FROM LANRERO_001_FBASLIK FB JOIN LANRERO_001_FSATIR FS ON FS.BASLIK_ID = FB.ID WHERE FB.ID = {id}"));
+        }
+
+        [Fact]
+        public void SalesSlip_TakesTheCustomerFromItsButtonAndAProject_AndReopensWithBoth()
+        {
+            // The customer list keeps its layout in the program's folder, taken from the entry assembly.
+            if (System.Reflection.Assembly.GetEntryAssembly() == null) AppDomain.CurrentDomain.ExecuteAssembly(typeof(SqlServer.TdsServer).Assembly.Location);
+            int cari = o.Ekle("001_CARILER", "KODU,ACIKLAMASI,DURUMU", "C9", "ALICI", true), proje = o.Ekle("001_KATEGORI", "NERDEN,KODU,ACIKLAMA,SATIR_KODU", 2, "P9", "KÖPRÜ", "P9");
+            using (frmFisIslemleri form = new frmFisIslemleri(0, (int)fisTip.satisIrsFaturasi, false))
+            {
+                form.Show();
+                Bul<ComboBox>(form, "cmbAmbar").SelectedValue = o.Ambar;
+                Diyalogda(f => f is Cariler.frmCariYonetimi, f => { Odakla(Izgara(f), cari); Olay(f, "gridView1_DoubleClick", Izgara(f), EventArgs.Empty); });
+                Bul<Control>(form, "btnCariHesap").Controls.OfType<Button>().Single().PerformClick();
+                Bul<ComboBox>(form, "cmbProje").SelectedValue = proje;
+                Control barkod = Bul<Control>(form, "txtBarkod");
+                barkod.Text = "8690001";
+                Olay(form, "txtBarkod_KeyDown", barkod, new KeyEventArgs(Keys.Enter));
+                Izgara(form).SetRowCellValue(0, Izgara(form).Columns[8], 2);
+                Bul<Button>(form, "btnKaydet").PerformClick();
+            }
+            int id = MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, $"SELECT ID FROM LANRERO_001_FBASLIK WHERE CARI_ID = {cari} AND KATEGORI_ID = {proje}");
+            using (frmFisIslemleri form = new frmFisIslemleri(id, (int)fisTip.satisIrsFaturasi, false))
+            {
+                form.Show();
+                Assert.Equal($"ALICI,{proje}", $"{Bul<Control>(form, "btnCariHesap").Text},{Bul<ComboBox>(form, "cmbProje").SelectedValue}");
+            }
         }
 
         [Fact]
