@@ -47,15 +47,16 @@ namespace DRATERA.StokFisleri
 
 		/// <summary>
 		/// Marks a slip deleted by the current user (the lists hide it from non-admins, the stock
-		/// views leave it out). A locked slip (FIS_KILIT) or one of another type than tur (0: any)
-		/// is left as it is. True when the slip was marked.
+		/// views leave it out); it no longer belongs to a subcontracting record, whose lists are
+		/// read from its slips by FASON_ID. A locked slip (FIS_KILIT) or one of another type than
+		/// tur (0: any) is left as it is. True when the slip was marked.
 		/// </summary>
 		internal bool FisinSilinmesi(int fisID, int tur)
 		{
 			MyConnect.KomutArgumanlari id = new MyConnect.KomutArgumanlari { Parametre = fisID, ParametreAdi = "@ID" };
 			if (FisKilitliMi(fisID) || MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, $"SELECT COUNT(ID) FROM LANRERO_{clsGenel.User.firmaBilgileri.FirmaKodu}_FBASLIK WHERE ID = @ID AND (@TUR = 0 OR TUR = @TUR) AND SILEN_KULLANICI IS NULL", CommandType.Text, 60, out MyConnect.Instance.exp,
 				id, new MyConnect.KomutArgumanlari { Parametre = tur, ParametreAdi = "@TUR" }) == 0) return false;
-			return MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, $"UPDATE LANRERO_{clsGenel.User.firmaBilgileri.FirmaKodu}_FBASLIK SET SILEN_KULLANICI = @KULLANICI, SILME_TARIHI = @TARIH, SILME_SAATI = @SAAT WHERE ID = @ID", CommandType.Text, 60, out MyConnect.Instance.exp,
+			return MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, $"UPDATE LANRERO_{clsGenel.User.firmaBilgileri.FirmaKodu}_FBASLIK SET SILEN_KULLANICI = @KULLANICI, SILME_TARIHI = @TARIH, SILME_SAATI = @SAAT, FASON_ID = 0 WHERE ID = @ID", CommandType.Text, 60, out MyConnect.Instance.exp,
 				new MyConnect.KomutArgumanlari { Parametre = clsGenel.User.ID, ParametreAdi = "@KULLANICI" },
 				new MyConnect.KomutArgumanlari { Parametre = DateTime.Now._ToDateTimeOnly(), ParametreAdi = "@TARIH" },
 				new MyConnect.KomutArgumanlari { Parametre = MyTools.Instance.SaatiSayiya(DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second), ParametreAdi = "@SAAT" }, id);
