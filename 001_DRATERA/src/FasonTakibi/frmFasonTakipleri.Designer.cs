@@ -21,6 +21,9 @@ namespace DRATERA.FasonTakibi
             this.dt1 = new System.Windows.Forms.DateTimePicker();
             this.dt2 = new System.Windows.Forms.DateTimePicker();
             this.btnListele = new DevExpress.XtraEditors.SimpleButton();
+            this.btnYeni = new DevExpress.XtraEditors.SimpleButton();
+            this.btnAc = new DevExpress.XtraEditors.SimpleButton();
+            this.btnDurumDegistir = new DevExpress.XtraEditors.SimpleButton();
             this.btnKapat = new DevExpress.XtraEditors.SimpleButton();
             ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView1)).BeginInit();
@@ -44,12 +47,16 @@ namespace DRATERA.FasonTakibi
             this.gridView1.Name = "gridView1";
             this.gridView1.OptionsView.ShowGroupPanel = false;
             this.gridView1.OptionsBehavior.Editable = false;
+            this.gridView1.DoubleClick += new System.EventHandler(this.gridView1_DoubleClick);
             // 
             // panelControl1
             // 
             this.panelControl1.Controls.Add(this.dt1);
             this.panelControl1.Controls.Add(this.dt2);
             this.panelControl1.Controls.Add(this.btnListele);
+            this.panelControl1.Controls.Add(this.btnYeni);
+            this.panelControl1.Controls.Add(this.btnAc);
+            this.panelControl1.Controls.Add(this.btnDurumDegistir);
             this.panelControl1.Controls.Add(this.btnKapat);
             this.panelControl1.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelControl1.Location = new System.Drawing.Point(0, 0);
@@ -82,12 +89,39 @@ namespace DRATERA.FasonTakibi
             this.btnListele.Text = "LİSTELE";
             this.btnListele.Click += new System.EventHandler(this.btnListele_Click);
             // 
+            // btnYeni
+            // 
+            this.btnYeni.Location = new System.Drawing.Point(320, 8);
+            this.btnYeni.Name = "btnYeni";
+            this.btnYeni.Size = new System.Drawing.Size(90, 23);
+            this.btnYeni.TabIndex = 3;
+            this.btnYeni.Text = "YENİ";
+            this.btnYeni.Click += new System.EventHandler(this.btnYeni_Click);
+            // 
+            // btnAc
+            // 
+            this.btnAc.Location = new System.Drawing.Point(416, 8);
+            this.btnAc.Name = "btnAc";
+            this.btnAc.Size = new System.Drawing.Size(90, 23);
+            this.btnAc.TabIndex = 4;
+            this.btnAc.Text = "AÇ";
+            this.btnAc.Click += new System.EventHandler(this.btnAc_Click);
+            // 
+            // btnDurumDegistir
+            // 
+            this.btnDurumDegistir.Location = new System.Drawing.Point(512, 8);
+            this.btnDurumDegistir.Name = "btnDurumDegistir";
+            this.btnDurumDegistir.Size = new System.Drawing.Size(140, 23);
+            this.btnDurumDegistir.TabIndex = 5;
+            this.btnDurumDegistir.Text = "KAPAT / YENİDEN AÇ";
+            this.btnDurumDegistir.Click += new System.EventHandler(this.btnDurumDegistir_Click);
+            // 
             // btnKapat
             // 
-            this.btnKapat.Location = new System.Drawing.Point(320, 8);
+            this.btnKapat.Location = new System.Drawing.Point(658, 8);
             this.btnKapat.Name = "btnKapat";
             this.btnKapat.Size = new System.Drawing.Size(90, 23);
-            this.btnKapat.TabIndex = 3;
+            this.btnKapat.TabIndex = 6;
             this.btnKapat.Text = "KAPAT";
             this.btnKapat.Click += new System.EventHandler(this.btnKapat_Click);
             // 
@@ -115,6 +149,9 @@ namespace DRATERA.FasonTakibi
         private System.Windows.Forms.DateTimePicker dt1;
         private System.Windows.Forms.DateTimePicker dt2;
         private DevExpress.XtraEditors.SimpleButton btnListele;
+        private DevExpress.XtraEditors.SimpleButton btnYeni;
+        private DevExpress.XtraEditors.SimpleButton btnAc;
+        private DevExpress.XtraEditors.SimpleButton btnDurumDegistir;
         private DevExpress.XtraEditors.SimpleButton btnKapat;
     }
 }
