@@ -276,7 +276,7 @@ namespace DRATERA.Tests
         }
 
         // Picks the customer in the customer list when it opens.
-        static void CariSec(int id) => StokFisleriTests.Diyalogda(c => c is Cariler.frmCariYonetimi, c => Sec(c, id));
+        internal static void CariSec(int id) => StokFisleriTests.Diyalogda(c => c is Cariler.frmCariYonetimi, c => Sec(c, id));
 
         [Fact]
         public void NewSalesOrder_FromTheList_TakesTheCustomerAndALineByBarcode()

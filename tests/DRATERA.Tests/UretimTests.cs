@@ -212,6 +212,60 @@ namespace DRATERA.Tests
             }
         }
 
+        // Types the product code in the list's code cell, presses Enter and gives the quantity.
+        static void FasonSatiri(Form f, string izgara, string kod, double miktar)
+        {
+            GridView v = StokFisleriTests.Izgara(f, izgara);
+            v.FocusedRowHandle = v.RowCount - 1;
+            v.FocusedColumn = v.Columns["Kodu"];
+            v.SetFocusedRowCellValue(v.Columns["Kodu"], kod);
+            Olay(f, "gridView_KeyDown", v, new KeyEventArgs(Keys.Enter));
+            v.SetFocusedRowCellValue(v.Columns["Miktar"], miktar);
+        }
+
+        [Fact]
+        public void SubcontractingRecord_SavedAndSavedAgainFromItsScreen_IsReadBackWithItsSlips()
+        {
+            int cari = o.Ekle("001_CARILER", "KODU,ACIKLAMASI,DURUMU", "FSN", "FASONCU AŞ", true);
+            clsGenel.User.YetkiKodu = new System.Collections.Generic.List<YetkiTablosu.clsYetkiKodu>();
+            using (var liste = new FasonTakibi.frmFasonTakipleri())
+            {
+                liste.Show();
+                StokFisleriTests.Diyalogda(f => f is FasonTakibi.frmFasonIslemleri, f =>
+                {
+                    Bul<Control>(f, "txtTalepNo").Text = "F-EKRAN";
+                    SiparislerTests.CariSec(cari);
+                    Olay(f, "btnCariHesap_ButtonClick", null, null);
+                    FasonSatiri(f, "gridControl1", "TAHTA", 10);
+                    FasonSatiri(f, "gridControl3", "MASA", 2);
+                    Bul<Button>(f, "btnKaydet").PerformClick();
+                });
+                Bul<Button>(liste, "btnYeni").PerformClick();
+                // Opened again, it takes what came back and is saved again.
+                StokFisleriTests.Diyalogda(f => f is FasonTakibi.frmFasonIslemleri, f =>
+                {
+                    FasonSatiri(f, "gridControl2", "TAHTA", 3);
+                    FasonSatiri(f, "gridControl4", "MASA", 2);
+                    Bul<Button>(f, "btnKaydet").PerformClick();
+                });
+                GridView v = StokFisleriTests.Izgara(liste);
+                Action odakla = () => v.FocusedRowHandle = Enumerable.Range(0, v.RowCount).Single(i => v.GetRowCellValue(i, "TALEP NO")._ToString() == "F-EKRAN");
+                odakla();
+                Olay(liste, "gridView1_DoubleClick", null, EventArgs.Empty);
+                odakla();
+                Bul<Button>(liste, "btnDurumDegistir").PerformClick();
+                Assert.Equal("KAPANDI", ((DataTable)Bul<GridControl>(liste, "gridControl1").DataSource).Select("[TALEP NO] = 'F-EKRAN'")[0]["DURUMU"]);
+            }
+            int id = MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "SELECT ID FROM LANRERO_001_FASON_TAKIBI_B WHERE TALEP_NO = 'F-EKRAN'");
+            FasonTakibi.Modal.clsFasonB fason = FasonTakibi.clsFasonIslemler.Instance.FasonGetir(id);
+            Assert.Equal(cari, fason.CariID);
+            Assert.Equal("TAHTA 10;TAHTA 3;MASA 2;MASA 2", string.Join(";", new[] { fason.GonderilenMalzeme, fason.IadeEdilenMalzeme, fason.GelmesiGerekenMalzeme, fason.GelenUrunBilgileri }
+                .SelectMany(l => l.Where(x => x.ItemID > 0)).Select(x => x.Kodu + " " + x.Miktar)));
+            // The slips of the first save left the record when the second replaced them.
+            Assert.Equal($"26,{cari},{o.Masa},2;27,{cari},{o.Tahta},10;29,{cari},{o.Tahta},3", Satirlar("SELECT FB.TUR, FB.CARI_ID, FS.ITEM_ID, FS.MIKTAR FROM LANRERO_001_FBASLIK FB " +
+                $"JOIN LANRERO_001_FSATIR FS ON FS.BASLIK_ID = FB.ID WHERE FB.FASON_ID = {id} ORDER BY FB.TUR"));
+        }
+
         [Fact]
         public void StationGroup_AddedFromItsList_IsListedAndDeleted()
         {
