@@ -1,6 +1,7 @@
 using MyLibrary;
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Data;
 using System.Xml;
 
@@ -132,7 +133,7 @@ namespace DRATERA.Parametreler
                 {
                     // Sheet URL is yyyyMM/ddMMyyyy.xml with month and day padded to two digits,
                     // e.g. 5 March 2024 gives 202403/05032024.xml.
-                    XmlTextReader reader = new XmlTextReader($"https://www.tcmb.gov.tr/kurlar/{dt.Year}{dt.Month.ToString().PadLeft(2, '0')}/{dt.Day.ToString().PadLeft(2, '0')}{dt.Month.ToString().PadLeft(2, '0')}{dt.Year}.xml");
+                    XmlTextReader reader = new XmlTextReader($"{ConfigurationManager.AppSettings["TCMB"] ?? "https://www.tcmb.gov.tr/"}kurlar/{dt.Year}{dt.Month.ToString().PadLeft(2, '0')}/{dt.Day.ToString().PadLeft(2, '0')}{dt.Month.ToString().PadLeft(2, '0')}{dt.Year}.xml");
                     reader.DtdProcessing = DtdProcessing.Ignore;
 
                     try
