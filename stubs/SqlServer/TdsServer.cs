@@ -373,7 +373,7 @@ namespace SqlServer
             w.Done(0xFE, 0, 0xE0, 0);
         }
 
-        enum Tur { I4, I8, Bit, F8, Dec, DateTime, Date, Metin, Ikili }
+        enum Tur { I2, I4, I8, Bit, F8, Dec, DateTime, Date, Metin, Ikili }
 
         class Kolon { public Tur Tur; public byte Hassasiyet = 18, Olcek; public bool Uzun; }
 
@@ -417,6 +417,7 @@ namespace SqlServer
         {
             switch (k.Tur)
             {
+                case Tur.I2: b.Write((byte)0x26); b.Write((byte)2); break;
                 case Tur.I4: b.Write((byte)0x26); b.Write((byte)4); break;
                 case Tur.I8: b.Write((byte)0x26); b.Write((byte)8); break;
                 case Tur.Bit: b.Write((byte)0x68); b.Write((byte)1); break;
@@ -437,7 +438,8 @@ namespace SqlServer
             int[] ps = t.Contains("(") ? t.Split('(', ')')[1].Split(',').Select(x => int.TryParse(x.Trim(), out int v) ? v : 0).ToArray() : new int[0];
             switch (kok)
             {
-                case "int": case "integer": case "smallint": case "tinyint":
+                case "smallint": k.Tur = Tur.I2; break;
+                case "int": case "integer": case "tinyint":
                     k.Tur = degerler.All(v => !(v is long) || (long)v >= int.MinValue && (long)v <= int.MaxValue) ? Tur.I4 : Tur.I8; break;
                 case "bigint": k.Tur = Tur.I8; break;
                 case "bit": k.Tur = Tur.Bit; break;
@@ -477,6 +479,7 @@ namespace SqlServer
             if (v is string && ((string)v).Trim() == "" && k.Tur != Tur.Metin && k.Tur != Tur.Ikili) v = 0L;  // '' converts to 0 on SQL Server
             switch (k.Tur)
             {
+                case Tur.I2: return Convert.ToInt16(v, c);
                 case Tur.I4: return Convert.ToInt32(v, c);
                 case Tur.I8: return Convert.ToInt64(v, c);
                 case Tur.Bit: return v is string ? ((string)v == "1" || bool.Parse((string)v)) : Convert.ToBoolean(v, c);
@@ -500,6 +503,7 @@ namespace SqlServer
             bool bos = v == null;
             switch (k.Tur)
             {
+                case Tur.I2: if (bos) b.Write((byte)0); else { b.Write((byte)2); b.Write((short)v); } break;
                 case Tur.I4: if (bos) b.Write((byte)0); else { b.Write((byte)4); b.Write((int)v); } break;
                 case Tur.I8: if (bos) b.Write((byte)0); else { b.Write((byte)8); b.Write((long)v); } break;
                 case Tur.Bit: if (bos) b.Write((byte)0); else { b.Write((byte)1); b.Write((bool)v ? (byte)1 : (byte)0); } break;
