@@ -4,5 +4,5 @@
 CREATE TABLE TBLISLETMELER (ISLETME_KODU smallint NOT NULL PRIMARY KEY, ADI nvarchar(50));
 CREATE TABLE TBLSUBELER (SUBE_KODU smallint NOT NULL PRIMARY KEY, ISLETME_KODU smallint NOT NULL, UNVAN nvarchar(50));
 CREATE TABLE TBLSTOKDP (DEPO_KODU smallint NOT NULL PRIMARY KEY, SUBE_KODU smallint NOT NULL, DEPO_ISMI nvarchar(50), DEPO_KILITLE char(1) NOT NULL DEFAULT 'H');
--- Netsis turns the Turkish letters of its own code page into text; here text is kept as Unicode, so it stays as it is.
+-- The names are read through it (Turkish text in Netsis' own code page); here text is kept as Unicode: it returns it as it is.
 CREATE FUNCTION dbo.TRK_LANRERO (@METIN nvarchar(max)) RETURNS nvarchar(max) AS BEGIN RETURN @METIN END
