@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Net.Sockets;
 using System.Threading;
+using System.Threading.Tasks;
 using DRATERA.Parametreler;
 using DRATERA.YonetimPaneli.DatabaseDB.NormalTablolar.Tables;
 using MyLibrary;
@@ -30,14 +31,16 @@ namespace DRATERA.Tests
                 try
                 {
                     kurlar.BeginOutputReadLine();
-                    // KurGuncelle steps back a day for as long as no sheet loads, so the stand-in must answer first.
                     for (int i = 0; !Acik(port); i++) { Assert.True(i < 100, "rate sheet stand-in not started"); Thread.Sleep(200); }
                     clsGenel.MyConnect = sql.Baglanti;
                     tbl_LANRERO_DOVIZ_TURU.instance.TabloKontrol();
                     tbl_LANRERO_DOVIZ_KURLARI.instance.TabloKontrol();
                     Assert.True(MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "INSERT INTO LANRERO_DOVIZ_TURU (KODU) VALUES ('USD'); INSERT INTO LANRERO_DOVIZ_TURU (KODU) VALUES ('GBP')"));
 
-                    Assert.True(clsDovizKurlari.Instance.KurGuncelle(new DateTime(2024, 3, 5, 10, 30, 0)));
+                    // It steps back a day for as long as no sheet loads: a port held by another server would never end it.
+                    Task<bool> guncelle = Task.Run(() => clsDovizKurlari.Instance.KurGuncelle(new DateTime(2024, 3, 5, 10, 30, 0)));
+                    Assert.True(guncelle.Wait(TimeSpan.FromSeconds(60)), "no sheet loaded from port " + port);
+                    Assert.True(guncelle.Result);
 
                     clsDoviz usd = clsDovizKurlari.Instance.GunlukKurCek(new DateTime(2024, 3, 5), "USD"), gbp = clsDovizKurlari.Instance.GunlukKurCek(new DateTime(2024, 3, 5), "GBP");
                     Assert.Equal(new[] { 31.1, 31.2, 31.05, 31.3 }, new[] { usd.ForexBuying, usd.ForexSelling, usd.BanknoteBuying, usd.BanknoteSelling });
