@@ -7,6 +7,7 @@ namespace DRATERA.Raporlar.StokRaporlari.AdresRaporlari
     {
         public frmAdresBazliLotluUrunler() : base(true)
         {
+            Name = "frmAdresBazliLotluUrunler";
             Text = "ADRES BAZLI LOTLU ÜRÜNLER";
         }
     }
