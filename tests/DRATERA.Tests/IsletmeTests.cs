@@ -145,13 +145,14 @@ namespace DRATERA.Tests
                 Assert.Equal("HAPPY HOUR", Kontrol<Control>(frm, "txtAciklamasi").Text);
                 Assert.Equal(1, Kontrol<ComboBox>(frm, "cmbKategori").SelectedValue);
                 Assert.Equal(new DateTime(2026, 6, 30), Kontrol<DateTimePicker>(frm, "dtBas2").Value.Date);
+                Assert.Equal("200.00", Kontrol<Control>(frm, "txtKosulTutari").Text);
                 Kontrol<RadioGroup>(frm, "rgIndTipi").SelectedIndex = 0;
                 Kontrol<RadioGroup>(frm, "rgIngTuru").SelectedIndex = 1;
                 Assert.Equal("İNDİRİM TUTARI", Kontrol<Control>(frm, "lblIndirim").Text);
                 Yanitla(DialogResult.Yes);
                 Tikla(frm, "btnKaydet");
             }
-            Assert.Equal("False,0,True", Satirlar("SELECT INDIRIM_TIP, KATEGORI_ID, INDIRIM_TURU FROM LANRERO_ISLETME_INDIRIM_TIPLERI"));
+            Assert.Equal("False,0,True,200.00", Satirlar("SELECT INDIRIM_TIP, KATEGORI_ID, INDIRIM_TURU, KOSUL_TUTAR FROM LANRERO_ISLETME_INDIRIM_TIPLERI"));
         }
 
         [Fact]

@@ -32,7 +32,7 @@ namespace DRATERA.ISLETME.Tanimlar.IndirimTanimlari
                 // ID is the key, so at most one row comes back. If no row matches, the loop body
                 // never runs and the form stays at its defaults.
                 foreach (DataRow dr in MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, "SELECT ACIKLAMASI, INDIRIM_ORANI, INDIRIM_TIP, " +
-                    "KATEGORI_ID, KOSUL, INDIRIM_TURU, BASLANGIC, BITIS FROM LANRERO_ISLETME_INDIRIM_TIPLERI WHERE ID = @ID", CommandType.Text, 60, out MyConnect.Instance.exp,
+                    "KATEGORI_ID, KOSUL, INDIRIM_TURU, BASLANGIC, BITIS, KOSUL_TUTAR FROM LANRERO_ISLETME_INDIRIM_TIPLERI WHERE ID = @ID", CommandType.Text, 60, out MyConnect.Instance.exp,
                     new MyConnect.KomutArgumanlari
                     {
                         Parametre = _ID,
@@ -53,6 +53,7 @@ namespace DRATERA.ISLETME.Tanimlar.IndirimTanimlari
                     cmbKategori.SelectedValue = dr[3]._ToIntegerR();
 
                     rgKosul.SelectedIndex = dr[4]._ToIntegerR();
+                    txtKosulTutari.Text = dr[8]._ToString();
 
                     rgIngTuru.SelectedIndex = dr[5]._ToIntegerR();
 
