@@ -80,16 +80,16 @@ namespace MyLibrary
             return dosyalar;
         }
 
-        /// <summary>A time of day as its seconds since midnight.</summary>
+        /// <summary>A time of day as the number the SQL function GetSaatiSayiya writes: hour*16777216 + minute*65536 + second*256.</summary>
         public int SaatiSayiya(int saat, int dakika, int saniye)
         {
-            return saat * 3600 + dakika * 60 + saniye;
+            return saat * 16777216 + dakika * 65536 + saniye * 256;
         }
 
-        /// <summary>Seconds since midnight as "HH:mm:ss".</summary>
+        /// <summary>A number packed as SaatiSayiya packs it, as "HH:mm:ss".</summary>
         public string SayiyiSaate(int sayi)
         {
-            return string.Format("{0:00}:{1:00}:{2:00}", sayi / 3600, sayi / 60 % 60, sayi % 60);
+            return string.Format("{0:00}:{1:00}:{2:00}", sayi / 16777216, sayi / 65536 % 256, sayi / 256 % 256);
         }
 
         /// <summary>A date as the number yyyyMMdd.</summary>

@@ -360,7 +360,7 @@ namespace DRATERA.Tests
             }
             Assert.Equal("250.00,;100.00,1", Satirlar("SELECT Tutar, Silen FROM LANRERO_ISLETME_KASA_AVANS ORDER BY ID"));
 
-            Calistir("INSERT INTO LANRERO_ISLETME_MASA_SATIS_B (ISLETME_ID, KAYIT_TARIH, KAYIT_SAAT, FIS_NO) VALUES (1, '2026-09-05', 3600, 'S000009')");
+            Calistir("INSERT INTO LANRERO_ISLETME_MASA_SATIS_B (ISLETME_ID, KAYIT_TARIH, KAYIT_SAAT, FIS_NO) VALUES (1, '2026-09-05', dbo.GetSaatiSayiya('2026-09-05 13:45:30'), 'S000009')");
             int fis = MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "SELECT MAX(ID) FROM LANRERO_ISLETME_MASA_SATIS_B");
             Calistir("INSERT INTO LANRERO_ISLETME_MASA_SATIS_S (BASLIK_ID, URUN_ID, MIKTAR, SATIR_TIP, BIRIM_FIYAT) VALUES (" + fis + ", 0, 3, 0, 20)");
             Calistir("INSERT INTO LANRERO_ISLETME_MASA_SATIS_ODEMESIZ (TARIH, MASA_SATIS_B_ID, ODEME, SUBE_ID) VALUES ('2026-09-05', " + fis + ", 0, 1)");
@@ -372,6 +372,7 @@ namespace DRATERA.Tests
                 Ac(frm);
                 Tarihler(frm, new DateTime(2026, 9, 1), new DateTime(2026, 9, 30));
                 Assert.Equal("S000009", ((DataTable)Kontrol<GridControl>(frm, "gridControl1").DataSource).Rows[0]["FİŞ NO"]);
+                Assert.Equal("13:45:30", ((DataTable)Kontrol<GridControl>(frm, "gridControl1").DataSource).Rows[0]["SAAT"]);
                 Assert.Equal(60m, ((System.Collections.Generic.List<clsMasaSatirlar>)Kontrol<GridControl>(frm, "gridControl2").DataSource).Single().TUTAR);
             }
             foreach (var (frm, kolon, deger) in new (Form, string, string)[] {

@@ -116,7 +116,7 @@ namespace DRATERA.Tests
         }
 
         [Fact]
-        public void Shift_AddedInTheShiftList_IsStoredInSeconds_AndOfferedAsCodeAndHours()
+        public void Shift_AddedInTheShiftList_IsStoredAsGetSaatiSayiyaPacksIt_AndOfferedAsCodeAndHours()
         {
             using (var f = new UretimYonetimi.IstasyonYonetimi.Vardiya.frmVardiyaListesi())
             {
@@ -128,7 +128,7 @@ namespace DRATERA.Tests
                 v.SetFocusedRowCellValue(v.Columns["BİTİŞ"], "06:00");
                 Bul<Button>(f, "btnKaydet").PerformClick();
             }
-            Assert.Equal("79200,21600", Satirlar("SELECT VARDIYA1, VARDIYA2 FROM LANRERO_001_VARDIYA WHERE KODU = 'GECE'"));
+            Assert.Equal("369098752,100663296", Satirlar("SELECT VARDIYA1, VARDIYA2 FROM LANRERO_001_VARDIYA WHERE KODU = 'GECE'"));
             Assert.Contains("GECE | 22:00 - 06:00", UretimYonetimi.IstasyonYonetimi.IsKodlari.clsIsKodlari.Instance.VardiyaListesi().Select().Select(r => r["OZEL"]._ToString()));
         }
 

@@ -105,8 +105,8 @@ namespace DRATERA.UretimYonetimi.IsPlanlamasi
                 plan.ID = r[0]._ToIntegerR();
                 plan.PlanKodu = r[1]._ToString();
                 plan.Aciklamasi = r[2]._ToString();
-                plan.Baslangic = r[3]._ToDateTimeR().Date.AddSeconds(r[4]._ToIntegerR());
-                plan.Bitis = r[5]._ToDateTimeR().Date.AddSeconds(r[6]._ToIntegerR());
+                plan.Baslangic = r[3]._ToDateTimeR().Date.Add(TimeSpan.Parse(MyTools.Instance.SayiyiSaate(r[4]._ToIntegerR())));
+                plan.Bitis = r[5]._ToDateTimeR().Date.Add(TimeSpan.Parse(MyTools.Instance.SayiyiSaate(r[6]._ToIntegerR())));
                 plan.SonDurum = (IslemYontemi)r[7]._ToIntegerR();
                 plan.AmbarID = r[8]._ToIntegerR();
             }

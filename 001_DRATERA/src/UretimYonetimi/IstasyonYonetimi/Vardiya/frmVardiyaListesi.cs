@@ -36,7 +36,7 @@ namespace DRATERA.UretimYonetimi.IstasyonYonetimi.Vardiya
             foreach (string kolon in new[] { "ID", "OZEL", "VARDIYA1", "VARDIYA2" }) gridView1.Columns[kolon].Visible = false;
         }
 
-        /// <summary>A time written as HH:mm or HH:mm:ss, as seconds since midnight.</summary>
+        /// <summary>A time written as HH:mm or HH:mm:ss, as the number SaatiSayiya packs.</summary>
         static int Saniye(object saat)
         {
             TimeSpan t = TimeSpan.Parse(saat._ToString());
