@@ -21,8 +21,10 @@ namespace DRATERA.SevkiyatModulu
 
         private void frmSevkiyatPersoneliniDegistir_Load(object sender, EventArgs e)
         {
-            gridControl1.DataSource = MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, "SELECT ID, UNVAN AS PERSONEL, KULLANICI_ADI AS [KULLANICI ADI] FROM LANRERO_KULLANICILAR WHERE DEPO_ID = @AMBAR_ID ORDER BY UNVAN",
+            DataTable dt = MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, "SELECT ID, UNVAN AS PERSONEL, KULLANICI_ADI AS [KULLANICI ADI] FROM LANRERO_KULLANICILAR WHERE DEPO_ID = @AMBAR_ID ORDER BY UNVAN",
                 CommandType.Text, 60, out MyConnect.Instance.exp, new MyConnect.KomutArgumanlari { Parametre = _AmbarID, ParametreAdi = "@AMBAR_ID" });
+            foreach (DataRow satir in dt.Rows) satir[2] = MyCrypto.Instance.SifreyiCoz(satir[2]._ToString(), "USERNAME_SALT_PLACEHOLDER");
+            gridControl1.DataSource = dt;
             gridView1.OptionsBehavior.Editable = false;
             gridView1.Columns[0].Visible = false;
             // The slip's present staff member is focused.

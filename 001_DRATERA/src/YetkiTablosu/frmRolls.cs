@@ -66,7 +66,9 @@ namespace DRATERA.YetkiTablosu
             int rolID = RolID;
             txtRolAdi.Text = gridView1.RowCount > 0 ? gridView1.GetFocusedRowCellValue(gridView1.Columns["NAME_"])._ToString() : "";
             gridControl2.DataSource = Secimli("SELECT ID, KODU, NAME_ FROM LANRERO_AUTHORITIES ORDER BY KODU", "SELECT AUTHID FROM LANRERO_ROLL_AUTH WHERE ROLLID = @ROLLID", rolID);
-            gridControl3.DataSource = Secimli("SELECT ID, KULLANICI_ADI, UNVAN FROM LANRERO_KULLANICILAR ORDER BY KULLANICI_ADI", "SELECT USERID FROM LANRERO_USR_ROLL WHERE ROLLID = @ROLLID", rolID);
+            DataTable kullanicilar = Secimli("SELECT ID, KULLANICI_ADI, UNVAN FROM LANRERO_KULLANICILAR ORDER BY KULLANICI_ADI", "SELECT USERID FROM LANRERO_USR_ROLL WHERE ROLLID = @ROLLID", rolID);
+            foreach (DataRow satir in kullanicilar.Rows) satir["KULLANICI_ADI"] = MyCrypto.Instance.SifreyiCoz(satir["KULLANICI_ADI"]._ToString(), "USERNAME_SALT_PLACEHOLDER");
+            gridControl3.DataSource = kullanicilar;
             foreach (DevExpress.XtraGrid.Views.Grid.GridView view in new[] { gridView2, gridView3 })
             {
                 foreach (DevExpress.XtraGrid.Columns.GridColumn kolon in view.Columns)
