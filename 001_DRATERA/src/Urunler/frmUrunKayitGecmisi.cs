@@ -54,11 +54,11 @@ namespace DRATERA.Urunler
                 txtGuncellenenTarıh.Text = item.Guncellenmetarihi == "" ? "-------------------------" : item.Guncellenmetarihi;
                 // The user lookup runs only for non-zero ids, and its result is dereferenced
                 // without a null check.
-                txtGuncelleyenKisi.Text = item.guncelleyenKullanıcı != 0 ? clsIsKodlari.Instance.KullaniciGetir(item.guncelleyenKullanıcı).KULLANICI : "-------------------------";
+                txtGuncelleyenKisi.Text = item.guncelleyenKullanıcı != 0 ? clsIsKodlari.Instance.KullaniciGetir(item.guncelleyenKullanıcı).UNVAN : "-------------------------";
                 txtKisaAd.Text = item.MALZEME_ACIKLAMASI;
                 txtUzunAd.Text = item.UZUN_ACIKLAMASI;
                 txtUrunKod.Text = item.MALZEME_KODU;
-                txtOlusturan.Text = item.OlusturanKullanıcı != 0 ? clsIsKodlari.Instance.KullaniciGetir(item.OlusturanKullanıcı).KULLANICI : "-------------------------"; ;
+                txtOlusturan.Text = item.OlusturanKullanıcı != 0 ? clsIsKodlari.Instance.KullaniciGetir(item.OlusturanKullanıcı).UNVAN : "-------------------------"; ;
                 txtOlusturulanTarih.Text = item.olusturulmatarihi == "" ? "-------------------------" : item.olusturulmatarihi;
             }
         }
