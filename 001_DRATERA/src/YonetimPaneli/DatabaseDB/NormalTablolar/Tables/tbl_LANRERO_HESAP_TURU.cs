@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 
 namespace DRATERA.YonetimPaneli.DatabaseDB.NormalTablolar.Tables
 {
@@ -19,6 +20,9 @@ namespace DRATERA.YonetimPaneli.DatabaseDB.NormalTablolar.Tables
                 "[KODU] [nvarchar](10) NULL,[ACIKLAMASI] [nvarchar](100) NULL," +
                 "CONSTRAINT [PK_LANRERO_HESAP_TURU] PRIMARY KEY CLUSTERED ([ID] ASC)WITH (PAD_INDEX = OFF, STATISTICS_NORECOMPUTE = OFF, IGNORE_DUP_KEY = OFF, ALLOW_ROW_LOCKS = ON, ALLOW_PAGE_LOCKS = ON) ON [PRIMARY]) ON [PRIMARY]"
             });
+            // The account types are written once, into an empty table: a demand and a time deposit account.
+            if (MyLibrary.MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "SELECT COUNT(ID) FROM LANRERO_HESAP_TURU", CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp) == 0)
+                MyLibrary.MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "INSERT INTO LANRERO_HESAP_TURU (KODU, ACIKLAMASI) VALUES ('VADESİZ', 'VADESİZ HESAP'), ('VADELİ', 'VADELİ HESAP')", CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp);
         }
     }
 }
