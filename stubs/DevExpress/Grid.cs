@@ -386,7 +386,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private PropertyDescriptorCollection fields = PropertyDescriptorCollection.Empty;
         private readonly Dictionary<Tuple<object, GridColumn>, object> unbound = new Dictionary<Tuple<object, GridColumn>, object>();
         private int focusedRow = InvalidRowHandle;
-        private bool arranging, loading, rowEdited, attached;
+        private bool arranging, loading, rowEdited, attached, pushing;
         private GridColumn sortColumn;
         private bool sortAscending = true;
         private string findText = "";
@@ -808,8 +808,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             };
             t.CellValuePushed += (s, e) =>
             {
+                // Where CellValueChanging moves the focus, the table commits the pending value once
+                // more as it leaves the cell; the value stays on the row it was made on alone.
+                if (pushing) return;
                 var column = ColumnOf(e.ColumnIndex);
-                CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, column, e.Value));
+                pushing = true;
+                try { CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, column, e.Value)); }
+                finally { pushing = false; }
                 SetRowCellValue(e.RowIndex, column, e.Value);
                 rowEdited = true;
             };

@@ -162,15 +162,20 @@ namespace DRATERA.Tests
                     Func<string[]> siparisler = () => Enumerable.Range(0, liste.RowCount).Select(i => liste.GetRowCellDisplayText(i, liste.Columns[3])).ToArray();
                     Olay(menu, "btnSevkedilmeyiBekleyenKayitlariYenile_Click", null, EventArgs.Empty);
                     for (int i = 0; i < 100 && !siparisler().Contains("K-2"); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
-                    liste.SetRowCellValue(Array.IndexOf(siparisler(), "K-1"), liste.Columns[2], true);
+                    // K-2's box is clicked; the table keeps the tick when it leaves the cell.
+                    int k2 = Array.IndexOf(siparisler(), "K-2");
+                    DataGridView tablo = Alan<DevExpress.XtraGrid.GridControl>(menu, "gridControl3").Controls.OfType<DataGridView>().Single();
+                    tablo.CurrentCell = tablo[2, k2];
+                    typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tablo, new object[] { new DataGridViewCellEventArgs(2, k2) });
+                    tablo.EndEdit();
 
                     MesajaCevap(DialogResult.Yes);
                     Olay(menu, "tsSecilenleriManuelKapat_Click", null, EventArgs.Empty);
-                    for (int i = 0; i < 100 && siparisler().Contains("K-1"); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                    for (int i = 0; i < 100 && siparisler().Contains("K-2"); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
 
-                    Assert.Equal("K-1,1,ALI;K-2,0,", string.Join(";", MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, "SELECT SB.FIS_NO, SB.MANUEL_KAPAT, KL.UNVAN FROM LANRERO_001_SIPARIS_B AS SB LEFT OUTER JOIN LANRERO_KULLANICILAR AS KL ON KL.ID = SB.MANUEL_KAPATAN WHERE SB.FIS_NO LIKE 'K-%' ORDER BY SB.FIS_NO").Select().Select(r => r[0] + "," + r[1] + "," + r[2])));
-                    Assert.DoesNotContain("K-1", siparisler());
-                    Assert.Contains("K-2", siparisler());
+                    Assert.Equal("K-1,0,;K-2,1,ALI", string.Join(";", MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, "SELECT SB.FIS_NO, SB.MANUEL_KAPAT, KL.UNVAN FROM LANRERO_001_SIPARIS_B AS SB LEFT OUTER JOIN LANRERO_KULLANICILAR AS KL ON KL.ID = SB.MANUEL_KAPATAN WHERE SB.FIS_NO LIKE 'K-%' ORDER BY SB.FIS_NO").Select().Select(r => r[0] + "," + r[1] + "," + r[2])));
+                    Assert.DoesNotContain("K-2", siparisler());
+                    Assert.Contains("K-1", siparisler());
                     OturumuKapat(menu);
                 }
             }
