@@ -124,13 +124,14 @@ namespace DRATERA.Tests
         [Fact]
         public void Recipe_WithItsMaterials_IsSavedChangedAndDeletedInItsList()
         {
-            string recete = "SELECT MIKTAR, (SELECT GROUP_CONCAT(URUN_ID || ':' || BIRIM_ID || ':' || MIKTAR) FROM LANRERO_001_RECETE_S WHERE BID = B.ID) FROM LANRERO_001_RECETE_B AS B WHERE KODU = 'R-MASA'";
+            string recete = "SELECT MIKTAR, BIRIM_URETIM_SURESI, (SELECT GROUP_CONCAT(URUN_ID || ':' || BIRIM_ID || ':' || MIKTAR) FROM LANRERO_001_RECETE_S WHERE BID = B.ID) FROM LANRERO_001_RECETE_B AS B WHERE KODU = 'R-MASA'";
             using (frmUretimReceteleriYonetimi f = new frmUretimReceteleriYonetimi())
             {
                 f.Show();
                 Bul<TextBox>(f, "txtKodu").Text = "R-MASA";
                 Bul<TextBox>(f, "txtUrunKodu").Text = "MASA";
                 Bul<TextBox>(f, "txtMiktar").Text = "2";
+                Bul<TextBox>(f, "txtBirimUretimSuresi").Text = "2.5";
                 GridView malzemeler = StokFisleriTests.Izgara(f, "gridControl2");
                 foreach (var (kod, miktar) in new[] { ("TAHTA", 5), ("VIDA", 16) })
                 {
@@ -139,14 +140,14 @@ namespace DRATERA.Tests
                     malzemeler.SetFocusedRowCellValue(malzemeler.Columns[1], miktar);
                 }
                 Bul<Button>(f, "btnKaydet").PerformClick();
-                Assert.Equal($"2,{o.Tahta}:{o.TahtaAdet}:5.0,{o.Vida}:{o.VidaAdet}:16.0", Satirlar(recete));
+                Assert.Equal($"2,2.5,{o.Tahta}:{o.TahtaAdet}:5.0,{o.Vida}:{o.VidaAdet}:16.0", Satirlar(recete));
 
                 Sec(StokFisleriTests.Izgara(f), "R-MASA");
                 Olay(f, "gridView1_DoubleClick", null, EventArgs.Empty);
-                Assert.Equal("MASA", Bul<TextBox>(f, "txtUrunKodu").Text);
+                Assert.Equal("MASA,2.5", Bul<TextBox>(f, "txtUrunKodu").Text + "," + Bul<TextBox>(f, "txtBirimUretimSuresi").Text);
                 ((DataTable)Bul<GridControl>(f, "gridControl2").DataSource).Rows[1][1] = 20;
                 Bul<Button>(f, "btnKaydet").PerformClick();
-                Assert.Equal($"2,{o.Tahta}:{o.TahtaAdet}:5.0,{o.Vida}:{o.VidaAdet}:20.0", Satirlar(recete));
+                Assert.Equal($"2,2.5,{o.Tahta}:{o.TahtaAdet}:5.0,{o.Vida}:{o.VidaAdet}:20.0", Satirlar(recete));
 
                 Sec(StokFisleriTests.Izgara(f), "R-MASA");
                 StokFisleriTests.Diyalogda(d => d.GetType().Name == "MessageBoxForm", d => d.DialogResult = DialogResult.Yes);

@@ -29,6 +29,8 @@ namespace DRATERA.UretimYonetimi.UretimReceteleri
             this.txtUrunKodu = new DevExpress.XtraEditors.TextEdit();
             this.lblMiktar = new DevExpress.XtraEditors.LabelControl();
             this.txtMiktar = new DevExpress.XtraEditors.TextEdit();
+            this.lblBirimUretimSuresi = new DevExpress.XtraEditors.LabelControl();
+            this.txtBirimUretimSuresi = new DevExpress.XtraEditors.TextEdit();
             this.btnYeni = new DevExpress.XtraEditors.SimpleButton();
             this.btnSil = new DevExpress.XtraEditors.SimpleButton();
             this.btnSatirEkle = new DevExpress.XtraEditors.SimpleButton();
@@ -88,10 +90,12 @@ namespace DRATERA.UretimYonetimi.UretimReceteleri
             this.panelDetay.Controls.Add(this.txtUrunKodu);
             this.panelDetay.Controls.Add(this.lblMiktar);
             this.panelDetay.Controls.Add(this.txtMiktar);
+            this.panelDetay.Controls.Add(this.lblBirimUretimSuresi);
+            this.panelDetay.Controls.Add(this.txtBirimUretimSuresi);
             this.panelDetay.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelDetay.Location = new System.Drawing.Point(0, 220);
             this.panelDetay.Name = "panelDetay";
-            this.panelDetay.Size = new System.Drawing.Size(700, 70);
+            this.panelDetay.Size = new System.Drawing.Size(700, 98);
             this.panelDetay.TabIndex = 3;
             // 
             // lblKodu
@@ -149,6 +153,20 @@ namespace DRATERA.UretimYonetimi.UretimReceteleri
             this.txtMiktar.Name = "txtMiktar";
             this.txtMiktar.Size = new System.Drawing.Size(220, 20);
             this.txtMiktar.TabIndex = 3;
+            // 
+            // lblBirimUretimSuresi
+            // 
+            this.lblBirimUretimSuresi.Location = new System.Drawing.Point(12, 69);
+            this.lblBirimUretimSuresi.Name = "lblBirimUretimSuresi";
+            this.lblBirimUretimSuresi.Size = new System.Drawing.Size(100, 13);
+            this.lblBirimUretimSuresi.Text = "BİRİM ÜRETİM SÜRESİ (DK)";
+            // 
+            // txtBirimUretimSuresi
+            // 
+            this.txtBirimUretimSuresi.Location = new System.Drawing.Point(122, 66);
+            this.txtBirimUretimSuresi.Name = "txtBirimUretimSuresi";
+            this.txtBirimUretimSuresi.Size = new System.Drawing.Size(220, 20);
+            this.txtBirimUretimSuresi.TabIndex = 4;
             // 
             // panelControl1
             // 
@@ -245,6 +263,8 @@ namespace DRATERA.UretimYonetimi.UretimReceteleri
         private DevExpress.XtraEditors.TextEdit txtUrunKodu;
         private DevExpress.XtraEditors.LabelControl lblMiktar;
         private DevExpress.XtraEditors.TextEdit txtMiktar;
+        private DevExpress.XtraEditors.LabelControl lblBirimUretimSuresi;
+        private DevExpress.XtraEditors.TextEdit txtBirimUretimSuresi;
         private DevExpress.XtraEditors.SimpleButton btnYeni;
         private DevExpress.XtraEditors.SimpleButton btnSil;
         private DevExpress.XtraEditors.SimpleButton btnSatirEkle;

@@ -42,7 +42,7 @@ namespace DRATERA.UretimYonetimi.UretimReceteleri
         private void Temizle()
         {
             _id = 0;
-            txtKodu.Text = txtAciklamasi.Text = txtUrunKodu.Text = "";
+            txtKodu.Text = txtAciklamasi.Text = txtUrunKodu.Text = txtBirimUretimSuresi.Text = "";
             txtMiktar.Text = "1";
             _satirlar = new DataTable();
             _satirlar.Columns.Add("ÜRÜN KODU");
@@ -67,6 +67,7 @@ namespace DRATERA.UretimYonetimi.UretimReceteleri
             txtAciklamasi.Text = recete.ACIKLAMASI;
             txtUrunKodu.Text = recete.URUN_KODU;
             txtMiktar.Text = recete.MIKTAR.ToString();
+            txtBirimUretimSuresi.Text = recete.BirimUretimSuresi.ToString();
             foreach (clsReceteS satir in recete.SATIRLAR)
                 _satirlar.Rows.Add(satir.URUN_KODU, satir.MIKTAR);
         }
@@ -84,7 +85,7 @@ namespace DRATERA.UretimYonetimi.UretimReceteleri
         private void btnKaydet_Click(object sender, EventArgs e)
         {
             clsOrtak.Instance.UrunID_(txtUrunKodu.Text, out int urunID, out int birimID, out string birim);
-            clsReceteB recete = new clsReceteB { ID = _id, KODU = txtKodu.Text, ACIKLAMASI = txtAciklamasi.Text, URUN_ID = urunID, BIRIM_ID = birimID, MIKTAR = txtMiktar.Text._StringToDouble() };
+            clsReceteB recete = new clsReceteB { ID = _id, KODU = txtKodu.Text, ACIKLAMASI = txtAciklamasi.Text, URUN_ID = urunID, BIRIM_ID = birimID, MIKTAR = txtMiktar.Text._StringToDouble(), BirimUretimSuresi = txtBirimUretimSuresi.Text._StringToDouble() };
             foreach (DataRow satir in _satirlar.Select())
             {
                 clsOrtak.Instance.UrunID_(satir[0]._ToString(), out int malzemeID, out int malzemeBirimID, out birim);
