@@ -218,7 +218,9 @@ namespace DRATERA
 
         /// <summary>
         /// The product list: each product's stock from the stock view, in its main unit, in the
-        /// selected warehouse only when chkSadeceSecilenDepo is ticked. Column 0 is the product ID.
+        /// selected warehouse only when chkSadeceSecilenDepo is ticked; the products whose code or
+        /// description holds the search text, finished products (MAMUL) only when chkMamul is ticked.
+        /// Column 0 is the product ID.
         /// </summary>
         private async void GetProductAsync()
         {
@@ -226,10 +228,13 @@ namespace DRATERA
             string sql = "SELECT MZ.ID, MZ.KODU, MZ.ACIKLAMASI AS [AÇIKLAMASI], KT.ACIKLAMA AS [KATEGORİ], SUM(ISNULL(ST.[BIRIM ADET], 0)) AS [MİKTAR], MB.KODU AS [BİRİM] " +
                 "FROM LANRERO_" + f + "_MALZEME AS MZ LEFT OUTER JOIN LANRERO_VW_" + f + "_STOK AS ST ON ST.ITEM_ID = MZ.ID AND (@AMBAR_ID = 0 OR ST.AMBAR_ID = @AMBAR_ID) " +
                 "LEFT OUTER JOIN LANRERO_" + f + "_KATEGORI AS KT ON MZ.KATEGORI_ID = KT.ID LEFT OUTER JOIN LANRERO_" + f + "_MALZEME_BIRIMI AS MB ON MZ.ANABIRIM_ID = MB.ID " +
+                "WHERE (MZ.KODU LIKE @ARA OR MZ.ACIKLAMASI LIKE @ARA) AND (@MAMUL = 0 OR MZ.TURU IN (SELECT ID FROM LANRERO_TURU WHERE CODE = 'MAMUL')) " +
                 "GROUP BY MZ.ID, MZ.KODU, MZ.ACIKLAMASI, KT.ACIKLAMA, MB.KODU ORDER BY MZ.KODU";
-            int ambar = chkSadeceSecilenDepo.Checked ? cmbCalistigiAmbar.SelectedValue._ToIntegerR() : 0;
+            int ambar = chkSadeceSecilenDepo.Checked ? cmbCalistigiAmbar.SelectedValue._ToIntegerR() : 0, mamul = chkMamul.Checked ? 1 : 0;
+            string ara = "%" + txtUrunListesi.Text.Trim() + "%";
             DataTable dt = await Task.Run(() => MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, sql, CommandType.Text, 60, out MyConnect.Instance.exp,
-                new MyConnect.KomutArgumanlari { Parametre = ambar, ParametreAdi = "@AMBAR_ID" }));
+                new MyConnect.KomutArgumanlari { Parametre = ambar, ParametreAdi = "@AMBAR_ID" }, new MyConnect.KomutArgumanlari { Parametre = ara, ParametreAdi = "@ARA" },
+                new MyConnect.KomutArgumanlari { Parametre = mamul, ParametreAdi = "@MAMUL" }));
             gridControl2.DataSource = dt;
             if (gridView2.Columns.Count > 0) gridView2.Columns[0].Visible = false;
             gridView2.BestFitColumns();
@@ -237,13 +242,15 @@ namespace DRATERA
 
         /// <summary>
         /// The address list of the selected warehouse: what stands on each address per product and
-        /// lot, as the address report computes it.
+        /// lot, as the address report computes it, on the addresses or products whose code or
+        /// description holds the search text.
         /// </summary>
         private async void GetProductAdressAsync()
         {
             int ambar = cmbCalistigiAmbar.SelectedValue._ToIntegerR();
             if (ambar == 0) return;
-            DataTable dt = await Task.Run(() => Raporlar.StokRaporlari.AdresRaporlari.clsAdresRaporlari.Instance.AdresMiktarlari(ambar, true));
+            string ara = txtVeri.Text.Trim();
+            DataTable dt = await Task.Run(() => Raporlar.StokRaporlari.AdresRaporlari.clsAdresRaporlari.Instance.AdresMiktarlari(ambar, true, ara));
             gridControl1.DataSource = dt;
             if (gridView1.Columns.Count > 1) gridView1.Columns[0].Visible = gridView1.Columns[1].Visible = false;
             gridView1.BestFitColumns();

@@ -183,6 +183,32 @@ namespace DRATERA.Tests
         }
 
         [Fact]
+        public void ProductList_FollowsItsSearchText_AndTheFinishedProductTick()
+        {
+            MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "INSERT INTO LANRERO_001_MALZEME (KODU, ACIKLAMASI, TURU) VALUES ('P1', 'PIRINC', (SELECT ID FROM LANRERO_TURU WHERE CODE = 'MAMUL')), ('P2', 'PIRINC UNU', 1), ('B1', 'BULGUR', 1)");
+            try
+            {
+                using (frmGiris giris = new frmGiris())
+                {
+                    frmAnaMenu2 menu = GirisYap(giris, "ali");
+                    GridView liste = Alan<GridView>(menu, "gridView2");
+                    Func<string> urunler = () => string.Join(",", Enumerable.Range(0, liste.RowCount).Select(i => liste.GetRowCellDisplayText(i, liste.Columns[1])));
+                    Yaz(menu, "txtUrunListesi", "Pirinc");
+                    Tikla(menu, "btnUrunleriGetir");
+                    for (int i = 0; i < 100 && urunler() != "P1,P2"; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                    Assert.Equal("P1,P2", urunler());
+
+                    Alan<CheckBox>(menu, "chkMamul").Checked = true;
+                    Tikla(menu, "btnUrunleriGetir");
+                    for (int i = 0; i < 100 && urunler() != "P1"; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                    Assert.Equal("P1", urunler());
+                    OturumuKapat(menu);
+                }
+            }
+            finally { MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "DELETE FROM LANRERO_001_MALZEME"); }
+        }
+
+        [Fact]
         public void TakingOrdersBackFromStaff_WithTheSapLinkOn_ClearsOnlyTheOrdersSapApproves()
         {
             MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "INSERT INTO LANRERO_001_SIPARIS_B (FIS_NO, TUR, AMBAR_ID, MANUEL_KAPAT, DEPO_PERSONELI, TARIH) VALUES ('S-1', 1, 1, 0, 7, '2024-05-02'), ('', 1, 1, 0, 7, '2024-05-03')");

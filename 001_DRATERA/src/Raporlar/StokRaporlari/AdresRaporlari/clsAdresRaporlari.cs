@@ -15,18 +15,20 @@ namespace DRATERA.Raporlar.StokRaporlari.AdresRaporlari
 
         /// <summary>
         /// What stands on each address of the warehouse: one row per address and product, and per
-        /// lot when lotlu; addresses that come to zero are left out.
+        /// lot when lotlu; addresses that come to zero are left out. Given a search text, only the
+        /// addresses or products whose code or description holds it.
         /// </summary>
-        public DataTable AdresMiktarlari(int ambarID, bool lotlu)
+        public DataTable AdresMiktarlari(int ambarID, bool lotlu, string ara = "")
         {
             return MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, string.Format(@"SELECT AR.ADRESID, AR.ITEM_ID, AD.KODU AS [ADRES KODU], AD.AÇIKLAMASI AS [ADRES],
 MZ.KODU AS [ÜRÜN KODU], MZ.ACIKLAMASI AS [ÜRÜN], {1}SUM(CASE AR.G_C WHEN 0 THEN AR.MIKTAR * (AR.CARPAN_2 / AR.CARPAN_1) ELSE AR.MIKTAR * (AR.CARPAN_2 / AR.CARPAN_1) * -1 END) AS [MİKTAR], MB.KODU AS [BİRİM]
 FROM LANRERO_{0}_ADRES_SATIRLARI AS AR LEFT OUTER JOIN dbo.ADRESLER AS AD ON AR.ADRESID = AD.BOLUM_ID
 LEFT OUTER JOIN LANRERO_{0}_MALZEME AS MZ ON AR.ITEM_ID = MZ.ID LEFT OUTER JOIN LANRERO_{0}_MALZEME_BIRIMI AS MB ON MZ.ANABIRIM_ID = MB.ID
-WHERE AR.AMBAR_ID = @AMBAR_ID GROUP BY AR.ADRESID, AR.ITEM_ID, AD.KODU, AD.AÇIKLAMASI, MZ.KODU, MZ.ACIKLAMASI, MB.KODU{2}
+WHERE AR.AMBAR_ID = @AMBAR_ID {3}GROUP BY AR.ADRESID, AR.ITEM_ID, AD.KODU, AD.AÇIKLAMASI, MZ.KODU, MZ.ACIKLAMASI, MB.KODU{2}
 HAVING SUM(CASE AR.G_C WHEN 0 THEN AR.MIKTAR * (AR.CARPAN_2 / AR.CARPAN_1) ELSE AR.MIKTAR * (AR.CARPAN_2 / AR.CARPAN_1) * -1 END) <> 0
-ORDER BY AD.KODU, MZ.KODU{2}", clsGenel.User.firmaBilgileri.FirmaKodu, lotlu ? "AR.LOT_NO AS [LOT NO], " : "", lotlu ? ", AR.LOT_NO" : ""), CommandType.Text, 60, out MyConnect.Instance.exp,
-                new MyConnect.KomutArgumanlari { Parametre = ambarID, ParametreAdi = "@AMBAR_ID" });
+ORDER BY AD.KODU, MZ.KODU{2}", clsGenel.User.firmaBilgileri.FirmaKodu, lotlu ? "AR.LOT_NO AS [LOT NO], " : "", lotlu ? ", AR.LOT_NO" : "",
+                ara == "" ? "" : "AND (AD.KODU LIKE @ARA OR AD.AÇIKLAMASI LIKE @ARA OR MZ.KODU LIKE @ARA OR MZ.ACIKLAMASI LIKE @ARA) "), CommandType.Text, 60, out MyConnect.Instance.exp,
+                new MyConnect.KomutArgumanlari { Parametre = ambarID, ParametreAdi = "@AMBAR_ID" }, new MyConnect.KomutArgumanlari { Parametre = "%" + ara + "%", ParametreAdi = "@ARA" });
         }
 
         /// <summary>
