@@ -159,7 +159,7 @@ namespace DRATERA.UretimYonetimi.UretimReceteleri
             this.lblBirimUretimSuresi.Location = new System.Drawing.Point(12, 69);
             this.lblBirimUretimSuresi.Name = "lblBirimUretimSuresi";
             this.lblBirimUretimSuresi.Size = new System.Drawing.Size(100, 13);
-            this.lblBirimUretimSuresi.Text = "BİRİM ÜRETİM SÜRESİ (DK)";
+            this.lblBirimUretimSuresi.Text = "BİRİM SÜRE (DK)";
             // 
             // txtBirimUretimSuresi
             // 
