@@ -48,7 +48,7 @@ namespace DRATERA.Tests
                 }
                 finally
                 {
-                    kurlar.Kill();
+                    if (!kurlar.HasExited) kurlar.Kill();
                     Directory.Delete(klasor, true);
                 }
             }
