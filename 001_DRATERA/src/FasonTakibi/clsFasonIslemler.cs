@@ -61,8 +61,8 @@ namespace DRATERA.FasonTakibi
         }
 
         /// <summary>
-        /// Loads one order by ID, or builds a blank one when ID is 0. The returned object always
-        /// ends its four lists with an empty placeholder row.
+        /// Loads one order by ID, or builds a blank one when ID is 0, or gives null when no order
+        /// has that ID. A returned object always ends its four lists with an empty placeholder row.
         /// </summary>
         public clsFasonB FasonGetir(int ID)
         {
@@ -104,7 +104,7 @@ namespace DRATERA.FasonTakibi
                     .Rows)
                 {
                     // ID is unique, so at most one row is expected; if none matches, f stays null
-                    // and the placeholder adds below throw NullReferenceException.
+                    // and null is returned before the placeholder adds below.
                     f = new clsFasonB
                     {
                         ID = r[0]._ToIntegerR(),
@@ -158,6 +158,9 @@ namespace DRATERA.FasonTakibi
                 }
                 
             }
+
+            if (f == null)
+                return null;
 
             // Each list gets one empty row at its end, for new and loaded orders alike;
             // FasonKaydet skips rows with ItemID 0, so this placeholder is never written.
@@ -276,6 +279,9 @@ namespace DRATERA.FasonTakibi
                     new MyLibrary.MyConnect.KomutArgumanlari { Parametre = fason.Ekleyen, ParametreAdi = "@EKLEYEN" },
                     new MyLibrary.MyConnect.KomutArgumanlari { Parametre = fason.Eklenme, ParametreAdi = "@EKLENME" }
                     );
+
+                if (fason.ID <= 0)
+                    return;
             }
             else
             {

@@ -46,6 +46,12 @@ namespace DRATERA.FasonTakibi
             cmbAmbar.ValueMember = "DEPO_ID";
             cmbAmbar.DataSource = clsAmbarlar.Instance.AmbarListesi(clsGenel.User.firmaBilgileri.FirmaID);
             _fason = clsFasonIslemler.Instance.FasonGetir(_ID);
+            if (_fason == null)
+            {
+                MessageBox.Show("SEÇİLEN KAYIT SİLİNMİŞTİR.", "KULLANICI BİLGİSİ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                this.Close();
+                return;
+            }
             txtTalepNo.Text = _fason.TalepNo;
             dtTarih.Value = _fason.Tarih;
             if (_fason.ID == 0)
