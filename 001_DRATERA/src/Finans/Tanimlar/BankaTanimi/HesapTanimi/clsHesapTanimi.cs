@@ -108,7 +108,7 @@ namespace DRATERA.Finans.Tanimlar.BankaTanimi.HesapTanimi
         {
             clsHesap banka = new clsHesap();
 
-            DataTable dt = MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, $"SELECT AKTIF, KODU, ACIKLAMA, OZEL_KOD, IBAN, HESAP_ID, DOVIZ_ID FROM LANRERO_{clsGenel.User.firmaBilgileri.FirmaKodu}_HESAP WHERE ID = {ID}", CommandType.Text, 60, out MyConnect.Instance.exp);
+            DataTable dt = MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, $"SELECT AKTIF, KODU, ACIKLAMA, OZEL_KOD, IBAN, HESAP_ID, DOVIZ_ID, BANKA_ID FROM LANRERO_{clsGenel.User.firmaBilgileri.FirmaKodu}_HESAP WHERE ID = {ID}", CommandType.Text, 60, out MyConnect.Instance.exp);
             // Column indexes follow the SELECT list order; changing the query means changing these
             // indexes.
             foreach (DataRow item in dt.Rows)
@@ -121,6 +121,7 @@ namespace DRATERA.Finans.Tanimlar.BankaTanimi.HesapTanimi
                 banka.iBan = item[4]._ToString();
                 banka.HesapID = item[5]._ToIntegerR();
                 banka.DovizID = item[6]._ToIntegerR();
+                banka.BankaID = item[7]._ToIntegerR();
             }
 
             return banka;
