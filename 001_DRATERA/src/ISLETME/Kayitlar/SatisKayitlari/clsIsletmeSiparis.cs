@@ -218,10 +218,10 @@ new MyConnect.KomutArgumanlari { Parametre = dt2._ToDateTimeOnly(), ParametreAdi
             // text. It must stay writable and allow 10 characters.
             _dt.Columns[6].ReadOnly = false;
             _dt.Columns[6].MaxLength = 10;
-            Parallel.For(0, _dt.Rows.Count, i =>
+            for (int i = 0; i < _dt.Rows.Count; i++)
             {
                 _dt.Rows[i][6] = MyTools.Instance.SayiyiSaate(_dt.Rows[i][6]._ToIntegerR());
-            });
+            }
             return _dt;
         }
 
