@@ -55,6 +55,7 @@ namespace DRATERA.ISLETME.Tanimlar.Alan_Masa_Yonetimi.AlanYonetimi
                 else
                 {
                     MessageBox.Show("GİRİLEN ALAN KODU KULLANILMIŞTIR.", "KULLANICI BİLGİSİ", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return;
                 }
             }
             else
@@ -71,10 +72,12 @@ namespace DRATERA.ISLETME.Tanimlar.Alan_Masa_Yonetimi.AlanYonetimi
                     });
                 }
                 else
+                {
                     MessageBox.Show("GİRİLEN ALAN KODU KULLANILMIŞTIR.", "KULLANICI BİLGİSİ", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return;
+                }
             }
-            // Also runs after the duplicate warning, so the form closes whether or not anything
-            // was saved.
+            // Only reached after a save; after the duplicate warning the form stays open.
             this.Close();
         }
 
