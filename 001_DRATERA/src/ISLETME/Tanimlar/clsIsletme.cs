@@ -267,10 +267,10 @@ namespace DRATERA.ISLETME.Tanimlar
         internal List<clsIsletmeKategorileri> IsletmeKategorileriGetir()
         {
             List<clsIsletmeKategorileri> list = new List<clsIsletmeKategorileri>();
-            // Categories of every firm are listed here, unlike IsletmeKategorileri, which filters
-            // by firm and active state. Columns are read by position: 2 is the raw DURUMU flag and
+            // Categories of the current firm are listed here, both active and passive, unlike
+            // IsletmeKategorileri, which also filters by active state. Columns are read by position: 2 is the raw DURUMU flag and
             // 3 is its display text.
-            foreach (DataRow item in MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, "SELECT ID, ACIKLAMASI AS [KATEGORİ],DURUMU, CASE DURUMU WHEN 0 THEN 'PASİF' ELSE 'AKTİF' END DURUMU FROM LANRERO_ISLETME_KATEGORILERI ORDER BY 1", CommandType.Text, 60, out MyConnect.Instance.exp).Rows)
+            foreach (DataRow item in MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, string.Format("SELECT ID, ACIKLAMASI AS [KATEGORİ],DURUMU, CASE DURUMU WHEN 0 THEN 'PASİF' ELSE 'AKTİF' END DURUMU FROM LANRERO_ISLETME_KATEGORILERI WHERE FIRMA_ID={0} ORDER BY 1", clsGenel.User.firmaBilgileri.FirmaID), CommandType.Text, 60, out MyConnect.Instance.exp).Rows)
             {
                 list.Add(new clsIsletmeKategorileri
                 {
