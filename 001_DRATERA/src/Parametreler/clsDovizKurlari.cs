@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
+using System.Net;
 using System.Xml;
 
 namespace DRATERA.Parametreler
@@ -95,7 +96,8 @@ namespace DRATERA.Parametreler
 
         /// <summary>
         /// Returns false only when an exception escapes outside the per-currency handling, for
-        /// example from the count query; per-currency failures still return true.
+        /// example from the count query or when no sheet can be fetched; per-currency failures
+        /// still return true.
         /// </summary>
         public bool KurlariCek(DateTime _dt)
         {
@@ -127,9 +129,9 @@ namespace DRATERA.Parametreler
                     return true; 
                 }
 
-                // Steps back one day per failed load until some sheet loads; there is no limit, so
-                // if no sheet can ever be fetched this loop never ends.
-                while (true)
+                // Steps back one day per missing sheet, at most 30 days; a failure to reach the
+                // server, or no sheet within 30 days, ends the attempt.
+                for (int gun = 0; ; gun++)
                 {
                     // Sheet URL is yyyyMM/ddMMyyyy.xml with month and day padded to two digits,
                     // e.g. 5 March 2024 gives 202403/05032024.xml.
@@ -139,11 +141,12 @@ namespace DRATERA.Parametreler
                     try
                     {
                         document.Load(reader);
-                        // Only a successful load leaves the loop; any load failure moves dt back
-                        // one day and tries again.
+                        // Only a successful load leaves the loop; a connection failure or the 31st
+                        // failed load returns false, any other failure moves dt back one day.
                         break;
                     }
-                    catch (Exception) { dt = dt.AddDays(-1); }
+                    catch (WebException ex) when (ex.Status != WebExceptionStatus.ProtocolError) { throw; }
+                    catch (Exception) when (gun < 30) { dt = dt.AddDays(-1); }
                 }
 
                 foreach (string dovizTuru in cur_list)
