@@ -108,7 +108,7 @@ namespace DRATERA.SevkiyatModulu
             // The outgoing movements are fetched in one query for all receipts and attached by
             // matching GIRIS_SERI_ID (column 7) back to the receipt ID. This query only runs after
             // the first loop has filled lst, because the IN list is built from the receipt IDs.
-            foreach (DataRow row in MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, string.Format("SELECT ST.ID, FB.TARIH, AM.ACIKLAMASI, FB.FIS_NO, ST.LOT_NO, ST.MIKTAR, MB.KODU, GIRIS_SERI_ID, FB.ID, SC.ACIKLAMASI, FB.IS_FATURA FROM LANRERO_{0}_SERILOT AS ST " +
+            foreach (DataRow row in MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, string.Format("SELECT ST.ID, FB.TARIH, AM.ACIKLAMASI, FB.FIS_NO, ST.LOT_NO, ST.MIKTAR, MB.KODU, GIRIS_SERI_ID, FB.ID, SC.ACIKLAMASI, FB.IS_FATURA, FB.TUR FROM LANRERO_{0}_SERILOT AS ST " +
                "LEFT OUTER JOIN LANRERO_{0}_FSATIR AS FS ON ST.SATIR_ID = FS.ID LEFT OUTER JOIN LANRERO_{0}_FBASLIK AS FB ON FS.BASLIK_ID = FB.ID " +
                "LEFT OUTER JOIN LANRERO_{0}_MALZEME_BIRIMI AS MB ON ST.BIRIM_ID = MB.ID LEFT OUTER JOIN LANRERO_AMBARLAR AS AM ON FS.AMBAR_ID = AM.ID " +
                "LEFT OUTER JOIN LANRERO_{0}_CARILER AS SC ON FB.CARI_ID=SC.ID WHERE ST.GIRIS_SERI_ID IN ({1}) AND FB.IPTAL_EDEN IS NULL AND FB.SILEN_KULLANICI IS NULL ORDER BY FB.TARIH", clsGenel.User.firmaBilgileri.FirmaKodu, string.Join(",", lst.Select(x => x.ID).ToList())), CommandType.Text, 60, out MyConnect.Instance.exp).Rows)
@@ -124,7 +124,8 @@ namespace DRATERA.SevkiyatModulu
                         Birim = row[6]._ToString(),
                         F_ID = row[8]._ToIntegerR(),
                         cariUnvan = row[9]._ToString(),
-                        IsFatura = row[10]._ToBooleanR()
+                        IsFatura = row[10]._ToBooleanR(),
+                        Turu = row[11]._ToIntegerR()
                     });
             return lst;
         }
@@ -132,9 +133,9 @@ namespace DRATERA.SevkiyatModulu
         private List<clsLotTakipGiris> LotTakip(int itemID, int AmbarId)
         {
             List<clsLotTakipGiris> lst = new List<clsLotTakipGiris>();
-            // This select has no FB.TUR column, so Turu keeps its default on every receipt. The
-            // column positions after position 9 are one lower than in the unfiltered overload.
-            foreach (DataRow row in MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, string.Format("SELECT ST.ID, FB.TARIH, AM.ACIKLAMASI, FB.FIS_NO, ST.LOT_NO, ST.MIKTAR, MB.KODU, FB.ID, ST.SKT, SC.ACIKLAMASI, FB.IS_FATURA FROM LANRERO_{0}_SERILOT AS ST " +
+            // This select reads FB.TUR into Turu, with the same column positions as in the
+            // unfiltered overload.
+            foreach (DataRow row in MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, string.Format("SELECT ST.ID, FB.TARIH, AM.ACIKLAMASI, FB.FIS_NO, ST.LOT_NO, ST.MIKTAR, MB.KODU, FB.ID, ST.SKT, SC.ACIKLAMASI, FB.TUR, FB.IS_FATURA FROM LANRERO_{0}_SERILOT AS ST " +
                "LEFT OUTER JOIN LANRERO_{0}_FSATIR AS FS ON ST.SATIR_ID = FS.ID LEFT OUTER JOIN LANRERO_{0}_FBASLIK AS FB ON FS.BASLIK_ID = FB.ID " +
                "LEFT OUTER JOIN LANRERO_{0}_MALZEME_BIRIMI AS MB ON ST.BIRIM_ID = MB.ID LEFT OUTER JOIN LANRERO_AMBARLAR AS AM ON ST.AMBAR_ID = AM.ID " +
                "LEFT OUTER JOIN LANRERO_{0}_CARILER AS SC ON FB.CARI_ID=SC.ID WHERE ST.GIRIS_SERI_ID IS NULL AND ST.ITEM_ID = {1} AND FB.IPTAL_EDEN IS NULL AND FB.SILEN_KULLANICI IS NULL and ST.AMBAR_ID = {2} ORDER BY FB.TARIH", clsGenel.User.firmaBilgileri.FirmaKodu, itemID, AmbarId), CommandType.Text, 60, out MyConnect.Instance.exp).Rows)
@@ -150,14 +151,15 @@ namespace DRATERA.SevkiyatModulu
                     F_ID = row[7]._ToIntegerR(),
                     SKT = row[8]._ToDateTimeR(),
                     cariUnvan = row[9]._ToString(),
-                    IsFatura = row[10]._ToBooleanR(),
+                    Turu = row[10]._ToIntegerR(),
+                    IsFatura = row[11]._ToBooleanR(),
                     Cikislar = new List<clsLotTakipCikis>()
                 }
                 );
             // In this overload the warehouse name of an outgoing movement comes from the document
             // header's AMBAR_ID1. The unfiltered overload takes it from the row's AMBAR_ID.
             // Receipts here are filtered and named by the lot's own ST.AMBAR_ID.
-            foreach (DataRow row in MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, string.Format("SELECT ST.ID, FB.TARIH, AM.ACIKLAMASI, FB.FIS_NO, ST.LOT_NO, ST.MIKTAR, MB.KODU, GIRIS_SERI_ID, FB.ID, SC.ACIKLAMASI, FB.IS_FATURA FROM LANRERO_{0}_SERILOT AS ST " +
+            foreach (DataRow row in MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, string.Format("SELECT ST.ID, FB.TARIH, AM.ACIKLAMASI, FB.FIS_NO, ST.LOT_NO, ST.MIKTAR, MB.KODU, GIRIS_SERI_ID, FB.ID, SC.ACIKLAMASI, FB.IS_FATURA, FB.TUR FROM LANRERO_{0}_SERILOT AS ST " +
                "LEFT OUTER JOIN LANRERO_{0}_FSATIR AS FS ON ST.SATIR_ID = FS.ID LEFT OUTER JOIN LANRERO_{0}_FBASLIK AS FB ON FS.BASLIK_ID = FB.ID " +
                "LEFT OUTER JOIN LANRERO_{0}_MALZEME_BIRIMI AS MB ON ST.BIRIM_ID = MB.ID LEFT OUTER JOIN LANRERO_AMBARLAR AS AM ON FB.AMBAR_ID1 = AM.ID " +
                "LEFT OUTER JOIN LANRERO_{0}_CARILER AS SC ON FB.CARI_ID=SC.ID WHERE ST.GIRIS_SERI_ID IN ({1}) AND FB.IPTAL_EDEN IS NULL AND FB.SILEN_KULLANICI IS NULL ORDER BY FB.TARIH", clsGenel.User.firmaBilgileri.FirmaKodu, string.Join(",", lst.Select(x => x.ID).ToList())), CommandType.Text, 60, out MyConnect.Instance.exp).Rows)
@@ -173,7 +175,8 @@ namespace DRATERA.SevkiyatModulu
                         Birim = row[6]._ToString(),
                         F_ID = row[8]._ToIntegerR(),
                         cariUnvan = row[9]._ToString(),
-                        IsFatura = row[10]._ToBooleanR()
+                        IsFatura = row[10]._ToBooleanR(),
+                        Turu = row[11]._ToIntegerR()
                     });
             return lst;
         }
