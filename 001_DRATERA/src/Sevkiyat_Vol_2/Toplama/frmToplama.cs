@@ -55,11 +55,11 @@ namespace DRATERA.Sevkiyat_Vol_2.Toplama
             // document headers in FBASLIK.
             if (this._Tip == -1)
             {
-                sql = "SELECT ISNULL(IPTAL_EDEN, 0) + ISNULL(SILEN_KULLANICI, 0) FROM LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_SIPARIS_B WHERE ID IN (" + idListesi + ")";
+                sql = "SELECT ISNULL(MAX(ISNULL(IPTAL_EDEN, 0) + ISNULL(SILEN_KULLANICI, 0)), 0) FROM LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_SIPARIS_B WHERE ID IN (" + idListesi + ")";
             }
             else
             {
-                sql = "SELECT ISNULL(IPTAL_EDEN, 0) + ISNULL(SILEN_KULLANICI, 0) FROM LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_FBASLIK WHERE ID IN (" + idListesi + ")";
+                sql = "SELECT ISNULL(MAX(ISNULL(IPTAL_EDEN, 0) + ISNULL(SILEN_KULLANICI, 0)), 0) FROM LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_FBASLIK WHERE ID IN (" + idListesi + ")";
             }
             // A result above zero means a cancel or delete mark. The lines still load, but the
             // add-address menu and Save are hidden.
