@@ -581,8 +581,8 @@ namespace DRATERA.Sevkiyat_Vol_2
                         new MyConnect.KomutArgumanlari { Parametre = MyExtension._ToIntegerR(dr[6]), ParametreAdi = "@BIRIM_ID" },
                         new MyConnect.KomutArgumanlari { Parametre = MyExtension._ToIntegerR(dr[7]), ParametreAdi = "@AMBAR_ID" },
                         new MyConnect.KomutArgumanlari { Parametre = MyExtension._ToIntegerR(dr[8]), ParametreAdi = "@G_C" },
-                        new MyConnect.KomutArgumanlari { Parametre = MyExtension._ToIntegerR(dr[9]), ParametreAdi = "@CARPAN1" },
-                        new MyConnect.KomutArgumanlari { Parametre = MyExtension._ToIntegerR(dr[10]), ParametreAdi = "@CARPAN2" },
+                        new MyConnect.KomutArgumanlari { Parametre = MyExtension._ToDoubleR(dr[9]), ParametreAdi = "@CARPAN1" },
+                        new MyConnect.KomutArgumanlari { Parametre = MyExtension._ToDoubleR(dr[10]), ParametreAdi = "@CARPAN2" },
                         new MyConnect.KomutArgumanlari { Parametre = MyExtension._ToIntegerR(dr[11]), ParametreAdi = "@PERSONEL_ID" },
                         new MyConnect.KomutArgumanlari { Parametre = MyExtension._ToDateTime(dr[12]), ParametreAdi = "@TARIH" },
                         new MyConnect.KomutArgumanlari { Parametre = MyExtension._ToIntegerR(dr[13]), ParametreAdi = "@FSATIR_ID" },
@@ -605,7 +605,7 @@ namespace DRATERA.Sevkiyat_Vol_2
                 {
                     // Document-line rows. Here index 13 is ISNULL(FSATIR_ID,0), and TIP comes from
                     // the TURU value of the joined document line.
-                    MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "insert into LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_ADRES_SATIRLARI " +
+                    MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "insert into LANRERO_" + frmNo + "_ADRES_SATIRLARI " +
                        "(ADRESID,KISA_ACIKLAMA,UZUN_ACIKLAMA,MIKTAR,ITEM_ID,BIRIM_ID,AMBAR_ID,G_C ,CARPAN_1,CARPAN_2,PERSONEL,TARIH,FSATIR_ID,LOT_ID,LOT_NO,TIP) " +
                        "VALUES(@ADRES_ID,@KISA_ADRES,@UZUN_ADRES,@MIKTAR,@ITEM_ID,@BIRIM_ID,@AMBAR_ID,@G_C ,@CARPAN1,@CARPAN2,@PERSONEL_ID,@TARIH,@FSATIR_ID,@LOT_ID,@LOT_NO,@TIP)", 
                        CommandType.Text, 60, out MyConnect.Instance.exp,
@@ -617,8 +617,8 @@ namespace DRATERA.Sevkiyat_Vol_2
                        new MyConnect.KomutArgumanlari { Parametre = MyExtension._ToIntegerR(dr[6]), ParametreAdi = "@BIRIM_ID" },
                        new MyConnect.KomutArgumanlari { Parametre = MyExtension._ToIntegerR(dr[7]), ParametreAdi = "@AMBAR_ID" },
                        new MyConnect.KomutArgumanlari { Parametre = MyExtension._ToIntegerR(dr[8]), ParametreAdi = "@G_C" },
-                       new MyConnect.KomutArgumanlari { Parametre = MyExtension._ToIntegerR(dr[9]), ParametreAdi = "@CARPAN1" },
-                       new MyConnect.KomutArgumanlari { Parametre = MyExtension._ToIntegerR(dr[10]), ParametreAdi = "@CARPAN2" },
+                       new MyConnect.KomutArgumanlari { Parametre = MyExtension._ToDoubleR(dr[9]), ParametreAdi = "@CARPAN1" },
+                       new MyConnect.KomutArgumanlari { Parametre = MyExtension._ToDoubleR(dr[10]), ParametreAdi = "@CARPAN2" },
                        new MyConnect.KomutArgumanlari { Parametre = MyExtension._ToIntegerR(dr[11]), ParametreAdi = "@PERSONEL_ID" },
                        new MyConnect.KomutArgumanlari { Parametre = MyExtension._ToDateTimeR(dr[12]), ParametreAdi = "@TARIH" },
                        new MyConnect.KomutArgumanlari { Parametre = MyExtension._ToIntegerR(dr[13]), ParametreAdi = "@FSATIR_ID" },
@@ -650,8 +650,8 @@ namespace DRATERA.Sevkiyat_Vol_2
                        new MyConnect.KomutArgumanlari { Parametre = MyExtension._ToIntegerR(dr[6]), ParametreAdi = "@BIRIM_ID" },
                        new MyConnect.KomutArgumanlari { Parametre = MyExtension._ToIntegerR(dr[7]), ParametreAdi = "@AMBAR_ID" },
                        new MyConnect.KomutArgumanlari { Parametre = MyExtension._ToIntegerR(dr[8]), ParametreAdi = "@G_C" },
-                       new MyConnect.KomutArgumanlari { Parametre = MyExtension._ToIntegerR(dr[9]), ParametreAdi = "@CARPAN1" },
-                       new MyConnect.KomutArgumanlari { Parametre = MyExtension._ToIntegerR(dr[10]), ParametreAdi = "@CARPAN2" },
+                       new MyConnect.KomutArgumanlari { Parametre = MyExtension._ToDoubleR(dr[9]), ParametreAdi = "@CARPAN1" },
+                       new MyConnect.KomutArgumanlari { Parametre = MyExtension._ToDoubleR(dr[10]), ParametreAdi = "@CARPAN2" },
                        new MyConnect.KomutArgumanlari { Parametre = MyExtension._ToIntegerR(dr[11]), ParametreAdi = "@PERSONEL_ID" },
                        new MyConnect.KomutArgumanlari { Parametre = MyExtension._ToDateTimeR(dr[12]), ParametreAdi = "@TARIH" },
                        new MyConnect.KomutArgumanlari { Parametre = MyExtension._ToIntegerR(dr[13]), ParametreAdi = "@FSATIR_ID" },
@@ -683,8 +683,8 @@ namespace DRATERA.Sevkiyat_Vol_2
                       new MyConnect.KomutArgumanlari { Parametre = MyExtension._ToIntegerR(dr[6]), ParametreAdi = "@BIRIM_ID" },
                       new MyConnect.KomutArgumanlari { Parametre = MyExtension._ToIntegerR(dr[7]), ParametreAdi = "@AMBAR_ID" },
                       new MyConnect.KomutArgumanlari { Parametre = MyExtension._ToIntegerR(dr[8]), ParametreAdi = "@G_C" },
-                      new MyConnect.KomutArgumanlari { Parametre = MyExtension._ToIntegerR(dr[9]), ParametreAdi = "@CARPAN1" },
-                      new MyConnect.KomutArgumanlari { Parametre = MyExtension._ToIntegerR(dr[10]), ParametreAdi = "@CARPAN2" },
+                      new MyConnect.KomutArgumanlari { Parametre = MyExtension._ToDoubleR(dr[9]), ParametreAdi = "@CARPAN1" },
+                      new MyConnect.KomutArgumanlari { Parametre = MyExtension._ToDoubleR(dr[10]), ParametreAdi = "@CARPAN2" },
                       new MyConnect.KomutArgumanlari { Parametre = MyExtension._ToIntegerR(dr[11]), ParametreAdi = "@PERSONEL_ID" },
                       new MyConnect.KomutArgumanlari { Parametre = MyExtension._ToDateTimeR(dr[12]), ParametreAdi = "@TARIH" },
                       new MyConnect.KomutArgumanlari { Parametre = MyExtension._ToIntegerR(dr[13]), ParametreAdi = "@FSATIR_ID" },
