@@ -60,7 +60,7 @@ WHERE FB.TARIH BETWEEN @DT1 AND @DT2", CommandType.Text, 60, out MyConnect.Insta
             else
             {
                 // ID is an int embedded in the text, so it is limited to digits.
-                foreach (DataRow dr in MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, $"SELECT AMBAR_ID, TARIH, EKLEYEN, EKLENME, DURUMU, NOT_, GUNCELLEYEN, GUNCELLENME FROM LANRERO_{clsGenel.User.firmaBilgileri.FirmaKodu}_SEVKIYAT_V2_B WHERE ID = {ID}", CommandType.Text, 60, out MyConnect.Instance.exp).Rows)
+                foreach (DataRow dr in MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, $"SELECT AMBAR_ID, TARIH, EKLEYEN, EKLENME, DURUMU, NOT_, GUNCELLEYEN, GUNCELLENME, TERMINAL_PERSONELI FROM LANRERO_{clsGenel.User.firmaBilgileri.FirmaKodu}_SEVKIYAT_V2_B WHERE ID = {ID}", CommandType.Text, 60, out MyConnect.Instance.exp).Rows)
                 {
                     _sevkiyat.ID = ID;
                     _sevkiyat.AmbarID = dr[0]._ToIntegerR();
@@ -71,6 +71,7 @@ WHERE FB.TARIH BETWEEN @DT1 AND @DT2", CommandType.Text, 60, out MyConnect.Insta
                     _sevkiyat.Not = dr[5]._ToString();
                     _sevkiyat.GuncelleyenID = dr[6]._ToIntegerR();
                     _sevkiyat.GuncellenmeTarihi = dr[7]._ToDateTimeR();
+                    _sevkiyat.TerminalPersoneli = dr[8]._ToIntegerR();
                     _sevkiyat.Satirlar = new List<SevkiyatS>();
                     _sevkiyat.Odemeler = new List<SevkiyatO>();
                 }
@@ -164,6 +165,8 @@ LEFT OUTER JOIN LANRERO_{clsGenel.User.firmaBilgileri.FirmaKodu}_CARILER AS CR W
                 // columns are.
                 MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, $"UPDATE LANRERO_{clsGenel.User.firmaBilgileri.FirmaKodu}_SEVKIYAT_V2_B SET TARIH = @TARIH, GUNCELLEYEN = @GUNCELLEYEN, GUNCELLENME = @GUNCELLENME, NOT_ = @NOT_, TERMINAL_PERSONELI = @TERMINAL_PERSONELI WHERE ID = @ID", CommandType.Text, 60, out MyConnect.Instance.exp, _lst.ToArray());
             }
+            if (MyConnect.Instance.exp != null)
+                return 0;
             // The same list is reused for the line and payment parameters, so the header
             // parameters must be removed first.
             _lst.Clear();
