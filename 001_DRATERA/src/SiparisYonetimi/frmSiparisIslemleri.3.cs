@@ -289,7 +289,7 @@ namespace DRATERA.SiparisYonetimi
                                 });
                             _nFrm.ShowDialog();
                             if (_nFrm.Kayit)
-                                foreach (clsSiparisSatir m in _sip.Satirlar.Where(x => x.SatirNo == MyExtension._ToIntegerR(gridView1.GetFocusedRowCellValue(gridView1.Columns[22]))).ToList())
+                                foreach (clsSiparisSatir m in _sip.Satirlar.Where(x => x.SatirNo == MyExtension._ToIntegerR(gridView1.GetRowCellValue(gridView1.RowCount - 1, gridView1.Columns[22]))).ToList())
                                     m.Ozellikleri = _nFrm.Satirlar;
                         }
 
