@@ -78,9 +78,8 @@ namespace DRATERA.StokFisleri
 			// goods total is zero or negative, VAT stays 0.
 			if ((num > 0.0))
 			{
-				// This loop also includes lines that are not visible, so a hidden line's Hesap
-				// adds to VAT even though it is left out of num.
-				foreach (clsSiparisSatir current in gelen.Satirlar)
+				// This loop takes only visible lines, the same lines that are counted in num.
+				foreach (clsSiparisSatir current in gelen.Satirlar.Where((clsSiparisSatir x) => x.visi))
 				{
 					num4 += (current.Hesap + current.Hesap * num2 / num) * current.KdvOran / 100.0;
 				}
@@ -569,8 +568,7 @@ namespace DRATERA.StokFisleri
 							MyConnect instance2 = MyConnect.Instance;
 							string myConnect2 = clsGenel.MyConnect;
 							// BirimID is built straight into the SQL text. When BirimID is 0 no
-							// unit row matches, so @CARPAN1 and @CARPAN2 are never added and the
-							// INSERT is missing those parameters.
+							// unit row matches, so @CARPAN1 and @CARPAN2 are added as 1 and 1.
 							string parCtlstr2 = "SELECT CARPAN1, CARPAN2 FROM LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_MALZEME_BIRIMI WHERE ID = " + satir.BirimID + "";
 							int parType2 = (int)CommandType.Text;
 							int parCmdTimout2 = 60;
@@ -590,6 +588,19 @@ namespace DRATERA.StokFisleri
 								list.Add(new MyConnect.KomutArgumanlari
 								{
 									Parametre = dataRow[1]._ToDoubleR(),
+									ParametreAdi = "@CARPAN2"
+								});
+							}
+							if (dataTable.Rows.Count == 0)
+							{
+								list.Add(new MyConnect.KomutArgumanlari
+								{
+									Parametre = 1,
+									ParametreAdi = "@CARPAN1"
+								});
+								list.Add(new MyConnect.KomutArgumanlari
+								{
+									Parametre = 1,
 									ParametreAdi = "@CARPAN2"
 								});
 							}
@@ -867,6 +878,19 @@ namespace DRATERA.StokFisleri
 							list2.Add(new MyConnect.KomutArgumanlari
 							{
 								Parametre = dataRow2[1]._ToDoubleR(),
+								ParametreAdi = "@CARPAN2"
+							});
+						}
+						if (!list2.Exists((MyConnect.KomutArgumanlari x) => x.ParametreAdi == "@CARPAN1"))
+						{
+							list2.Add(new MyConnect.KomutArgumanlari
+							{
+								Parametre = num5,
+								ParametreAdi = "@CARPAN1"
+							});
+							list2.Add(new MyConnect.KomutArgumanlari
+							{
+								Parametre = num6,
 								ParametreAdi = "@CARPAN2"
 							});
 						}
@@ -1175,7 +1199,21 @@ namespace DRATERA.StokFisleri
 					if (satir.SeriLot)
 					{
 						// The serial/lot rows are deleted only for lines currently flagged as
-						// serial/lot. Gift cards are not reset on this path.
+						// serial/lot. In type 7 documents, gift cards on those rows are reset first.
+						if (gelen.TUR == 7 && MyConnect.Instance.ExecuteScalar(clsGenel.MyConnect, string.Format("SELECT HEDIYE FROM LANRERO_{0}_MALZEME WHERE ID = {1}", clsGenel.User.firmaBilgileri.FirmaKodu, satir.ItemID), CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0])._ToBooleanR())
+						{
+							foreach (DataRow dataRow4 in MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, string.Format("SELECT LOT_NO FROM LANRERO_{0}_SERILOT WHERE SATIR_ID = {1}", clsGenel.User.firmaBilgileri.FirmaKodu, satir.ID), CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0]).Rows)
+							{
+								MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, string.Format("UPDATE HK SET AKTIF_IRSALIYE_ID = 0, AKTIF_TARIHI=NULL, AKTIFLESTIREN = 0, AKTIF = 0 FROM LANRERO_HEDIYE_KART AS HK LEFT OUTER JOIN LANRERO_HEDIYE_KART_TIPI AS HT ON HK.TIP_ID = HT.ID WHERE HT.FIRMA_ID = {0} AND HT.URUN_ID = {1} AND HK.KART_NO = @KART_NO", clsGenel.User.firmaBilgileri.FirmaKodu, satir.ItemID), CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[]
+								{
+									new MyConnect.KomutArgumanlari
+									{
+										Parametre = dataRow4[0]._ToString(),
+										ParametreAdi = "@KART_NO"
+									}
+								});
+							}
+						}
 						MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, string.Format("DELETE FROM LANRERO_{0}_SERILOT WHERE SATIR_ID = {1}", clsGenel.User.firmaBilgileri.FirmaKodu, satir.ID), CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0]);
 					}
 					MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, string.Format("DELETE FROM LANRERO_{0}_FSATIR WHERE ID = {1}", clsGenel.User.firmaBilgileri.FirmaKodu, satir.ID), CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0]);
