@@ -101,8 +101,8 @@ namespace DRATERA.StokFisleri
             // Only the first selected row is considered.
             int rowHandle = grid_drivers.GetSelectedRows()[0];
             object ID = grid_drivers.GetRowCellValue(rowHandle, "ID");
-            // A null ID is the unsaved blank row, which has nothing in the database to delete.
-            if (ID == null)
+            // A null or database-null ID is the unsaved blank row, which has nothing in the database to delete.
+            if (ID == null || ID == DBNull.Value)
             {
                 return;
             }
@@ -135,7 +135,7 @@ namespace DRATERA.StokFisleri
             // example, this driver's EK02 lands in the document's EK06.
             int rowHandle = grid_drivers.GetSelectedRows()[0];
             object ID = grid_drivers.GetRowCellValue(rowHandle, "ID");
-            if (ID == null)
+            if (ID == null || ID == DBNull.Value)
             {
                 return;
             }
