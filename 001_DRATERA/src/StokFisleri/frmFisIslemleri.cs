@@ -56,7 +56,7 @@ namespace DRATERA.StokFisleri
                         {
                             // An exhausted lot is refused only when _G_C is true. Otherwise it is
                             // still added with its zero quantity.
-                            if (_dt.Rows[0][1]._ToIntegerR() == 0 && _G_C == true)
+                            if (Math.Round(_dt.Rows[0][1]._ToDoubleR(), 6) == 0 && _G_C == true)
                             {
                                 MessageBox.Show($"OKUTULAN LOT {lot} AMBARDA BİTMİŞTİR.", clsLang.Instance.dilGetir(1019), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             }
@@ -514,7 +514,7 @@ namespace DRATERA.StokFisleri
             }
             catch (Exception)
             {
-                return;
+                throw;
             }
             finally
             {
