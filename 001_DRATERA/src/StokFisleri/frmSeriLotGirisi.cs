@@ -318,8 +318,8 @@ namespace DRATERA.StokFisleri
 
         /// <summary>
         /// In selection modes only rows flagged visi count, and their total must equal
-        /// UretilecekMiktar exactly. The comparison is double equality, so the totals must match to
-        /// the last bit. A required amount of zero or less skips the check.
+        /// UretilecekMiktar exactly. The comparison is made in decimal, so binary rounding of the
+        /// summed doubles does not count. A required amount of zero or less skips the check.
         /// </summary>
         private void btnKaydet_Click(object sender, EventArgs e)
         {
@@ -328,7 +328,7 @@ namespace DRATERA.StokFisleri
 
                 if (UretilecekMiktar > 0)
                 {
-                    if (liste.Where(x => x.visi).ToList().Sum(x => x.Miktar) != UretilecekMiktar)
+                    if (liste.Where(x => x.visi).ToList().Sum(x => (decimal)x.Miktar) != (decimal)UretilecekMiktar)
                     {
                         MessageBox.Show(string.Format("{0} {1} - {2}'.\n{3}", clsLang.Instance.dilGetir(2510), UretilecekMiktar, Birim, clsLang.Instance.dilGetir(2511)), clsLang.Instance.dilGetir(2509), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
@@ -347,7 +347,7 @@ namespace DRATERA.StokFisleri
             {
                 if (UretilecekMiktar > 0)
                 {
-                    if (liste.ToList().Sum(x => x.Miktar) != UretilecekMiktar)
+                    if (liste.ToList().Sum(x => (decimal)x.Miktar) != (decimal)UretilecekMiktar)
                     {
                         MessageBox.Show(string.Format("{0} {1} - {2}'\n{3}", clsLang.Instance.dilGetir(2512), UretilecekMiktar, Birim, clsLang.Instance.dilGetir(2513)), clsLang.Instance.dilGetir(2509), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
@@ -389,11 +389,11 @@ namespace DRATERA.StokFisleri
             }
             else if (e.KeyCode == System.Windows.Forms.Keys.Delete)
             {
-                // The focused row handle is used as an index into liste. This matches only while
-                // the grid shows the list unsorted and unfiltered.
+                // The row object behind the focused handle is removed from liste, so sorting and
+                // filtering in the grid do not change which lot is deleted.
                 if (gridView1.FocusedRowHandle >= 0 && gridView1.FocusedRowHandle < liste.Count)
                 {
-                    liste.RemoveAt(gridView1.FocusedRowHandle);
+                    liste.Remove(gridView1.GetRow(gridView1.FocusedRowHandle) as clsSeriLot);
                     VeriGetir();
                 }
             }
