@@ -193,7 +193,7 @@ namespace DRATERA.Tests
         internal static T Bul<T>(Form form, string ad) where T : Control => (T)form.Controls.Find(ad, true)[0];
 
         [Fact]
-        public void SlipExtras_AreShownAndSavedOnEverySelectedSlip()
+        public void SlipExtras_AreShown_AndTheEditedOnesSavedOnEverySelectedSlip()
         {
             int id1 = clsStokFisiIslemleri.Instance.FisEkle(Fis(6, Satir(1, o.Adet, 1))), id2 = clsStokFisiIslemleri.Instance.FisEkle(Fis(6, Satir(1, o.Adet, 1)));
             MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, $"UPDATE LANRERO_001_FBASLIK SET EK02 = 'ESKİ' WHERE ID = {id1}");
@@ -204,7 +204,7 @@ namespace DRATERA.Tests
                 Bul<Control>(form, "txtEK1").Text = "PLAKA 34";
                 Bul<Button>(form, "btnSave").PerformClick();
             }
-            Assert.Equal("PLAKA 34,ESKİ,0;PLAKA 34,ESKİ,0", Satirlar($"SELECT EK01, EK02, __exported FROM LANRERO_001_FBASLIK WHERE ID IN ({id1}, {id2})"));
+            Assert.Equal("PLAKA 34,ESKİ,0;PLAKA 34,,0", Satirlar($"SELECT EK01, EK02, __exported FROM LANRERO_001_FBASLIK WHERE ID IN ({id1}, {id2})"));
         }
 
         [Fact]

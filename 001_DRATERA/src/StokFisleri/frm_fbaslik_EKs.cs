@@ -12,6 +12,7 @@ namespace DRATERA.StokFisleri
     public partial class frm_fbaslik_EKs : Form
     {
         int[] _fbaslik_ids;
+        string[] _loadedTexts;
 
         public frm_fbaslik_EKs(int[] fbaslik_ids)
         {
@@ -24,7 +25,7 @@ namespace DRATERA.StokFisleri
                 "WHERE ID IN  (" + string.Join(",", _fbaslik_ids) + ")";
             DataRow dr;
             // Only the first returned row fills the boxes; with several ids the window shows one
-            // header's values but saves to all of them.
+            // header's values but saves only the edited fields to all of them.
             dr = MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, query, CommandType.Text, 60, out MyConnect.Instance.exp).Rows[0];
             txtEK1.Text = dr.Field<string>("EK01");
             txtEK2.Text = dr.Field<string>("EK02");
@@ -36,6 +37,7 @@ namespace DRATERA.StokFisleri
             txtEK8.Text = dr.Field<string>("EK08");
             txtEK9.Text = dr.Field<string>("EK09");
             txtEK10.Text = dr.Field<string>("EK10");
+            _loadedTexts = new string[] { txtEK1.Text, txtEK2.Text, txtEK3.Text, txtEK4.Text, txtEK5.Text, txtEK6.Text, txtEK7.Text, txtEK8.Text, txtEK9.Text, txtEK10.Text };
 
         }
 
@@ -66,19 +68,23 @@ namespace DRATERA.StokFisleri
             };
 
             // Saving is skipped only when all ten fields are empty; with at least one value
-            // filled, every field is written, so an empty box clears that column on every selected
-            // header.
+            // filled, every edited field is written, so a box emptied clears that column on every
+            // selected header.
             if (_texts.Where(x => string.IsNullOrEmpty(x)).Count() > 9)
                 return;
 
             // Single quotes are doubled because the values are placed inside quoted SQL literals;
             // the null check keeps Replace from being called on a null text.
             string[] _safeTexts = _texts.Select(x => x == null ? x : x.Replace("'", "''")).ToArray();
+            string _setPart = "";
+            for (int k = 0; k < _texts.Length; k++)
+                if (_texts[k] != _loadedTexts[k])
+                    _setPart += "EK" + (k + 1).ToString("00") + "='" + _safeTexts[k] + "',";
 
             for (int i = 0; i < _fbaslik_ids.Length; i++)
             {
                 // Setting __exported to 0 marks the header for re-export after its fields change.
-                var qQuery = $@"UPDATE LANRERO_{clsGenel.User.firmaBilgileri.FirmaKodu}_FBASLIK SET EK01='{_safeTexts[0]}',EK02='{_safeTexts[1]}',EK03='{_safeTexts[2]}',EK04='{_safeTexts[3]}',EK05='{_safeTexts[4]}',EK06='{_safeTexts[5]}',EK07='{_safeTexts[6]}',EK08='{_safeTexts[7]}',EK09='{_safeTexts[8]}',EK10='{_safeTexts[9]}',__exported = 0" + $" WHERE ID = {_fbaslik_ids[i]}";
+                var qQuery = $@"UPDATE LANRERO_{clsGenel.User.firmaBilgileri.FirmaKodu}_FBASLIK SET {_setPart}__exported = 0" + $" WHERE ID = {_fbaslik_ids[i]}";
                 if (MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, qQuery, CommandType.Text, 60, out MyConnect.Instance.exp))
                 {
                     // Close is called inside the loop after the first successful update, so later
