@@ -179,8 +179,8 @@ LEFT OUTER JOIN LANRERO_KULLANICILAR AS KL ON FB.PERSONEL_ID = KL.ID WHERE TD_FI
 
             #region Detail_1
 
-            // These bands are never added to the loaded report, so the detail data member set
-            // below only reaches them, not the bands saved in the template.
+            // These bands are never added to the loaded report; the detail report bands saved in
+            // the template are given the data source separately below.
             DevExpress.XtraReports.UI.DetailReportBand detailReportBand1 = new DevExpress.XtraReports.UI.DetailReportBand();
             DevExpress.XtraReports.UI.DetailBand detailBand1 = new DevExpress.XtraReports.UI.DetailBand();
 
@@ -193,6 +193,12 @@ LEFT OUTER JOIN LANRERO_KULLANICILAR AS KL ON FB.PERSONEL_ID = KL.ID WHERE TD_FI
             // Set the master and detail report data source and data member,
             report.DataMember = "dtTalepB"; report.DataSource = dts;
             detailReportBand1.DataMember = "dtTalepS"; detailReportBand1.DataSource = dts;
+            foreach (Band band in report.Bands)
+            {
+                DetailReportBand kayitliDetay = band as DetailReportBand;
+                if (kayitliDetay != null)
+                    kayitliDetay.DataSource = dts;
+            }
 
             detailReportBand1.Level = 0;
             detailReportBand1.Name = "DetailReport";
