@@ -114,6 +114,8 @@ namespace DRATERA.UretimYonetimi.IsIstasyonlari
                     Parametre = aktif,
                     ParametreAdi = "@AKTIFMI"
                 });
+            if (MyConnect.Instance.exp != null)
+                return 0;
             foreach (var item in lst)
             {
                 MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect,
