@@ -80,13 +80,13 @@ namespace DRATERA.UretimYonetimi.IsIstasyonlari
         private void gridView1_DoubleClick(object sender, EventArgs e)
         {
             // In selection mode a double-click returns the focused row through secilen and closes
-            // the form. Otherwise it opens the focused station for editing.
+            // the form. Otherwise, with permission 174, it opens the focused station for editing.
             if (gridView1.RowCount > 0 && Secim)
             {
                 secilen = gridView1.GetFocusedRow() as System.Data.DataRowView;
                 this.Close();
             }
-            else
+            else if (clsGenel.User.Yetlimi(174))
             {
                 btnIsIstasyonuGuncelle_ItemClick(null, null);
             }
