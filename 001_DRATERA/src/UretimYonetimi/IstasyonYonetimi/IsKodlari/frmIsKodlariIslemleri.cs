@@ -70,13 +70,18 @@ namespace DRATERA.UretimYonetimi.IstasyonYonetimi.IsKodlari
                 if (this._ID == 0)
                 {
                     // Each company has its own table, named from its company code. The result goes
-                    // to MyConnect.Instance.exp, and the dialog closes whether or not the
-                    // statement succeeded.
+                    // to MyConnect.Instance.exp, and the dialog closes only if the statement
+                    // succeeded.
                     MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "INSERT INTO LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_ISTASYON_IS_KODLARI (TYPE_, KODU, ACIKLAMASI) VALUES (@TYPE_, @KODU, @ACIKLAMASI)", CommandType.Text, 60, out MyConnect.Instance.exp, komutArgumanlari.ToArray());
                 }
                 else
                 {
                     MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "UPDATE LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_ISTASYON_IS_KODLARI SET TYPE_ = @TYPE_, KODU = @KODU, ACIKLAMASI = @ACIKLAMASI WHERE ID = @ID", CommandType.Text, 60, out MyConnect.Instance.exp, komutArgumanlari.ToArray());
+                }
+                if (MyConnect.Instance.exp != null)
+                {
+                    MessageBox.Show("İŞLEMİNİZ KAYDEDİLEMEDİ.", "KULLANICI BİLGİSİ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
                 }
                 base.Close();
             }
