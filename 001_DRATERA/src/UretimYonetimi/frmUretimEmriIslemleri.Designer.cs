@@ -179,7 +179,7 @@ namespace DRATERA.UretimYonetimi
             // 
             // dtSaat
             // 
-            this.dtSaat.CustomFormat = "hh:mm";
+            this.dtSaat.CustomFormat = "HH:mm";
             this.dtSaat.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtSaat.Location = new System.Drawing.Point(217, 82);
             this.dtSaat.Name = "dtSaat";
