@@ -87,6 +87,8 @@ namespace DRATERA.UretimYonetimi
                 cmbDepolar.SelectedValue = item.AmbarID;
                 btnReceteBilgisi.Text = item.ReceteAciklamasi;
                 btnReceteBilgisi.Tag = item.UrunID;
+                lblFireDurumu.Text = item.FIRE_USTE_MI ? clsLang.Instance.dilGetir(2167) : clsLang.Instance.dilGetir(2168);
+                lblFireDurumu.Tag = item.FIRE_USTE_MI;
                 txtUrunKodu.Text = item.UrunKodu;
                 txtUrunAciklamasi.Text = item.UrunAciklamasi;
                 dtTarih.Value = item.Tarih;
@@ -126,11 +128,11 @@ namespace DRATERA.UretimYonetimi
         {
             frmUretimReceteleriYonetimi frm = new frmUretimReceteleriYonetimi { Nerden = 2 };
             frm.ShowDialog();
-            // Rows are cleared before checking the dialog result, so closing the picker without a
-            // choice leaves the material grid empty.
-            liste.Clear();
+            // Rows are cleared only when a recipe is chosen, so closing the picker without a
+            // choice keeps the material grid.
             if (frm.ReceteID > 0)
             {
+                liste.Clear();
                 txtUrunKodu.Tag = frm.ReceteID;
                clsReceteB item = clsUretimRecetesi.Instance.receteGetir(frm.ReceteID);
                 lblFireDurumu.Text = item.FIRE_USTE_MI ? clsLang.Instance.dilGetir(2167) : clsLang.Instance.dilGetir(2168);
