@@ -138,8 +138,8 @@ namespace DRATERA.Urunler.BirimSetiYonetimi
             return data;
         }
         /// <summary>
-        /// The unit table uses the user's company while the set table uses frmNo, so the join can
-        /// cross two companies. No barcode slots are added here; Barkod stays an empty list.
+        /// Both the unit table and the set table use frmNo, so the join stays within that
+        /// company. No barcode slots are added here; Barkod stays an empty list.
         /// </summary>
         internal List<clsBirim> birimListesi(string frmNo, int SetID)
         {
@@ -148,7 +148,7 @@ namespace DRATERA.Urunler.BirimSetiYonetimi
                 clsGenel.MyConnect, string.Format(@"SELECT BM.ID, BM.BIRIMSET_ID, BS.ACIKLAMASI, BM.KODU, BM.ANABIRIM, BM.CARPAN1, BM.CARPAN2 " +
                                                   @"FROM LANRERO_{0}_BIRIM AS BM " +
                                                   @"LEFT OUTER JOIN LANRERO_{1}_BIRIMSET AS BS ON BM.BIRIMSET_ID = BS.ID WHERE BM.BIRIMSET_ID = {2}",
-                                                    clsGenel.User.firmaBilgileri.FirmaKodu, frmNo, SetID),
+                                                    frmNo, frmNo, SetID),
                 CommandType.Text, 60, out MyConnect.Instance.exp).Rows)
             {
                 data.Add(new clsBirim()
