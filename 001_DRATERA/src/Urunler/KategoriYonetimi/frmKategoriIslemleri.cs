@@ -92,7 +92,7 @@ namespace DRATERA.Urunler.KategoriYonetimi
                         Renk = chkRenk.Checked,
                         RenKodu = clrSecim.Color.ToArgb(),
                         UstID = _UstID,
-                        SATIR_KODU = (_UstID > 0 ? lblUstRefKodu.Text.Split('-')[0].Trim() + "." + txtKategoriKodu.Text : txtKategoriKodu.Text),
+                        SATIR_KODU = (_UstID > 0 ? lblUstRefKodu.Text.Split('-')[0].Trim() + "." + txtKategoriKodu.Text.PadLeft(3, '0') : txtKategoriKodu.Text.PadLeft(3, '0')),
                         ALT_KATEGORI_SAYISI = 0,
                     });
                 }
