@@ -292,7 +292,7 @@ namespace DRATERA.Urunler
                         }
                         num++;
                     }
-                    this.cmbBirimseti.SelectedIndex = num;
+                    this.cmbBirimseti.SelectedIndex = num < this.cmbBirimseti.Items.Count ? num : -1;
                 }
                 else
                 {
