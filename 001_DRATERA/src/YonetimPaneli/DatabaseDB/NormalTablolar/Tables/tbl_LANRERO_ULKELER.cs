@@ -244,7 +244,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB.NormalTablolar.Tables
             str.Append(",('QA', '', 'Qatar', '974')");
             str.Append(",('RE', '', 'Reunion', '262')");
             str.Append(",('RO', '', 'Romania', '40')");
-            str.Append(",('RU', '', 'Russia', '70')");
+            str.Append(",('RU', '', 'Russia', '7')");
             str.Append(",('RW', '', 'Rwanda', '250')");
             str.Append(",('SH', '', 'Saint Helena', '290')");
             str.Append(",('KN', '', 'Saint Kitts And Nevis', '1869')");
