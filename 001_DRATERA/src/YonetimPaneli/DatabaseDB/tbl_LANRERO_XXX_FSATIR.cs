@@ -110,7 +110,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
             clsTabloIslemleri.instance.KolonEkle(new clsTabloIslemleri.kolonPrm() { tabloAdi = tabloAdi, kolonAdi = "SAP_DocumentNo", createSorgu = "ALTER TABLE LANRERO_" + frmNo + "_FSATIR ADD SAP_DocumentNo nvarchar(50) NOT NULL DEFAULT(N'')" });
             clsTabloIslemleri.instance.KolonEkle(new clsTabloIslemleri.kolonPrm() { tabloAdi = tabloAdi, kolonAdi = "SAP_FicheNoItem", createSorgu = "ALTER TABLE LANRERO_" + frmNo + "_FSATIR ADD SAP_FicheNoItem INT NOT NULL DEFAULT(0)" });
             clsTabloIslemleri.instance.KolonEkle(new clsTabloIslemleri.kolonPrm() { tabloAdi = tabloAdi, kolonAdi = "MUSTERIYE_OZEL", createSorgu = "ALTER TABLE LANRERO_" + frmNo + "_FSATIR ADD MUSTERIYE_OZEL BIT NOT NULL DEFAULT(0)" });
-            clsTabloIslemleri.instance.KolonEkle(new clsTabloIslemleri.kolonPrm() { tabloAdi = tabloAdi, kolonAdi = "MUSTERIYE_OZEL", createSorgu = "ALTER TABLE LANRERO_" + frmNo + "_FSATIR ADD BUNDLE_ID INT NULL" });
+            clsTabloIslemleri.instance.KolonEkle(new clsTabloIslemleri.kolonPrm() { tabloAdi = tabloAdi, kolonAdi = "BUNDLE_ID", createSorgu = "ALTER TABLE LANRERO_" + frmNo + "_FSATIR ADD BUNDLE_ID INT NULL" });
             clsTabloIslemleri.instance.KolonEkle(new clsTabloIslemleri.kolonPrm() { tabloAdi = tabloAdi, kolonAdi = "SEVK_SATIR_ID", createSorgu = "ALTER TABLE LANRERO_" + frmNo + "_FSATIR ADD SEVK_SATIR_ID INT NULL" });
 
             // These SAP text fields all share one shape: NVARCHAR(500), NOT NULL, and an empty
@@ -140,23 +140,23 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
         /// </summary>
         private void TriggerKontrol(string frmNo)
         {
-            // The check matches both the trigger name and its parent table. The trigger name
-            // itself carries no frmNo, so the same name can exist once for each company table.
-            if (MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "SELECT COUNT(id) FROM sysobjects where type = 'TR' AND name = 'DELETE_ENGEL_FIS_S' AND OBJECT_NAME(parent_obj) = 'LANRERO_"+frmNo+"_FSATIR'", CommandType.Text, 60, out MyConnect.Instance.exp) == 0) {
-                // After a delete, if the deleted line had FIS_KILIT = 1, the trigger raises an
+            // The check matches both the trigger name and its parent table. Trigger names are
+            // unique per schema, so new triggers carry frmNo; the older name without it still counts.
+            if (MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "SELECT COUNT(id) FROM sysobjects where type = 'TR' AND name IN ('DELETE_ENGEL_FIS_S', 'DELETE_ENGEL_FIS_S_"+frmNo+"') AND OBJECT_NAME(parent_obj) = 'LANRERO_"+frmNo+"_FSATIR'", CommandType.Text, 60, out MyConnect.Instance.exp) == 0) {
+                // After a delete, if any deleted line had FIS_KILIT = 1, the trigger raises an
                 // error and rolls back the transaction, so the delete is undone.
-                MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "CREATE TRIGGER [dbo].[DELETE_ENGEL_FIS_S] ON [dbo].[LANRERO_"+frmNo+"_FSATIR] AFTER DELETE AS " +
+                MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "CREATE TRIGGER [dbo].[DELETE_ENGEL_FIS_S_"+frmNo+"] ON [dbo].[LANRERO_"+frmNo+"_FSATIR] AFTER DELETE AS " +
                     "declare @ID int " +
                     "declare @FIS_KILIT bit " +
                     "BEGIN " +
                     "if(exists(select * from deleted)) " +
                     "BEGIN " +
-                    "select @ID = ID, @FIS_KILIT=FIS_KILIT FROM deleted " +
+                    "select top 1 @ID = ID, @FIS_KILIT=FIS_KILIT FROM deleted WHERE FIS_KILIT = 1 " +
                     "if(@FIS_KILIT in (1)) " +
                     "BEGIN RAISERROR('FİŞ KİLİTLİ OLDUĞUNDAN DELETE İŞLEMİNİZ ENGELLENDİ', 16,1) ROLLBACK TRANSACTION; RETURN END END END;", CommandType.Text, 20, out MyConnect.Instance.exp);
             }
 
-            // Unlike the delete trigger, this name includes frmNo, so the check only has to look
+            // Like the delete trigger's, this name includes frmNo, so the check only has to look
             // at the name.
             if (MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "SELECT COUNT(*) FROM SYS.OBJECTS WHERE TYPE = 'TR' AND NAME = 'F_INS_SatirCarpanDuzeltimi_" + frmNo + "'", CommandType.Text, 60, out MyConnect.Instance.exp) == 0)
             {
@@ -169,12 +169,8 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
 "DECLARE @SatirID INT \n" + 
 "DECLARE @C1 FLOAT \n" + 
 "DECLARE @C2 FLOAT \n" + 
-"SELECT @SatirID = ID, @C1 = CARPAN1, @C2 = CARPAN2 FROM inserted \n" + 
-"IF @C1 = 0 \n" +
-"SET @C1 = 1 \n" +
-"IF @C2 = 0 \n" +
-"SET @C2 = 1 \n" +
-"UPDATE LANRERO_" + frmNo + "_FSATIR SET CARPAN1 = @C1, CARPAN2 = @C2 WHERE ID = @SatirID \n" + 
+"UPDATE T SET CARPAN1 = CASE WHEN I.CARPAN1 = 0 THEN 1 ELSE I.CARPAN1 END, CARPAN2 = CASE WHEN I.CARPAN2 = 0 THEN 1 ELSE I.CARPAN2 END \n" + 
+"FROM LANRERO_" + frmNo + "_FSATIR T INNER JOIN inserted I ON T.ID = I.ID WHERE I.CARPAN1 = 0 OR I.CARPAN2 = 0 \n" + 
 "END", CommandType.Text, 60, out MyConnect.Instance.exp);
             }
 
@@ -190,12 +186,8 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
 "DECLARE @SatirID INT \n" +
 "DECLARE @C1 FLOAT \n" +
 "DECLARE @C2 FLOAT \n" +
-"SELECT @SatirID = ID, @C1 = CARPAN1, @C2 = CARPAN2 FROM inserted \n" +
-"IF @C1 = 0 \n" +
-"SET @C1 = 1 \n" +
-"IF @C2 = 0 \n" +
-"SET @C2 = 1 \n" +
-"UPDATE LANRERO_" + frmNo + "_FSATIR SET CARPAN1 = @C1, CARPAN2 = @C2 WHERE ID = @SatirID \n" +
+"UPDATE T SET CARPAN1 = CASE WHEN I.CARPAN1 = 0 THEN 1 ELSE I.CARPAN1 END, CARPAN2 = CASE WHEN I.CARPAN2 = 0 THEN 1 ELSE I.CARPAN2 END \n" +
+"FROM LANRERO_" + frmNo + "_FSATIR T INNER JOIN inserted I ON T.ID = I.ID WHERE I.CARPAN1 = 0 OR I.CARPAN2 = 0 \n" +
 "END", CommandType.Text, 60, out MyConnect.Instance.exp);
             }
 
