@@ -60,24 +60,24 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
         }
 
         /// <summary>
-        /// Installs DELETE_ENGEL_FIS_SERILOT on this company's SERILOT table if sysobjects shows
-        /// none with that name on that table. The check is by name only. An existing trigger with
+        /// Installs DELETE_ENGEL_FIS_SERILOT_ plus frmNo on this company's SERILOT table if sysobjects shows
+        /// none with that name, or the older DELETE_ENGEL_FIS_SERILOT, on that table. The check is by name only. An existing trigger with
         /// that name is left as it is, even if its body differs.
         /// </summary>
         private void TriggerKontrol(string frmNo)
         {
             // OBJECT_NAME(parent_obj) ties the lookup to this company's table, for example
             // LANRERO_001_SERILOT.
-            int Kontrol = MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "SELECT COUNT(id) FROM sysobjects where type = 'TR' AND name = 'DELETE_ENGEL_FIS_SERILOT' AND OBJECT_NAME(parent_obj) = 'LANRERO_" + frmNo + "_SERILOT'", CommandType.Text, 60, out MyConnect.Instance.exp);
+            int Kontrol = MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "SELECT COUNT(id) FROM sysobjects where type = 'TR' AND name IN ('DELETE_ENGEL_FIS_SERILOT', 'DELETE_ENGEL_FIS_SERILOT_" + frmNo + "') AND OBJECT_NAME(parent_obj) = 'LANRERO_" + frmNo + "_SERILOT'", CommandType.Text, 60, out MyConnect.Instance.exp);
 
             // Creation happens only when the count is 0, so repeated calls do not attempt a
             // duplicate CREATE TRIGGER.
             if (Kontrol == 0)
             {
                 // This AFTER DELETE trigger raises severity 16 and rolls back the transaction when
-                // the FIS_KILIT value it reads from deleted is 1. That undoes the delete and
+                // any row in deleted has FIS_KILIT 1. That undoes the delete and
                 // reports the error to the caller.
-                MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "CREATE TRIGGER [dbo].[DELETE_ENGEL_FIS_SERILOT] ON [dbo].[LANRERO_" + frmNo + "_SERILOT] AFTER DELETE AS declare @ID int declare @FIS_KILIT bit BEGIN if(exists(select * from deleted)) BEGIN select @ID = ID, @FIS_KILIT=FIS_KILIT FROM deleted if(@FIS_KILIT in (1)) BEGIN RAISERROR('FİŞ KİLİTLİ OLDUĞUNDAN DELETE İŞLEMİNİZ ENGELLENDİ', 16,1) ROLLBACK TRANSACTION; RETURN END END END;", CommandType.Text, 20, out MyConnect.Instance.exp);
+                MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "CREATE TRIGGER [dbo].[DELETE_ENGEL_FIS_SERILOT_" + frmNo + "] ON [dbo].[LANRERO_" + frmNo + "_SERILOT] AFTER DELETE AS BEGIN if(exists(select * from deleted where FIS_KILIT = 1)) BEGIN RAISERROR('FİŞ KİLİTLİ OLDUĞUNDAN DELETE İŞLEMİNİZ ENGELLENDİ', 16,1) ROLLBACK TRANSACTION; RETURN END END;", CommandType.Text, 20, out MyConnect.Instance.exp);
             }
         }
 
