@@ -311,9 +311,9 @@ ALTER TABLE LANRERO_" + frmNo + @"_SIPARIS_S ADD CONSTRAINT FK_LANRERO_" + frmNo
                 // The add and the update are sent as separate batches. SQL Server would reject a
                 // reference to AdetMiktar in the same batch that creates it.
                 MyLibrary.MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, $@"ALTER TABLE LANRERO_{frmNo}_SIPARIS_S ADD AdetMiktar float NOT NULL DEFAULT(1)", CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp);
-                // This copies MIKTAR into every row. Rows where MIKTAR is NULL fail the NOT NULL
-                // rule for AdetMiktar and make the update error, and the error only lands in exp.
-                MyLibrary.MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, $@"UPDATE LANRERO_{frmNo}_SIPARIS_S SET AdetMiktar = MIKTAR", CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp);
+                // This copies MIKTAR into every row where it is not NULL. Rows where MIKTAR is NULL
+                // keep the default of 1 for AdetMiktar. Any error only lands in exp.
+                MyLibrary.MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, $@"UPDATE LANRERO_{frmNo}_SIPARIS_S SET AdetMiktar = MIKTAR WHERE MIKTAR IS NOT NULL", CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp);
 
             }
 
@@ -356,20 +356,12 @@ ALTER TABLE LANRERO_" + frmNo + @"_SIPARIS_S ADD CONSTRAINT FK_LANRERO_" + frmNo
             if (MyLibrary.MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, $"SELECT COUNT(*) FROM SYS.OBJECTS WHERE TYPE = 'TR' AND NAME = 'S_INS_SatirCarpanDuzeltimi_{frmNo}'", CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp) == 0)
             {
 
-                // The trigger reads the inserted rows into scalar variables, so for a multi-row
-                // insert only one of the rows is corrected. For example, inserting rows (C1=0) and
-                // (C1=0) together leaves one of them at 0.
+                // The trigger joins the inserted rows to the table, so every row of a multi-row
+                // insert is corrected.
                 MyLibrary.MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, $@"CREATE TRIGGER [dbo].[S_INS_SatirCarpanDuzeltimi_{frmNo}] ON  [dbo].[LANRERO_{frmNo}_SIPARIS_S] AFTER INSERT AS  
 BEGIN 
-DECLARE @SatirID INT 
-DECLARE @C1 FLOAT 
-DECLARE @C2 FLOAT 
-SELECT @SatirID = ID, @C1 = CARPAN1, @C2 = CARPAN2 FROM inserted 
-IF @C1 = 0 
-SET @C1 = 1 
-IF @C2 = 0 
-SET @C2 = 1 
-UPDATE LANRERO_{frmNo}_SIPARIS_S SET CARPAN1 = @C1, CARPAN2 = @C2 WHERE ID = @SatirID 
+UPDATE S SET CARPAN1 = CASE WHEN i.CARPAN1 = 0 THEN 1 ELSE i.CARPAN1 END, CARPAN2 = CASE WHEN i.CARPAN2 = 0 THEN 1 ELSE i.CARPAN2 END 
+FROM LANRERO_{frmNo}_SIPARIS_S S INNER JOIN inserted i ON S.ID = i.ID 
 END", CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp);
             }
 
@@ -382,15 +374,8 @@ END", CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp);
                 // changes nothing.
                 MyLibrary.MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, $@"CREATE TRIGGER [dbo].[S_UPD_SatirCarpanDuzeltimi_{frmNo}] ON  [dbo].[LANRERO_{frmNo}_SIPARIS_S] AFTER UPDATE AS  
 BEGIN 
-DECLARE @SatirID INT 
-DECLARE @C1 FLOAT 
-DECLARE @C2 FLOAT 
-SELECT @SatirID = ID, @C1 = CARPAN1, @C2 = CARPAN2 FROM inserted 
-IF @C1 = 0 
-SET @C1 = 1 
-IF @C2 = 0 
-SET @C2 = 1 
-UPDATE LANRERO_{frmNo}_SIPARIS_S SET CARPAN1 = @C1, CARPAN2 = @C2 WHERE ID = @SatirID 
+UPDATE S SET CARPAN1 = CASE WHEN i.CARPAN1 = 0 THEN 1 ELSE i.CARPAN1 END, CARPAN2 = CASE WHEN i.CARPAN2 = 0 THEN 1 ELSE i.CARPAN2 END 
+FROM LANRERO_{frmNo}_SIPARIS_S S INNER JOIN inserted i ON S.ID = i.ID 
 END", CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp);
             }
         }
