@@ -1253,11 +1253,11 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
             // only finds a constraint spelled exactly that way.
             if (CheckRelation("FK_LANRERO"+frmNo+"_ISLETME_PAKET_SATIRLARI_LANRERO"+frmNo+"_ISLETME_PAKET_SERVIS"))
                 MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "" +
-                        "ALTER TABLE [dbo].[LANRERO_"+frmNo+"_ISLETME_PAKET_SATIRLARI] WITH CHECK  ADD CONSTRAINT [FK_LANRERO"+ frmNo + "_ISLETME_PAKET_SATIRLARI_LANRERO"+ frmNo + "_ISLETME_PAKET_SERVIS] FOREIGN KEY([PAKET_ID]) REFERENCES [dbo].[LANRERO"+ frmNo + "_ISLETME_PAKET_SERVIS] ([ID]) ON UPDATE NO ACTION  ON DELETE NO ACTION"
+                        "ALTER TABLE [dbo].[LANRERO_"+frmNo+"_ISLETME_PAKET_SATIRLARI] WITH CHECK  ADD CONSTRAINT [FK_LANRERO"+ frmNo + "_ISLETME_PAKET_SATIRLARI_LANRERO"+ frmNo + "_ISLETME_PAKET_SERVIS] FOREIGN KEY([PAKET_ID]) REFERENCES [dbo].[LANRERO_"+ frmNo + "_ISLETME_PAKET_SERVIS] ([ID]) ON UPDATE NO ACTION  ON DELETE NO ACTION"
                         , CommandType.Text, 20, out MyConnect.Instance.exp);
             if (CheckRelation("FK_LANRERO" + frmNo + "_ISLETME_PAKET_SATIRLARI_LANRERO" + frmNo + "_MALZEME"))
                 MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "" +
-                        "ALTER TABLE [dbo].[LANRERO" + frmNo + "_ISLETME_PAKET_SATIRLARI] WITH CHECK  ADD CONSTRAINT [FK_LANRERO" + frmNo + "_ISLETME_PAKET_SATIRLARI_LANRERO" + frmNo + "_MALZEME] FOREIGN KEY([URUN_ID]) REFERENCES [dbo].[LANRERO" + frmNo + "_MALZEME] ([ID]) ON UPDATE NO ACTION  ON DELETE NO ACTION"
+                        "ALTER TABLE [dbo].[LANRERO_" + frmNo + "_ISLETME_PAKET_SATIRLARI] WITH CHECK  ADD CONSTRAINT [FK_LANRERO" + frmNo + "_ISLETME_PAKET_SATIRLARI_LANRERO" + frmNo + "_MALZEME] FOREIGN KEY([URUN_ID]) REFERENCES [dbo].[LANRERO_" + frmNo + "_MALZEME] ([ID]) ON UPDATE NO ACTION  ON DELETE NO ACTION"
                         , CommandType.Text, 20, out MyConnect.Instance.exp);
             #endregion
         }
