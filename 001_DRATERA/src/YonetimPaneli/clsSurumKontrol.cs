@@ -120,15 +120,14 @@ namespace DRATERA.YonetimPaneli
                     MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "ALTER TABLE LANRERO_AKTARIM_PARAM ADD KontrolAlani INT NOT NULL DEFAULT(1)", CommandType.Text, 60, out MyConnect.Instance.exp);
                 }
 
-                // Widening Netsis_Sube runs only when SerbestUretimSonuKaydi is absent. The check
-                // at the line before adds that column, so in this order the condition is false by
-                // the time it is tested.
-                if (!MyConnect.Instance.TabloKolonVarmi(clsGenel.MyConnect, "LANRERO_AKTARIM_PARAM", "SerbestUretimSonuKaydi", ref MyConnect.Instance.exp))
+                // Widening Netsis_Sube runs only while the column is shorter than nvarchar(250).
+                // COL_LENGTH reports bytes, so nvarchar(250) gives 500.
+                if (MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "SELECT ISNULL(COL_LENGTH('LANRERO_AKTARIM_PARAM', 'Netsis_Sube'), 500)", CommandType.Text, 60, out MyConnect.Instance.exp) < 500)
                 {
                     MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "ALTER TABLE LANRERO_AKTARIM_PARAM ALTER COLUMN Netsis_Sube nvarchar(250)", CommandType.Text, 60, out MyConnect.Instance.exp);
                 }
 
-                if (!MyConnect.Instance.TabloKolonVarmi(clsGenel.MyConnect, "LANRERO_AKTARIM_PARAM_LOG", "SerbestUretimSonuKaydi", ref MyConnect.Instance.exp))
+                if (MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "SELECT ISNULL(COL_LENGTH('LANRERO_AKTARIM_PARAM_LOG', 'Netsis_Sube'), 500)", CommandType.Text, 60, out MyConnect.Instance.exp) < 500)
                 {
                     MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "ALTER TABLE LANRERO_AKTARIM_PARAM_LOG ALTER COLUMN Netsis_Sube nvarchar(250)", CommandType.Text, 60, out MyConnect.Instance.exp);
                 }
@@ -407,11 +406,10 @@ namespace DRATERA.YonetimPaneli
                                         ")", CommandType.Text, 60, out MyConnect.Instance.exp);
                 }
 
-                // The ADD DEFAULT runs when the AKTIF column is missing. It does not create the
-                // column itself.
+                // The AKTIF column is added with its default when it is missing.
                 if (!MyConnect.Instance.TabloKolonVarmi(clsGenel.MyConnect, "LANRERO_ISLETME_TERMINALLERI", "AKTIF", ref MyConnect.Instance.exp))
                 {
-                    MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "ALTER TABLE [dbo].[LANRERO_ISLETME_TERMINALLERI] ADD  DEFAULT ((1)) FOR [AKTIF]", CommandType.Text, 60, out MyConnect.Instance.exp);
+                    MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "ALTER TABLE [dbo].[LANRERO_ISLETME_TERMINALLERI] ADD [AKTIF] [bit] NOT NULL DEFAULT ((1))", CommandType.Text, 60, out MyConnect.Instance.exp);
                 }
 
                 if (!MyConnect.Instance.TabloVarMi(clsGenel.MyConnect, "LANRERO_ISLETME_TERMINAL_LOG", ref MyConnect.Instance.exp))
