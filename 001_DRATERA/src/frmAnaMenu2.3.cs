@@ -241,7 +241,7 @@ namespace DRATERA
                 }
                 catch (Exception E)
                 {
-
+                    MessageBox.Show(E.Message, clsLang.Instance.dilGetir(3005), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
                 finally
                 {
