@@ -635,6 +635,7 @@ namespace DRATERA
             tmrZaman.Stop();
             tmr10saniye.Stop();
             tmrLisansWeb.Stop();
+            tmrUretimPlaniGirildi.Stop();
             clsIsKodlari.Instance.KullaniciDusur(clsGenel.User.ID);
 
         }
