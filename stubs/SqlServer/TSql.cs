@@ -395,7 +395,7 @@ namespace SqlServer
             s = Regex.Replace(s, @"\bNEWID\s*\(\s*\)", YeniId, I);
             s = Regex.Replace(s, @"\bSCOPE_IDENTITY\s*\(\s*\)", "last_insert_rowid()", I);
             s = Regex.Replace(s, @"\(\s*max\s*\)", "(-1)", I);
-            s = Cagri(s, "LEN|SPACE|STR|YEAR|MONTH|DAY|CONCAT|OBJECT_ID|OBJECT_NAME", (ad, a, _) =>
+            s = Cagri(s, "LEN|SPACE|STR|YEAR|MONTH|DAY|CONCAT|OBJECT_ID|OBJECT_NAME|COL_LENGTH", (ad, a, _) =>
             {
                 switch (ad)
                 {
@@ -405,6 +405,8 @@ namespace SqlServer
                     case "CONCAT": return "(" + string.Join(" || ", a.Select(x => "IFNULL(" + x + ", '')")) + ")";
                     case "OBJECT_ID": return "(SELECT object_id FROM sys_objects WHERE name = trim(replace(replace(" + a[0] + ", '[dbo].', ''), 'dbo.', ''), '[]'))";
                     case "OBJECT_NAME": return "(SELECT name FROM sys_objects WHERE object_id = " + a[0] + ")";
+                    case "COL_LENGTH": return "(SELECT CASE WHEN c.type NOT LIKE '%(%' THEN CASE lower(c.type) WHEN 'bit' THEN 1 WHEN 'smallint' THEN 2 WHEN 'int' THEN 4 ELSE 8 END WHEN c.type LIKE '%(-1)' THEN -1 " +
+                        "ELSE CASE WHEN lower(c.type) LIKE 'n%' THEN 2 ELSE 1 END * CAST(substr(c.type, instr(c.type, '(') + 1) AS INTEGER) END FROM pragma_table_info(trim(replace(replace(" + a[0] + ", '[dbo].', ''), 'dbo.', ''), '[]')) c WHERE c.name = " + a[1] + " COLLATE NOCASE)";
                     default: return "CAST(strftime('" + Birimler[ad].Split('|')[1] + "', " + a[0] + ") AS INTEGER)";
                 }
             });
@@ -651,8 +653,16 @@ namespace SqlServer
             Match u = Regex.Match(s, @"^UPDATE\s+(?<a>" + Ad + @")\s+SET\s", I);
             int f = u.Success ? UstSeviye(s, "FROM", u.Length) : -1;
             if (f < 0) return s;
-            string a = u.Groups["a"].Value, kaynak = s.Substring(f + 4);
-            return "UPDATE " + Tablosu(kaynak, a) + " AS " + a + " SET " + s.Substring(u.Length, f - u.Length) + " WHERE " + a + ".rowid IN (SELECT " + a + ".rowid FROM " + kaynak + ")";
+            string a = u.Groups["a"].Value, kaynak = s.Substring(f + 4), tablo = Tablosu(kaynak, a), set = s.Substring(u.Length, f - u.Length);
+            // "tbl a JOIN x b ON k [WHERE w]": SQLite's own UPDATE ... FROM, so SET may read b's columns too.
+            Match j = Regex.Match(kaynak, @"^\s*" + Regex.Escape(tablo) + @"\s+(AS\s+)?" + Regex.Escape(a) + @"\s+(INNER\s+)?JOIN\s", I);
+            int on = j.Success ? UstSeviye(kaynak, "ON", j.Length) : -1;
+            if (on > 0 && UstSeviye(kaynak, "JOIN", on) < 0)
+            {
+                int w = UstSeviye(kaynak, "WHERE", on);
+                return "UPDATE " + tablo + " AS " + a + " SET " + set + " FROM " + kaynak.Substring(j.Length, on - j.Length) + " WHERE (" + (w < 0 ? kaynak.Substring(on + 2) + ")" : kaynak.Substring(on + 2, w - on - 2) + ") AND (" + kaynak.Substring(w + 5) + ")");
+            }
+            return "UPDATE " + tablo + " AS " + a + " SET " + set + " WHERE " + a + ".rowid IN (SELECT " + a + ".rowid FROM " + kaynak + ")";
         }
 
         static string Silme(string s)

@@ -388,13 +388,14 @@ namespace SqlServer
             return s.Satirlar.Count == 0 || s.Satirlar[0][0] is DBNull ? null : s.Satirlar[0][0];
         }
 
-        /// <summary>SELECT @a = ..., @b = ... [FROM ...]: each row assigns in turn (row by row where an expression reads an assigned variable).</summary>
+        /// <summary>SELECT [TOP n] @a = ..., @b = ... [FROM ...]: each row assigns in turn (row by row where an expression reads an assigned variable).</summary>
         bool Ata(string metin, Kapsam k)
         {
-            int f = UstSeviye(metin, "FROM", 6);
-            List<Match> atamalar = Argumanlar(f < 0 ? metin.Substring(6) : metin.Substring(6, f - 6)).Select(o => Regex.Match(o, @"^(@\w+)\s*=(?!=)\s*(.+)$", I)).ToList();
+            Match t = Regex.Match(metin, @"^SELECT\s+(TOP\s*\(?\s*\d+\s*\)?\s+)?", I);
+            int f = UstSeviye(metin, "FROM", t.Length);
+            List<Match> atamalar = Argumanlar(f < 0 ? metin.Substring(t.Length) : metin.Substring(t.Length, f - t.Length)).Select(o => Regex.Match(o, @"^(@\w+)\s*=(?!=)\s*(.+)$", I)).ToList();
             if (!atamalar.All(x => x.Success)) return false;
-            string sql = "SELECT " + string.Join(", ", atamalar.Select(x => x.Groups[2].Value)) + (f < 0 ? "" : " " + metin.Substring(f));
+            string sql = t.Value + string.Join(", ", atamalar.Select(x => x.Groups[2].Value)) + (f < 0 ? "" : " " + metin.Substring(f));
             bool sirayla = atamalar.Any(x => atamalar.Any(y => Regex.IsMatch(y.Groups[2].Value, Regex.Escape(x.Groups[1].Value) + @"\b", RegexOptions.IgnoreCase)));
             for (int n = 0; ; n++)
             {
