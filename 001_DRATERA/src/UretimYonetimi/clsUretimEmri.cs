@@ -64,7 +64,7 @@ namespace DRATERA.UretimYonetimi
                     ID = r[0]._ToIntegerR(), BID = ID, UrunID = r[1]._ToIntegerR(), Kodu = r[2]._ToString(), Aciklamasi = r[3]._ToString(), BirimID = r[4]._ToIntegerR(),
                     Birim = r[5]._ToString(), Miktar = r[6]._ToDoubleR(), BirimFiyat = r[7]._ToDoubleR(), FIRE_MIKTAR = r[8]._ToDoubleR(), FIRE_ORANI = r[9]._ToDoubleR(),
                     CikisAmbarID = r[10]._ToIntegerR(), CIKIS_AMBAR = r[11]._ToString(), StokHareketiSaglamayacak = r[12]._ToBooleanR(), FIRE_USTE_MI = b.FIRE_USTE_MI,
-                    IstenenBaslikMiktar = b.ToplamUretim, Gui = Guid.NewGuid().ToString()
+                    IstenenBaslikMiktar = b.ToplamUretim, ReceteBaslikMiktar = b.ToplamUretim, ReceteSatirMiktar = r[6]._ToDoubleR(), Gui = Guid.NewGuid().ToString()
                 });
             }
             foreach (DataRow r in MyConnect.Instance.ExecuteReader(clsGenel.MyConnect,
