@@ -218,17 +218,18 @@ namespace DRATERA.Tests
         }
 
         [Fact]
-        public void CancelledSlip_IsShownButCannotBeSaved()
+        public void CancelledSlip_IsShownButCannotBeSaved_AlsoWhenItIsNotTheFirstOfThoseOpened()
         {
+            int acik = Fis(7, s.Somun, s.SomunAdet, 1);
             int id = Fis(7, s.Somun, s.SomunAdet, 1);
             MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, $"UPDATE LANRERO_001_FBASLIK SET IPTAL_EDEN = 1 WHERE ID = {id}");
             string uyari = null;
-            using (frmToplama form = new frmToplama(7, id.ToString(), true, false))
+            using (frmToplama form = new frmToplama(7, $"{acik},{id}", true, false))
             {
                 Diyalogda(f => f.GetType().Name == "MessageBoxForm", f => { uyari = f.Text; f.DialogResult = DialogResult.OK; });
                 form.Show();
                 Assert.NotNull(uyari);
-                Assert.Equal(1, Izgara(form).RowCount);
+                Assert.Equal(2, Izgara(form).RowCount);
                 Assert.Equal(DevExpress.XtraBars.BarItemVisibility.Never, Alan<DevExpress.XtraBars.BarButtonItem>(form, "btnKaydet").Visibility);
             }
         }
@@ -332,6 +333,12 @@ namespace DRATERA.Tests
                     f.Close();
                 });
                 Bul<Button>(form, "btnSecilenLotlarinFisCiktilariniAl").PerformClick();
+            }
+            // Shown for one warehouse, a lot still carries its slip's type, which picks the screen a double-click opens.
+            using (frmLotTakibi form = new frmLotTakibi(s.Malzeme) { AmbarID = s.Ambar })
+            {
+                form.Show();
+                Assert.Equal("TK-1,1,6", Degerler(Izgara(form), "LotNo", "Turu", "KalanMiktar"));
             }
         }
 

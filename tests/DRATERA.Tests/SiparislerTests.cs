@@ -188,6 +188,7 @@ namespace DRATERA.Tests
             sevk.AmbarID = o.Ambar;
             sevk.Not = "";
             sevk.GuncellenmeTarihi = DateTime.Now;
+            sevk.TerminalPersoneli = 7;
             acik.SevkiyatAdet = 3;
             sevk.Satirlar.Add(acik);
             sevk.Odemeler.Add(new SevkiyatO { CariID = o.Cari, Nakit = 25, BankaKodu = "", HesapKodu = "", CekNo = "" });
@@ -196,6 +197,9 @@ namespace DRATERA.Tests
             sevk = clsSevkiyatIslemleri.Instance.SevkiyatGetir(sevkID);
             Assert.Equal(new object[] { 30.0, 25m, sevkiyatDurumu.Beklemede }, new object[] { sevk.Satirlar.Single().SevkiyatToplam, sevk.Odemeler.Single().Nakit, sevk.SevkiyatDurumu });
             Assert.Equal(70, clsSevkiyatIslemleri.Instance.sevkiyatSatirlari(new List<int> { id }, false).Single().SiparisToplam);
+            // Saved again as it was read, it keeps its terminal staff.
+            clsSevkiyatIslemleri.Instance.SevkiyatUpsert(sevk);
+            Assert.Equal(7, clsSevkiyatIslemleri.Instance.SevkiyatGetir(sevkID).TerminalPersoneli);
 
             clsSevkiyatIslemleri.Instance.SevkiyatDelete(sevkID);
             Assert.Equal(100, clsSevkiyatIslemleri.Instance.sevkiyatSatirlari(new List<int> { id }, false).Single().SiparisToplam);
