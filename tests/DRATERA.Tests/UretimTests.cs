@@ -157,7 +157,7 @@ namespace DRATERA.Tests
         [Fact]
         public void ProductionOrder_FromARecipe_NeedsTheRecipeScaledToItsQuantity_IsSavedReopenedAndDeleted()
         {
-            clsUretimRecetesi.Instance.receteEkle(new clsReceteB { KODU = "R-EMIR", URUN_ID = o.Masa, BIRIM_ID = o.MasaAdet, MIKTAR = 2, SATIRLAR = {
+            clsUretimRecetesi.Instance.receteEkle(new clsReceteB { KODU = "R-EMIR", URUN_ID = o.Masa, BIRIM_ID = o.MasaAdet, MIKTAR = 2, FIRE_USTE_MI = true, SATIRLAR = {
                 new clsReceteS { URUN_ID = o.Tahta, BIRIM_ID = o.TahtaAdet, MIKTAR = 5 }, new clsReceteS { URUN_ID = o.Vida, BIRIM_ID = o.VidaAdet, MIKTAR = 16 } } });
             Func<Form, bool> kutu = d => d.GetType().Name == "MessageBoxForm";
             using (frmUretimYonetimi liste = new frmUretimYonetimi())
@@ -183,9 +183,18 @@ namespace DRATERA.Tests
                 Assert.Equal($"{o.Masa},4,{o.Tahta}:10.0,{o.Vida}:32.0", Satirlar("SELECT URUN_ID, MIKTAR, (SELECT GROUP_CONCAT(URUN_ID || ':' || MIKTAR) FROM LANRERO_001_URETIM_EMRI_S WHERE BID = B.ID) FROM LANRERO_001_URETIM_EMRI_B AS B"));
 
                 string miktar = null;
-                StokFisleriTests.Diyalogda(f => f is frmUretimEmriIslemleri, f => { miktar = Bul<TextBox>(f, "txtMiktar").Text; f.Close(); });
+                StokFisleriTests.Diyalogda(f => f is frmUretimEmriIslemleri, f =>
+                {
+                    miktar = Bul<TextBox>(f, "txtMiktar").Text;
+                    // The recipe picker closed without a choice keeps the lines, and saved again the order keeps its waste rule.
+                    StokFisleriTests.Diyalogda(r => r is frmUretimReceteleriYonetimi, r => r.Close());
+                    Olay(f, "btnReceteBilgisi_ButtonClick", null, null);
+                    StokFisleriTests.Diyalogda(kutu, d => d.DialogResult = DialogResult.Yes);
+                    Olay(f, "btnKaydet_Click", null, EventArgs.Empty);
+                });
                 Bul<Button>(liste, "btnAc").PerformClick();
                 Assert.Equal("4", miktar);
+                Assert.Equal($"True,{o.Tahta}:10.0,{o.Vida}:32.0", Satirlar("SELECT FIRE_USTE_MI, (SELECT GROUP_CONCAT(URUN_ID || ':' || MIKTAR) FROM LANRERO_001_URETIM_EMRI_S WHERE BID = B.ID) FROM LANRERO_001_URETIM_EMRI_B AS B"));
 
                 StokFisleriTests.Diyalogda(kutu, d => d.DialogResult = DialogResult.Yes);
                 Bul<Button>(liste, "btnSil").PerformClick();

@@ -145,6 +145,14 @@ namespace DRATERA.Tests
                     Tikla(frm, "btnSec");
                     Assert.Equal("001.0001", frm.URUNLER.Single().MALZEME_KODU);
                 }
+                // A card whose unit set is no longer listed opens with no set chosen.
+                MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "UPDATE LANRERO_001_MALZEME SET BIRIM_SETI = 'ESKİ SET'");
+                using (frmUrunIslemleri frm = new frmUrunIslemleri(1))
+                {
+                    frm.Show();
+                    Assert.True(frm.Visible);
+                    Assert.Equal("", Kontrol<ComboBox>(frm, "cmbBirimseti").Text);
+                }
             }
         }
 
