@@ -1,5 +1,5 @@
 // Stand-in for Microsoft SQL Server: runs the T-SQL that DRATERA sends on SQLite (Mono.Data.Sqlite). It rewrites
-// only the forms the program uses (dbo. prefixes, IDENTITY keys, WITH (NOLOCK), TOP n, ISNULL, GETDATE, CONVERT,
+// only the forms the program uses (dbo. prefixes, IDENTITY keys, WITH (NOLOCK) and other lock hints, TOP n, ISNULL, GETDATE, CONVERT,
 // UPDATE/DELETE alias ... FROM ... JOIN, ALTER TABLE ... ADD, catalogue views, ...); constraints SQLite can't add are
 // kept by name and acknowledged. Procedures, functions and triggers are kept with their text and run from it
 // (TSqlYordam.cs). Anything else is an error naming it.
@@ -384,7 +384,7 @@ namespace SqlServer
 
         string Ortak(string s, Dictionary<string, string> ipucu, Dictionary<string, object> prm)
         {
-            s = Regex.Replace(s, @"(\bWITH\s*)?\(\s*NOLOCK\s*\)", "", I);
+            s = Regex.Replace(s, @"(\bWITH\s*)?\(\s*(NOLOCK|UPDLOCK|HOLDLOCK|ROWLOCK)(\s*,\s*(NOLOCK|UPDLOCK|HOLDLOCK|ROWLOCK))*\s*\)", "", I);
             s = Regex.Replace(s, @"\b(INFORMATION_SCHEMA|sys)\s*\.\s*(\w+)", "$1_$2", I);
             s = Regex.Replace(s, @"(?<![\w\[#])#(?![\w#])", "[#]");
             s = Regex.Replace(s, @"(?<![\w\[@#])#(\w+)", "[#$1]");

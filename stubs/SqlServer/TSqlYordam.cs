@@ -1,6 +1,6 @@
 // Stand-in for Microsoft SQL Server: runs the procedures, functions and triggers from the T-SQL text that
 // CREATE PROC/FUNCTION/TRIGGER kept. A body runs statement by statement (DECLARE, SET, SELECT @v = ..., IF/ELSE,
-// BEGIN/END, EXEC, RAISERROR, ROLLBACK TRANSACTION, RETURN); every other statement goes through Deyim with the
+// BEGIN/END, BEGIN TRAN/COMMIT, EXEC, RAISERROR, ROLLBACK TRANSACTION, RETURN); every other statement goes through Deyim with the
 // variables as parameters. A trigger runs after the INSERT/UPDATE/DELETE of its table, inserted/deleted filled by
 // SQLite TEMP triggers, in a savepoint that its ROLLBACK undoes; a scalar function runs where a query calls it,
 // through one SQLite function. Anything else in a body is an error naming the body.
@@ -333,8 +333,11 @@ namespace SqlServer
                 switch (a.Tur)
                 {
                     case "BEGIN":
-                        if (a.Govde == null) goto default;
+                        if (a.Govde == null) { Sql("SAVEPOINT __tran"); break; }  // BEGIN TRAN
                         Calis(a.Govde, k);
+                        break;
+                    case "COMMIT":
+                        Sql("RELEASE __tran");
                         break;
                     case "IF":
                         Calis(Convert.ToInt64(Deger("CASE WHEN " + a.Metin + " THEN 1 ELSE 0 END", k)) == 1 ? a.Govde : a.Degilse, k);
