@@ -45,6 +45,13 @@ namespace DRATERA.Tests
                     clsDoviz usd = clsDovizKurlari.Instance.GunlukKurCek(new DateTime(2024, 3, 5), "USD"), gbp = clsDovizKurlari.Instance.GunlukKurCek(new DateTime(2024, 3, 5), "GBP");
                     Assert.Equal(new[] { 31.1, 31.2, 31.05, 31.3 }, new[] { usd.ForexBuying, usd.ForexSelling, usd.BanknoteBuying, usd.BanknoteSelling });
                     Assert.Equal(new[] { "GBP", "0", "0" }, new[] { gbp.KurAdi, gbp.ForexBuying.ToString(), gbp.BanknoteSelling.ToString() });
+
+                    // With no server to reach, it gives up instead of stepping back for ever.
+                    kurlar.Kill();
+                    kurlar.WaitForExit();
+                    Task<bool> yok = Task.Run(() => clsDovizKurlari.Instance.KurGuncelle(new DateTime(2024, 3, 8)));
+                    Assert.True(yok.Wait(TimeSpan.FromSeconds(60)), "still stepping back with no server");
+                    Assert.False(yok.Result);
                 }
                 finally
                 {
