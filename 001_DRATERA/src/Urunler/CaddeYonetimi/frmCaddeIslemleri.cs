@@ -51,6 +51,7 @@ namespace DRATERA.Urunler.CaddeYonetimi
                 else
                 {
                     MessageBox.Show(clsLang.Instance.dilGetir(721), clsLang.Instance.dilGetir(708), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
             }
             else
@@ -68,9 +69,10 @@ namespace DRATERA.Urunler.CaddeYonetimi
                 else
                 {
                     MessageBox.Show(clsLang.Instance.dilGetir(721), clsLang.Instance.dilGetir(708), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
             }
-            // Reached in every branch, so the form also closes after the duplicate-code warning.
+            // Only reached after a save; after the duplicate-code warning the form stays open.
             this.Close();
         }
 

@@ -99,6 +99,7 @@ namespace DRATERA.Urunler.KategoriYonetimi
                 else
                 {
                     MessageBox.Show(clsLang.Instance.dilGetir(1638), clsLang.Instance.dilGetir(1637), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
             }
             else
@@ -121,9 +122,10 @@ namespace DRATERA.Urunler.KategoriYonetimi
                 else
                 {
                     MessageBox.Show(clsLang.Instance.dilGetir(1639), clsLang.Instance.dilGetir(1637), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
             }
-            // The form closes whether the save ran or the warning was shown.
+            // Only reached after a save; after the duplicate-code warning the form stays open.
             this.Close();
         }
 
