@@ -39,12 +39,12 @@ namespace DRATERA.StokFisleri
 			// in the share of extras.
 			if (satirlars > 0)
 			{
-				foreach (var item in gelen.Satirlar)
+				foreach (var item in gelen.Satirlar.Where(x => x.visi))
 				{
 					// Extra charges are spread over lines in proportion to each line's amount
 					// before tax is taken. Example: lines 100 at 18% and 300 at 8% with extras 40
-					// give (100+10)*0.18 + (300+30)*0.08 = 19.8 + 26.4 = 46.2. This loop runs over
-					// all lines while the totals above count only visible ones.
+					// give (100+10)*0.18 + (300+30)*0.08 = 19.8 + 26.4 = 46.2. Only visible lines
+					// are taxed, the same lines counted above.
 					toplam_kdv += (item.Hesap + item.Hesap * siparisEkstralar / satirlars) * item.KdvOran / 100;
 				}
 			}
@@ -181,12 +181,16 @@ namespace DRATERA.StokFisleri
 					param.Add(new MyConnect.KomutArgumanlari { Parametre = "", ParametreAdi = "@SATIR_REFERANSI" });
 				}
 				// The unit's two multipliers are copied onto the line. If the unit ID matches no
-				// row, @CARPAN1 and @CARPAN2 are never added, and the insert's parameter list
-				// lacks them.
+				// row, @CARPAN1 and @CARPAN2 are added as 1 and 1.
 				foreach (DataRow dr in MyLibrary.MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, "SELECT CARPAN1, CARPAN2 FROM LANRERO_" + frmNo + "_MALZEME_BIRIMI WHERE ID = " + satirlar.BirimID, CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp).Rows)
 				{
 					param.Add(new MyConnect.KomutArgumanlari { Parametre = dr[0]._ToDoubleR(), ParametreAdi = "@CARPAN1" });
 					param.Add(new MyConnect.KomutArgumanlari { Parametre = dr[1]._ToDoubleR(), ParametreAdi = "@CARPAN2" });
+				}
+				if (!param.Exists(x => x.ParametreAdi == "@CARPAN1"))
+				{
+					param.Add(new MyConnect.KomutArgumanlari { Parametre = 1, ParametreAdi = "@CARPAN1" });
+					param.Add(new MyConnect.KomutArgumanlari { Parametre = 1, ParametreAdi = "@CARPAN2" });
 				}
 				transactions.Add(new MyConnect.TransacsionArgumanlari
 				{
@@ -224,6 +228,11 @@ namespace DRATERA.StokFisleri
 					{
 						param.Add(new MyConnect.KomutArgumanlari { Parametre = dr[0]._ToDoubleR(), ParametreAdi = "@CARPAN1" });
 						param.Add(new MyConnect.KomutArgumanlari { Parametre = dr[1]._ToDoubleR(), ParametreAdi = "@CARPAN2" });
+					}
+					if (!param.Exists(x => x.ParametreAdi == "@CARPAN1"))
+					{
+						param.Add(new MyConnect.KomutArgumanlari { Parametre = 1, ParametreAdi = "@CARPAN1" });
+						param.Add(new MyConnect.KomutArgumanlari { Parametre = 1, ParametreAdi = "@CARPAN2" });
 					}
 					transactions.Add(new MyConnect.TransacsionArgumanlari
 					{
