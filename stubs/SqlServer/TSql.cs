@@ -404,7 +404,7 @@ namespace SqlServer
                     case "STR": return "(CASE WHEN (" + a[0] + ") IS NULL THEN NULL ELSE printf('%*.*f', " + (a.Count > 1 ? a[1] : "10") + ", " + (a.Count > 2 ? a[2] : "0") + ", " + a[0] + ") END)";
                     case "CONCAT": return "(" + string.Join(" || ", a.Select(x => "IFNULL(" + x + ", '')")) + ")";
                     case "OBJECT_ID": return "(SELECT object_id FROM sys_objects WHERE name = trim(replace(replace(" + a[0] + ", '[dbo].', ''), 'dbo.', ''), '[]'))";
-                    case "OBJECT_NAME": return "(SELECT name FROM sys_objects WHERE object_id = " + a[0] + ")";
+                    case "OBJECT_NAME": return "(SELECT n__ FROM (SELECT object_id i__, name n__ FROM sys_objects) WHERE i__ = " + a[0] + ")";  // an argument such as parent_obj reads the outer row
                     case "COL_LENGTH": return "(SELECT CASE WHEN c.type NOT LIKE '%(%' THEN CASE lower(c.type) WHEN 'bit' THEN 1 WHEN 'smallint' THEN 2 WHEN 'int' THEN 4 ELSE 8 END WHEN c.type LIKE '%(-1)' THEN -1 " +
                         "ELSE CASE WHEN lower(c.type) LIKE 'n%' THEN 2 ELSE 1 END * CAST(substr(c.type, instr(c.type, '(') + 1) AS INTEGER) END FROM pragma_table_info(trim(replace(replace(" + a[0] + ", '[dbo].', ''), 'dbo.', ''), '[]')) c WHERE c.name = " + a[1] + " COLLATE NOCASE)";
                     default: return "CAST(strftime('" + Birimler[ad].Split('|')[1] + "', " + a[0] + ") AS INTEGER)";
