@@ -60,6 +60,13 @@ namespace DRATERA.Tests
 
             Db.ExecuteNonQuery(clsGenel.MyConnect, "UPDATE LANRERO_001_FSATIR SET CARPAN2 = 0 WHERE ID = @ID", CommandType.Text, 60, out Db.exp, P("@ID", id));
             Assert.Equal(1d, Satir("SELECT CARPAN2 FROM LANRERO_001_FSATIR WHERE ID = @ID", P("@ID", id))["CARPAN2"]);
+
+            // Every row of a statement is mended, on slip and order lines alike.
+            foreach (string tablo in new[] { "LANRERO_001_FSATIR", "LANRERO_001_SIPARIS_S" })
+            {
+                Ekle($"INSERT INTO {tablo} (BASLIK_ID, CARPAN1, CARPAN2) VALUES (9, 0, 2.5), (9, 0, 0)");
+                Assert.Equal(0L, Convert.ToInt64(Satir($"SELECT COUNT(*) FROM {tablo} WHERE BASLIK_ID = 9 AND (CARPAN1 = 0 OR CARPAN2 = 0)")[0]));
+            }
         }
 
         [Fact]
@@ -68,6 +75,7 @@ namespace DRATERA.Tests
             int kilitli = Ekle("INSERT INTO LANRERO_001_FSATIR (BASLIK_ID, FIS_KILIT) VALUES (2, 1)");
             int acik = Ekle("INSERT INTO LANRERO_001_FSATIR (BASLIK_ID, FIS_KILIT) VALUES (2, 0)");
             Exception exp;
+            Assert.False(Db.ExecuteNonQuery(clsGenel.MyConnect, "DELETE FROM LANRERO_001_FSATIR WHERE BASLIK_ID = 2", CommandType.Text, 60, out exp));
             Assert.False(Db.ExecuteNonQuery(clsGenel.MyConnect, "DELETE FROM LANRERO_001_FSATIR WHERE ID = @ID", CommandType.Text, 60, out exp, P("@ID", kilitli)));
             Assert.Contains("FİŞ KİLİTLİ OLDUĞUNDAN DELETE İŞLEMİNİZ ENGELLENDİ", Assert.IsType<SqlException>(exp).Message);
             Assert.True(Db.ExecuteNonQuery(clsGenel.MyConnect, "DELETE FROM LANRERO_001_FSATIR WHERE ID = @ID", CommandType.Text, 60, out exp, P("@ID", acik)), exp?.Message);

@@ -153,7 +153,9 @@ namespace DRATERA.Tests
             yuzde.Indirim = 10;   // 200 - 10% = 180
             tutar.Indirim = 20;   // 200 - 20 = 180
             tutar.KdvOran = 8;
-            clsFisB fis = Fis((int)fisTip.depoGirisFisi, yuzde, tutar);
+            clsSiparisSatir gizli = Satir(1, o.Adet, 100);
+            gizli.visi = false;   // a removed line is neither counted nor taxed
+            clsFisB fis = Fis((int)fisTip.depoGirisFisi, yuzde, tutar, gizli);
             fis.BELGE_NO = "T";
             fis.Ekstralar.Add(new clsSEkstrasi { EkstraID = 1, Durum = true, Tutar = 50 });
             fis.Ekstralar.Add(new clsSEkstrasi { EkstraID = 2, Durum = false, Tutar = 14 });
@@ -163,6 +165,16 @@ namespace DRATERA.Tests
             Assert.Equal("360,36,396,51.48,447.48", Satirlar($"SELECT TOPLAM, EKSTRALAR_TOPLAMI, GENEL_TOPLAM, ROUND(KDV_TUTAR, 2), ROUND(NET_, 2) FROM LANRERO_001_FBASLIK WHERE ID = {id}"));
             // Two boxes of twelve are 24 pieces in stock.
             Assert.Equal("K1,24;Y1,10", Satirlar("SELECT LOT_NO, SUM([ANA MİKTAR]) FROM LotListesi001 WHERE BELGE_NO = 'T' GROUP BY LOT_NO ORDER BY LOT_NO"));
+
+            // Edited: the 8% line removed and a line of no unit added, which is saved with multipliers 1 and 1.
+            fis = clsStokFisiIslemleri.Instance.FisGetir(id);
+            fis.Satirlar[1].visi = false;
+            fis.Satirlar.Add(Satir(2, 0, 5));
+            fis.GUNCELLEYEN_ID = 1;
+            fis.GUNCELLEME_TARIHI = DateTime.Now;
+            Assert.True(clsStokFisiIslemleri.Instance.FisGuncelle(fis));
+            Assert.Equal("190,36,226,40.68", Satirlar($"SELECT TOPLAM, EKSTRALAR_TOPLAMI, GENEL_TOPLAM, ROUND(KDV_TUTAR, 2) FROM LANRERO_001_FBASLIK WHERE ID = {id}"));
+            Assert.Equal("1,10;1,2", Satirlar($"SELECT CARPAN1 * CARPAN2, MIKTAR FROM LANRERO_001_FSATIR WHERE BASLIK_ID = {id} ORDER BY ID"));
             clsStokFisiIslemleri.Instance.FisinSilinmesi(id, 0);
         }
 
