@@ -1,5 +1,5 @@
 // Stand-in for Microsoft SQL Server: runs the T-SQL that DRATERA sends on SQLite (Mono.Data.Sqlite). It rewrites
-// only the forms the program uses (dbo. prefixes, IDENTITY keys, WITH (NOLOCK), TOP n, ISNULL, GETDATE, CONVERT,
+// only the forms the program uses (dbo. prefixes, IDENTITY keys, WITH (NOLOCK) and other lock hints, TOP n, ISNULL, GETDATE, CONVERT,
 // UPDATE/DELETE alias ... FROM ... JOIN, ALTER TABLE ... ADD, catalogue views, ...); constraints SQLite can't add are
 // kept by name and acknowledged. Procedures, functions and triggers are kept with their text and run from it
 // (TSqlYordam.cs). Anything else is an error naming it.
@@ -384,7 +384,7 @@ namespace SqlServer
 
         string Ortak(string s, Dictionary<string, string> ipucu, Dictionary<string, object> prm)
         {
-            s = Regex.Replace(s, @"(\bWITH\s*)?\(\s*NOLOCK\s*\)", "", I);
+            s = Regex.Replace(s, @"(\bWITH\s*)?\(\s*(NOLOCK|UPDLOCK|HOLDLOCK|ROWLOCK)(\s*,\s*(NOLOCK|UPDLOCK|HOLDLOCK|ROWLOCK))*\s*\)", "", I);
             s = Regex.Replace(s, @"\b(INFORMATION_SCHEMA|sys)\s*\.\s*(\w+)", "$1_$2", I);
             s = Regex.Replace(s, @"(?<![\w\[#])#(?![\w#])", "[#]");
             s = Regex.Replace(s, @"(?<![\w\[@#])#(\w+)", "[#$1]");
@@ -395,7 +395,7 @@ namespace SqlServer
             s = Regex.Replace(s, @"\bNEWID\s*\(\s*\)", YeniId, I);
             s = Regex.Replace(s, @"\bSCOPE_IDENTITY\s*\(\s*\)", "last_insert_rowid()", I);
             s = Regex.Replace(s, @"\(\s*max\s*\)", "(-1)", I);
-            s = Cagri(s, "LEN|SPACE|STR|YEAR|MONTH|DAY|CONCAT|OBJECT_ID|OBJECT_NAME", (ad, a, _) =>
+            s = Cagri(s, "LEN|SPACE|STR|YEAR|MONTH|DAY|CONCAT|OBJECT_ID|OBJECT_NAME|COL_LENGTH", (ad, a, _) =>
             {
                 switch (ad)
                 {
@@ -404,7 +404,9 @@ namespace SqlServer
                     case "STR": return "(CASE WHEN (" + a[0] + ") IS NULL THEN NULL ELSE printf('%*.*f', " + (a.Count > 1 ? a[1] : "10") + ", " + (a.Count > 2 ? a[2] : "0") + ", " + a[0] + ") END)";
                     case "CONCAT": return "(" + string.Join(" || ", a.Select(x => "IFNULL(" + x + ", '')")) + ")";
                     case "OBJECT_ID": return "(SELECT object_id FROM sys_objects WHERE name = trim(replace(replace(" + a[0] + ", '[dbo].', ''), 'dbo.', ''), '[]'))";
-                    case "OBJECT_NAME": return "(SELECT name FROM sys_objects WHERE object_id = " + a[0] + ")";
+                    case "OBJECT_NAME": return "(SELECT n__ FROM (SELECT object_id i__, name n__ FROM sys_objects) WHERE i__ = " + a[0] + ")";  // an argument such as parent_obj reads the outer row
+                    case "COL_LENGTH": return "(SELECT CASE WHEN c.type NOT LIKE '%(%' THEN CASE lower(c.type) WHEN 'bit' THEN 1 WHEN 'smallint' THEN 2 WHEN 'int' THEN 4 ELSE 8 END WHEN c.type LIKE '%(-1)' THEN -1 " +
+                        "ELSE CASE WHEN lower(c.type) LIKE 'n%' THEN 2 ELSE 1 END * CAST(substr(c.type, instr(c.type, '(') + 1) AS INTEGER) END FROM pragma_table_info(trim(replace(replace(" + a[0] + ", '[dbo].', ''), 'dbo.', ''), '[]')) c WHERE c.name = " + a[1] + " COLLATE NOCASE)";
                     default: return "CAST(strftime('" + Birimler[ad].Split('|')[1] + "', " + a[0] + ") AS INTEGER)";
                 }
             });
@@ -651,8 +653,16 @@ namespace SqlServer
             Match u = Regex.Match(s, @"^UPDATE\s+(?<a>" + Ad + @")\s+SET\s", I);
             int f = u.Success ? UstSeviye(s, "FROM", u.Length) : -1;
             if (f < 0) return s;
-            string a = u.Groups["a"].Value, kaynak = s.Substring(f + 4);
-            return "UPDATE " + Tablosu(kaynak, a) + " AS " + a + " SET " + s.Substring(u.Length, f - u.Length) + " WHERE " + a + ".rowid IN (SELECT " + a + ".rowid FROM " + kaynak + ")";
+            string a = u.Groups["a"].Value, kaynak = s.Substring(f + 4), tablo = Tablosu(kaynak, a), set = s.Substring(u.Length, f - u.Length);
+            // "tbl a JOIN x b ON k [WHERE w]": SQLite's own UPDATE ... FROM, so SET may read b's columns too.
+            Match j = Regex.Match(kaynak, @"^\s*" + Regex.Escape(tablo) + @"\s+(AS\s+)?" + Regex.Escape(a) + @"\s+(INNER\s+)?JOIN\s", I);
+            int on = j.Success ? UstSeviye(kaynak, "ON", j.Length) : -1;
+            if (on > 0 && UstSeviye(kaynak, "JOIN", on) < 0)
+            {
+                int w = UstSeviye(kaynak, "WHERE", on);
+                return "UPDATE " + tablo + " AS " + a + " SET " + set + " FROM " + kaynak.Substring(j.Length, on - j.Length) + " WHERE (" + (w < 0 ? kaynak.Substring(on + 2) + ")" : kaynak.Substring(on + 2, w - on - 2) + ") AND (" + kaynak.Substring(w + 5) + ")");
+            }
+            return "UPDATE " + tablo + " AS " + a + " SET " + set + " WHERE " + a + ".rowid IN (SELECT " + a + ".rowid FROM " + kaynak + ")";
         }
 
         static string Silme(string s)

@@ -1,6 +1,6 @@
 // Stand-in for Microsoft SQL Server: runs the procedures, functions and triggers from the T-SQL text that
 // CREATE PROC/FUNCTION/TRIGGER kept. A body runs statement by statement (DECLARE, SET, SELECT @v = ..., IF/ELSE,
-// BEGIN/END, EXEC, RAISERROR, ROLLBACK TRANSACTION, RETURN); every other statement goes through Deyim with the
+// BEGIN/END, BEGIN TRAN/COMMIT, EXEC, RAISERROR, ROLLBACK TRANSACTION, RETURN); every other statement goes through Deyim with the
 // variables as parameters. A trigger runs after the INSERT/UPDATE/DELETE of its table, inserted/deleted filled by
 // SQLite TEMP triggers, in a savepoint that its ROLLBACK undoes; a scalar function runs where a query calls it,
 // through one SQLite function. Anything else in a body is an error naming the body.
@@ -333,8 +333,11 @@ namespace SqlServer
                 switch (a.Tur)
                 {
                     case "BEGIN":
-                        if (a.Govde == null) goto default;
+                        if (a.Govde == null) { Sql("SAVEPOINT __tran"); break; }  // BEGIN TRAN
                         Calis(a.Govde, k);
+                        break;
+                    case "COMMIT":
+                        Sql("RELEASE __tran");
                         break;
                     case "IF":
                         Calis(Convert.ToInt64(Deger("CASE WHEN " + a.Metin + " THEN 1 ELSE 0 END", k)) == 1 ? a.Govde : a.Degilse, k);
@@ -388,13 +391,14 @@ namespace SqlServer
             return s.Satirlar.Count == 0 || s.Satirlar[0][0] is DBNull ? null : s.Satirlar[0][0];
         }
 
-        /// <summary>SELECT @a = ..., @b = ... [FROM ...]: each row assigns in turn (row by row where an expression reads an assigned variable).</summary>
+        /// <summary>SELECT [TOP n] @a = ..., @b = ... [FROM ...]: each row assigns in turn (row by row where an expression reads an assigned variable).</summary>
         bool Ata(string metin, Kapsam k)
         {
-            int f = UstSeviye(metin, "FROM", 6);
-            List<Match> atamalar = Argumanlar(f < 0 ? metin.Substring(6) : metin.Substring(6, f - 6)).Select(o => Regex.Match(o, @"^(@\w+)\s*=(?!=)\s*(.+)$", I)).ToList();
+            Match t = Regex.Match(metin, @"^SELECT\s+(TOP\s*\(?\s*\d+\s*\)?\s+)?", I);
+            int f = UstSeviye(metin, "FROM", t.Length);
+            List<Match> atamalar = Argumanlar(f < 0 ? metin.Substring(t.Length) : metin.Substring(t.Length, f - t.Length)).Select(o => Regex.Match(o, @"^(@\w+)\s*=(?!=)\s*(.+)$", I)).ToList();
             if (!atamalar.All(x => x.Success)) return false;
-            string sql = "SELECT " + string.Join(", ", atamalar.Select(x => x.Groups[2].Value)) + (f < 0 ? "" : " " + metin.Substring(f));
+            string sql = t.Value + string.Join(", ", atamalar.Select(x => x.Groups[2].Value)) + (f < 0 ? "" : " " + metin.Substring(f));
             bool sirayla = atamalar.Any(x => atamalar.Any(y => Regex.IsMatch(y.Groups[2].Value, Regex.Escape(x.Groups[1].Value) + @"\b", RegexOptions.IgnoreCase)));
             for (int n = 0; ; n++)
             {

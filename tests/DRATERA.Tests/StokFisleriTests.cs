@@ -153,7 +153,9 @@ namespace DRATERA.Tests
             yuzde.Indirim = 10;   // 200 - 10% = 180
             tutar.Indirim = 20;   // 200 - 20 = 180
             tutar.KdvOran = 8;
-            clsFisB fis = Fis((int)fisTip.depoGirisFisi, yuzde, tutar);
+            clsSiparisSatir gizli = Satir(1, o.Adet, 100);
+            gizli.visi = false;   // a removed line is neither counted nor taxed
+            clsFisB fis = Fis((int)fisTip.depoGirisFisi, yuzde, tutar, gizli);
             fis.BELGE_NO = "T";
             fis.Ekstralar.Add(new clsSEkstrasi { EkstraID = 1, Durum = true, Tutar = 50 });
             fis.Ekstralar.Add(new clsSEkstrasi { EkstraID = 2, Durum = false, Tutar = 14 });
@@ -163,6 +165,16 @@ namespace DRATERA.Tests
             Assert.Equal("360,36,396,51.48,447.48", Satirlar($"SELECT TOPLAM, EKSTRALAR_TOPLAMI, GENEL_TOPLAM, ROUND(KDV_TUTAR, 2), ROUND(NET_, 2) FROM LANRERO_001_FBASLIK WHERE ID = {id}"));
             // Two boxes of twelve are 24 pieces in stock.
             Assert.Equal("K1,24;Y1,10", Satirlar("SELECT LOT_NO, SUM([ANA MİKTAR]) FROM LotListesi001 WHERE BELGE_NO = 'T' GROUP BY LOT_NO ORDER BY LOT_NO"));
+
+            // Edited: the 8% line removed and a line of no unit added, which is saved with multipliers 1 and 1.
+            fis = clsStokFisiIslemleri.Instance.FisGetir(id);
+            fis.Satirlar[1].visi = false;
+            fis.Satirlar.Add(Satir(2, 0, 5));
+            fis.GUNCELLEYEN_ID = 1;
+            fis.GUNCELLEME_TARIHI = DateTime.Now;
+            Assert.True(clsStokFisiIslemleri.Instance.FisGuncelle(fis));
+            Assert.Equal("190,36,226,40.68", Satirlar($"SELECT TOPLAM, EKSTRALAR_TOPLAMI, GENEL_TOPLAM, ROUND(KDV_TUTAR, 2) FROM LANRERO_001_FBASLIK WHERE ID = {id}"));
+            Assert.Equal("1,10;1,2", Satirlar($"SELECT CARPAN1 * CARPAN2, MIKTAR FROM LANRERO_001_FSATIR WHERE BASLIK_ID = {id} ORDER BY ID"));
             clsStokFisiIslemleri.Instance.FisinSilinmesi(id, 0);
         }
 
@@ -193,7 +205,7 @@ namespace DRATERA.Tests
         internal static T Bul<T>(Form form, string ad) where T : Control => (T)form.Controls.Find(ad, true)[0];
 
         [Fact]
-        public void SlipExtras_AreShownAndSavedOnEverySelectedSlip()
+        public void SlipExtras_AreShown_AndTheEditedOnesSavedOnEverySelectedSlip()
         {
             int id1 = clsStokFisiIslemleri.Instance.FisEkle(Fis(6, Satir(1, o.Adet, 1))), id2 = clsStokFisiIslemleri.Instance.FisEkle(Fis(6, Satir(1, o.Adet, 1)));
             MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, $"UPDATE LANRERO_001_FBASLIK SET EK02 = 'ESKİ' WHERE ID = {id1}");
@@ -204,7 +216,7 @@ namespace DRATERA.Tests
                 Bul<Control>(form, "txtEK1").Text = "PLAKA 34";
                 Bul<Button>(form, "btnSave").PerformClick();
             }
-            Assert.Equal("PLAKA 34,ESKİ,0;PLAKA 34,ESKİ,0", Satirlar($"SELECT EK01, EK02, __exported FROM LANRERO_001_FBASLIK WHERE ID IN ({id1}, {id2})"));
+            Assert.Equal("PLAKA 34,ESKİ,0;PLAKA 34,,0", Satirlar($"SELECT EK01, EK02, __exported FROM LANRERO_001_FBASLIK WHERE ID IN ({id1}, {id2})"));
         }
 
         [Fact]

@@ -92,13 +92,14 @@ namespace DRATERA.Urunler.KategoriYonetimi
                         Renk = chkRenk.Checked,
                         RenKodu = clrSecim.Color.ToArgb(),
                         UstID = _UstID,
-                        SATIR_KODU = (_UstID > 0 ? lblUstRefKodu.Text.Split('-')[0].Trim() + "." + txtKategoriKodu.Text : txtKategoriKodu.Text),
+                        SATIR_KODU = (_UstID > 0 ? lblUstRefKodu.Text.Split('-')[0].Trim() + "." + txtKategoriKodu.Text.PadLeft(3, '0') : txtKategoriKodu.Text.PadLeft(3, '0')),
                         ALT_KATEGORI_SAYISI = 0,
                     });
                 }
                 else
                 {
                     MessageBox.Show(clsLang.Instance.dilGetir(1638), clsLang.Instance.dilGetir(1637), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
             }
             else
@@ -121,9 +122,10 @@ namespace DRATERA.Urunler.KategoriYonetimi
                 else
                 {
                     MessageBox.Show(clsLang.Instance.dilGetir(1639), clsLang.Instance.dilGetir(1637), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
             }
-            // The form closes whether the save ran or the warning was shown.
+            // Only reached after a save; after the duplicate-code warning the form stays open.
             this.Close();
         }
 
