@@ -1,92 +1,394 @@
-using System;
-using System.Data;
-using System.Diagnostics;
-using System.Text;
-using System.Windows.Forms;
-using DRATERA.DovizIslemleri;
-using DRATERA.YetkiTablosu;
-
 namespace DRATERA.YonetimPaneli
 {
     public partial class frmYonetimPaneli : DevExpress.XtraEditors.XtraForm
     {
-        private void YetkiKayit(int yetkiKodu, int Major, int DeMajor, int DeMinor, int Minor, string yetkiAciklamasi)
-        {
-            if (MyLibrary.MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, string.Format("SELECT COUNT(ID) FROM LANRERO_AUTHORITIES WHERE KODU = {0}", yetkiKodu), CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp) == 0)
-            {
-                StringBuilder sb = new StringBuilder();
-                sb.Append("INSERT INTO LANRERO_AUTHORITIES (KODU, NAME_) ");
-                sb.Append("VALUES(@KODU, @NAME_);");
-
-                MyLibrary.MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, sb.ToString(), CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp,
-                    new MyLibrary.MyConnect.KomutArgumanlari { ParametreAdi = "@KODU", Parametre = yetkiKodu },
-                    new MyLibrary.MyConnect.KomutArgumanlari { ParametreAdi = "@NAME_", Parametre = string.Format("{0}.{1}.{2}.{3} - {4}", Major, DeMajor, DeMinor, Minor, yetkiAciklamasi) });
-            }
-        }
-
-        private void btnRolYonetimi_Click(object sender, EventArgs e)
-        {
-            new frmRolls().ShowDialog();
-        }
-
-        private void btnDbBilgi_Click(object sender, EventArgs e)
-        {
-            new frmDataBaseBilgisi().ShowDialog();
-        }
-
-        private void btnTerminal_Click(object sender, EventArgs e)
-        {
-            new Lisans.frmLisansPlatform().ShowDialog();
-        }
-
-        private void btnAdresSatirlariniKontrolEt_Click(object sender, EventArgs e)
-        {
-            foreach (DataRow row in Firmalar.clsFirmalar.Instance.Firmalar().Rows)
-            {
-                StringBuilder sb = new StringBuilder();
-                sb.Append("sp_ADRES_SATIRLARINI_DUZENLE_");
-                sb.Append(MyLibrary.MyExtension._ToString(row[1]));
-                MyLibrary.MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, sb.ToString(), CommandType.StoredProcedure, 60, out MyLibrary.MyConnect.Instance.exp);
-            }
-
-            MessageBox.Show(Language.clsLang.Instance.dilGetir(3061),
-                Language.clsLang.Instance.dilGetir(3005),
-                MessageBoxButtons.OK,
-                MessageBoxIcon.Asterisk);
-        }
-
-        private void btnDovizYonetimi_Click(object sender, EventArgs e)
-        {
-            new frmDovizYonetimi().ShowDialog();
-        }
-
-        private void btnDataAktarimi_Click(object sender, EventArgs e)
-        {
-            new frmDataAktarim().ShowDialog();
-        }
-
-        private void btnBarkodEşitle_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnAndroidSystem_Click(object sender, EventArgs e)
-        {
-            Process.Start(new ProcessStartInfo("chrome.exe", "127.0.0.1:8080") { WindowStyle = ProcessWindowStyle.Maximized });
-        }
-
-        private void btnRaporlamaMailleri_Click(object sender, EventArgs e)
-        {
-            DRATERA.YonetimPaneli.RaporlamaMailSistemi.frmRaporlamaMailSistemi raporlamaMail = new DRATERA.YonetimPaneli.RaporlamaMailSistemi.frmRaporlamaMailSistemi();
-            raporlamaMail.ShowDialog();
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
+    private void InitializeComponent()
+    {
+      System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmYonetimPaneli));
+      splitContainerControl1 = new DevExpress.XtraEditors.SplitContainerControl();
+      grp = new DevExpress.XtraBars.Navigation.AccordionControl();
+      rpgParametreler = new DevExpress.XtraBars.Navigation.AccordionControlElement();
+      btnBaglantiBilgi = new DevExpress.XtraBars.Navigation.AccordionControlElement();
+      btnDbBilgi = new DevExpress.XtraBars.Navigation.AccordionControlElement();
+      btnSurumKontrolu = new DevExpress.XtraBars.Navigation.AccordionControlElement();
+      btnDovizYonetimi = new DevExpress.XtraBars.Navigation.AccordionControlElement();
+      btnAndroidSystem = new DevExpress.XtraBars.Navigation.AccordionControlElement();
+      btnRaporlamaMailleri = new DevExpress.XtraBars.Navigation.AccordionControlElement();
+      rpgSirketYonetimi = new DevExpress.XtraBars.Navigation.AccordionControlElement();
+      btnFirmaYonetim = new DevExpress.XtraBars.Navigation.AccordionControlElement();
+      btnDataAktarimi = new DevExpress.XtraBars.Navigation.AccordionControlElement();
+      btnSubeYonetim = new DevExpress.XtraBars.Navigation.AccordionControlElement();
+      btnAmbarYonetim = new DevExpress.XtraBars.Navigation.AccordionControlElement();
+      btnGenelYonetimEkrani = new DevExpress.XtraBars.Navigation.AccordionControlElement();
+      btnDepartmanYonetimEkrani = new DevExpress.XtraBars.Navigation.AccordionControlElement();
+      btnAdresSatirlariniKontrolEt = new DevExpress.XtraBars.Navigation.AccordionControlElement();
+      grpKullaniciYonetimi = new DevExpress.XtraBars.Navigation.AccordionControlElement();
+      btnRolYonetimi = new DevExpress.XtraBars.Navigation.AccordionControlElement();
+      btnKullaniciYonetim = new DevExpress.XtraBars.Navigation.AccordionControlElement();
+      btnNumaraSablonu = new DevExpress.XtraBars.Navigation.AccordionControlElement();
+      rpgLisansYonetimi = new DevExpress.XtraBars.Navigation.AccordionControlElement();
+      btnKayitliLisanslarim = new DevExpress.XtraBars.Navigation.AccordionControlElement();
+      btnYeniLisansEkle = new DevExpress.XtraBars.Navigation.AccordionControlElement();
+      btnTerminal = new DevExpress.XtraBars.Navigation.AccordionControlElement();
+      btnLisansKontrol = new DevExpress.XtraBars.Navigation.AccordionControlElement();
+      rpgEntegasyon = new DevExpress.XtraBars.Navigation.AccordionControlElement();
+      btnEntegrsayomYonetimi = new DevExpress.XtraBars.Navigation.AccordionControlElement();
+      btnNetsisEntegrasyon = new DevExpress.XtraBars.Navigation.AccordionControlElement();
+      btnLinkEntegrasyon = new DevExpress.XtraBars.Navigation.AccordionControlElement();
+      btnYonetimiKapat = new DevExpress.XtraEditors.SimpleButton();
+      panel5 = new System.Windows.Forms.Panel();
+      gridControl1 = new DevExpress.XtraGrid.GridControl();
+      gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
+      pictureBox3 = new System.Windows.Forms.PictureBox();
+      panel6 = new System.Windows.Forms.Panel();
+      label6 = new System.Windows.Forms.Label();
+      panel3 = new System.Windows.Forms.Panel();
+      lblLisansBilgisi = new System.Windows.Forms.Label();
+      pictureBox2 = new System.Windows.Forms.PictureBox();
+      label4 = new System.Windows.Forms.Label();
+      panel4 = new System.Windows.Forms.Panel();
+      label5 = new System.Windows.Forms.Label();
+      panel1 = new System.Windows.Forms.Panel();
+      lblKullaniciSayisi = new System.Windows.Forms.Label();
+      lblSayilar = new System.Windows.Forms.Label();
+      lblAktif = new System.Windows.Forms.Label();
+      pictureBox1 = new System.Windows.Forms.PictureBox();
+      panel2 = new System.Windows.Forms.Panel();
+      label1 = new System.Windows.Forms.Label();
+      ((System.ComponentModel.ISupportInitialize)splitContainerControl1).BeginInit();
+      ((System.Windows.Forms.Control)splitContainerControl1).SuspendLayout();
+      ((System.ComponentModel.ISupportInitialize)grp).BeginInit();
+      panel5.SuspendLayout();
+      ((System.ComponentModel.ISupportInitialize)gridControl1).BeginInit();
+      ((System.ComponentModel.ISupportInitialize)gridView1).BeginInit();
+      ((System.ComponentModel.ISupportInitialize)pictureBox3).BeginInit();
+      panel6.SuspendLayout();
+      panel3.SuspendLayout();
+      ((System.ComponentModel.ISupportInitialize)pictureBox2).BeginInit();
+      panel4.SuspendLayout();
+      panel1.SuspendLayout();
+      ((System.ComponentModel.ISupportInitialize)pictureBox1).BeginInit();
+      panel2.SuspendLayout();
+      base.SuspendLayout();
+      ((System.Windows.Forms.Control)splitContainerControl1).Dock = System.Windows.Forms.DockStyle.Fill;
+      ((System.Windows.Forms.Control)splitContainerControl1).Location = new System.Drawing.Point(0, 0);
+      ((System.Windows.Forms.Control)splitContainerControl1).Name = "splitContainerControl1";
+      ((System.Windows.Forms.Control)splitContainerControl1.Panel1).Controls.Add((System.Windows.Forms.Control)(object)grp);
+      ((System.Windows.Forms.Control)splitContainerControl1.Panel1).Controls.Add((System.Windows.Forms.Control)(object)btnYonetimiKapat);
+      ((System.Windows.Forms.Control)splitContainerControl1.Panel1).Text = "Panel1";
+      ((System.Windows.Forms.Control)splitContainerControl1.Panel2).Controls.Add((System.Windows.Forms.Control)(object)panel5);
+      ((System.Windows.Forms.Control)splitContainerControl1.Panel2).Controls.Add((System.Windows.Forms.Control)(object)panel3);
+      ((System.Windows.Forms.Control)splitContainerControl1.Panel2).Controls.Add((System.Windows.Forms.Control)(object)panel1);
+      ((System.Windows.Forms.Control)splitContainerControl1.Panel2).Text = "Panel2";
+      ((System.Windows.Forms.Control)splitContainerControl1).Size = new System.Drawing.Size(1026, 568);
+      splitContainerControl1.SplitterPosition = 217;
+      ((System.Windows.Forms.Control)splitContainerControl1).TabIndex = 0;
+      ((System.Windows.Forms.Control)splitContainerControl1).Text = "splitContainerControl1";
+      grp.AllowItemSelection = true;
+      ((System.Windows.Forms.Control)grp).Dock = System.Windows.Forms.DockStyle.Fill;
+      grp.Elements.AddRange(new DevExpress.XtraBars.Navigation.AccordionControlElement[6] { rpgParametreler, rpgSirketYonetimi, grpKullaniciYonetimi, btnNumaraSablonu, rpgLisansYonetimi, rpgEntegasyon });
+      ((System.Windows.Forms.Control)grp).Location = new System.Drawing.Point(0, 0);
+      ((System.Windows.Forms.Control)grp).Name = "grp";
+      grp.ScrollBarMode = DevExpress.XtraBars.Navigation.ScrollBarMode.Touch;
+      grp.ShowFilterControl = DevExpress.XtraBars.Navigation.ShowFilterControl.Never;
+      ((System.Windows.Forms.Control)grp).Size = new System.Drawing.Size(217, 535);
+      ((System.Windows.Forms.Control)grp).TabIndex = 1;
+      rpgParametreler.Elements.AddRange(new DevExpress.XtraBars.Navigation.AccordionControlElement[6] { btnBaglantiBilgi, btnDbBilgi, btnSurumKontrolu, btnDovizYonetimi, btnAndroidSystem, btnRaporlamaMailleri });
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)rpgParametreler).Name = "rpgParametreler";
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)rpgParametreler).Text = "PARAMETRELER";
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnBaglantiBilgi).Name = "btnBaglantiBilgi";
+      btnBaglantiBilgi.Style = DevExpress.XtraBars.Navigation.ElementStyle.Item;
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnBaglantiBilgi).Text = "BAĞLANTI BİLGİSİ";
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnBaglantiBilgi).Click += new System.EventHandler(btnBaglantiBilgi_Click);
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnDbBilgi).Name = "btnDbBilgi";
+      btnDbBilgi.Style = DevExpress.XtraBars.Navigation.ElementStyle.Item;
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnDbBilgi).Text = "DATABASE BİLGİSİ";
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnDbBilgi).Click += new System.EventHandler(btnDbBilgi_Click);
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnSurumKontrolu).Name = "btnSurumKontrolu";
+      btnSurumKontrolu.Style = DevExpress.XtraBars.Navigation.ElementStyle.Item;
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnSurumKontrolu).Text = "SÜRÜM KONTROLÜ";
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnSurumKontrolu).Click += new System.EventHandler(btnSurumKontrolu_Click);
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnDovizYonetimi).Name = "btnDovizYonetimi";
+      btnDovizYonetimi.Style = DevExpress.XtraBars.Navigation.ElementStyle.Item;
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnDovizYonetimi).Text = "DÖVİZ YÖNETİMİ";
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnDovizYonetimi).Click += new System.EventHandler(btnDovizYonetimi_Click);
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnAndroidSystem).Name = "btnAndroidSystem";
+      btnAndroidSystem.Style = DevExpress.XtraBars.Navigation.ElementStyle.Item;
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnAndroidSystem).Text = "ANDROID SERVICE";
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnAndroidSystem).Click += new System.EventHandler(btnAndroidSystem_Click);
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnRaporlamaMailleri).Name = "btnRaporlamaMailleri";
+      btnRaporlamaMailleri.Style = DevExpress.XtraBars.Navigation.ElementStyle.Item;
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnRaporlamaMailleri).Text = "RAPORLAMA SİSTEMİ";
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnRaporlamaMailleri).Click += new System.EventHandler(btnRaporlamaMailleri_Click);
+      rpgSirketYonetimi.Elements.AddRange(new DevExpress.XtraBars.Navigation.AccordionControlElement[7] { btnFirmaYonetim, btnDataAktarimi, btnSubeYonetim, btnAmbarYonetim, btnGenelYonetimEkrani, btnDepartmanYonetimEkrani, btnAdresSatirlariniKontrolEt });
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)rpgSirketYonetimi).Name = "rpgSirketYonetimi";
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)rpgSirketYonetimi).Text = "ŞİRKET YÖNETİMİ";
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnFirmaYonetim).Name = "btnFirmaYonetim";
+      btnFirmaYonetim.Style = DevExpress.XtraBars.Navigation.ElementStyle.Item;
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnFirmaYonetim).Text = "FİRMA YÖNETİMİ";
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnFirmaYonetim).Click += new System.EventHandler(btnFirmaYonetim_Click);
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnDataAktarimi).Name = "btnDataAktarimi";
+      btnDataAktarimi.Style = DevExpress.XtraBars.Navigation.ElementStyle.Item;
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnDataAktarimi).Text = "FİRMA DEVİR İŞLEMİ";
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnDataAktarimi).Click += new System.EventHandler(btnDataAktarimi_Click);
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnSubeYonetim).Name = "btnSubeYonetim";
+      btnSubeYonetim.Style = DevExpress.XtraBars.Navigation.ElementStyle.Item;
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnSubeYonetim).Text = "ŞUBE YÖNETİMİ";
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnSubeYonetim).Click += new System.EventHandler(btnSubeYonetim_Click);
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnAmbarYonetim).Name = "btnAmbarYonetim";
+      btnAmbarYonetim.Style = DevExpress.XtraBars.Navigation.ElementStyle.Item;
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnAmbarYonetim).Text = "AMBAR YÖNETİMİ";
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnAmbarYonetim).Click += new System.EventHandler(btnAmbarYonetim_Click);
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnGenelYonetimEkrani).Name = "btnGenelYonetimEkrani";
+      btnGenelYonetimEkrani.Style = DevExpress.XtraBars.Navigation.ElementStyle.Item;
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnGenelYonetimEkrani).Text = "GENEL YÖNETİM PARAMETRELERİ";
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnGenelYonetimEkrani).Click += new System.EventHandler(btnGenelYonetimEkrani_Click);
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnDepartmanYonetimEkrani).Name = "btnDepartmanYonetimEkrani";
+      btnDepartmanYonetimEkrani.Style = DevExpress.XtraBars.Navigation.ElementStyle.Item;
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnDepartmanYonetimEkrani).Text = "DEPARTMAN YÖNETİMİ";
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnDepartmanYonetimEkrani).Click += new System.EventHandler(btnDepartmanYonetimEkrani_Click);
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnAdresSatirlariniKontrolEt).Name = "btnAdresSatirlariniKontrolEt";
+      btnAdresSatirlariniKontrolEt.Style = DevExpress.XtraBars.Navigation.ElementStyle.Item;
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnAdresSatirlariniKontrolEt).Text = "ADRES SATIRLARINI KONTROL ET";
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnAdresSatirlariniKontrolEt).Click += new System.EventHandler(btnAdresSatirlariniKontrolEt_Click);
+      grpKullaniciYonetimi.Elements.AddRange(new DevExpress.XtraBars.Navigation.AccordionControlElement[2] { btnRolYonetimi, btnKullaniciYonetim });
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)grpKullaniciYonetimi).Name = "grpKullaniciYonetimi";
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)grpKullaniciYonetimi).Text = "KULLANICI YÖNETİMİ";
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnRolYonetimi).Name = "btnRolYonetimi";
+      btnRolYonetimi.Style = DevExpress.XtraBars.Navigation.ElementStyle.Item;
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnRolYonetimi).Text = "ROL YÖNETİMİ";
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnRolYonetimi).Click += new System.EventHandler(btnRolYonetimi_Click);
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnKullaniciYonetim).Name = "btnKullaniciYonetim";
+      btnKullaniciYonetim.Style = DevExpress.XtraBars.Navigation.ElementStyle.Item;
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnKullaniciYonetim).Text = "KULLANICI YÖNETİMİ";
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnKullaniciYonetim).Click += new System.EventHandler(btnKullaniciYonetim_Click);
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnNumaraSablonu).Name = "btnNumaraSablonu";
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnNumaraSablonu).Text = "NUMARA ŞABLONU";
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnNumaraSablonu).Click += new System.EventHandler(btnNumaraSablonu_Click);
+      rpgLisansYonetimi.Elements.AddRange(new DevExpress.XtraBars.Navigation.AccordionControlElement[4] { btnKayitliLisanslarim, btnYeniLisansEkle, btnTerminal, btnLisansKontrol });
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)rpgLisansYonetimi).Name = "rpgLisansYonetimi";
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)rpgLisansYonetimi).Text = "LİSANS YÖNETİMİ";
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnKayitliLisanslarim).Name = "btnKayitliLisanslarim";
+      btnKayitliLisanslarim.Style = DevExpress.XtraBars.Navigation.ElementStyle.Item;
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnKayitliLisanslarim).Text = "KAYITLI LİSANSLARIM";
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnKayitliLisanslarim).Click += new System.EventHandler(btnKayitliLisanslarim_Click);
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnYeniLisansEkle).Name = "btnYeniLisansEkle";
+      btnYeniLisansEkle.Style = DevExpress.XtraBars.Navigation.ElementStyle.Item;
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnYeniLisansEkle).Text = "YENİ LİSANS EKLE / GÜNCELLE";
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnYeniLisansEkle).Click += new System.EventHandler(btnYeniLisansEkle_Click);
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnTerminal).Name = "btnTerminal";
+      btnTerminal.Style = DevExpress.XtraBars.Navigation.ElementStyle.Item;
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnTerminal).Text = "TERMİNAL YÖNETİM";
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnTerminal).Click += new System.EventHandler(btnTerminal_Click);
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnLisansKontrol).Name = "btnLisansKontrol";
+      btnLisansKontrol.Style = DevExpress.XtraBars.Navigation.ElementStyle.Item;
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnLisansKontrol).Text = "LİSANS KONTROL";
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnLisansKontrol).Click += new System.EventHandler(btnLisansKontrol_Click);
+      rpgEntegasyon.Elements.AddRange(new DevExpress.XtraBars.Navigation.AccordionControlElement[3] { btnEntegrsayomYonetimi, btnNetsisEntegrasyon, btnLinkEntegrasyon });
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)rpgEntegasyon).Name = "rpgEntegasyon";
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)rpgEntegasyon).Text = "ENTEGRASYON";
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnEntegrsayomYonetimi).Name = "btnEntegrsayomYonetimi";
+      btnEntegrsayomYonetimi.Style = DevExpress.XtraBars.Navigation.ElementStyle.Item;
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnEntegrsayomYonetimi).Text = "LOGO ENTEGRASYON";
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnEntegrsayomYonetimi).Click += new System.EventHandler(btnEntegrsayomYonetimi_Click);
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnNetsisEntegrasyon).Name = "btnNetsisEntegrasyon";
+      btnNetsisEntegrasyon.Style = DevExpress.XtraBars.Navigation.ElementStyle.Item;
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnNetsisEntegrasyon).Text = "NETSİS ENTEGRASYON";
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnNetsisEntegrasyon).Click += new System.EventHandler(btnNetsisEntegrasyon_Click);
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnLinkEntegrasyon).Name = "btnLinkEntegrasyon";
+      btnLinkEntegrasyon.Style = DevExpress.XtraBars.Navigation.ElementStyle.Item;
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnLinkEntegrasyon).Text = "LİNK ENTEGRASYON";
+      ((DevExpress.XtraBars.Navigation.AccordionControlElementBase)btnLinkEntegrasyon).Click += new System.EventHandler(btnLinkEntegrasyon_Click);
+      ((DevExpress.XtraEditors.BaseStyleControl)btnYonetimiKapat).Appearance.Font = new System.Drawing.Font("Tahoma", 10f, System.Drawing.FontStyle.Bold);
+      ((DevExpress.XtraEditors.BaseStyleControl)btnYonetimiKapat).Appearance.Options.UseFont = true;
+      ((System.Windows.Forms.Control)btnYonetimiKapat).Dock = System.Windows.Forms.DockStyle.Bottom;
+      ((System.Windows.Forms.Control)btnYonetimiKapat).Location = new System.Drawing.Point(0, 535);
+      ((System.Windows.Forms.Control)btnYonetimiKapat).Name = "btnYonetimiKapat";
+      ((System.Windows.Forms.Control)btnYonetimiKapat).Size = new System.Drawing.Size(217, 33);
+      ((System.Windows.Forms.Control)btnYonetimiKapat).TabIndex = 0;
+      ((System.Windows.Forms.Control)btnYonetimiKapat).Text = "YÖNETİMİ KAPAT";
+      ((System.Windows.Forms.Control)btnYonetimiKapat).Click += new System.EventHandler(btnYonetimiKapat_Click);
+      panel5.BackColor = System.Drawing.Color.FromArgb(0, 123, 255);
+      panel5.Controls.Add((System.Windows.Forms.Control)(object)gridControl1);
+      panel5.Controls.Add((System.Windows.Forms.Control)(object)pictureBox3);
+      panel5.Controls.Add((System.Windows.Forms.Control)(object)panel6);
+      panel5.Location = new System.Drawing.Point(228, 12);
+      panel5.Name = "panel5";
+      panel5.Size = new System.Drawing.Size(409, 248);
+      panel5.TabIndex = 0;
+      ((System.Windows.Forms.Control)gridControl1).Location = new System.Drawing.Point(73, 27);
+      gridControl1.MainView = gridView1;
+      ((System.Windows.Forms.Control)gridControl1).Name = "gridControl1";
+      ((System.Windows.Forms.Control)gridControl1).Size = new System.Drawing.Size(333, 216);
+      ((System.Windows.Forms.Control)gridControl1).TabIndex = 2;
+      gridControl1.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[1] { gridView1 });
+      ((DevExpress.XtraGrid.Views.Base.BaseView)gridView1).GridControl = gridControl1;
+      ((DevExpress.XtraGrid.Views.Base.BaseView)gridView1).Name = "gridView1";
+      ((DevExpress.XtraGrid.Views.Base.ColumnViewOptionsBehavior)gridView1.OptionsBehavior).Editable = false;
+      ((DevExpress.XtraGrid.Views.Base.ColumnViewOptionsBehavior)gridView1.OptionsBehavior).ReadOnly = true;
+      gridView1.OptionsView.ShowGroupPanel = false;
+      pictureBox3.Image = global::DRATERA.Properties.Resources.icn64_LineChart;
+      pictureBox3.Location = new System.Drawing.Point(3, 27);
+      pictureBox3.Name = "pictureBox3";
+      pictureBox3.Size = new System.Drawing.Size(64, 64);
+      pictureBox3.TabIndex = 1;
+      pictureBox3.TabStop = false;
+      panel6.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+      panel6.BackColor = System.Drawing.Color.FromArgb(255, 153, 0);
+      panel6.Controls.Add((System.Windows.Forms.Control)(object)label6);
+      panel6.Location = new System.Drawing.Point(0, 0);
+      panel6.Name = "panel6";
+      panel6.Size = new System.Drawing.Size(409, 21);
+      panel6.TabIndex = 0;
+      label6.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
+      label6.AutoSize = true;
+      label6.Font = new System.Drawing.Font("Corbel", 9f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 162);
+      label6.ForeColor = System.Drawing.Color.Black;
+      label6.Location = new System.Drawing.Point(98, 5);
+      label6.Name = "label6";
+      label6.Size = new System.Drawing.Size(70, 14);
+      label6.TabIndex = 2;
+      label6.Text = "KUR BİLGİSİ";
+      panel3.BackColor = System.Drawing.Color.FromArgb(0, 123, 255);
+      panel3.Controls.Add((System.Windows.Forms.Control)(object)lblLisansBilgisi);
+      panel3.Controls.Add((System.Windows.Forms.Control)(object)pictureBox2);
+      panel3.Controls.Add((System.Windows.Forms.Control)(object)label4);
+      panel3.Controls.Add((System.Windows.Forms.Control)(object)panel4);
+      panel3.Location = new System.Drawing.Point(1, 144);
+      panel3.Name = "panel3";
+      panel3.Size = new System.Drawing.Size(221, 116);
+      panel3.TabIndex = 0;
+      lblLisansBilgisi.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
+      lblLisansBilgisi.AutoSize = true;
+      lblLisansBilgisi.Font = new System.Drawing.Font("Corbel", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 162);
+      lblLisansBilgisi.ForeColor = System.Drawing.SystemColors.ButtonHighlight;
+      lblLisansBilgisi.Location = new System.Drawing.Point(134, 27);
+      lblLisansBilgisi.Name = "lblLisansBilgisi";
+      lblLisansBilgisi.Size = new System.Drawing.Size(26, 70);
+      lblLisansBilgisi.TabIndex = 2;
+      lblLisansBilgisi.Text = ": {0}\r\n: {1}\r\n: {2}\r\n: {3}\r\n: {4}";
+      pictureBox2.Image = global::DRATERA.Properties.Resources.icn64_Licence;
+      pictureBox2.Location = new System.Drawing.Point(3, 27);
+      pictureBox2.Name = "pictureBox2";
+      pictureBox2.Size = new System.Drawing.Size(64, 64);
+      pictureBox2.TabIndex = 1;
+      pictureBox2.TabStop = false;
+      label4.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
+      label4.AutoSize = true;
+      label4.Font = new System.Drawing.Font("Corbel", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 162);
+      label4.ForeColor = System.Drawing.SystemColors.ButtonHighlight;
+      label4.Location = new System.Drawing.Point(73, 27);
+      label4.Name = "label4";
+      label4.Size = new System.Drawing.Size(58, 70);
+      label4.TabIndex = 2;
+      label4.Text = "Masaüstü\r\nTablet\r\nWeb\r\nTerminal\r\nBitiş Tarihi";
+      panel4.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+      panel4.BackColor = System.Drawing.Color.FromArgb(255, 153, 0);
+      panel4.Controls.Add((System.Windows.Forms.Control)(object)label5);
+      panel4.Location = new System.Drawing.Point(0, 0);
+      panel4.Name = "panel4";
+      panel4.Size = new System.Drawing.Size(221, 21);
+      panel4.TabIndex = 0;
+      label5.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
+      label5.AutoSize = true;
+      label5.Font = new System.Drawing.Font("Corbel", 9f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 162);
+      label5.ForeColor = System.Drawing.Color.Black;
+      label5.Location = new System.Drawing.Point(67, 5);
+      label5.Name = "label5";
+      label5.Size = new System.Drawing.Size(86, 14);
+      label5.TabIndex = 2;
+      label5.Text = "LİSANS BİLGİSİ";
+      panel1.BackColor = System.Drawing.Color.FromArgb(0, 123, 255);
+      panel1.Controls.Add((System.Windows.Forms.Control)(object)lblKullaniciSayisi);
+      panel1.Controls.Add((System.Windows.Forms.Control)(object)lblSayilar);
+      panel1.Controls.Add((System.Windows.Forms.Control)(object)lblAktif);
+      panel1.Controls.Add((System.Windows.Forms.Control)(object)pictureBox1);
+      panel1.Controls.Add((System.Windows.Forms.Control)(object)panel2);
+      panel1.Location = new System.Drawing.Point(1, 12);
+      panel1.Name = "panel1";
+      panel1.Size = new System.Drawing.Size(221, 116);
+      panel1.TabIndex = 0;
+      lblKullaniciSayisi.AccessibleDescription = "";
+      lblKullaniciSayisi.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
+      lblKullaniciSayisi.Font = new System.Drawing.Font("Calibri", 24.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 162);
+      lblKullaniciSayisi.ForeColor = System.Drawing.SystemColors.ButtonHighlight;
+      lblKullaniciSayisi.Location = new System.Drawing.Point(118, 27);
+      lblKullaniciSayisi.Name = "lblKullaniciSayisi";
+      lblKullaniciSayisi.Size = new System.Drawing.Size(100, 37);
+      lblKullaniciSayisi.TabIndex = 3;
+      lblKullaniciSayisi.Text = "100";
+      lblKullaniciSayisi.TextAlign = System.Drawing.ContentAlignment.TopRight;
+      lblSayilar.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
+      lblSayilar.AutoSize = true;
+      lblSayilar.Font = new System.Drawing.Font("Corbel", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 162);
+      lblSayilar.ForeColor = System.Drawing.SystemColors.ButtonHighlight;
+      lblSayilar.Location = new System.Drawing.Point(134, 69);
+      lblSayilar.Name = "lblSayilar";
+      lblSayilar.Size = new System.Drawing.Size(26, 42);
+      lblSayilar.TabIndex = 2;
+      lblSayilar.Text = ": {0}\r\n: {1}\r\n: {2}";
+      lblAktif.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
+      lblAktif.AutoSize = true;
+      lblAktif.Font = new System.Drawing.Font("Corbel", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 162);
+      lblAktif.ForeColor = System.Drawing.SystemColors.ButtonHighlight;
+      lblAktif.Location = new System.Drawing.Point(73, 69);
+      lblAktif.Name = "lblAktif";
+      lblAktif.Size = new System.Drawing.Size(55, 42);
+      lblAktif.TabIndex = 2;
+      lblAktif.Text = "Masaüstü\r\nTerminal\r\nWeb";
+      pictureBox1.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
+      pictureBox1.Image = global::DRATERA.Properties.Resources.icn64_User;
+      pictureBox1.Location = new System.Drawing.Point(3, 27);
+      pictureBox1.Name = "pictureBox1";
+      pictureBox1.Size = new System.Drawing.Size(64, 64);
+      pictureBox1.TabIndex = 1;
+      pictureBox1.TabStop = false;
+      panel2.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+      panel2.BackColor = System.Drawing.Color.FromArgb(255, 153, 0);
+      panel2.Controls.Add((System.Windows.Forms.Control)(object)label1);
+      panel2.Location = new System.Drawing.Point(0, 0);
+      panel2.Name = "panel2";
+      panel2.Size = new System.Drawing.Size(221, 21);
+      panel2.TabIndex = 0;
+      label1.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
+      label1.AutoSize = true;
+      label1.Font = new System.Drawing.Font("Corbel", 9f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 162);
+      label1.ForeColor = System.Drawing.Color.Black;
+      label1.Location = new System.Drawing.Point(58, 5);
+      label1.Name = "label1";
+      label1.Size = new System.Drawing.Size(104, 14);
+      label1.TabIndex = 2;
+      label1.Text = "KULLANICI BİLGİSİ";
+      base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
+      base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+      base.ClientSize = new System.Drawing.Size(1026, 568);
+      base.Controls.Add((System.Windows.Forms.Control)(object)splitContainerControl1);
+      base.Icon = (System.Drawing.Icon)resources.GetObject("$this.Icon");
+      base.Name = "frmYonetimPaneli";
+      base.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+      this.Text = "YÖNETİM PANELİ";
+      base.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+      this.Load += new System.EventHandler(frmYonetimPaneli_Load);
+      ((System.ComponentModel.ISupportInitialize)splitContainerControl1).EndInit();
+      ((System.Windows.Forms.Control)splitContainerControl1).ResumeLayout(false);
+      ((System.ComponentModel.ISupportInitialize)grp).EndInit();
+      panel5.ResumeLayout(false);
+      ((System.ComponentModel.ISupportInitialize)gridControl1).EndInit();
+      ((System.ComponentModel.ISupportInitialize)gridView1).EndInit();
+      ((System.ComponentModel.ISupportInitialize)pictureBox3).EndInit();
+      panel6.ResumeLayout(false);
+      panel6.PerformLayout();
+      panel3.ResumeLayout(false);
+      panel3.PerformLayout();
+      ((System.ComponentModel.ISupportInitialize)pictureBox2).EndInit();
+      panel4.ResumeLayout(false);
+      panel4.PerformLayout();
+      panel1.ResumeLayout(false);
+      panel1.PerformLayout();
+      ((System.ComponentModel.ISupportInitialize)pictureBox1).EndInit();
+      panel2.ResumeLayout(false);
+      panel2.PerformLayout();
+      base.ResumeLayout(false);
     }
+  }
 }
