@@ -6,7 +6,7 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build DRATERA.sln -nologo -v q
-bin=001_DRATERA/bin/Debug/net48
+bin=DRATERA/bin/Debug/net48
 config=$bin/DRATERA.exe.config
 sql_port=$(grep -o 'Data Source=127\.0\.0\.1,[0-9]*' "$config" | cut -d, -f2)
 sap_port=$(grep -o 'SAP_drdSystem" value="http://127\.0\.0\.1:[0-9]*' "$config" | sed 's/.*://')
