@@ -235,6 +235,12 @@ namespace DRATERA.Tests
                 Olay(form, "grid_drivers_RowUpdated_1", liste, new DevExpress.XtraGrid.Views.Base.RowObjectEventArgs(0, liste.GetRow(0)));
                 Assert.Equal("111,AHMET", Satirlar("SELECT TC_KIMLIKNO, NAME FROM LANRERO_001_DRIVER"));
 
+                // The blank row for a new driver puts no driver on the slip and deletes nothing.
+                tablo.CurrentCell = tablo.Rows[tablo.Rows.Count - 1].Cells["NAME"];
+                Olay(form, "grid_drivers_DoubleClick_1", liste, EventArgs.Empty);
+                Olay(form, "grid_drivers_KeyDown", liste, new KeyEventArgs(Keys.Delete));
+                Assert.Equal(",111", Satirlar($"SELECT EK20 FROM LANRERO_001_FBASLIK WHERE ID = {id}") + "," + Satirlar("SELECT TC_KIMLIKNO FROM LANRERO_001_DRIVER"));
+
                 liste.FocusedRowHandle = 0;
                 Olay(form, "grid_drivers_DoubleClick_1", liste, EventArgs.Empty);
             }
