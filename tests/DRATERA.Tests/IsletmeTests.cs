@@ -89,6 +89,15 @@ namespace DRATERA.Tests
 
             Assert.False(clsAlanlar.Instance.YeniAlanKontrolSube("BAHCE", 1));
             Assert.True(clsAlanlar.Instance.YeniAlanKontrolSube("BAHCE", 2));
+            // A second BAHCE is refused, and the form stays open with what was typed.
+            using (Form frm = new frmAlanIslemleri(0, 1))
+            {
+                frm.Show();
+                Kontrol<Control>(frm, "txtAlanKodu").Text = "bahce";
+                Yanitla(DialogResult.OK);
+                Tikla(frm, "btnKaydet");
+                Assert.True(frm.Visible);
+            }
             using (Form frm = new frmAlanIslemleri(id, 1))
             {
                 frm.Show();
