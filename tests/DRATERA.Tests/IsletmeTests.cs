@@ -83,7 +83,7 @@ namespace DRATERA.Tests
             Assert.Equal(1, clsAlanlar.Instance.AlanListesi(1).Rows[0]["AKTİF MASA SAYISI"]._ToIntegerR());
             Assert.Equal(2, clsAlanlar.Instance.ToplamMasa(id));
             Assert.Equal(1, clsAlanlar.Instance.BosMasa(id));
-            Assert.False(clsAlanlar.Instance.CaddesiVarMi(id));
+            Assert.False(clsAlanlar.Instance.CaddesiYokMu(id));
             Assert.Equal("M1,MASA 1,BAHCE,BAHÇE,True,True;M2,MASA 2,BAHCE,BAHÇE,False,False",
                 string.Join(";", clsAlanlar.Instance.CaddeGetir(id).Select(c => string.Join(",", c.CaddeKodu, c.CaddeAciklamasi, c.AlanKodu, c.Aciklamasi, c.Durum, c.Kullanimda_mi))));
 

@@ -63,10 +63,9 @@ namespace DRATERA.BarkodVeEtiketTasarimi
                 new KomutArgumanlari() { Parametre = brdID, ParametreAdi = "@ID" });
         }
         /// <summary>
-        /// Returns true when the barcode is not yet used; the name reads as "exists" but a count of
-        /// zero gives true.
+        /// Returns true when the barcode is not yet used.
         /// </summary>
-        internal bool UrunBarkoduVarmi(string barkod)
+        internal bool UrunBarkoduYokMu(string barkod)
         {
             return MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "SELECT COUNT(*) FROM LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_BARKOD WHERE BARKOD = @BARKOD", System.Data.CommandType.Text, 60, out MyConnect.Instance.exp, new KomutArgumanlari() { ParametreAdi = "@BARKOD", Parametre = barkod }) == 0;
         }

@@ -92,7 +92,7 @@ namespace DRATERA.Urunler.AlanYonetimi
         /// <summary>
         /// Returns true when no street row references the area, meaning it can be deleted.
         /// </summary>
-        internal bool CaddesiVarMi(int ID)
+        internal bool CaddesiYokMu(int ID)
         {
             return MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect,
                 "SELECT COUNT(ID) FROM LANRERO_CADDELER WHERE ALAN_ID = " + ID.ToString(), CommandType.Text, 60, out MyConnect.Instance.exp

@@ -248,10 +248,10 @@ namespace DRATERA.Urunler.BirimSetiYonetimi
                , CommandType.Text, 60, out MyConnect.Instance.exp);
         }
         /// <summary>
-        /// Despite the name, this returns true when the unit is unused: zero materials have it as
+        /// Returns true when the unit is unused: zero materials have it as
         /// their main unit and zero document lines use it. Check this before calling birimSil.
         /// </summary>
-        internal bool malzemesiVarMi(int ID)
+        internal bool malzemesiYokMu(int ID)
         {
             return MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect,
                string.Format("SELECT (SELECT COUNT(ID) FROM LANRERO_{0}_MALZEME WHERE ANABIRIM_ID = {1}) + " +

@@ -49,7 +49,7 @@ namespace DRATERA.Urunler.BirimSetiYonetimi
         {
             foreach (clsBirim birim in clsBirimler.Instance.birimListesi(ID))
             {
-                if (!clsBirimler.Instance.malzemesiVarMi(birim.ID)) return false;
+                if (!clsBirimler.Instance.malzemesiYokMu(birim.ID)) return false;
             }
             MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "DELETE FROM LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_BIRIM WHERE BIRIMSET_ID = @ID", CommandType.Text, 60, out MyConnect.Instance.exp,
                 new MyConnect.KomutArgumanlari() { Parametre = ID, ParametreAdi = "@ID" });

@@ -86,7 +86,7 @@ namespace DRATERA.Urunler.BirimSetiYonetimi
         {
             if (gridView2.RowCount == 0) return;
             int birimID = gridView2.GetFocusedRowCellValue(gridView2.Columns[0])._ToIntegerR();
-            if (clsBirimler.Instance.malzemesiVarMi(birimID)) clsBirimler.Instance.birimSil(birimID);
+            if (clsBirimler.Instance.malzemesiYokMu(birimID)) clsBirimler.Instance.birimSil(birimID);
             else MessageBox.Show("Kullanılan birim silinemez.", "KULLANICI BİLGİSİ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             BirimleriListele();
         }

@@ -148,7 +148,7 @@ namespace DRATERA.Urunler.CaddeYonetimi
             );
         }
 
-        public bool KapisiVarMi(int ID)
+        public bool KapisiYokMu(int ID)
         {
             // True when no door row refers to this aisle, false as soon as one does.
             return MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "SELECT COUNT(ID) FROM LANRERO_KAPILAR WHERE CADDE_ID = "+ID.ToString(), CommandType.Text, 60, out MyConnect.Instance.exp) == 0;
@@ -156,7 +156,7 @@ namespace DRATERA.Urunler.CaddeYonetimi
 
         public bool CaddeSil(int ID)
         {
-            // Deletes the row without looking at doors; KapisiVarMi is the check for that.
+            // Deletes the row without looking at doors; KapisiYokMu is the check for that.
             return MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "DELETE FROM LANRERO_CADDELER WHERE ID = " + ID.ToString(),CommandType.Text, 60, out MyConnect.Instance.exp);
         }
 

@@ -144,17 +144,17 @@ new KomutArgumanlari { Parametre = clsGenel.User.ID, ParametreAdi = "@KULLANICI_
         }
 
         /// <summary>
-        /// Returns true when no section references this floor, so the name reads the opposite way:
-        /// a true result means the floor is free to delete.
+        /// Returns true when no section references this floor: a true result means the floor is free to
+        /// delete.
         /// </summary>
-        public bool BolumuVarMi(int ID)
+        public bool BolumuYokMu(int ID)
         {
             return MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "SELECT COUNT(ID) FROM LANRERO_BOLUMLER WHERE KAT_ID = @KAT_ID", CommandType.Text, 60, out MyConnect.Instance.exp,
 new KomutArgumanlari { Parametre = ID, ParametreAdi = "@KAT_ID" }) == 0;
         }
 
         /// <summary>
-        /// Only the floor row is deleted; callers are expected to check BolumuVarMi first so
+        /// Only the floor row is deleted; callers are expected to check BolumuYokMu first so
         /// sections are not left pointing at a missing floor.
         /// </summary>
         public bool KatSil(int ID)

@@ -108,7 +108,7 @@ namespace DRATERA.ISLETME.Tanimlar.Alan_Masa_Yonetimi.AlanYonetimi
         /// <summary>
         /// Returns true when the area has no tables at all; passive tables count too.
         /// </summary>
-        internal bool CaddesiVarMi(int ID)
+        internal bool CaddesiYokMu(int ID)
         {
             if (MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "SELECT COUNT(ID) FROM LANRERO_CADDELER WHERE ALAN_ID = @ALAN_ID",
             CommandType.Text, 60, out MyConnect.Instance.exp,
