@@ -121,7 +121,7 @@ namespace DRATERA.Cariler
 
         private void btnCarileriSil_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if ((this.gridView1.RowCount > 0) && (MessageBox.Show(clsLang.Instance.dilGetir(900), clsLang.Instance.dilGetir(0x37f), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes))
+            if ((this.gridView1.RowCount > 0) && (MessageBox.Show(clsLang.Instance.dilGetir(900), clsLang.Instance.dilGetir(895), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes))
             {
                 if (clsCariler.Instance.CariSil(MyExtension._ToIntegerR(this.gridView1.GetRowCellValue(this.gridView1.FocusedRowHandle, this.gridView1.Columns[0]))))
                 {
@@ -131,7 +131,7 @@ namespace DRATERA.Cariler
                 }
                 else
                 {
-                    MessageBox.Show(clsLang.Instance.dilGetir(0x385), clsLang.Instance.dilGetir(0x37f), MessageBoxButtons.OK, MessageBoxIcon.Question);
+                    MessageBox.Show(clsLang.Instance.dilGetir(901), clsLang.Instance.dilGetir(895), MessageBoxButtons.OK, MessageBoxIcon.Question);
                 }
             }
         }
@@ -259,18 +259,18 @@ namespace DRATERA.Cariler
         public void DilGetir()
         {
             this.Text = clsLang.Instance.dilGetir(220);
-            this.btnKategoriEkle.Caption = clsLang.Instance.dilGetir(0xdd);
-            this.btnCariEkle.Caption = clsLang.Instance.dilGetir(0xde);
-            this.btnCariGuncelle.Caption = clsLang.Instance.dilGetir(0xdf);
-            this.btnCarileriPasifEt.Caption = clsLang.Instance.dilGetir(0xe0);
-            this.btnCarileriAktifEt.Caption = clsLang.Instance.dilGetir(0xe1);
-            this.btnSevkiyatAdresleriYonetimi.Caption = clsLang.Instance.dilGetir(0xe2);
-            this.btnCarileriSil.Caption = clsLang.Instance.dilGetir(0xe3);
-            this.btnExcel.Caption = clsLang.Instance.dilGetir(0xe4);
-            this.btnYaziciCiktisi.Caption = clsLang.Instance.dilGetir(0xe5);
+            this.btnKategoriEkle.Caption = clsLang.Instance.dilGetir(221);
+            this.btnCariEkle.Caption = clsLang.Instance.dilGetir(222);
+            this.btnCariGuncelle.Caption = clsLang.Instance.dilGetir(223);
+            this.btnCarileriPasifEt.Caption = clsLang.Instance.dilGetir(224);
+            this.btnCarileriAktifEt.Caption = clsLang.Instance.dilGetir(225);
+            this.btnSevkiyatAdresleriYonetimi.Caption = clsLang.Instance.dilGetir(226);
+            this.btnCarileriSil.Caption = clsLang.Instance.dilGetir(227);
+            this.btnExcel.Caption = clsLang.Instance.dilGetir(228);
+            this.btnYaziciCiktisi.Caption = clsLang.Instance.dilGetir(229);
             this.btnKapat.Caption = clsLang.Instance.dilGetir(230);
-            this.ribbonPageGroup1.Text = clsLang.Instance.dilGetir(0x1a3);
-            this.btnExceldenCariAktar.Caption = clsLang.Instance.dilGetir(0xaf4);
+            this.ribbonPageGroup1.Text = clsLang.Instance.dilGetir(419);
+            this.btnExceldenCariAktar.Caption = clsLang.Instance.dilGetir(2804);
             this.tABLODİZAYNIKAYDETToolStripMenuItem.Text = clsLang.Instance.dilGetir(3171);
             this.btnYenile.Caption = clsLang.Instance.dilGetir(3036);
             this.btnWebGirisi.Caption = clsLang.Instance.dilGetir(3172);
@@ -801,18 +801,18 @@ namespace DRATERA.Cariler
 
         private void YetkileriKontrolEt()
         {
-            this.btnKategoriEkle.Visibility = clsGenel.User.Yetlimi(0x99) ? BarItemVisibility.Always : BarItemVisibility.Never;
-            this.btnCariEkle.Visibility = clsGenel.User.Yetlimi(0x9a) ? BarItemVisibility.Always : BarItemVisibility.Never;
-            this.btnCariGuncelle.Visibility = clsGenel.User.Yetlimi(0x9b) ? BarItemVisibility.Always : BarItemVisibility.Never;
-            this.btnCarileriPasifEt.Visibility = clsGenel.User.Yetlimi(0x9c) ? BarItemVisibility.Always : BarItemVisibility.Never;
-            this.btnCarileriAktifEt.Visibility = clsGenel.User.Yetlimi(0x9d) ? BarItemVisibility.Always : BarItemVisibility.Never;
-            this.btnWebGirisi.Visibility = clsGenel.User.Yetlimi(0x9e) ? BarItemVisibility.Always : BarItemVisibility.Never;
-            this.btnSevkiyatAdresleriYonetimi.Visibility = clsGenel.User.Yetlimi(0x9f) ? BarItemVisibility.Always : BarItemVisibility.Never;
+            this.btnKategoriEkle.Visibility = clsGenel.User.Yetlimi(153) ? BarItemVisibility.Always : BarItemVisibility.Never;
+            this.btnCariEkle.Visibility = clsGenel.User.Yetlimi(154) ? BarItemVisibility.Always : BarItemVisibility.Never;
+            this.btnCariGuncelle.Visibility = clsGenel.User.Yetlimi(155) ? BarItemVisibility.Always : BarItemVisibility.Never;
+            this.btnCarileriPasifEt.Visibility = clsGenel.User.Yetlimi(156) ? BarItemVisibility.Always : BarItemVisibility.Never;
+            this.btnCarileriAktifEt.Visibility = clsGenel.User.Yetlimi(157) ? BarItemVisibility.Always : BarItemVisibility.Never;
+            this.btnWebGirisi.Visibility = clsGenel.User.Yetlimi(158) ? BarItemVisibility.Always : BarItemVisibility.Never;
+            this.btnSevkiyatAdresleriYonetimi.Visibility = clsGenel.User.Yetlimi(159) ? BarItemVisibility.Always : BarItemVisibility.Never;
             this.btnCarileriSil.Visibility = clsGenel.User.Yetlimi(160) ? BarItemVisibility.Always : BarItemVisibility.Never;
-            this.btnExcel.Visibility = clsGenel.User.Yetlimi(0xa1) ? BarItemVisibility.Always : BarItemVisibility.Never;
-            this.btnTumExceleAktar.Visibility = clsGenel.User.Yetlimi(0xa2) ? BarItemVisibility.Always : BarItemVisibility.Never;
-            this.btnExceldenCariAktar.Visibility = clsGenel.User.Yetlimi(0xa3) ? BarItemVisibility.Always : BarItemVisibility.Never;
-            this.btnYaziciCiktisi.Visibility = clsGenel.User.Yetlimi(0xa4) ? BarItemVisibility.Always : BarItemVisibility.Never;
+            this.btnExcel.Visibility = clsGenel.User.Yetlimi(161) ? BarItemVisibility.Always : BarItemVisibility.Never;
+            this.btnTumExceleAktar.Visibility = clsGenel.User.Yetlimi(162) ? BarItemVisibility.Always : BarItemVisibility.Never;
+            this.btnExceldenCariAktar.Visibility = clsGenel.User.Yetlimi(163) ? BarItemVisibility.Always : BarItemVisibility.Never;
+            this.btnYaziciCiktisi.Visibility = clsGenel.User.Yetlimi(164) ? BarItemVisibility.Always : BarItemVisibility.Never;
         }
 
         /// <summary>

@@ -148,7 +148,7 @@ namespace DRATERA.Urunler
             this.InitializeComponent();
             // The title depends only on whether an ID was passed: a positive ID means edit,
             // otherwise new.
-            base.Text = (ID > 0) ? Language.clsLang.Instance.dilGetir(0x6c0) : Language.clsLang.Instance.dilGetir(0x6c1);
+            base.Text = (ID > 0) ? Language.clsLang.Instance.dilGetir(1728) : Language.clsLang.Instance.dilGetir(1729);
             this._ID = ID;
             this.DilGetir();
             // Bind_BUNDLE_MALZEME does nothing, so this call and the bundle handler have no
@@ -162,40 +162,40 @@ namespace DRATERA.Urunler
 
         private void DilGetir()
         {
-            this.groupControl2.Text = Language.clsLang.Instance.dilGetir(0x6cb);
-            this.labelControl2.Text = Language.clsLang.Instance.dilGetir(0x68a);
-            this.labelControl4.Text = Language.clsLang.Instance.dilGetir(0x6cd);
-            this.labelControl3.Text = Language.clsLang.Instance.dilGetir(0x6ce);
-            this.labelControl1.Text = Language.clsLang.Instance.dilGetir(0x6cf);
-            this.label7.Text = Language.clsLang.Instance.dilGetir(0x6d0);
-            this.label1.Text = Language.clsLang.Instance.dilGetir(0x6d1);
-            this.label6.Text = Language.clsLang.Instance.dilGetir(0x6d2);
+            this.groupControl2.Text = Language.clsLang.Instance.dilGetir(1739);
+            this.labelControl2.Text = Language.clsLang.Instance.dilGetir(1674);
+            this.labelControl4.Text = Language.clsLang.Instance.dilGetir(1741);
+            this.labelControl3.Text = Language.clsLang.Instance.dilGetir(1742);
+            this.labelControl1.Text = Language.clsLang.Instance.dilGetir(1743);
+            this.label7.Text = Language.clsLang.Instance.dilGetir(1744);
+            this.label1.Text = Language.clsLang.Instance.dilGetir(1745);
+            this.label6.Text = Language.clsLang.Instance.dilGetir(1746);
             this.cmbKullanimDurumu.Items.Clear();
-            this.cmbKullanimDurumu.Items.AddRange(new object[] { Language.clsLang.Instance.dilGetir(0x6d3), Language.clsLang.Instance.dilGetir(0x6d4) });
-            this.groupControl3.Text = Language.clsLang.Instance.dilGetir(0x6d5);
-            this.btnKritikStok.Text = Language.clsLang.Instance.dilGetir(0x6af);
-            this.chkKritikStok.Text = Language.clsLang.Instance.dilGetir(0x6af);
-            this.label11.Text = Language.clsLang.Instance.dilGetir(0x6d6);
-            this.label12.Text = Language.clsLang.Instance.dilGetir(0x6d7);
-            this.label18.Text = Language.clsLang.Instance.dilGetir(0x6d8);
-            this.lblOzelKod8.Text = Language.clsLang.Instance.dilGetir(0x6da);
-            this.lblOzelKod4.Text = Language.clsLang.Instance.dilGetir(0x6db);
-            this.lblOzelKod6.Text = Language.clsLang.Instance.dilGetir(0x6dc);
-            this.lblOzelKod2.Text = Language.clsLang.Instance.dilGetir(0x6dd);
-            this.lblOzelKod7.Text = Language.clsLang.Instance.dilGetir(0x6de);
-            this.lblOzelKod3.Text = Language.clsLang.Instance.dilGetir(0x6df);
-            this.lblOzelKod5.Text = Language.clsLang.Instance.dilGetir(0x6e0);
-            this.lblOzelKod1.Text = Language.clsLang.Instance.dilGetir(0x6e1);
-            this.btnKaydet.Text = Language.clsLang.Instance.dilGetir(0x69f);
-            this.btnKapat.Text = Language.clsLang.Instance.dilGetir(0x6a0);
-            this.groupControl5.Text = Language.clsLang.Instance.dilGetir(0x6e2);
-            this.groupControl6.Text = Language.clsLang.Instance.dilGetir(0x6e3);
-            this.btnResmiKaldir.Text = Language.clsLang.Instance.dilGetir(0x6e4);
-            this.groupControl1.Text = Language.clsLang.Instance.dilGetir(0x6e5);
-            this.btnResimEkle.Text = Language.clsLang.Instance.dilGetir(0x6e6);
-            this.chkOzellikSeti.Text = Language.clsLang.Instance.dilGetir(0x6e7);
-            this.btnOzellikSeti.Text = Language.clsLang.Instance.dilGetir(0x6e7);
-            this.btnOtomatikBarkodEkle.Text = Language.clsLang.Instance.dilGetir(0x6e8);
+            this.cmbKullanimDurumu.Items.AddRange(new object[] { Language.clsLang.Instance.dilGetir(1747), Language.clsLang.Instance.dilGetir(1748) });
+            this.groupControl3.Text = Language.clsLang.Instance.dilGetir(1749);
+            this.btnKritikStok.Text = Language.clsLang.Instance.dilGetir(1711);
+            this.chkKritikStok.Text = Language.clsLang.Instance.dilGetir(1711);
+            this.label11.Text = Language.clsLang.Instance.dilGetir(1750);
+            this.label12.Text = Language.clsLang.Instance.dilGetir(1751);
+            this.label18.Text = Language.clsLang.Instance.dilGetir(1752);
+            this.lblOzelKod8.Text = Language.clsLang.Instance.dilGetir(1754);
+            this.lblOzelKod4.Text = Language.clsLang.Instance.dilGetir(1755);
+            this.lblOzelKod6.Text = Language.clsLang.Instance.dilGetir(1756);
+            this.lblOzelKod2.Text = Language.clsLang.Instance.dilGetir(1757);
+            this.lblOzelKod7.Text = Language.clsLang.Instance.dilGetir(1758);
+            this.lblOzelKod3.Text = Language.clsLang.Instance.dilGetir(1759);
+            this.lblOzelKod5.Text = Language.clsLang.Instance.dilGetir(1760);
+            this.lblOzelKod1.Text = Language.clsLang.Instance.dilGetir(1761);
+            this.btnKaydet.Text = Language.clsLang.Instance.dilGetir(1695);
+            this.btnKapat.Text = Language.clsLang.Instance.dilGetir(1696);
+            this.groupControl5.Text = Language.clsLang.Instance.dilGetir(1762);
+            this.groupControl6.Text = Language.clsLang.Instance.dilGetir(1763);
+            this.btnResmiKaldir.Text = Language.clsLang.Instance.dilGetir(1764);
+            this.groupControl1.Text = Language.clsLang.Instance.dilGetir(1765);
+            this.btnResimEkle.Text = Language.clsLang.Instance.dilGetir(1766);
+            this.chkOzellikSeti.Text = Language.clsLang.Instance.dilGetir(1767);
+            this.btnOzellikSeti.Text = Language.clsLang.Instance.dilGetir(1767);
+            this.btnOtomatikBarkodEkle.Text = Language.clsLang.Instance.dilGetir(1768);
         }
 
         private void frmUrunIslemleri_Load(object sender, EventArgs e)
@@ -307,7 +307,7 @@ namespace DRATERA.Urunler
                     this.cmbBirimseti.DataSource = list;
                     // Resizes the set combo to cover the space of the hidden add button area
                     // beside it.
-                    this.cmbBirimseti.Size = new System.Drawing.Size(0x65, 0x15);
+                    this.cmbBirimseti.Size = new System.Drawing.Size(101, 21);
                 }
                 // Selects the unit whose code matches the product's main unit. If several units
                 // match, the last match's ID is used, and 0 when none match.
@@ -350,12 +350,12 @@ namespace DRATERA.Urunler
             // removal and editing read from the focused row.
             bool flag2 = this.gridView2.Columns[1].Visible = this.gridView2.Columns[2].Visible = false;
             column.Visible = flag2;
-            this.gridView2.Columns[3].Caption = Language.clsLang.Instance.dilGetir(0x6c2);
+            this.gridView2.Columns[3].Caption = Language.clsLang.Instance.dilGetir(1730);
             RepositoryItemPictureEdit edit = new RepositoryItemPictureEdit();
             // A taller row height leaves room for the picture column.
-            this.gridView2.RowHeight = 0x4b;
+            this.gridView2.RowHeight = 75;
             this.gridView2.BestFitColumns();
-            this.gridView2.Columns[3].Width = 0xe9;
+            this.gridView2.Columns[3].Width = 233;
         }
 
         private void btnBirimSetiEkle_Click(object sender, EventArgs e)
@@ -446,14 +446,14 @@ namespace DRATERA.Urunler
                 this.txtEn.Text = birim.En.ToString();
                 this.txtBoy.Text = birim.Boy.ToString();
                 this.txtDerinlik.Text = birim.Derinlik.ToString();
-                this.groupControl5.Text = birim.Kodu + Language.clsLang.Instance.dilGetir(0x6c3);
+                this.groupControl5.Text = birim.Kodu + Language.clsLang.Instance.dilGetir(1731);
                 // The barcode grid is bound to the unit's own Barkod collection, so grid edits
                 // change that unit's barcodes directly.
                 this.gridControl1.DataSource = ((from x in this.resultBirimListesi.Where<clsBirim>(delegate (clsBirim x) {
                     return x.ID == _selectedValue;
                 })
                                                  select x).FirstOrDefault<clsBirim>()).Barkod;
-                this.gridView1.Columns[0].Caption = Language.clsLang.Instance.dilGetir(0x6c4);
+                this.gridView1.Columns[0].Caption = Language.clsLang.Instance.dilGetir(1732);
             }
             else if (this._malzemeHareketiVarMi == clsBirimsetleri.MalzemeHareketDurumu.HareketiYok)
             {
@@ -467,7 +467,7 @@ namespace DRATERA.Urunler
                 this.txtEn.Text = birim2.En.ToString();
                 this.txtBoy.Text = birim2.Boy.ToString();
                 this.txtDerinlik.Text = birim2.Derinlik.ToString();
-                this.groupControl5.Text = birim2.Kodu + Language.clsLang.Instance.dilGetir(0x6c3);
+                this.groupControl5.Text = birim2.Kodu + Language.clsLang.Instance.dilGetir(1731);
                 this.gridControl1.DataSource = ((from x in this.resultBirimListesi.Where<clsBirim>(delegate (clsBirim x) {
                     return x.ID == _selectedValue;
                 })
@@ -485,13 +485,13 @@ namespace DRATERA.Urunler
                 this.txtEn.Text = birim3.En.ToString();
                 this.txtBoy.Text = birim3.Boy.ToString();
                 this.txtDerinlik.Text = birim3.Derinlik.ToString();
-                this.groupControl5.Text = birim3.Kodu + Language.clsLang.Instance.dilGetir(0x6c3);
+                this.groupControl5.Text = birim3.Kodu + Language.clsLang.Instance.dilGetir(1731);
                 this.gridControl1.DataSource = ((from x in this.gelenUrun.BIRIMLER.Where<clsBirim>(delegate (clsBirim x) {
                     return x.ID == _selectedValue;
                 })
                                                  select x).FirstOrDefault<clsBirim>()).Barkod;
             }
-            this.gridView1.Columns[0].Caption = Language.clsLang.Instance.dilGetir(0x6c4);
+            this.gridView1.Columns[0].Caption = Language.clsLang.Instance.dilGetir(1732);
         }
 
         /// <summary>
@@ -771,12 +771,12 @@ namespace DRATERA.Urunler
                         }
                         else
                         {
-                            MessageBox.Show(Language.clsLang.Instance.dilGetir(0x6c6) + MyConnect.Instance.exp, Language.clsLang.Instance.dilGetir(0x6c5), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                            MessageBox.Show(Language.clsLang.Instance.dilGetir(1734) + MyConnect.Instance.exp, Language.clsLang.Instance.dilGetir(1733), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         }
                     }
                     else
                     {
-                        MessageBox.Show(Language.clsLang.Instance.dilGetir(0x6c7), Language.clsLang.Instance.dilGetir(0x6c5), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        MessageBox.Show(Language.clsLang.Instance.dilGetir(1735), Language.clsLang.Instance.dilGetir(1733), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     }
                 }
                 else if (!clsUrunler.Instance.YeniMalzemeKoduVarmi(urun.MALZEME_KODU))
@@ -791,12 +791,12 @@ namespace DRATERA.Urunler
                     }
                     else
                     {
-                        MessageBox.Show(Language.clsLang.Instance.dilGetir(0x6c8) + MyConnect.Instance.exp, Language.clsLang.Instance.dilGetir(0x6c5), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        MessageBox.Show(Language.clsLang.Instance.dilGetir(1736) + MyConnect.Instance.exp, Language.clsLang.Instance.dilGetir(1733), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     }
                 }
                 else
                 {
-                    MessageBox.Show(Language.clsLang.Instance.dilGetir(0x6c9), Language.clsLang.Instance.dilGetir(0x6c5), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(Language.clsLang.Instance.dilGetir(1737), Language.clsLang.Instance.dilGetir(1733), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
             }
         }
@@ -907,7 +907,7 @@ namespace DRATERA.Urunler
                     this.gelenUrun.OZELLIKLER = oHizliSatisEditi.Satirlar;
                 }
             }
-            else if (MessageBox.Show(Language.clsLang.Instance.dilGetir(0x6ca), Language.clsLang.Instance.dilGetir(0x6c5), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
+            else if (MessageBox.Show(Language.clsLang.Instance.dilGetir(1738), Language.clsLang.Instance.dilGetir(1733), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
             {
                 new frmOzellikYonetim().ShowDialog();
             }
@@ -949,7 +949,7 @@ namespace DRATERA.Urunler
             }
             else
             {
-                MessageBox.Show("Silinecek Dosya Seçilmedi.", Language.clsLang.Instance.dilGetir(0xbbd), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show("Silinecek Dosya Seçilmedi.", Language.clsLang.Instance.dilGetir(3005), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
 
@@ -987,7 +987,7 @@ namespace DRATERA.Urunler
             }
             catch (Exception exception)
             {
-                MessageBox.Show("Dosya Açma Hatası: " + exception.Message, Language.clsLang.Instance.dilGetir(0xbbd), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show("Dosya Açma Hatası: " + exception.Message, Language.clsLang.Instance.dilGetir(3005), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 // A file that cannot be opened is removed from the list only. The disk copy goes
                 // at the next save, when the folder is rebuilt.
                 this.DosyaCikar(this.listView1.SelectedItems[0]);
@@ -1008,7 +1008,7 @@ namespace DRATERA.Urunler
             // copied.
             if (File.Exists(selectedPath))
             {
-                if (DialogResult.Yes == MessageBox.Show("Belirtilen Yolda Aynı Dosya Mevcut.\nÜzerine Yazılsın Mı?", Language.clsLang.Instance.dilGetir(0xbbd), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation))
+                if (DialogResult.Yes == MessageBox.Show("Belirtilen Yolda Aynı Dosya Mevcut.\nÜzerine Yazılsın Mı?", Language.clsLang.Instance.dilGetir(3005), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation))
                 {
                     File.Copy(v, selectedPath, true);
                 }
@@ -1065,7 +1065,7 @@ namespace DRATERA.Urunler
             }
             catch (Exception exception)
             {
-                MessageBox.Show("Dosya Kayıt Hatası: " + exception.Message, Language.clsLang.Instance.dilGetir(0xbbd), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show("Dosya Kayıt Hatası: " + exception.Message, Language.clsLang.Instance.dilGetir(3005), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
 

@@ -227,7 +227,7 @@ namespace DRATERA.YonetimPaneli
             string[] cariYetkileri = { "KATEGORİ EKLE", "CARİ EKLE", "CARİ GÜNCELLE", "CARİLERİ PASİF ET", "CARİLERİ AKTİF ET", "WEB GİRİŞİ",
                 "SEVKİYAT ADRESLERİ", "CARİLERİ SİL", "EXCEL", "TÜMÜNÜ EXCELE AKTAR", "EXCELDEN CARİ AKTAR", "YAZICI ÇIKTISI" };
             for (int i = 0; i < cariYetkileri.Length; i++)
-                YetkiKayit(0x99 + i, 4, 1, 1, i + 1, "CARİ YÖNETİMİ - " + cariYetkileri[i]);
+                YetkiKayit(153 + i, 4, 1, 1, i + 1, "CARİ YÖNETİMİ - " + cariYetkileri[i]);
             YetkiKayit(173, 8, 1, 1, 1, "İŞ İSTASYONLARI - İSTASYON EKLE");
             YetkiKayit(174, 8, 1, 1, 2, "İŞ İSTASYONLARI - İSTASYON GÜNCELLE");
 
