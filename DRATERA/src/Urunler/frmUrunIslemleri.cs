@@ -281,7 +281,7 @@ namespace DRATERA.Urunler
                 if (this._malzemeHareketiVarMi == clsBirimsetleri.MalzemeHareketDurumu.HareketiYok)
                 {
                     this.cmbBirimseti.DataSource = clsBirimsetleri.Instance.birimSetiListesi();
-                    int num = 0;
+                    int birimSetiSirasi = 0;
                     // Finds the position of the stored set by its description, since SelectedValue
                     // would need the set ID and only the name is stored on the product.
                     foreach (clsBirimseti birimseti in this.cmbBirimseti.Items)
@@ -290,9 +290,9 @@ namespace DRATERA.Urunler
                         {
                             break;
                         }
-                        num++;
+                        birimSetiSirasi++;
                     }
-                    this.cmbBirimseti.SelectedIndex = num < this.cmbBirimseti.Items.Count ? num : -1;
+                    this.cmbBirimseti.SelectedIndex = birimSetiSirasi < this.cmbBirimseti.Items.Count ? birimSetiSirasi : -1;
                 }
                 else
                 {
@@ -311,7 +311,7 @@ namespace DRATERA.Urunler
                 }
                 // Selects the unit whose code matches the product's main unit. If several units
                 // match, the last match's ID is used, and 0 when none match.
-                int num2 = 0;
+                int anaBirimID = 0;
                 for (int i = 0; i < this.cmbBirim.Items.Count; i++)
                 {
                     if ((this.cmbBirim.Items[i] as clsBirim).Kodu == (from X in this.gelenUrun.BIRIMLER.Where<clsBirim>(delegate (clsBirim X) {
@@ -319,10 +319,10 @@ namespace DRATERA.Urunler
                         })
                         select X.Kodu).FirstOrDefault<string>())
                     {
-                        num2 = (this.cmbBirim.Items[i] as clsBirim).ID;
+                        anaBirimID = (this.cmbBirim.Items[i] as clsBirim).ID;
                     }
                 }
-                this.cmbBirim.SelectedValue = num2;
+                this.cmbBirim.SelectedValue = anaBirimID;
             }
             else
             {
@@ -783,10 +783,10 @@ namespace DRATERA.Urunler
                 {
                     // UrunEkle returns the new product ID, and any value of 0 or less is treated
                     // as failure. The attached files are stored under that new ID.
-                    int num = clsUrunler.Instance.UrunEkle(urun);
-                    if (num > 0)
+                    int yeniUrunID = clsUrunler.Instance.UrunEkle(urun);
+                    if (yeniUrunID > 0)
                     {
-                        this.DosyalariKaydet(num);
+                        this.DosyalariKaydet(yeniUrunID);
                         base.Close();
                     }
                     else
@@ -1030,22 +1030,22 @@ namespace DRATERA.Urunler
                 string path = Path.Combine(clsGenel._pathAna, "UrunDosyalari", MyLibrary.MyExtension._ToString(_ID));
                 // A fresh GUID folder serves as temporary staging so its name cannot clash with an
                 // existing product folder.
-                string str2 = Path.Combine(clsGenel._pathAna, "UrunDosyalari", MyLibrary.MyExtension._ToString(Guid.NewGuid()));
+                string geciciKlasor = Path.Combine(clsGenel._pathAna, "UrunDosyalari", MyLibrary.MyExtension._ToString(Guid.NewGuid()));
                 if (!Directory.Exists(path))
                 {
                     Directory.CreateDirectory(path);
                 }
-                Directory.CreateDirectory(str2);
+                Directory.CreateDirectory(geciciKlasor);
                 for (int i = 0; i < this.listView1.Items.Count; i++)
                 {
                     // A Tag starting with '|' marks a file the user just added from elsewhere.
                     // Files loaded from the product folder have plain paths. TrimStart accepts
                     // both forms.
                     FileInfo info = new FileInfo(MyLibrary.MyExtension._ToString(this.listView1.Items[i].Tag).TrimStart(new char[] { '|' }));
-                    File.Copy(MyLibrary.MyExtension._ToString(this.listView1.Items[i].Tag).TrimStart(new char[] { '|' }), Path.Combine(str2, info.Name), true);
+                    File.Copy(MyLibrary.MyExtension._ToString(this.listView1.Items[i].Tag).TrimStart(new char[] { '|' }), Path.Combine(geciciKlasor, info.Name), true);
                     // After staging, each Tag points to the staging copy, so the second loop reads
                     // from there and not from the deleted folder.
-                    this.listView1.Items[i].Tag = Path.Combine(str2, info.Name);
+                    this.listView1.Items[i].Tag = Path.Combine(geciciKlasor, info.Name);
                 }
                 // The product's folder is wiped and rebuilt. That is why every listed file was
                 // first copied to the staging folder: files loaded by DosyaGetir live inside this
@@ -1061,7 +1061,7 @@ namespace DRATERA.Urunler
                 }
                 // The staging folder is removed only when every copy has succeeded. An exception
                 // jumps to the message and leaves it on disk.
-                Directory.Delete(str2, true);
+                Directory.Delete(geciciKlasor, true);
             }
             catch (Exception exception)
             {
@@ -1072,15 +1072,15 @@ namespace DRATERA.Urunler
         private void DosyaGetir(int ID)
         {
             // The folder is keyed by the form's product ID. The only caller passes the same value.
-            string str = Path.Combine(clsGenel._pathAna, "UrunDosyalari", MyLibrary.MyExtension._ToString(this._ID));
+            string urunKlasoru = Path.Combine(clsGenel._pathAna, "UrunDosyalari", MyLibrary.MyExtension._ToString(this._ID));
             // The folder is created if missing, so listing never fails for products that have no
             // files yet.
-            if (!Directory.Exists(str))
+            if (!Directory.Exists(urunKlasoru))
             {
-                Directory.CreateDirectory(str);
+                Directory.CreateDirectory(urunKlasoru);
             }
             this.listView1.Items.Clear();
-            foreach (MyTools.FizikselDosya dosya in MyTools.Instance.FizikselDosyalariGetir(str))
+            foreach (MyTools.FizikselDosya dosya in MyTools.Instance.FizikselDosyalariGetir(urunKlasoru))
             {
                 ListViewItem item = new ListViewItem {
                     Tag = dosya.DosyaYolu,
@@ -1225,49 +1225,49 @@ namespace DRATERA.Urunler
                     // most recently inserted code, the one with the highest ID rather than the
                     // highest code. Only the trailing numeric run is incremented. For example,
                     // "AB0099" gives "AB0100".
-                    string str = MyLibrary.MyExtension._ToString(MyConnect.Instance.ExecuteScalar(clsGenel.MyConnect, string.Format("SELECT TOP 1 KODU FROM LANRERO_{0}_MALZEME WHERE KATEGORI_ID = @KATEGORI_ID ORDER BY ID DESC", clsGenel.User.firmaBilgileri.FirmaKodu), CommandType.Text, 60, out MyConnect.Instance.exp, argumanlar));
-                    string str2 = string.Empty;
-                    if (str.Length > 0)
+                    string sonKod = MyLibrary.MyExtension._ToString(MyConnect.Instance.ExecuteScalar(clsGenel.MyConnect, string.Format("SELECT TOP 1 KODU FROM LANRERO_{0}_MALZEME WHERE KATEGORI_ID = @KATEGORI_ID ORDER BY ID DESC", clsGenel.User.firmaBilgileri.FirmaKodu), CommandType.Text, 60, out MyConnect.Instance.exp, argumanlar));
+                    string sayiKismi = string.Empty;
+                    if (sonKod.Length > 0)
                     {
                         // Walks backwards, prepending one character at a time while the suffix
                         // still parses as Int32. For "AB0099" it tries "9", "99", "099", "0099"
                         // and then "B0099"; that last one fails, its extra char is dropped, and
-                        // str2 is left as "0099".
-                        for (int i = str.Length; i > 0; i--)
+                        // sayiKismi is left as "0099".
+                        for (int i = sonKod.Length; i > 0; i--)
                         {
-                            str2 = str[i - 1].ToString() + str2.ToString();
+                            sayiKismi = sonKod[i - 1].ToString() + sayiKismi.ToString();
                             try
                             {
                                 // Convert.ToInt32 also throws on overflow, so a digit run longer
                                 // than Int32 allows stops early. For example, "X12345678901" keeps
                                 // only "2345678901".
-                                Convert.ToInt32(str2);
+                                Convert.ToInt32(sayiKismi);
                             }
                             catch (Exception)
                             {
-                                // Drops the character that broke the parse, so str2 holds only the
+                                // Drops the character that broke the parse, so sayiKismi holds only the
                                 // trailing digits. If the whole code is numeric, the loop ends
-                                // with no exception and str2 is the full code.
-                                str2 = str2.Substring(1);
+                                // with no exception and sayiKismi is the full code.
+                                sayiKismi = sayiKismi.Substring(1);
                                 break;
                             }
                         }
                     }
                     // The width is captured before incrementing so the zero padding keeps the
                     // original length. For example, "0099" has width 4, and 99 + 1 becomes "0100".
-                    int length = str2.Length;
+                    int length = sayiKismi.Length;
                     // A suffix that is all zeros, or no digits at all, is not incremented, so the
                     // generated code equals the last existing code. An empty last code (first
                     // product in the category) yields an empty text.
-                    if (MyLibrary.MyExtension._ToIntegerR(str2) > 0)
+                    if (MyLibrary.MyExtension._ToIntegerR(sayiKismi) > 0)
                     {
                         // PadLeft never truncates. "9999" becomes "10000", so the code grows by
                         // one character instead of wrapping.
-                        str2 = MyLibrary.MyExtension._ToString(MyLibrary.MyExtension._ToIntegerR(str2) + 1).PadLeft(length, '0');
+                        sayiKismi = MyLibrary.MyExtension._ToString(MyLibrary.MyExtension._ToIntegerR(sayiKismi) + 1).PadLeft(length, '0');
                     }
                     // Rejoins the untouched prefix with the new suffix. For example, "AB" plus
                     // "0100" gives "AB0100".
-                    this.txtUrunKodu.Text = str.Substring(0, str.Length - length) + str2;
+                    this.txtUrunKodu.Text = sonKod.Substring(0, sonKod.Length - length) + sayiKismi;
                 }
                 else if (this._ID == 0)
                 {
