@@ -345,11 +345,9 @@ namespace DRATERA.Urunler
         private void resimleriDuzenle()
         {
             this.gridControl2.DataSource = this.gelenUrun.RESIMLER;
-            GridColumn column = this.gridView2.Columns[0];
             // Hides the first three image columns. Column 0 still holds the image ID, which
             // removal and editing read from the focused row.
-            bool flag2 = this.gridView2.Columns[1].Visible = this.gridView2.Columns[2].Visible = false;
-            column.Visible = flag2;
+            this.gridView2.Columns[0].Visible = this.gridView2.Columns[1].Visible = this.gridView2.Columns[2].Visible = false;
             this.gridView2.Columns[3].Caption = Language.clsLang.Instance.dilGetir(1730);
             RepositoryItemPictureEdit edit = new RepositoryItemPictureEdit();
             // A taller row height leaves room for the picture column.
