@@ -499,7 +499,7 @@ namespace DRATERA.Urunler
         {
             TextEdit edit = sender as TextEdit;
             char ch = Convert.ToChar(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
-            if (MyLibrary.MyExtension._ToIntegerR(e.KeyChar) == 8)
+            if (e.KeyChar == '\b')
             {
                 e.Handled = false;
             }
@@ -507,7 +507,7 @@ namespace DRATERA.Urunler
             {
                 e.Handled = false;
             }
-            else if ((MyLibrary.MyExtension._ToIntegerR(e.KeyChar) == 0x2c) || (MyLibrary.MyExtension._ToIntegerR(e.KeyChar) == 0x2e))
+            else if (e.KeyChar == ',' || e.KeyChar == '.')
             {
                 e.KeyChar = ch;
                 // A second separator is swallowed. For example, with "1,5" already typed, another
