@@ -1233,7 +1233,7 @@ namespace DRATERA.Urunler
                         // sayiKismi is left as "0099".
                         for (int i = sonKod.Length; i > 0; i--)
                         {
-                            sayiKismi = sonKod[i - 1].ToString() + sayiKismi.ToString();
+                            sayiKismi = sonKod[i - 1].ToString() + sayiKismi;
                             try
                             {
                                 // Convert.ToInt32 also throws on overflow, so a digit run longer
