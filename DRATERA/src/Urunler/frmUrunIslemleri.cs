@@ -148,7 +148,7 @@ namespace DRATERA.Urunler
             this.InitializeComponent();
             // The title depends only on whether an ID was passed: a positive ID means edit,
             // otherwise new.
-            base.Text = (ID > 0) ? Language.clsLang.Instance.dilGetir(0x6c0) : Language.clsLang.Instance.dilGetir(0x6c1);
+            base.Text = (ID > 0) ? Language.clsLang.Instance.dilGetir(1728) : Language.clsLang.Instance.dilGetir(1729);
             this._ID = ID;
             this.DilGetir();
             // Bind_BUNDLE_MALZEME does nothing, so this call and the bundle handler have no
@@ -162,40 +162,40 @@ namespace DRATERA.Urunler
 
         private void DilGetir()
         {
-            this.groupControl2.Text = Language.clsLang.Instance.dilGetir(0x6cb);
-            this.labelControl2.Text = Language.clsLang.Instance.dilGetir(0x68a);
-            this.labelControl4.Text = Language.clsLang.Instance.dilGetir(0x6cd);
-            this.labelControl3.Text = Language.clsLang.Instance.dilGetir(0x6ce);
-            this.labelControl1.Text = Language.clsLang.Instance.dilGetir(0x6cf);
-            this.label7.Text = Language.clsLang.Instance.dilGetir(0x6d0);
-            this.label1.Text = Language.clsLang.Instance.dilGetir(0x6d1);
-            this.label6.Text = Language.clsLang.Instance.dilGetir(0x6d2);
+            this.groupControl2.Text = Language.clsLang.Instance.dilGetir(1739);
+            this.labelControl2.Text = Language.clsLang.Instance.dilGetir(1674);
+            this.labelControl4.Text = Language.clsLang.Instance.dilGetir(1741);
+            this.labelControl3.Text = Language.clsLang.Instance.dilGetir(1742);
+            this.labelControl1.Text = Language.clsLang.Instance.dilGetir(1743);
+            this.label7.Text = Language.clsLang.Instance.dilGetir(1744);
+            this.label1.Text = Language.clsLang.Instance.dilGetir(1745);
+            this.label6.Text = Language.clsLang.Instance.dilGetir(1746);
             this.cmbKullanimDurumu.Items.Clear();
-            this.cmbKullanimDurumu.Items.AddRange(new object[] { Language.clsLang.Instance.dilGetir(0x6d3), Language.clsLang.Instance.dilGetir(0x6d4) });
-            this.groupControl3.Text = Language.clsLang.Instance.dilGetir(0x6d5);
-            this.btnKritikStok.Text = Language.clsLang.Instance.dilGetir(0x6af);
-            this.chkKritikStok.Text = Language.clsLang.Instance.dilGetir(0x6af);
-            this.label11.Text = Language.clsLang.Instance.dilGetir(0x6d6);
-            this.label12.Text = Language.clsLang.Instance.dilGetir(0x6d7);
-            this.label18.Text = Language.clsLang.Instance.dilGetir(0x6d8);
-            this.lblOzelKod8.Text = Language.clsLang.Instance.dilGetir(0x6da);
-            this.lblOzelKod4.Text = Language.clsLang.Instance.dilGetir(0x6db);
-            this.lblOzelKod6.Text = Language.clsLang.Instance.dilGetir(0x6dc);
-            this.lblOzelKod2.Text = Language.clsLang.Instance.dilGetir(0x6dd);
-            this.lblOzelKod7.Text = Language.clsLang.Instance.dilGetir(0x6de);
-            this.lblOzelKod3.Text = Language.clsLang.Instance.dilGetir(0x6df);
-            this.lblOzelKod5.Text = Language.clsLang.Instance.dilGetir(0x6e0);
-            this.lblOzelKod1.Text = Language.clsLang.Instance.dilGetir(0x6e1);
-            this.btnKaydet.Text = Language.clsLang.Instance.dilGetir(0x69f);
-            this.btnKapat.Text = Language.clsLang.Instance.dilGetir(0x6a0);
-            this.groupControl5.Text = Language.clsLang.Instance.dilGetir(0x6e2);
-            this.groupControl6.Text = Language.clsLang.Instance.dilGetir(0x6e3);
-            this.btnResmiKaldir.Text = Language.clsLang.Instance.dilGetir(0x6e4);
-            this.groupControl1.Text = Language.clsLang.Instance.dilGetir(0x6e5);
-            this.btnResimEkle.Text = Language.clsLang.Instance.dilGetir(0x6e6);
-            this.chkOzellikSeti.Text = Language.clsLang.Instance.dilGetir(0x6e7);
-            this.btnOzellikSeti.Text = Language.clsLang.Instance.dilGetir(0x6e7);
-            this.btnOtomatikBarkodEkle.Text = Language.clsLang.Instance.dilGetir(0x6e8);
+            this.cmbKullanimDurumu.Items.AddRange(new object[] { Language.clsLang.Instance.dilGetir(1747), Language.clsLang.Instance.dilGetir(1748) });
+            this.groupControl3.Text = Language.clsLang.Instance.dilGetir(1749);
+            this.btnKritikStok.Text = Language.clsLang.Instance.dilGetir(1711);
+            this.chkKritikStok.Text = Language.clsLang.Instance.dilGetir(1711);
+            this.label11.Text = Language.clsLang.Instance.dilGetir(1750);
+            this.label12.Text = Language.clsLang.Instance.dilGetir(1751);
+            this.label18.Text = Language.clsLang.Instance.dilGetir(1752);
+            this.lblOzelKod8.Text = Language.clsLang.Instance.dilGetir(1754);
+            this.lblOzelKod4.Text = Language.clsLang.Instance.dilGetir(1755);
+            this.lblOzelKod6.Text = Language.clsLang.Instance.dilGetir(1756);
+            this.lblOzelKod2.Text = Language.clsLang.Instance.dilGetir(1757);
+            this.lblOzelKod7.Text = Language.clsLang.Instance.dilGetir(1758);
+            this.lblOzelKod3.Text = Language.clsLang.Instance.dilGetir(1759);
+            this.lblOzelKod5.Text = Language.clsLang.Instance.dilGetir(1760);
+            this.lblOzelKod1.Text = Language.clsLang.Instance.dilGetir(1761);
+            this.btnKaydet.Text = Language.clsLang.Instance.dilGetir(1695);
+            this.btnKapat.Text = Language.clsLang.Instance.dilGetir(1696);
+            this.groupControl5.Text = Language.clsLang.Instance.dilGetir(1762);
+            this.groupControl6.Text = Language.clsLang.Instance.dilGetir(1763);
+            this.btnResmiKaldir.Text = Language.clsLang.Instance.dilGetir(1764);
+            this.groupControl1.Text = Language.clsLang.Instance.dilGetir(1765);
+            this.btnResimEkle.Text = Language.clsLang.Instance.dilGetir(1766);
+            this.chkOzellikSeti.Text = Language.clsLang.Instance.dilGetir(1767);
+            this.btnOzellikSeti.Text = Language.clsLang.Instance.dilGetir(1767);
+            this.btnOtomatikBarkodEkle.Text = Language.clsLang.Instance.dilGetir(1768);
         }
 
         private void frmUrunIslemleri_Load(object sender, EventArgs e)
@@ -281,7 +281,7 @@ namespace DRATERA.Urunler
                 if (this._malzemeHareketiVarMi == clsBirimsetleri.MalzemeHareketDurumu.HareketiYok)
                 {
                     this.cmbBirimseti.DataSource = clsBirimsetleri.Instance.birimSetiListesi();
-                    int num = 0;
+                    int birimSetiSirasi = 0;
                     // Finds the position of the stored set by its description, since SelectedValue
                     // would need the set ID and only the name is stored on the product.
                     foreach (clsBirimseti birimseti in this.cmbBirimseti.Items)
@@ -290,9 +290,9 @@ namespace DRATERA.Urunler
                         {
                             break;
                         }
-                        num++;
+                        birimSetiSirasi++;
                     }
-                    this.cmbBirimseti.SelectedIndex = num < this.cmbBirimseti.Items.Count ? num : -1;
+                    this.cmbBirimseti.SelectedIndex = birimSetiSirasi < this.cmbBirimseti.Items.Count ? birimSetiSirasi : -1;
                 }
                 else
                 {
@@ -307,11 +307,11 @@ namespace DRATERA.Urunler
                     this.cmbBirimseti.DataSource = list;
                     // Resizes the set combo to cover the space of the hidden add button area
                     // beside it.
-                    this.cmbBirimseti.Size = new System.Drawing.Size(0x65, 0x15);
+                    this.cmbBirimseti.Size = new System.Drawing.Size(101, 21);
                 }
                 // Selects the unit whose code matches the product's main unit. If several units
                 // match, the last match's ID is used, and 0 when none match.
-                int num2 = 0;
+                int anaBirimID = 0;
                 for (int i = 0; i < this.cmbBirim.Items.Count; i++)
                 {
                     if ((this.cmbBirim.Items[i] as clsBirim).Kodu == (from X in this.gelenUrun.BIRIMLER.Where<clsBirim>(delegate (clsBirim X) {
@@ -319,10 +319,10 @@ namespace DRATERA.Urunler
                         })
                         select X.Kodu).FirstOrDefault<string>())
                     {
-                        num2 = (this.cmbBirim.Items[i] as clsBirim).ID;
+                        anaBirimID = (this.cmbBirim.Items[i] as clsBirim).ID;
                     }
                 }
-                this.cmbBirim.SelectedValue = num2;
+                this.cmbBirim.SelectedValue = anaBirimID;
             }
             else
             {
@@ -345,17 +345,15 @@ namespace DRATERA.Urunler
         private void resimleriDuzenle()
         {
             this.gridControl2.DataSource = this.gelenUrun.RESIMLER;
-            GridColumn column = this.gridView2.Columns[0];
             // Hides the first three image columns. Column 0 still holds the image ID, which
             // removal and editing read from the focused row.
-            bool flag2 = this.gridView2.Columns[1].Visible = this.gridView2.Columns[2].Visible = false;
-            column.Visible = flag2;
-            this.gridView2.Columns[3].Caption = Language.clsLang.Instance.dilGetir(0x6c2);
+            this.gridView2.Columns[0].Visible = this.gridView2.Columns[1].Visible = this.gridView2.Columns[2].Visible = false;
+            this.gridView2.Columns[3].Caption = Language.clsLang.Instance.dilGetir(1730);
             RepositoryItemPictureEdit edit = new RepositoryItemPictureEdit();
             // A taller row height leaves room for the picture column.
-            this.gridView2.RowHeight = 0x4b;
+            this.gridView2.RowHeight = 75;
             this.gridView2.BestFitColumns();
-            this.gridView2.Columns[3].Width = 0xe9;
+            this.gridView2.Columns[3].Width = 233;
         }
 
         private void btnBirimSetiEkle_Click(object sender, EventArgs e)
@@ -446,14 +444,14 @@ namespace DRATERA.Urunler
                 this.txtEn.Text = birim.En.ToString();
                 this.txtBoy.Text = birim.Boy.ToString();
                 this.txtDerinlik.Text = birim.Derinlik.ToString();
-                this.groupControl5.Text = birim.Kodu + Language.clsLang.Instance.dilGetir(0x6c3);
+                this.groupControl5.Text = birim.Kodu + Language.clsLang.Instance.dilGetir(1731);
                 // The barcode grid is bound to the unit's own Barkod collection, so grid edits
                 // change that unit's barcodes directly.
                 this.gridControl1.DataSource = ((from x in this.resultBirimListesi.Where<clsBirim>(delegate (clsBirim x) {
                     return x.ID == _selectedValue;
                 })
                                                  select x).FirstOrDefault<clsBirim>()).Barkod;
-                this.gridView1.Columns[0].Caption = Language.clsLang.Instance.dilGetir(0x6c4);
+                this.gridView1.Columns[0].Caption = Language.clsLang.Instance.dilGetir(1732);
             }
             else if (this._malzemeHareketiVarMi == clsBirimsetleri.MalzemeHareketDurumu.HareketiYok)
             {
@@ -467,7 +465,7 @@ namespace DRATERA.Urunler
                 this.txtEn.Text = birim2.En.ToString();
                 this.txtBoy.Text = birim2.Boy.ToString();
                 this.txtDerinlik.Text = birim2.Derinlik.ToString();
-                this.groupControl5.Text = birim2.Kodu + Language.clsLang.Instance.dilGetir(0x6c3);
+                this.groupControl5.Text = birim2.Kodu + Language.clsLang.Instance.dilGetir(1731);
                 this.gridControl1.DataSource = ((from x in this.resultBirimListesi.Where<clsBirim>(delegate (clsBirim x) {
                     return x.ID == _selectedValue;
                 })
@@ -485,13 +483,13 @@ namespace DRATERA.Urunler
                 this.txtEn.Text = birim3.En.ToString();
                 this.txtBoy.Text = birim3.Boy.ToString();
                 this.txtDerinlik.Text = birim3.Derinlik.ToString();
-                this.groupControl5.Text = birim3.Kodu + Language.clsLang.Instance.dilGetir(0x6c3);
+                this.groupControl5.Text = birim3.Kodu + Language.clsLang.Instance.dilGetir(1731);
                 this.gridControl1.DataSource = ((from x in this.gelenUrun.BIRIMLER.Where<clsBirim>(delegate (clsBirim x) {
                     return x.ID == _selectedValue;
                 })
                                                  select x).FirstOrDefault<clsBirim>()).Barkod;
             }
-            this.gridView1.Columns[0].Caption = Language.clsLang.Instance.dilGetir(0x6c4);
+            this.gridView1.Columns[0].Caption = Language.clsLang.Instance.dilGetir(1732);
         }
 
         /// <summary>
@@ -501,7 +499,7 @@ namespace DRATERA.Urunler
         {
             TextEdit edit = sender as TextEdit;
             char ch = Convert.ToChar(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
-            if (MyLibrary.MyExtension._ToIntegerR(e.KeyChar) == 8)
+            if (e.KeyChar == '\b')
             {
                 e.Handled = false;
             }
@@ -509,7 +507,7 @@ namespace DRATERA.Urunler
             {
                 e.Handled = false;
             }
-            else if ((MyLibrary.MyExtension._ToIntegerR(e.KeyChar) == 0x2c) || (MyLibrary.MyExtension._ToIntegerR(e.KeyChar) == 0x2e))
+            else if (e.KeyChar == ',' || e.KeyChar == '.')
             {
                 e.KeyChar = ch;
                 // A second separator is swallowed. For example, with "1,5" already typed, another
@@ -771,32 +769,32 @@ namespace DRATERA.Urunler
                         }
                         else
                         {
-                            MessageBox.Show(Language.clsLang.Instance.dilGetir(0x6c6) + MyConnect.Instance.exp, Language.clsLang.Instance.dilGetir(0x6c5), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                            MessageBox.Show(Language.clsLang.Instance.dilGetir(1734) + MyConnect.Instance.exp, Language.clsLang.Instance.dilGetir(1733), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         }
                     }
                     else
                     {
-                        MessageBox.Show(Language.clsLang.Instance.dilGetir(0x6c7), Language.clsLang.Instance.dilGetir(0x6c5), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        MessageBox.Show(Language.clsLang.Instance.dilGetir(1735), Language.clsLang.Instance.dilGetir(1733), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     }
                 }
                 else if (!clsUrunler.Instance.YeniMalzemeKoduVarmi(urun.MALZEME_KODU))
                 {
                     // UrunEkle returns the new product ID, and any value of 0 or less is treated
                     // as failure. The attached files are stored under that new ID.
-                    int num = clsUrunler.Instance.UrunEkle(urun);
-                    if (num > 0)
+                    int yeniUrunID = clsUrunler.Instance.UrunEkle(urun);
+                    if (yeniUrunID > 0)
                     {
-                        this.DosyalariKaydet(num);
+                        this.DosyalariKaydet(yeniUrunID);
                         base.Close();
                     }
                     else
                     {
-                        MessageBox.Show(Language.clsLang.Instance.dilGetir(0x6c8) + MyConnect.Instance.exp, Language.clsLang.Instance.dilGetir(0x6c5), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        MessageBox.Show(Language.clsLang.Instance.dilGetir(1736) + MyConnect.Instance.exp, Language.clsLang.Instance.dilGetir(1733), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     }
                 }
                 else
                 {
-                    MessageBox.Show(Language.clsLang.Instance.dilGetir(0x6c9), Language.clsLang.Instance.dilGetir(0x6c5), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(Language.clsLang.Instance.dilGetir(1737), Language.clsLang.Instance.dilGetir(1733), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
             }
         }
@@ -907,7 +905,7 @@ namespace DRATERA.Urunler
                     this.gelenUrun.OZELLIKLER = oHizliSatisEditi.Satirlar;
                 }
             }
-            else if (MessageBox.Show(Language.clsLang.Instance.dilGetir(0x6ca), Language.clsLang.Instance.dilGetir(0x6c5), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
+            else if (MessageBox.Show(Language.clsLang.Instance.dilGetir(1738), Language.clsLang.Instance.dilGetir(1733), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
             {
                 new frmOzellikYonetim().ShowDialog();
             }
@@ -949,7 +947,7 @@ namespace DRATERA.Urunler
             }
             else
             {
-                MessageBox.Show("Silinecek Dosya Seçilmedi.", Language.clsLang.Instance.dilGetir(0xbbd), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show("Silinecek Dosya Seçilmedi.", Language.clsLang.Instance.dilGetir(3005), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
 
@@ -987,7 +985,7 @@ namespace DRATERA.Urunler
             }
             catch (Exception exception)
             {
-                MessageBox.Show("Dosya Açma Hatası: " + exception.Message, Language.clsLang.Instance.dilGetir(0xbbd), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show("Dosya Açma Hatası: " + exception.Message, Language.clsLang.Instance.dilGetir(3005), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 // A file that cannot be opened is removed from the list only. The disk copy goes
                 // at the next save, when the folder is rebuilt.
                 this.DosyaCikar(this.listView1.SelectedItems[0]);
@@ -1008,7 +1006,7 @@ namespace DRATERA.Urunler
             // copied.
             if (File.Exists(selectedPath))
             {
-                if (DialogResult.Yes == MessageBox.Show("Belirtilen Yolda Aynı Dosya Mevcut.\nÜzerine Yazılsın Mı?", Language.clsLang.Instance.dilGetir(0xbbd), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation))
+                if (DialogResult.Yes == MessageBox.Show("Belirtilen Yolda Aynı Dosya Mevcut.\nÜzerine Yazılsın Mı?", Language.clsLang.Instance.dilGetir(3005), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation))
                 {
                     File.Copy(v, selectedPath, true);
                 }
@@ -1030,22 +1028,22 @@ namespace DRATERA.Urunler
                 string path = Path.Combine(clsGenel._pathAna, "UrunDosyalari", MyLibrary.MyExtension._ToString(_ID));
                 // A fresh GUID folder serves as temporary staging so its name cannot clash with an
                 // existing product folder.
-                string str2 = Path.Combine(clsGenel._pathAna, "UrunDosyalari", MyLibrary.MyExtension._ToString(Guid.NewGuid()));
+                string geciciKlasor = Path.Combine(clsGenel._pathAna, "UrunDosyalari", MyLibrary.MyExtension._ToString(Guid.NewGuid()));
                 if (!Directory.Exists(path))
                 {
                     Directory.CreateDirectory(path);
                 }
-                Directory.CreateDirectory(str2);
+                Directory.CreateDirectory(geciciKlasor);
                 for (int i = 0; i < this.listView1.Items.Count; i++)
                 {
                     // A Tag starting with '|' marks a file the user just added from elsewhere.
                     // Files loaded from the product folder have plain paths. TrimStart accepts
                     // both forms.
                     FileInfo info = new FileInfo(MyLibrary.MyExtension._ToString(this.listView1.Items[i].Tag).TrimStart(new char[] { '|' }));
-                    File.Copy(MyLibrary.MyExtension._ToString(this.listView1.Items[i].Tag).TrimStart(new char[] { '|' }), Path.Combine(str2, info.Name), true);
+                    File.Copy(MyLibrary.MyExtension._ToString(this.listView1.Items[i].Tag).TrimStart(new char[] { '|' }), Path.Combine(geciciKlasor, info.Name), true);
                     // After staging, each Tag points to the staging copy, so the second loop reads
                     // from there and not from the deleted folder.
-                    this.listView1.Items[i].Tag = Path.Combine(str2, info.Name);
+                    this.listView1.Items[i].Tag = Path.Combine(geciciKlasor, info.Name);
                 }
                 // The product's folder is wiped and rebuilt. That is why every listed file was
                 // first copied to the staging folder: files loaded by DosyaGetir live inside this
@@ -1061,26 +1059,26 @@ namespace DRATERA.Urunler
                 }
                 // The staging folder is removed only when every copy has succeeded. An exception
                 // jumps to the message and leaves it on disk.
-                Directory.Delete(str2, true);
+                Directory.Delete(geciciKlasor, true);
             }
             catch (Exception exception)
             {
-                MessageBox.Show("Dosya Kayıt Hatası: " + exception.Message, Language.clsLang.Instance.dilGetir(0xbbd), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show("Dosya Kayıt Hatası: " + exception.Message, Language.clsLang.Instance.dilGetir(3005), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
 
         private void DosyaGetir(int ID)
         {
             // The folder is keyed by the form's product ID. The only caller passes the same value.
-            string str = Path.Combine(clsGenel._pathAna, "UrunDosyalari", MyLibrary.MyExtension._ToString(this._ID));
+            string urunKlasoru = Path.Combine(clsGenel._pathAna, "UrunDosyalari", MyLibrary.MyExtension._ToString(this._ID));
             // The folder is created if missing, so listing never fails for products that have no
             // files yet.
-            if (!Directory.Exists(str))
+            if (!Directory.Exists(urunKlasoru))
             {
-                Directory.CreateDirectory(str);
+                Directory.CreateDirectory(urunKlasoru);
             }
             this.listView1.Items.Clear();
-            foreach (MyTools.FizikselDosya dosya in MyTools.Instance.FizikselDosyalariGetir(str))
+            foreach (MyTools.FizikselDosya dosya in MyTools.Instance.FizikselDosyalariGetir(urunKlasoru))
             {
                 ListViewItem item = new ListViewItem {
                     Tag = dosya.DosyaYolu,
@@ -1225,49 +1223,49 @@ namespace DRATERA.Urunler
                     // most recently inserted code, the one with the highest ID rather than the
                     // highest code. Only the trailing numeric run is incremented. For example,
                     // "AB0099" gives "AB0100".
-                    string str = MyLibrary.MyExtension._ToString(MyConnect.Instance.ExecuteScalar(clsGenel.MyConnect, string.Format("SELECT TOP 1 KODU FROM LANRERO_{0}_MALZEME WHERE KATEGORI_ID = @KATEGORI_ID ORDER BY ID DESC", clsGenel.User.firmaBilgileri.FirmaKodu), CommandType.Text, 60, out MyConnect.Instance.exp, argumanlar));
-                    string str2 = string.Empty;
-                    if (str.Length > 0)
+                    string sonKod = MyLibrary.MyExtension._ToString(MyConnect.Instance.ExecuteScalar(clsGenel.MyConnect, string.Format("SELECT TOP 1 KODU FROM LANRERO_{0}_MALZEME WHERE KATEGORI_ID = @KATEGORI_ID ORDER BY ID DESC", clsGenel.User.firmaBilgileri.FirmaKodu), CommandType.Text, 60, out MyConnect.Instance.exp, argumanlar));
+                    string sayiKismi = string.Empty;
+                    if (sonKod.Length > 0)
                     {
                         // Walks backwards, prepending one character at a time while the suffix
                         // still parses as Int32. For "AB0099" it tries "9", "99", "099", "0099"
                         // and then "B0099"; that last one fails, its extra char is dropped, and
-                        // str2 is left as "0099".
-                        for (int i = str.Length; i > 0; i--)
+                        // sayiKismi is left as "0099".
+                        for (int i = sonKod.Length; i > 0; i--)
                         {
-                            str2 = str[i - 1].ToString() + str2.ToString();
+                            sayiKismi = sonKod[i - 1].ToString() + sayiKismi;
                             try
                             {
                                 // Convert.ToInt32 also throws on overflow, so a digit run longer
                                 // than Int32 allows stops early. For example, "X12345678901" keeps
                                 // only "2345678901".
-                                Convert.ToInt32(str2);
+                                Convert.ToInt32(sayiKismi);
                             }
                             catch (Exception)
                             {
-                                // Drops the character that broke the parse, so str2 holds only the
+                                // Drops the character that broke the parse, so sayiKismi holds only the
                                 // trailing digits. If the whole code is numeric, the loop ends
-                                // with no exception and str2 is the full code.
-                                str2 = str2.Substring(1);
+                                // with no exception and sayiKismi is the full code.
+                                sayiKismi = sayiKismi.Substring(1);
                                 break;
                             }
                         }
                     }
                     // The width is captured before incrementing so the zero padding keeps the
                     // original length. For example, "0099" has width 4, and 99 + 1 becomes "0100".
-                    int length = str2.Length;
+                    int length = sayiKismi.Length;
                     // A suffix that is all zeros, or no digits at all, is not incremented, so the
                     // generated code equals the last existing code. An empty last code (first
                     // product in the category) yields an empty text.
-                    if (MyLibrary.MyExtension._ToIntegerR(str2) > 0)
+                    if (MyLibrary.MyExtension._ToIntegerR(sayiKismi) > 0)
                     {
                         // PadLeft never truncates. "9999" becomes "10000", so the code grows by
                         // one character instead of wrapping.
-                        str2 = MyLibrary.MyExtension._ToString(MyLibrary.MyExtension._ToIntegerR(str2) + 1).PadLeft(length, '0');
+                        sayiKismi = MyLibrary.MyExtension._ToString(MyLibrary.MyExtension._ToIntegerR(sayiKismi) + 1).PadLeft(length, '0');
                     }
                     // Rejoins the untouched prefix with the new suffix. For example, "AB" plus
                     // "0100" gives "AB0100".
-                    this.txtUrunKodu.Text = str.Substring(0, str.Length - length) + str2;
+                    this.txtUrunKodu.Text = sonKod.Substring(0, sonKod.Length - length) + sayiKismi;
                 }
                 else if (this._ID == 0)
                 {
