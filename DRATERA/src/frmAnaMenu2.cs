@@ -43,7 +43,7 @@ namespace DRATERA
         /// <summary>
         /// Last backup time for the status bar. Null means no backup time was returned.
         /// </summary>
-        DateTime? str;
+        DateTime? sonYedekZamani;
 
         private System.ComponentModel.IContainer components;
         private DevExpress.XtraBars.Navigation.AccordionControlElement grpStokYonetimi;
@@ -354,7 +354,7 @@ namespace DRATERA
             _frm = frm;
             // The last backup time is read once here and shown by the timer. Null means no time
             // was returned.
-            str = MyLibrary.MyConnect.Instance.SonBackupAlmaZamani(clsGenel.MyConnect, ref MyLibrary.MyConnect.Instance.exp);
+            sonYedekZamani = MyLibrary.MyConnect.Instance.SonBackupAlmaZamani(clsGenel.MyConnect, ref MyLibrary.MyConnect.Instance.exp);
         }
 
         List<Form> AcikFormlar;
@@ -369,10 +369,10 @@ namespace DRATERA
                 // Builds the first status line on every tick, for example "<long date> - <long
                 // time> || SERVER\DB || <label 3081> : <backup date>-<backup time>". The server
                 // and database come from the parsed connection string, read twice per tick. The
-                // backup part is read from str, which is loaded only once in the constructor, so
-                // it does not change while this window stays open. A null str shows language text
+                // backup part is read from sonYedekZamani, which is loaded only once in the constructor, so
+                // it does not change while this window stays open. A null sonYedekZamani shows language text
                 // 3082 in its place.
-                tsZaman1.Text = DateTime.Now.ToLongDateString() + " - " + DateTime.Now.ToLongTimeString() + " || " + MyLibrary.MyConnect.Instance.ConnectionString(clsGenel.MyConnect).DataSource + "\\" + MyLibrary.MyConnect.Instance.ConnectionString(clsGenel.MyConnect).Database + " || " + DRATERA.Language.clsLang.Instance.dilGetir(3081) + " : " + (str == null ? DRATERA.Language.clsLang.Instance.dilGetir(3082) : MyExtension._ToDateTimeR(str).ToLongDateString() + "-" + MyExtension._ToDateTimeR(str).ToLongTimeString());
+                tsZaman1.Text = DateTime.Now.ToLongDateString() + " - " + DateTime.Now.ToLongTimeString() + " || " + MyLibrary.MyConnect.Instance.ConnectionString(clsGenel.MyConnect).DataSource + "\\" + MyLibrary.MyConnect.Instance.ConnectionString(clsGenel.MyConnect).Database + " || " + DRATERA.Language.clsLang.Instance.dilGetir(3081) + " : " + (sonYedekZamani == null ? DRATERA.Language.clsLang.Instance.dilGetir(3082) : MyExtension._ToDateTimeR(sonYedekZamani).ToLongDateString() + "-" + MyExtension._ToDateTimeR(sonYedekZamani).ToLongTimeString());
 
                 // Second status line shows the user, company, branch and warehouse labels from
                 // language texts 3005 and 3083 to 3085. It is rebuilt on every tick, so a change
