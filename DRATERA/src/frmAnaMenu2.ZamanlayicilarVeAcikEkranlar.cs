@@ -204,43 +204,39 @@ namespace DRATERA
             int x = 5;
             try
             {
-                foreach(object obj in Application.OpenForms)
+                foreach(Form acikForm in Application.OpenForms)
                 {
-                    if(obj is DevExpress.XtraEditors.XtraForm || obj is Form)
+                    // The login form, this menu and forms with a blank title are skipped, so
+                    // the strip lists only real work windows.
+                    if(acikForm.Name != "frmKullaniciGirisi2" && acikForm.Name != "frmAnaMenu2" && !string.IsNullOrWhiteSpace(acikForm.Text))
                     {
-                        Form frm = (Form)obj;
-                        // The login form, this menu and forms with a blank title are skipped, so
-                        // the strip lists only real work windows.
-                        if(frm.Name != "frmKullaniciGirisi2" && frm.Name != "frmAnaMenu2" && !string.IsNullOrEmpty(frm.Text) && !string.IsNullOrWhiteSpace(frm.Text))
-                        {
-                            DevExpress.XtraEditors.PictureEdit pic = new DevExpress.XtraEditors.PictureEdit();
-                            pic.Location = new Point(5, 29);
-                            pic.Size = new Size(34, 35);
-                            pic.Properties.Appearance.BackColor = Color.Transparent;
-                            pic.Properties.Appearance.Options.UseBackColor = true;
-                            pic.Image = Properties.Resources.icn32_frm1;
-                            // The pic, label and group all carry the form in Tag. This lets a
-                            // click on any of them find the form to bring forward.
-                            pic.Tag = obj;
-                            Label lbl = new Label();
-                            lbl.AutoSize = true;
-                            lbl.Location = new Point(45, 41);
-                            lbl.Text = frm.Text;
-                            lbl.Tag = obj;
-                            lbl.Click += EkraniAc;
-                            DevExpress.XtraEditors.GroupControl grpX = new DevExpress.XtraEditors.GroupControl();
-                            grpX.Controls.Add(pic);
-                            grpX.Controls.Add(lbl);
-                            grpX.Click += GrpX_Click;
-                            grpX.CustomHeaderButtons.AddRange(new DevExpress.XtraEditors.ButtonPanel.IBaseButton[]{new
-                                DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButton(clsLang.Instance.dilGetir(3058), null)});
-                            grpX.Location = new Point(x, 23);
-                            x += 155;
-                            grpX.Tag = obj;
-                            grpX.CustomButtonClick += GrpX_CustomButtonClick;
-                            grpX.Size = new Size(149, 69);
-                            grpAcikEkranlar.Controls.Add(grpX);
-                        }
+                        DevExpress.XtraEditors.PictureEdit pic = new DevExpress.XtraEditors.PictureEdit();
+                        pic.Location = new Point(5, 29);
+                        pic.Size = new Size(34, 35);
+                        pic.Properties.Appearance.BackColor = Color.Transparent;
+                        pic.Properties.Appearance.Options.UseBackColor = true;
+                        pic.Image = Properties.Resources.icn32_frm1;
+                        // The pic, label and group all carry the form in Tag. This lets a
+                        // click on any of them find the form to bring forward.
+                        pic.Tag = acikForm;
+                        Label lbl = new Label();
+                        lbl.AutoSize = true;
+                        lbl.Location = new Point(45, 41);
+                        lbl.Text = acikForm.Text;
+                        lbl.Tag = acikForm;
+                        lbl.Click += EkraniAc;
+                        DevExpress.XtraEditors.GroupControl grpX = new DevExpress.XtraEditors.GroupControl();
+                        grpX.Controls.Add(pic);
+                        grpX.Controls.Add(lbl);
+                        grpX.Click += GrpX_Click;
+                        grpX.CustomHeaderButtons.AddRange(new DevExpress.XtraEditors.ButtonPanel.IBaseButton[]{new
+                            DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButton(clsLang.Instance.dilGetir(3058), null)});
+                        grpX.Location = new Point(x, 23);
+                        x += 155;
+                        grpX.Tag = acikForm;
+                        grpX.CustomButtonClick += GrpX_CustomButtonClick;
+                        grpX.Size = new Size(149, 69);
+                        grpAcikEkranlar.Controls.Add(grpX);
                     }
                 }
             }
