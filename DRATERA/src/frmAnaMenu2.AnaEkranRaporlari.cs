@@ -291,14 +291,14 @@ namespace DRATERA
 				{
 					MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, string.Format($"update LANRERO_{clsGenel.User.firmaBilgileri.FirmaKodu}_SIPARIS_B SET AKTIFKULLANICI={clsGenel.User.ID} WHERE ID={siparisID} "));
 
-					frmSiparisIslemleri frmSiparisIslemleri = new frmSiparisIslemleri(siparisID, 1);
+					frmSiparisIslemleri frmSiparisIslemleri = new frmSiparisIslemleri(siparisID, (int)sipTip.satis);
 					frmSiparisIslemleri.ShowDialog();
 				}
 				else
 				{
 					if (MessageBox.Show($" '{KAYITLI_KULLANICI}'  {DRATERA.Language.clsLang.Instance.dilGetir(3547)}", DRATERA.Language.clsLang.Instance.dilGetir(3005), MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
 					{
-						frmSiparisIslemleri frmSiparisIslemleri = new frmSiparisIslemleri(siparisID, 1);
+						frmSiparisIslemleri frmSiparisIslemleri = new frmSiparisIslemleri(siparisID, (int)sipTip.satis);
 						frmSiparisIslemleri.ShowDialog();
 					}
 				}
@@ -370,7 +370,7 @@ namespace DRATERA
 
 		private void btnSatisSiparisleri_Click(object sender, EventArgs e)
 		{
-			Form frm = new frmSiparisYonetimi(1);
+			Form frm = new frmSiparisYonetimi(sipTip.satis);
 			_formBilgisi(frm);
 		}
 

@@ -403,7 +403,7 @@ namespace DRATERA
         }
         private void btnFireIslemleri_Click(object sender, EventArgs e)
         {
-            _formBilgisi(new StokFisleri.frmFisYonetimi(5));
+            _formBilgisi(new StokFisleri.frmFisYonetimi((int)StokFisleri.fisTip.fireFisi));
         }
         private void btnKasaIslemleri_Click(object sender, EventArgs e)
         {
