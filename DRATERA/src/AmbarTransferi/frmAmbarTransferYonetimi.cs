@@ -38,7 +38,7 @@ namespace DRATERA.AmbarTransferi
             //Type Ayarla
             _type = (int)_nereden;
             //Başlık değişimi
-            this.Text = _nereden == 0 ? this.Text : "AMBAR İADESİ";
+            this.Text = _nereden == clsAmbarTransferiYonetimi.transferTipleri.AmbarTransferi ? this.Text : "AMBAR İADESİ";
         }
 
         #endregion
