@@ -65,9 +65,8 @@ namespace DRATERA.UretimYonetimi.IstasyonYonetimi.IsKodlari
             table.Columns[4].ReadOnly = false;
             // The empty literal gives OZEL a short length limit, so it is raised to let the
             // composed label fit.
-            table.Columns[4].MaxLength = 0x7fffffff;
-            int num2 = table.Rows.Count - 1;
-            for (int i = 0; i <= num2; i++)
+            table.Columns[4].MaxLength = int.MaxValue;
+            for (int i = 0; i < table.Rows.Count; i++)
             {
                 table.Rows[i][2] = MyTools.Instance.SayiyiSaate(MyLibrary.MyExtension._ToIntegerR(table.Rows[i][2]));
                 table.Rows[i][3] = MyTools.Instance.SayiyiSaate(MyLibrary.MyExtension._ToIntegerR(table.Rows[i][3]));
