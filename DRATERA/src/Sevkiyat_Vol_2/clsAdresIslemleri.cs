@@ -29,12 +29,12 @@ namespace DRATERA.Sevkiyat_Vol_2
 			List<string> list = new List<string>();
 			if (!string.IsNullOrEmpty(ID))
 			{
-				foreach (string text in ID.Split(','))
+				foreach (string parca in ID.Split(','))
 				{
-					int num;
-					if (int.TryParse(text.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out num))
+					int id;
+					if (int.TryParse(parca.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out id))
 					{
-						list.Add(num.ToString(CultureInfo.InvariantCulture));
+						list.Add(id.ToString(CultureInfo.InvariantCulture));
 					}
 				}
 			}
@@ -59,49 +59,49 @@ namespace DRATERA.Sevkiyat_Vol_2
 			{
 				cmdText = string.Format("SELECT FS.ID, FS.AMBAR_ID, MZ.SERI_LOT, FB.TARIH, FB.FIS_NO, FB.BELGE_NO, MZ.KODU, MZ.ACIKLAMASI, FS.MIKTAR, MB.KODU, FS.BIRIM_ID, FS.ITEM_ID, FS.CARPAN1, FS.CARPAN2 FROM LANRERO_{0}_FBASLIK AS FB LEFT OUTER JOIN LANRERO_{0}_FSATIR AS FS ON FB.ID = FS.BASLIK_ID LEFT OUTER JOIN LANRERO_{0}_MALZEME AS MZ ON FS.ITEM_ID = MZ.ID LEFT OUTER JOIN LANRERO_{0}_MALZEME_BIRIMI AS MB ON FS.BIRIM_ID = MB.ID WHERE FB.ID IN ({1}) AND FS.TURU = {2} ORDER BY FB.TARIH, FB.FIS_NO", clsGenel.User.firmaBilgileri.FirmaKodu, IdListesi(ID), Tip);
 			}
-			foreach (DataRow dataRow in MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, cmdText, CommandType.Text, 60, out MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0]).Rows)
+			foreach (DataRow satir in MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, cmdText, CommandType.Text, 60, out MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0]).Rows)
 			{
 				list.Add(new clsKayitB
 				{
-					Data_ID = dataRow[0]._ToIntegerR(),
-					Ambar_ID = dataRow[1]._ToIntegerR(),
-					SeriLot = dataRow[2]._ToBooleanR(),
-					Tarih = dataRow[3]._ToDateTimeR(),
-					Fis_No = dataRow[4]._ToString(),
-					Belge_No = dataRow[5]._ToString(),
-					Kodu = dataRow[6]._ToString(),
-					Aciklamasi = dataRow[7]._ToString(),
-					Miktar = dataRow[8]._ToDoubleR(),
-					Birim = dataRow[9]._ToString(),
-					Birim_ID = dataRow[10]._ToIntegerR(),
-					Item_ID = dataRow[11]._ToIntegerR(),
-					Carpan1 = dataRow[12]._ToDoubleR(),
-					Carpan2 = dataRow[13]._ToDoubleR(),
+					Data_ID = satir[0]._ToIntegerR(),
+					Ambar_ID = satir[1]._ToIntegerR(),
+					SeriLot = satir[2]._ToBooleanR(),
+					Tarih = satir[3]._ToDateTimeR(),
+					Fis_No = satir[4]._ToString(),
+					Belge_No = satir[5]._ToString(),
+					Kodu = satir[6]._ToString(),
+					Aciklamasi = satir[7]._ToString(),
+					Miktar = satir[8]._ToDoubleR(),
+					Birim = satir[9]._ToString(),
+					Birim_ID = satir[10]._ToIntegerR(),
+					Item_ID = satir[11]._ToIntegerR(),
+					Carpan1 = satir[12]._ToDoubleR(),
+					Carpan2 = satir[13]._ToDoubleR(),
 					Gui = Guid.NewGuid().ToString(),
 					ADRESLER = new List<clsKayitS>()
 				});
 				// Placements are looked up per line, which costs one further query per row.
-				List<clsSevkiyatvol2> list2;
+				List<clsSevkiyatvol2> yerlesimler;
 				if (Tip == -1)
 				{
-					list2 = clsSevkiyatYonetimiVol2.Instance.SevkiyatGetirLstSiparisSID(dataRow[0]._ToIntegerR());
+					yerlesimler = clsSevkiyatYonetimiVol2.Instance.SevkiyatGetirLstSiparisSID(satir[0]._ToIntegerR());
 				}
 				else
 				{
-					list2 = clsSevkiyatYonetimiVol2.Instance.SevkiyatGetirLstFSatirID(dataRow[0]._ToIntegerR());
+					yerlesimler = clsSevkiyatYonetimiVol2.Instance.SevkiyatGetirLstFSatirID(satir[0]._ToIntegerR());
 				}
-				foreach (clsSevkiyatvol2 clsSevkiyatvol in list2)
+				foreach (clsSevkiyatvol2 yerlesim in yerlesimler)
 				{
 					// Placements are attached to the item just added, so they must be added before
 					// the next row is read.
 					list[list.Count - 1].ADRESLER.Add(new clsKayitS
 					{
-						AdresID = clsSevkiyatvol.ADRESID,
-						KisaAdres = clsSevkiyatvol.KISA_ACIKLAMA,
-						UzunAdres = clsSevkiyatvol.UZUN_ACIKLAMA,
-						LotNo = clsSevkiyatvol.LOT_NO,
-						LotID = clsSevkiyatvol.LOT_ID,
-						Miktar = clsSevkiyatvol.MIKTAR,
+						AdresID = yerlesim.ADRESID,
+						KisaAdres = yerlesim.KISA_ACIKLAMA,
+						UzunAdres = yerlesim.UZUN_ACIKLAMA,
+						LotNo = yerlesim.LOT_NO,
+						LotID = yerlesim.LOT_ID,
+						Miktar = yerlesim.MIKTAR,
 						Gui = Guid.NewGuid().ToString()
 					});
 				}
@@ -155,29 +155,29 @@ namespace DRATERA.Sevkiyat_Vol_2
 			// SatirID and AmbarID are ints, so formatting them into the SQL adds only digits.
 			string cmdText = string.Format("SELECT SL.ID, LOT_NO, MIKTAR, MB.KODU, SKT FROM LANRERO_{0}_SERILOT AS SL LEFT OUTER JOIN LANRERO_{0}_MALZEME_BIRIMI AS MB ON SL.BIRIM_ID = MB.ID WHERE SATIR_ID = {1}", clsGenel.User.firmaBilgileri.FirmaKodu, SatirID);
 			// Locations are read once, before the lot loop, and shared by every lot.
-			DataTable dataTable = MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, string.Format("SELECT BOLUM_ID, KODU, AÇIKLAMASI, BARKOD FROM DBO.ADRESLER WHERE AMBAR_ID = {0} ORDER BY KODU", AmbarID), CommandType.Text, 60, out MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0]);
+			DataTable adresler = MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, string.Format("SELECT BOLUM_ID, KODU, AÇIKLAMASI, BARKOD FROM DBO.ADRESLER WHERE AMBAR_ID = {0} ORDER BY KODU", AmbarID), CommandType.Text, 60, out MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0]);
 			List<clsSeri> list = new List<clsSeri>();
-			foreach (DataRow dataRow in MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, cmdText, CommandType.Text, 60, out MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0]).Rows)
+			foreach (DataRow lotSatiri in MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, cmdText, CommandType.Text, 60, out MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0]).Rows)
 			{
 				list.Add(new clsSeri
 				{
-					ID = dataRow[0]._ToIntegerR(),
-					LotNo = dataRow[1]._ToString(),
-					Miktar = dataRow[2]._ToDoubleR(),
-					Birim = dataRow[3]._ToString(),
-					Tarih = dataRow[4]._ToDateTimeR(),
+					ID = lotSatiri[0]._ToIntegerR(),
+					LotNo = lotSatiri[1]._ToString(),
+					Miktar = lotSatiri[2]._ToDoubleR(),
+					Birim = lotSatiri[3]._ToString(),
+					Tarih = lotSatiri[4]._ToDateTimeR(),
 					Adresler = new List<clsSeriAdresleri>()
 				});
 				// Each lot gets its own new entries, so quantities set for one lot do not change
 				// another.
-				for (int i = 0; i < dataTable.Rows.Count; i++)
+				for (int i = 0; i < adresler.Rows.Count; i++)
 				{
 					list[list.Count - 1].Adresler.Add(new clsSeriAdresleri
 					{
-						AdresID = dataTable.Rows[i][0]._ToIntegerR(),
-						Kodu = dataTable.Rows[i][1]._ToString(),
-						Aciklamasi = dataTable.Rows[i][2]._ToString(),
-						Barkod = dataTable.Rows[i][3]._ToString(),
+						AdresID = adresler.Rows[i][0]._ToIntegerR(),
+						Kodu = adresler.Rows[i][1]._ToString(),
+						Aciklamasi = adresler.Rows[i][2]._ToString(),
+						Barkod = adresler.Rows[i][3]._ToString(),
 						Mkt = 0.0
 					});
 				}
