@@ -25,24 +25,24 @@ namespace DRATERA.SiparisYonetimi
         /// </summary>
         private void BtnItem_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
-            List<clsUrun> aURUNLER = null;
+            List<clsUrun> secilenUrunler = null;
             if (clsGenel.SistemParametreleri.MARS_OTO== true)
             {
                 frmMars_Urunler m = new frmMars_Urunler(1, cmbAmbar.SelectedValue._ToIntegerR(), string.Empty);
                 m.ShowDialog();
-                aURUNLER = m.URUNLER;
+                secilenUrunler = m.URUNLER;
             }
             else
             {
                 frmUrunYonetimi u = new frmUrunYonetimi(1, cmbAmbar.SelectedValue._ToIntegerR(), string.Empty);
                 u.ShowDialog();
-                aURUNLER = u.URUNLER;
+                secilenUrunler = u.URUNLER;
             }
-            if (aURUNLER != null)
+            if (secilenUrunler != null)
             {
-                foreach (var aitem in aURUNLER)
+                foreach (var secilenUrun in secilenUrunler)
                 {
-                    clsUrun item = aitem;
+                    clsUrun item = secilenUrun;
                     // With several units the user chooses one in a dialog; with exactly one it is
                     // taken directly; with none, ANABIRIM_ID and BIRIM keep the values the product
                     // already carries.
@@ -87,9 +87,9 @@ namespace DRATERA.SiparisYonetimi
                             // Order lines are matched by the line number in column 22 of the
                             // focused row, and every line with that number gets the same attribute
                             // list.
-                            foreach (var item2 in _sip.Satirlar.Where(x => x.SatirNo == gridView1.GetFocusedRowCellValue(gridView1.Columns[22])._ToIntegerR()).ToList())
+                            foreach (var siparisSatiri in _sip.Satirlar.Where(x => x.SatirNo == gridView1.GetFocusedRowCellValue(gridView1.Columns[22])._ToIntegerR()).ToList())
                             {
-                                item2.Ozellikleri = m.Satirlar;
+                                siparisSatiri.Ozellikleri = m.Satirlar;
                             }
                         }
                     }
@@ -100,9 +100,9 @@ namespace DRATERA.SiparisYonetimi
                     gridView1.FocusedRowHandle = gridView1.RowCount - 1;
                 }
                 // After the loop each pick has added a row at the end, so this steps back
-                // aURUNLER.Count rows from the new blank row to the first row filled; e.g. 15 rows
+                // secilenUrunler.Count rows from the new blank row to the first row filled; e.g. 15 rows
                 // after adding 3 products gives handle 15 - 4 = 11.
-                gridView1.FocusedRowHandle = gridView1.RowCount - (aURUNLER.Count + 1);
+                gridView1.FocusedRowHandle = gridView1.RowCount - (secilenUrunler.Count + 1);
                 gridView1.FocusedColumn = gridView1.Columns[28];
             }
         }
@@ -115,10 +115,10 @@ namespace DRATERA.SiparisYonetimi
             if (m.Kayit == true)
             {
 
-                foreach (var item2 in _sip.Satirlar.Where(x => x.SatirNo == gridView1.GetFocusedRowCellValue(gridView1.Columns[22])._ToIntegerR()).ToList())
+                foreach (var siparisSatiri in _sip.Satirlar.Where(x => x.SatirNo == gridView1.GetFocusedRowCellValue(gridView1.Columns[22])._ToIntegerR()).ToList())
                 {
-                    item2.Ozellikleri = m.Satirlar;
-                    item2.Ozellik = clsLang.Instance.dilGetir(1318);
+                    siparisSatiri.Ozellikleri = m.Satirlar;
+                    siparisSatiri.Ozellik = clsLang.Instance.dilGetir(1318);
                 }
                 SatirlariDuzenle();
             }
