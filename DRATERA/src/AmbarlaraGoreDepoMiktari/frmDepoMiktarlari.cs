@@ -45,19 +45,19 @@ namespace DRATERA.AmbarlaraGoreDepoMiktari
             dt.Columns[12].ReadOnly = false;
             dt.Columns[13].ReadOnly = false;
 
-            String sql7 = String.Format("SELECT FB.AMBAR_ID2, SUM(GONDERILEN_MKT * (CARPAN_2 / CARPAN_1) - ALINAN_MKT * (CARPAN_2 / CARPAN_1)) MKT FROM LANRERO_{0}_KAYIP_ZAYI_SATIR AS FS LEFT OUTER JOIN LANRERO_{1}_FBASLIK AS FB ON FB.ID = FS.FIS_ID WHERE FS.ITEM_ID = {2} GROUP BY FB.AMBAR_ID2", clsGenel.User.firmaBilgileri.FirmaKodu, clsGenel.User.firmaBilgileri.FirmaKodu, _itemID);
-            DataTable dt7 = MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, sql7, CommandType.Text, 60, out MyConnect.Instance.exp);
+            String kayipZayiSorgusu = String.Format("SELECT FB.AMBAR_ID2, SUM(GONDERILEN_MKT * (CARPAN_2 / CARPAN_1) - ALINAN_MKT * (CARPAN_2 / CARPAN_1)) MKT FROM LANRERO_{0}_KAYIP_ZAYI_SATIR AS FS LEFT OUTER JOIN LANRERO_{1}_FBASLIK AS FB ON FB.ID = FS.FIS_ID WHERE FS.ITEM_ID = {2} GROUP BY FB.AMBAR_ID2", clsGenel.User.firmaBilgileri.FirmaKodu, clsGenel.User.firmaBilgileri.FirmaKodu, _itemID);
+            DataTable kayipZayiMiktarlari = MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, kayipZayiSorgusu, CommandType.Text, 60, out MyConnect.Instance.exp);
             // Warehouses that have loss records but no stock row match no row in dt, so their loss
             // never shows. Column 6 is overwritten here, not added to.
-            foreach (DataRow r in dt7.Rows)
+            foreach (DataRow r in kayipZayiMiktarlari.Rows)
                 foreach (DataRow rw in dt.Select(String.Format("ID = {0}", r[0]._ToIntegerR())))
                     rw[6] = r[1]._ToDoubleR();
 
             // Only lots whose main quantity sums to nonzero per warehouse and type are counted.
             // Lots that were fully consumed drop out of the count.
-            String sql8 = String.Format("SELECT AMBAR_ID, TIP, COUNT(LOT_NO) FROM (SELECT AMBAR_ID, TIP, LOT_NO FROM (SELECT AMBAR_ID, CASE TUR WHEN 12 THEN 1 ELSE 0 END TIP, LOT_NO, [ANA MİKTAR] FROM LotListesi{0} WHERE ITEM_ID = {1}) K GROUP BY AMBAR_ID, TIP, LOT_NO HAVING SUM([ANA MİKTAR])<>0) K GROUP BY AMBAR_ID, TIP",clsGenel.User.firmaBilgileri.FirmaKodu, _itemID);
-            DataTable dt8 = MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, sql8, CommandType.Text, 60, out MyConnect.Instance.exp);
-            foreach (DataRow r in dt8.Rows)
+            String lotSayisiSorgusu = String.Format("SELECT AMBAR_ID, TIP, COUNT(LOT_NO) FROM (SELECT AMBAR_ID, TIP, LOT_NO FROM (SELECT AMBAR_ID, CASE TUR WHEN 12 THEN 1 ELSE 0 END TIP, LOT_NO, [ANA MİKTAR] FROM LotListesi{0} WHERE ITEM_ID = {1}) K GROUP BY AMBAR_ID, TIP, LOT_NO HAVING SUM([ANA MİKTAR])<>0) K GROUP BY AMBAR_ID, TIP",clsGenel.User.firmaBilgileri.FirmaKodu, _itemID);
+            DataTable lotSayilari = MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, lotSayisiSorgusu, CommandType.Text, 60, out MyConnect.Instance.exp);
+            foreach (DataRow r in lotSayilari.Rows)
                 foreach (DataRow rw in dt.Select(String.Format("ID = {0}", r[0]._ToIntegerR())))
                 {
                     if (r[1]._ToIntegerR() == 0)
@@ -82,11 +82,11 @@ namespace DRATERA.AmbarlaraGoreDepoMiktari
             // the multipliers.
             foreach (DataRow rw in dt.Rows)
             {
-                String sql0 =
+                String yoldakiMiktarSorgusu =
                     String.Format("SELECT ISNULL((SELECT SUM((FS.MIKTAR * MB.CARPAN2) / MB.CARPAN1) FROM LANRERO_{0}_FBASLIK AS FB LEFT OUTER JOIN LANRERO_{0}_FSATIR AS FS ON FB.ID = FS.BASLIK_ID LEFT OUTER JOIN LANRERO_{0}_MALZEME_BIRIMI AS MB ON FS.BIRIM_ID = MB.ID WHERE FB.TUR = 5152 AND FB.TERMINAL_ALINDI = 0 AND FS.ITEM_ID = {1} AND FS.TURU = 51 AND FB.AMBAR_ID1 = {2}), 0) - ISNULL((SELECT SUM((FS.MIKTAR * MB.CARPAN2) / MB.CARPAN1) FROM LANRERO_{0}_FBASLIK AS FB LEFT OUTER JOIN LANRERO_{0}_FSATIR AS FS ON FB.ID = FS.BASLIK_ID LEFT OUTER JOIN LANRERO_{0}_MALZEME_BIRIMI AS MB ON FS.BIRIM_ID = MB.ID WHERE FB.TUR = 5152 AND FB.TERMINAL_ALINDI = 0 AND FS.ITEM_ID = {1} AND FS.TURU = 52 AND FB.AMBAR_ID1 = {2}), 0)",
                         clsGenel.User.firmaBilgileri.FirmaKodu, _itemID, rw[0]._ToIntegerR());
-                rw[8] = ((object)MyConnect.Instance.ExecuteScalar(clsGenel.MyConnect, sql0, CommandType.Text,
-                    60, out MyConnect.Instance.exp))._ToDoubleR();
+                rw[8] = MyConnect.Instance.ExecuteScalar(clsGenel.MyConnect, yoldakiMiktarSorgusu, CommandType.Text,
+                    60, out MyConnect.Instance.exp)._ToDoubleR();
             }
 
             for (int i = 0; i < dt.Rows.Count; i++)
