@@ -158,17 +158,17 @@ namespace DRATERA.SiparisYonetimi.HazirlikEvragi
                         dataSource.EvrakSatirlari[dataSource.EvrakSatirlari.Count - 1].YanBarkod2 = row[1]._ToString();
                     }
                 }
-                foreach (var item1 in item.Detaylar)
+                foreach (var detay in item.Detaylar)
                 {
-                    dataSource.SatirDetaylari.AddSatirDetaylariRow(item1.Alan,
-                        item1.Cadde,
-                        item1.Kapi,
-                        item1.Kat,
-                        item1.Bolum,
-                        item1.AnaMiktar,
+                    dataSource.SatirDetaylari.AddSatirDetaylariRow(detay.Alan,
+                        detay.Cadde,
+                        detay.Kapi,
+                        detay.Kat,
+                        detay.Bolum,
+                        detay.AnaMiktar,
                         dataSource.EvrakSatirlari[dataSource.EvrakSatirlari.Count - 1],
-                        item1.YanMiktar1,
-                        item1.YanMiktar2);
+                        detay.YanMiktar1,
+                        detay.YanMiktar2);
                 }
             }
             return dataSource;

@@ -158,14 +158,14 @@ GETDATE(), @SERI_LOT, @SATIR_NO, 0, GETDATE(), '', 0, '', @CARPAN1, @CARPAN2,
 
                     // Lot records are found through the source line ID and written again against
                     // the new line. Item and unit come from the parent line, not from the lot row.
-                    foreach (DataRow dr1 in MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, string.Format(@"SELECT MIKTAR, LOT_NO, ACIKLAMA, SKT FROM LANRERO_{0}_SERILOT WHERE SATIR_ID = {1}", clsGenel.User.firmaBilgileri.FirmaKodu, MyExtension._ToIntegerR(dr[9])), CommandType.Text, 60, out MyConnect.Instance.exp).Rows)
+                    foreach (DataRow lotSatiri in MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, string.Format(@"SELECT MIKTAR, LOT_NO, ACIKLAMA, SKT FROM LANRERO_{0}_SERILOT WHERE SATIR_ID = {1}", clsGenel.User.firmaBilgileri.FirmaKodu, MyExtension._ToIntegerR(dr[9])), CommandType.Text, 60, out MyConnect.Instance.exp).Rows)
                     {
                         object SKT;
                         // With date checking on, a missing expiry (MinValue) becomes the current
                         // time. With it off, NULL is stored.
                         if (clsGenel.User.genelParametreler.LOT_TAKIBINDE_TARIH_KONTROLU_OLACAK)
                         {
-                            SKT = MyExtension._ToDateTimeR(dr1[3]);
+                            SKT = MyExtension._ToDateTimeR(lotSatiri[3]);
 
                             if (MyExtension._ToDateTimeR(SKT) == DateTime.MinValue)
                             {
@@ -181,9 +181,9 @@ GETDATE(), @SERI_LOT, @SATIR_NO, 0, GETDATE(), '', 0, '', @CARPAN1, @CARPAN2,
                           new MyConnect.KomutArgumanlari { Parametre = fsatirID, ParametreAdi = "@SATIR_ID" },
                           new MyConnect.KomutArgumanlari { Parametre = MyExtension._ToIntegerR(dr[0]), ParametreAdi = "@ITEM_ID" },
                           new MyConnect.KomutArgumanlari { Parametre = MyExtension._ToIntegerR(dr[1]), ParametreAdi = "@BIRIM_ID" },
-                          new MyConnect.KomutArgumanlari { Parametre = MyExtension._ToDoubleR(dr1[0]), ParametreAdi = "@MIKTAR" },
-                          new MyConnect.KomutArgumanlari { Parametre = MyExtension._ToString(dr1[1]), ParametreAdi = "@LOT_NO" },
-                          new MyConnect.KomutArgumanlari { Parametre = MyExtension._ToString(dr1[2]), ParametreAdi = "@ACIKLAMA" },
+                          new MyConnect.KomutArgumanlari { Parametre = MyExtension._ToDoubleR(lotSatiri[0]), ParametreAdi = "@MIKTAR" },
+                          new MyConnect.KomutArgumanlari { Parametre = MyExtension._ToString(lotSatiri[1]), ParametreAdi = "@LOT_NO" },
+                          new MyConnect.KomutArgumanlari { Parametre = MyExtension._ToString(lotSatiri[2]), ParametreAdi = "@ACIKLAMA" },
                           new MyConnect.KomutArgumanlari { Parametre = SKT, ParametreAdi = "@SKT" },
                           new MyConnect.KomutArgumanlari { Parametre = ambarID, ParametreAdi = "@AMBAR_ID" },
                           new MyConnect.KomutArgumanlari { Parametre = clsGenel.User.ID, ParametreAdi = "@PERSONEL_ID" } });
