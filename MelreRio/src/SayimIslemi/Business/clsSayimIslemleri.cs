@@ -70,17 +70,17 @@ namespace MelreRio.SayimIslemi.Business
         {
             string _jsonData = JsonConvert.SerializeObject(SayimCek(_cnn, _frmNo, _ID));
             var content = new StringContent(_jsonData, Encoding.UTF8, "application/json");
-            Task<string> t1 = Task.Run(() => Http_Crud.DataGonderimi(new Uri(clsSAPGenel.Instance.BaseLink(clsSAPGenel.LinkBilgisi.SayimBilgisininSapGonderimi)), content, new Dictionary<string, string>()));
-            t1.Wait();
-            var retm = JsonConvert.DeserializeObject<ReturnMessage>(t1.Result.ToString());
+            Task<string> yanit = Task.Run(() => Http_Crud.DataGonderimi(new Uri(clsSAPGenel.Instance.BaseLink(clsSAPGenel.LinkBilgisi.SayimBilgisininSapGonderimi)), content, new Dictionary<string, string>()));
+            yanit.Wait();
+            var sonuc = JsonConvert.DeserializeObject<ReturnMessage>(yanit.Result);
 
             // The status changes only when MTYPE is "S". Any other reply leaves the count as it
             // was.
-            if (retm.MTYPE == "S")
+            if (sonuc.MTYPE == "S")
             {
                 SayildiVur(_cnn, _frmNo, _ID);
             }
-            return retm;
+            return sonuc;
         }
     }
 }

@@ -40,11 +40,11 @@ namespace MelreRio.TeslimatIslemi.Business
             });
             var content = new StringContent(_jsonData, Encoding.UTF8, "application/json");
             Dictionary<string, string> _data = new Dictionary<string, string>();
-            Task<string> t1 = Task.Run(() => Http_Crud.DataGonderimi(new Uri($"{clsSAPGenel.Instance.BaseLink(clsSAPGenel.LinkBilgisi.TeslimatGonderimIzni)}&action={MyExtension._ToIntegerR(teslimatTipi)}"), content, _data));
-            t1.Wait();
-            var retm = JsonConvert.DeserializeObject<ReturnMessage>(t1.Result);
+            Task<string> yanit = Task.Run(() => Http_Crud.DataGonderimi(new Uri($"{clsSAPGenel.Instance.BaseLink(clsSAPGenel.LinkBilgisi.TeslimatGonderimIzni)}&action={MyExtension._ToIntegerR(teslimatTipi)}"), content, _data));
+            yanit.Wait();
+            var sonuc = JsonConvert.DeserializeObject<ReturnMessage>(yanit.Result);
             // A null reply throws here instead of returning false.
-            return retm.MTYPE == "S" ? true : false;
+            return sonuc.MTYPE == "S" ? true : false;
         }
     }
 }

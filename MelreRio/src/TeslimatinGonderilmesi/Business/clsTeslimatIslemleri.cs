@@ -98,10 +98,9 @@ namespace MelreRio.TeslimatinGonderilmesi.Business
         {
             string _jsonData = JsonConvert.SerializeObject(TeslimatCek(cnn, frmNo, ID, siparisNo, tarih));
             var content = new StringContent(_jsonData, Encoding.UTF8, "application/json");
-            Task<string> t1 = Task.Run(() => Http_Crud.DataGonderimi(new Uri(clsSAPGenel.Instance.BaseLink(clsSAPGenel.LinkBilgisi.TeslimatGonderimIzni) + "&action=3"), content, new Dictionary<string, string>()));
-            t1.Wait();
-            var retm = JsonConvert.DeserializeObject<ReturnMessage>(t1.Result.ToString());
-            return retm;
+            Task<string> yanit = Task.Run(() => Http_Crud.DataGonderimi(new Uri(clsSAPGenel.Instance.BaseLink(clsSAPGenel.LinkBilgisi.TeslimatGonderimIzni) + "&action=3"), content, new Dictionary<string, string>()));
+            yanit.Wait();
+            return JsonConvert.DeserializeObject<ReturnMessage>(yanit.Result);
         }
         
     }

@@ -84,11 +84,10 @@ namespace MelreRio.TransferIslemi.Business
         {
             string _jsonData = JsonConvert.SerializeObject(SayimCek(_cnn, firmaNo, ID));
             var content = new StringContent(_jsonData, Encoding.UTF8, "application/json");
-            Task<string> t1 = Task.Run(() => Http_Crud.DataGonderimi(new Uri(clsSAPGenel.Instance.BaseLink(clsSAPGenel.LinkBilgisi.TransferGonderimi)), content, new Dictionary<string, string>()));
-            t1.Wait();
+            Task<string> yanit = Task.Run(() => Http_Crud.DataGonderimi(new Uri(clsSAPGenel.Instance.BaseLink(clsSAPGenel.LinkBilgisi.TransferGonderimi)), content, new Dictionary<string, string>()));
+            yanit.Wait();
             // The reply is null if the body is empty or "null".
-            var retm = JsonConvert.DeserializeObject<ReturnMessage>(t1.Result.ToString());
-            return retm;
+            return JsonConvert.DeserializeObject<ReturnMessage>(yanit.Result);
         }
     }
 }
