@@ -18,74 +18,74 @@ namespace DRATERA.StokFisleri
 		/// </summary>
 		internal bool FisGuncelle(clsFisB gelen)
 		{
-			object cARIID;
+			object cariID;
 			if ((gelen.CARI_ID > 0))
 			{
-				cARIID = gelen.CARI_ID;
+				cariID = gelen.CARI_ID;
 			}
 			else
 			{
-				cARIID = DBNull.Value;
+				cariID = DBNull.Value;
 			}
-			object sEVKIYATID;
+			object sevkiyatID;
 			if ((gelen.SEVKIYAT_ID > 0))
 			{
-				sEVKIYATID = gelen.SEVKIYAT_ID;
+				sevkiyatID = gelen.SEVKIYAT_ID;
 			}
 			else
 			{
-				sEVKIYATID = DBNull.Value;
+				sevkiyatID = DBNull.Value;
 			}
-			object aMBARID;
+			object ambarID2;
 			if ((gelen.AMBAR_ID2 > 0))
 			{
-				aMBARID = gelen.AMBAR_ID2;
+				ambarID2 = gelen.AMBAR_ID2;
 			}
 			else
 			{
-				aMBARID = DBNull.Value;
+				ambarID2 = DBNull.Value;
 			}
-			object pROJEID;
+			object projeID;
 			if ((gelen.PROJE_ID > 0))
 			{
-				pROJEID = gelen.PROJE_ID;
+				projeID = gelen.PROJE_ID;
 			}
 			else
 			{
-				pROJEID = DBNull.Value;
+				projeID = DBNull.Value;
 			}
-			object rEZERVTARIHI;
+			object rezervTarihi;
 			if ((gelen.RezervTarihi == DateTime.MinValue))
 			{
-				rEZERVTARIHI = DBNull.Value;
+				rezervTarihi = DBNull.Value;
 			}
 			else
 			{
-				rEZERVTARIHI = gelen.RezervTarihi;
+				rezervTarihi = gelen.RezervTarihi;
 			}
 			// The goods total counts only visible lines. Lines with visi false are still iterated
 			// later, where they are deleted if they already have an ID.
-			double num = gelen.Satirlar.Where((clsSiparisSatir x) => x.visi).Sum((clsSiparisSatir x) => x.Hesap);
+			double malToplami = gelen.Satirlar.Where((clsSiparisSatir x) => x.visi).Sum((clsSiparisSatir x) => x.Hesap);
 			// Extras with Durum true add to the total and those with Durum false subtract from it.
 			// For example, 30 added and 10 subtracted give an extras total of 20.
-			double num2 = gelen.Ekstralar.Where((clsSEkstrasi x) => x.Durum).Sum((clsSEkstrasi x) => x.Tutar) - gelen.Ekstralar.Where((clsSEkstrasi x) => !x.Durum).Sum((clsSEkstrasi x) => x.Tutar);
-			double num3 = num + num2;
-			double num4 = 0.0;
+			double ekstraToplami = gelen.Ekstralar.Where((clsSEkstrasi x) => x.Durum).Sum((clsSEkstrasi x) => x.Tutar) - gelen.Ekstralar.Where((clsSEkstrasi x) => !x.Durum).Sum((clsSEkstrasi x) => x.Tutar);
+			double genelToplam = malToplami + ekstraToplami;
+			double kdvTutari = 0.0;
 			// The extras are spread over the lines in proportion to each line's share of the goods
 			// total, so VAT is charged on the adjusted amount. For example, with lines of 100 at
 			// 18% and 100 at 8% and extras of 20, each line carries 10 extra, and VAT is 110*0.18
-			// + 110*0.08 = 28.6. The guard keeps the division by num away from zero. When the
+			// + 110*0.08 = 28.6. The guard keeps the division by malToplami away from zero. When the
 			// goods total is zero or negative, VAT stays 0.
-			if ((num > 0.0))
+			if ((malToplami > 0.0))
 			{
-				// This loop takes only visible lines, the same lines that are counted in num.
-				foreach (clsSiparisSatir current in gelen.Satirlar.Where((clsSiparisSatir x) => x.visi))
+				// This loop takes only visible lines, the same lines that are counted in malToplami.
+				foreach (clsSiparisSatir satir in gelen.Satirlar.Where((clsSiparisSatir x) => x.visi))
 				{
-					num4 += (current.Hesap + current.Hesap * num2 / num) * current.KdvOran / 100.0;
+					kdvTutari += (satir.Hesap + satir.Hesap * ekstraToplami / malToplami) * satir.KdvOran / 100.0;
 				}
 			}
 			// Net equals the goods total plus the extras plus the VAT.
-			double value = num3 + num4;
+			double net = genelToplam + kdvTutari;
 			MyConnect instance = MyConnect.Instance;
 			string myConnect = clsGenel.MyConnect;
 			string parCtlstr = "UPDATE LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_FBASLIK SET CARI_ID = @CARI_ID, SEVKIYAT_ID = @SEVKIYAT_ID, FIS_NO = @FIS_NO, BELGE_NO = @BELGE_NO, ACIKLAMASI = @ACIKLAMASI, TARIH = @TARIH, SAAT = @SAAT, AMBAR_ID1 = @AMBAR_ID1, AMBAR_ID2 = @AMBAR_ID2, TUR = @TUR, MUSTERI_SIPARIS_NO = @MUSTERI_SIPARIS_NO, TESLIM_TARIHI = @TESLIM_TARIHI, GUNCELLEYEN_ID = @GUNCELLEYEN_ID, GUNCELLEME_TARIHI = @GUNCELLEME_TARIHI, GUNCELLEME_SAATI = @GUNCELLEME_SAATI, TOPLAM = @TOPLAM, EKSTRALAR_TOPLAMI = @EKSTRALAR_TOPLAMI, GENEL_TOPLAM = @GENEL_TOPLAM, KDV_TUTAR = @KDV_TUTAR, NET_ = @NET_, REZERV_TARIHI = @REZERV_TARIHI, KATEGORI_ID = @KATEGORI_ID, KUR_ID = @KUR_ID, KUR_BILGISI = @KUR_BILGISI, RAF_ACIK = @RAF_ACIK, RAF_ID  = @RAF_ID, RAF_DESC = @RAF_DESC, SATIR_RAF = @SATIR_RAF, EK01 = @EK01, EK02 = @EK02, EK03 = @EK03, EK04 = @EK04, EK05 = @EK05, EK06 = @EK06, EK07 = @EK07, EK08 = @EK08, EK09 = @EK09, EK10 = @EK10, EK11 = @EK11, EK12 = @EK12, EK13 = @EK13, EK14 = @EK14, EK15 = @EK15, EK16 = @EK16, EK17 = @EK17, EK18 = @EK18, EK19 = @EK19, EK20 = @EK20 , TESLIMAT_ID = @TESLIMAT_ID, IS_FATURA = @IS_FATURA, FATURA_IS_GUID = @FATURA_IS_GUID, FATURA_NO = @FATURA_NO, ISLEM_DURUMU = @ISLEM_DURUMU  WHERE ID = @ID";
@@ -94,281 +94,281 @@ namespace DRATERA.StokFisleri
 			ref Exception ptrParExp = ref MyLibrary.MyConnect.Instance.exp;
 			// The array has 54 slots, one per parameter in the UPDATE. Adding a column means
 			// growing this size and filling the new slot, or the statement will be short a value.
-			MyConnect.KomutArgumanlari[] array = new MyConnect.KomutArgumanlari[54];
-			array[0] = new MyConnect.KomutArgumanlari
+			MyConnect.KomutArgumanlari[] baslikArgumanlari = new MyConnect.KomutArgumanlari[54];
+			baslikArgumanlari[0] = new MyConnect.KomutArgumanlari
 			{
 				Parametre = gelen.ID,
 				ParametreAdi = "@ID"
 			};
-			array[1] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[1] = new MyConnect.KomutArgumanlari
 			{
-				Parametre = cARIID,
+				Parametre = cariID,
 				ParametreAdi = "@CARI_ID"
 			};
-			array[2] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[2] = new MyConnect.KomutArgumanlari
 			{
-				Parametre = sEVKIYATID,
+				Parametre = sevkiyatID,
 				ParametreAdi = "@SEVKIYAT_ID"
 			};
 			// The PROJE_ID value is written to the KATEGORI_ID column. There is no PROJE_ID column
 			// in this statement.
-			array[3] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[3] = new MyConnect.KomutArgumanlari
 			{
-				Parametre = pROJEID,
+				Parametre = projeID,
 				ParametreAdi = "@KATEGORI_ID"
 			};
-			array[4] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[4] = new MyConnect.KomutArgumanlari
 			{
 				Parametre = gelen.SatirRafi,
 				ParametreAdi = "@SATIR_RAF"
 			};
-			array[5] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[5] = new MyConnect.KomutArgumanlari
 			{
 				Parametre = gelen.FIS_NO,
 				ParametreAdi = "@FIS_NO"
 			};
-			array[6] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[6] = new MyConnect.KomutArgumanlari
 			{
 				Parametre = gelen.BELGE_NO,
 				ParametreAdi = "@BELGE_NO"
 			};
-			array[7] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[7] = new MyConnect.KomutArgumanlari
 			{
 				Parametre = gelen.ACIKLAMASI,
 				ParametreAdi = "@ACIKLAMASI"
 			};
-			array[8] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[8] = new MyConnect.KomutArgumanlari
 			{
 				Parametre = gelen.TARIH._ToDateTimeOnly(),
 				ParametreAdi = "@TARIH"
 			};
-			array[9] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[9] = new MyConnect.KomutArgumanlari
 			{
 				Parametre = gelen.SAAT,
 				ParametreAdi = "@SAAT"
 			};
-			array[10] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[10] = new MyConnect.KomutArgumanlari
 			{
 				Parametre = gelen.AMBAR_ID1,
 				ParametreAdi = "@AMBAR_ID1"
 			};
-			array[11] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[11] = new MyConnect.KomutArgumanlari
 			{
-				Parametre = aMBARID,
+				Parametre = ambarID2,
 				ParametreAdi = "@AMBAR_ID2"
 			};
-			array[12] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[12] = new MyConnect.KomutArgumanlari
 			{
 				Parametre = gelen.TUR,
 				ParametreAdi = "@TUR"
 			};
-			array[13] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[13] = new MyConnect.KomutArgumanlari
 			{
 				Parametre = gelen.MUSTERI_SIPARIS_NO,
 				ParametreAdi = "@MUSTERI_SIPARIS_NO"
 			};
-			array[14] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[14] = new MyConnect.KomutArgumanlari
 			{
 				Parametre = gelen.TESLIM_TARIHI._ToDateTimeOnly(),
 				ParametreAdi = "@TESLIM_TARIHI"
 			};
-			array[15] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[15] = new MyConnect.KomutArgumanlari
 			{
 				Parametre = gelen.GUNCELLEYEN_ID,
 				ParametreAdi = "@GUNCELLEYEN_ID"
 			};
-			array[16] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[16] = new MyConnect.KomutArgumanlari
 			{
 				Parametre = gelen.GUNCELLEME_TARIHI._ToDateTimeOnly(),
 				ParametreAdi = "@GUNCELLEME_TARIHI"
 			};
-			array[17] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[17] = new MyConnect.KomutArgumanlari
 			{
 				Parametre = gelen.GUNCELLEME_SAATI,
 				ParametreAdi = "@GUNCELLEME_SAATI"
 			};
-			array[18] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[18] = new MyConnect.KomutArgumanlari
 			{
-				Parametre = num,
+				Parametre = malToplami,
 				ParametreAdi = "@TOPLAM"
 			};
-			array[19] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[19] = new MyConnect.KomutArgumanlari
 			{
-				Parametre = num2,
+				Parametre = ekstraToplami,
 				ParametreAdi = "@EKSTRALAR_TOPLAMI"
 			};
-			array[20] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[20] = new MyConnect.KomutArgumanlari
 			{
-				Parametre = num3,
+				Parametre = genelToplam,
 				ParametreAdi = "@GENEL_TOPLAM"
 			};
-			array[21] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[21] = new MyConnect.KomutArgumanlari
 			{
-				Parametre = num4,
+				Parametre = kdvTutari,
 				ParametreAdi = "@KDV_TUTAR"
 			};
-			array[22] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[22] = new MyConnect.KomutArgumanlari
 			{
-				Parametre = value,
+				Parametre = net,
 				ParametreAdi = "@NET_"
 			};
-			array[23] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[23] = new MyConnect.KomutArgumanlari
 			{
-				Parametre = rEZERVTARIHI,
+				Parametre = rezervTarihi,
 				ParametreAdi = "@REZERV_TARIHI"
 			};
-			array[24] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[24] = new MyConnect.KomutArgumanlari
 			{
 				Parametre = gelen.KurID,
 				ParametreAdi = "@KUR_ID"
 			};
-			array[25] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[25] = new MyConnect.KomutArgumanlari
 			{
 				Parametre = gelen.KurDegeri,
 				ParametreAdi = "@KUR_BILGISI"
 			};
-			array[26] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[26] = new MyConnect.KomutArgumanlari
 			{
 				Parametre = gelen.RafAcik,
 				ParametreAdi = "@RAF_ACIK"
 			};
-			array[27] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[27] = new MyConnect.KomutArgumanlari
 			{
 				Parametre = gelen.RafBilgisiID,
 				ParametreAdi = "@RAF_ID"
 			};
-			array[28] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[28] = new MyConnect.KomutArgumanlari
 			{
 				Parametre = gelen.RafAciklamasi,
 				ParametreAdi = "@RAF_DESC"
 			};
-			array[29] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[29] = new MyConnect.KomutArgumanlari
 			{
 				Parametre = gelen.Ek01._ToString(),
 				ParametreAdi = "@EK01"
 			};
-			array[30] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[30] = new MyConnect.KomutArgumanlari
 			{
 				Parametre = gelen.Ek02._ToString(),
 				ParametreAdi = "@EK02"
 			};
-			array[31] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[31] = new MyConnect.KomutArgumanlari
 			{
 				Parametre = gelen.Ek03._ToString(),
 				ParametreAdi = "@EK03"
 			};
-			array[32] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[32] = new MyConnect.KomutArgumanlari
 			{
 				Parametre = gelen.Ek04._ToString(),
 				ParametreAdi = "@EK04"
 			};
-			array[33] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[33] = new MyConnect.KomutArgumanlari
 			{
 				Parametre = gelen.Ek05._ToString(),
 				ParametreAdi = "@EK05"
 			};
-			array[34] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[34] = new MyConnect.KomutArgumanlari
 			{
 				Parametre = gelen.Ek06._ToString(),
 				ParametreAdi = "@EK06"
 			};
-			array[35] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[35] = new MyConnect.KomutArgumanlari
 			{
 				Parametre = gelen.Ek07._ToString(),
 				ParametreAdi = "@EK07"
 			};
-			array[36] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[36] = new MyConnect.KomutArgumanlari
 			{
 				Parametre = gelen.Ek08._ToString(),
 				ParametreAdi = "@EK08"
 			};
-			array[37] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[37] = new MyConnect.KomutArgumanlari
 			{
 				Parametre = gelen.Ek09._ToString(),
 				ParametreAdi = "@EK09"
 			};
-			array[38] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[38] = new MyConnect.KomutArgumanlari
 			{
 				Parametre = gelen.Ek10._ToString(),
 				ParametreAdi = "@EK10"
 			};
-			array[39] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[39] = new MyConnect.KomutArgumanlari
 			{
 				Parametre = gelen.Ek11._ToString(),
 				ParametreAdi = "@EK11"
 			};
-			array[40] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[40] = new MyConnect.KomutArgumanlari
 			{
 				Parametre = gelen.Ek12._ToString(),
 				ParametreAdi = "@EK12"
 			};
-			array[41] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[41] = new MyConnect.KomutArgumanlari
 			{
 				Parametre = gelen.Ek13._ToString(),
 				ParametreAdi = "@EK13"
 			};
-			array[42] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[42] = new MyConnect.KomutArgumanlari
 			{
 				Parametre = gelen.Ek14._ToString(),
 				ParametreAdi = "@EK14"
 			};
-			array[43] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[43] = new MyConnect.KomutArgumanlari
 			{
 				Parametre = gelen.Ek15._ToString(),
 				ParametreAdi = "@EK15"
 			};
-			array[44] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[44] = new MyConnect.KomutArgumanlari
 			{
 				Parametre = gelen.Ek16._ToString(),
 				ParametreAdi = "@EK16"
 			};
-			array[45] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[45] = new MyConnect.KomutArgumanlari
 			{
 				Parametre = gelen.Ek17._ToString(),
 				ParametreAdi = "@EK17"
 			};
-			array[46] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[46] = new MyConnect.KomutArgumanlari
 			{
 				Parametre = gelen.Ek18._ToString(),
 				ParametreAdi = "@EK18"
 			};
-			array[47] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[47] = new MyConnect.KomutArgumanlari
 			{
 				Parametre = gelen.Ek19._ToString(),
 				ParametreAdi = "@EK19"
 			};
-			array[48] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[48] = new MyConnect.KomutArgumanlari
 			{
 				Parametre = gelen.Ek20._ToString(),
 				ParametreAdi = "@EK20"
 			};
-			array[49] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[49] = new MyConnect.KomutArgumanlari
 			{
 				Parametre = gelen.TeslimatID,
 				ParametreAdi = "@TESLIMAT_ID"
 			};
-			array[50] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[50] = new MyConnect.KomutArgumanlari
 			{
 				Parametre = gelen.IS_FATURA,
 				ParametreAdi = "@IS_FATURA"
 			};
-			array[51] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[51] = new MyConnect.KomutArgumanlari
 			{
 				Parametre = gelen.FATURA_IS_GUID,
 				ParametreAdi = "@FATURA_IS_GUID"
 			};
-			array[52] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[52] = new MyConnect.KomutArgumanlari
 			{
 				Parametre = gelen.FATURA_NO._ToString(),
 				ParametreAdi = "@FATURA_NO"
 			};
-			array[53] = new MyConnect.KomutArgumanlari
+			baslikArgumanlari[53] = new MyConnect.KomutArgumanlari
 			{
 				Parametre = gelen.ISLEM_DURUMU,
 				ParametreAdi = "@ISLEM_DURUMU"
 			};
 
-			instance.ExecuteNonQuery(myConnect, parCtlstr, ( CommandType)parType, parCmdTimout, out ptrParExp, array);
+			instance.ExecuteNonQuery(myConnect, parCtlstr, ( CommandType)parType, parCmdTimout, out ptrParExp, baslikArgumanlari);
 
 			// Lines without an item are skipped entirely, so they are never inserted, updated or
 			// deleted here. ToList takes a snapshot before the loop starts, so the loop works from
@@ -385,15 +385,15 @@ namespace DRATERA.StokFisleri
 					// gets its identity back.
 					if ((satir.ID == 0))
 					{
-						List<MyConnect.KomutArgumanlari> list = new List<MyConnect.KomutArgumanlari>();
-						list.Add(new MyConnect.KomutArgumanlari
+						List<MyConnect.KomutArgumanlari> ekleArgumanlari = new List<MyConnect.KomutArgumanlari>();
+						ekleArgumanlari.Add(new MyConnect.KomutArgumanlari
 						{
 							Parametre = gelen.ID,
 							ParametreAdi = "@BASLIK_ID"
 						});
 						if (satir.SIPARIS_SATIR_ID == 0)
 						{
-							list.Add(new MyConnect.KomutArgumanlari
+							ekleArgumanlari.Add(new MyConnect.KomutArgumanlari
 							{
 								Parametre = DBNull.Value,
 								ParametreAdi = "@SIPARIS_SATIR_ID"
@@ -401,7 +401,7 @@ namespace DRATERA.StokFisleri
 						}
 						else
 						{
-							list.Add(new MyConnect.KomutArgumanlari
+							ekleArgumanlari.Add(new MyConnect.KomutArgumanlari
 							{
 								Parametre = satir.SIPARIS_SATIR_ID,
 								ParametreAdi = "@SIPARIS_SATIR_ID"
@@ -409,7 +409,7 @@ namespace DRATERA.StokFisleri
 						}
 						if (satir.KonsinyeS_ID == 0)
 						{
-							list.Add(new MyConnect.KomutArgumanlari
+							ekleArgumanlari.Add(new MyConnect.KomutArgumanlari
 							{
 								Parametre = DBNull.Value,
 								ParametreAdi = "@KONSINYE_SATIR_ID"
@@ -417,7 +417,7 @@ namespace DRATERA.StokFisleri
 						}
 						else
 						{
-							list.Add(new MyConnect.KomutArgumanlari
+							ekleArgumanlari.Add(new MyConnect.KomutArgumanlari
 							{
 								Parametre = satir.KonsinyeS_ID,
 								ParametreAdi = "@KONSINYE_SATIR_ID"
@@ -425,7 +425,7 @@ namespace DRATERA.StokFisleri
 						}
 						if (satir.KonsinyeB_ID == 0)
 						{
-							list.Add(new MyConnect.KomutArgumanlari
+							ekleArgumanlari.Add(new MyConnect.KomutArgumanlari
 							{
 								Parametre = DBNull.Value,
 								ParametreAdi = "@KONSINYE_BASLIK_ID"
@@ -433,7 +433,7 @@ namespace DRATERA.StokFisleri
 						}
 						else
 						{
-							list.Add(new MyConnect.KomutArgumanlari
+							ekleArgumanlari.Add(new MyConnect.KomutArgumanlari
 							{
 								Parametre = satir.KonsinyeB_ID,
 								ParametreAdi = "@KONSINYE_BASLIK_ID"
@@ -443,7 +443,7 @@ namespace DRATERA.StokFisleri
 						// The same mapping appears in the serial/lot inserts below.
 						if (gelen.TUR == 5152)
 						{
-							list.Add(new MyConnect.KomutArgumanlari
+							ekleArgumanlari.Add(new MyConnect.KomutArgumanlari
 							{
 								Parametre = 51,
 								ParametreAdi = "@TURU"
@@ -451,7 +451,7 @@ namespace DRATERA.StokFisleri
 						}
 						else
 						{
-							list.Add(new MyConnect.KomutArgumanlari
+							ekleArgumanlari.Add(new MyConnect.KomutArgumanlari
 							{
 								Parametre = gelen.TUR,
 								ParametreAdi = "@TURU"
@@ -461,7 +461,7 @@ namespace DRATERA.StokFisleri
 						// with ItemID 0.
 						if (satir.ItemID == 0)
 						{
-							list.Add(new MyConnect.KomutArgumanlari
+							ekleArgumanlari.Add(new MyConnect.KomutArgumanlari
 							{
 								Parametre = DBNull.Value,
 								ParametreAdi = "@ITEM_ID"
@@ -469,20 +469,20 @@ namespace DRATERA.StokFisleri
 						}
 						else
 						{
-							list.Add(new MyConnect.KomutArgumanlari
+							ekleArgumanlari.Add(new MyConnect.KomutArgumanlari
 							{
 								Parametre = satir.ItemID,
 								ParametreAdi = "@ITEM_ID"
 							});
 						}
-						list.Add(new MyConnect.KomutArgumanlari
+						ekleArgumanlari.Add(new MyConnect.KomutArgumanlari
 						{
 							Parametre = gelen.AMBAR_ID1,
 							ParametreAdi = "@AMBAR_ID"
 						});
 						if (satir.BirimID == 0)
 						{
-							list.Add(new MyConnect.KomutArgumanlari
+							ekleArgumanlari.Add(new MyConnect.KomutArgumanlari
 							{
 								Parametre = DBNull.Value,
 								ParametreAdi = "@BIRIM_ID"
@@ -490,75 +490,75 @@ namespace DRATERA.StokFisleri
 						}
 						else
 						{
-							list.Add(new MyConnect.KomutArgumanlari
+							ekleArgumanlari.Add(new MyConnect.KomutArgumanlari
 							{
 								Parametre = satir.BirimID,
 								ParametreAdi = "@BIRIM_ID"
 							});
 						}
-						list.Add(new MyConnect.KomutArgumanlari
+						ekleArgumanlari.Add(new MyConnect.KomutArgumanlari
 						{
 							Parametre = satir.Miktar,
 							ParametreAdi = "@MIKTAR"
 						});
-						list.Add(new MyConnect.KomutArgumanlari
+						ekleArgumanlari.Add(new MyConnect.KomutArgumanlari
 						{
 							Parametre = 0,
 							ParametreAdi = "@YUKLENEN_MIKTAR"
 						});
-						list.Add(new MyConnect.KomutArgumanlari
+						ekleArgumanlari.Add(new MyConnect.KomutArgumanlari
 						{
 							Parametre = satir.Fiyat,
 							ParametreAdi = "@BIRIM_FIYAT"
 						});
-						list.Add(new MyConnect.KomutArgumanlari
+						ekleArgumanlari.Add(new MyConnect.KomutArgumanlari
 						{
 							Parametre = satir.IndirimCesidi,
 							ParametreAdi = "@INDIRIM_TURU"
 						});
-						list.Add(new MyConnect.KomutArgumanlari
+						ekleArgumanlari.Add(new MyConnect.KomutArgumanlari
 						{
 							Parametre = satir.Indirim,
 							ParametreAdi = "@INDIRIM"
 						});
-						list.Add(new MyConnect.KomutArgumanlari
+						ekleArgumanlari.Add(new MyConnect.KomutArgumanlari
 						{
 							Parametre = satir.KdvOran,
 							ParametreAdi = "@KDV_ORAN"
 						});
-						list.Add(new MyConnect.KomutArgumanlari
+						ekleArgumanlari.Add(new MyConnect.KomutArgumanlari
 						{
 							Parametre = satir.KdvTutar,
 							ParametreAdi = "@KDV_TUTAR"
 						});
-						list.Add(new MyConnect.KomutArgumanlari
+						ekleArgumanlari.Add(new MyConnect.KomutArgumanlari
 						{
 							Parametre = satir.Tutar,
 							ParametreAdi = "@TUTAR"
 						});
-						list.Add(new MyConnect.KomutArgumanlari
+						ekleArgumanlari.Add(new MyConnect.KomutArgumanlari
 						{
 							Parametre = satir.MusteriStokKodu,
 							ParametreAdi = "@MUSTERI_STOK_KODU"
 						});
-						list.Add(new MyConnect.KomutArgumanlari
+						ekleArgumanlari.Add(new MyConnect.KomutArgumanlari
 						{
 							Parametre = satir.TeslimTarihi,
 							ParametreAdi = "@TESLIM_TARIHI"
 						});
-						list.Add(new MyConnect.KomutArgumanlari
+						ekleArgumanlari.Add(new MyConnect.KomutArgumanlari
 						{
 							Parametre = satir.SeriLot,
 							ParametreAdi = "@SERI_LOT"
 						});
-						list.Add(new MyConnect.KomutArgumanlari
+						ekleArgumanlari.Add(new MyConnect.KomutArgumanlari
 						{
 							Parametre = satir.SATIR_NO,
 							ParametreAdi = "@SATIR_NO"
 						});
-						list.Add(new MyConnect.KomutArgumanlari
+						ekleArgumanlari.Add(new MyConnect.KomutArgumanlari
 						{
-							Parametre = rEZERVTARIHI,
+							Parametre = rezervTarihi,
 							ParametreAdi = "@REZERV_TARIHI"
 						});
 						// Only lines with SatirTip 0 look up their unit multipliers. Other line
@@ -575,30 +575,30 @@ namespace DRATERA.StokFisleri
 							ref Exception ptrParExp2 = ref MyLibrary.MyConnect.Instance.exp;
 							MyConnect.KomutArgumanlari[] array2 = new MyConnect.KomutArgumanlari[0];
 
-							DataTable dataTable = instance2.ExecuteReader(myConnect2, parCtlstr2, (CommandType)parType2, parCmdTimout2, out ptrParExp2, array2);
+							DataTable carpanlar = instance2.ExecuteReader(myConnect2, parCtlstr2, (CommandType)parType2, parCmdTimout2, out ptrParExp2, array2);
 							// A unit ID that matches more than one row would add each parameter
 							// name more than once.
-							foreach (DataRow dataRow in dataTable.Rows)
+							foreach (DataRow carpanSatiri in carpanlar.Rows)
 							{
-								list.Add(new MyConnect.KomutArgumanlari
+								ekleArgumanlari.Add(new MyConnect.KomutArgumanlari
 								{
-									Parametre = dataRow[0]._ToDoubleR(),
+									Parametre = carpanSatiri[0]._ToDoubleR(),
 									ParametreAdi = "@CARPAN1"
 								});
-								list.Add(new MyConnect.KomutArgumanlari
+								ekleArgumanlari.Add(new MyConnect.KomutArgumanlari
 								{
-									Parametre = dataRow[1]._ToDoubleR(),
+									Parametre = carpanSatiri[1]._ToDoubleR(),
 									ParametreAdi = "@CARPAN2"
 								});
 							}
-							if (dataTable.Rows.Count == 0)
+							if (carpanlar.Rows.Count == 0)
 							{
-								list.Add(new MyConnect.KomutArgumanlari
+								ekleArgumanlari.Add(new MyConnect.KomutArgumanlari
 								{
 									Parametre = 1,
 									ParametreAdi = "@CARPAN1"
 								});
-								list.Add(new MyConnect.KomutArgumanlari
+								ekleArgumanlari.Add(new MyConnect.KomutArgumanlari
 								{
 									Parametre = 1,
 									ParametreAdi = "@CARPAN2"
@@ -607,25 +607,25 @@ namespace DRATERA.StokFisleri
 						}
 						else
 						{
-							list.Add(new MyConnect.KomutArgumanlari
+							ekleArgumanlari.Add(new MyConnect.KomutArgumanlari
 							{
 								Parametre = 1,
 								ParametreAdi = "@CARPAN1"
 							});
-							list.Add(new MyConnect.KomutArgumanlari
+							ekleArgumanlari.Add(new MyConnect.KomutArgumanlari
 							{
 								Parametre = 1,
 								ParametreAdi = "@CARPAN2"
 							});
 						}
-						list.Add(new MyConnect.KomutArgumanlari
+						ekleArgumanlari.Add(new MyConnect.KomutArgumanlari
 						{
 							Parametre = satir.SatirTip._ToIntegerR(),
 							ParametreAdi = "@SATIR_TIP"
 						});
 						if ((satir.SATIR_EKSTRA_ID == 0L))
 						{
-							list.Add(new MyConnect.KomutArgumanlari
+							ekleArgumanlari.Add(new MyConnect.KomutArgumanlari
 							{
 								Parametre = DBNull.Value,
 								ParametreAdi = "@SATIR_EKSTRA_ID"
@@ -633,7 +633,7 @@ namespace DRATERA.StokFisleri
 						}
 						else
 						{
-							list.Add(new MyConnect.KomutArgumanlari
+							ekleArgumanlari.Add(new MyConnect.KomutArgumanlari
 							{
 								Parametre = satir.SATIR_EKSTRA_ID,
 								ParametreAdi = "@SATIR_EKSTRA_ID"
@@ -645,7 +645,7 @@ namespace DRATERA.StokFisleri
 						{
 							satir.Guid_ = Guid.NewGuid().ToString();
 						}
-						list.Add(new MyConnect.KomutArgumanlari
+						ekleArgumanlari.Add(new MyConnect.KomutArgumanlari
 						{
 							Parametre = satir.Guid_,
 							ParametreAdi = "@GUI_ID"
@@ -653,7 +653,7 @@ namespace DRATERA.StokFisleri
 						// SCOPE_IDENTITY returns the new line ID, which is stored on satir. It has
 						// to be set before the serial/lot rows below, because they point to it
 						// through SATIR_ID.
-						satir.ID = MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "INSERT INTO LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_FSATIR (BASLIK_ID, SIPARIS_SATIR_ID, TURU, ITEM_ID, BIRIM_ID, MIKTAR, YUKLENEN_MIKTAR, BIRIM_FIYAT, INDIRIM_TURU, INDIRIM, KDV_ORAN, KDV_TUTAR, TUTAR, MUSTERI_STOK_KODU, TESLIM_TARIHI, AMBAR_ID, SERI_LOT, SATIR_NO, KONSINYE_SATIR_ID, KONSINYE_BASLIK_ID, REZERV_TARIHI, CARPAN1, CARPAN2, GUI_ID, SATIR_TIP, SATIR_EKSTRA_ID) VALUES (@BASLIK_ID, @SIPARIS_SATIR_ID, @TURU, @ITEM_ID, @BIRIM_ID, @MIKTAR, @YUKLENEN_MIKTAR, @BIRIM_FIYAT, @INDIRIM_TURU, @INDIRIM, @KDV_ORAN, @KDV_TUTAR, @TUTAR, @MUSTERI_STOK_KODU, @TESLIM_TARIHI, @AMBAR_ID, @SERI_LOT, @SATIR_NO, @KONSINYE_SATIR_ID, @KONSINYE_BASLIK_ID, @REZERV_TARIHI, @CARPAN1, @CARPAN2, @GUI_ID, @SATIR_TIP, @SATIR_EKSTRA_ID); SELECT SCOPE_IDENTITY()", CommandType.Text, 60, out MyConnect.Instance.exp, list.ToArray<MyConnect.KomutArgumanlari>());
+						satir.ID = MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "INSERT INTO LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_FSATIR (BASLIK_ID, SIPARIS_SATIR_ID, TURU, ITEM_ID, BIRIM_ID, MIKTAR, YUKLENEN_MIKTAR, BIRIM_FIYAT, INDIRIM_TURU, INDIRIM, KDV_ORAN, KDV_TUTAR, TUTAR, MUSTERI_STOK_KODU, TESLIM_TARIHI, AMBAR_ID, SERI_LOT, SATIR_NO, KONSINYE_SATIR_ID, KONSINYE_BASLIK_ID, REZERV_TARIHI, CARPAN1, CARPAN2, GUI_ID, SATIR_TIP, SATIR_EKSTRA_ID) VALUES (@BASLIK_ID, @SIPARIS_SATIR_ID, @TURU, @ITEM_ID, @BIRIM_ID, @MIKTAR, @YUKLENEN_MIKTAR, @BIRIM_FIYAT, @INDIRIM_TURU, @INDIRIM, @KDV_ORAN, @KDV_TUTAR, @TUTAR, @MUSTERI_STOK_KODU, @TESLIM_TARIHI, @AMBAR_ID, @SERI_LOT, @SATIR_NO, @KONSINYE_SATIR_ID, @KONSINYE_BASLIK_ID, @REZERV_TARIHI, @CARPAN1, @CARPAN2, @GUI_ID, @SATIR_TIP, @SATIR_EKSTRA_ID); SELECT SCOPE_IDENTITY()", CommandType.Text, 60, out MyConnect.Instance.exp, ekleArgumanlari.ToArray<MyConnect.KomutArgumanlari>());
 
 						if (satir.SeriLotlar == null)
 						{
@@ -661,25 +661,25 @@ namespace DRATERA.StokFisleri
 						}
 						if (satir.SeriLotlar.Count > 0)
 						{
-							bool flag;
+							bool cikisMi;
 							// For these document types G_C is saved as false, and for every other
 							// type as true. The same list is repeated in the update branch, so the
 							// two must be changed together.
 							if (gelen.TUR == 1 || gelen.TUR == 2 || gelen.TUR == 3 || gelen.TUR == 9 || gelen.TUR == 19 || gelen.TUR == 20 || gelen.TUR == 23 || gelen.TUR == 24 || gelen.TUR == 26 || gelen.TUR == 29 || gelen.TUR == 30)
 							{
-								flag = false;
+								cikisMi = false;
 							}
 							else
 							{
-								flag = true;
+								cikisMi = true;
 							}
-							bool flag2 = false;
+							bool hediyeKartiMi = false;
 							// In type 7 documents, gift-card items get their serial/lot numbers
 							// treated as card numbers to activate. This costs one extra query per
 							// line.
 							if (gelen.TUR == 7 && MyConnect.Instance.ExecuteScalar(clsGenel.MyConnect, string.Format("SELECT HEDIYE FROM LANRERO_{0}_MALZEME WHERE ID = {1}", clsGenel.User.firmaBilgileri.FirmaKodu, satir.ItemID), CommandType.Text, 60, out MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0])._ToBooleanR())
 							{
-								flag2 = true;
+								hediyeKartiMi = true;
 							}
 							// Only serial/lot entries with visi false are saved. Entries with visi
 							// true are skipped.
@@ -689,17 +689,17 @@ namespace DRATERA.StokFisleri
 							{
 								while (enumerator3.MoveNext())
 								{
-									clsSeriLot current = enumerator3.Current;
-									object parametre;
+									clsSeriLot seriLot = enumerator3.Current;
+									object skt;
 									// The expiry date is stored only when the lot date check
 									// setting is on. Otherwise it is stored as NULL.
 									if (clsGenel.User.genelParametreler.LOT_TAKIBINDE_TARIH_KONTROLU_OLACAK)
 									{
-										parametre = current.SKT;
+										skt = seriLot.SKT;
 									}
 									else
 									{
-										parametre = DBNull.Value;
+										skt = DBNull.Value;
 									}
 									MyConnect instance3 = MyConnect.Instance;
 									string myConnect3 = clsGenel.MyConnect;
@@ -707,68 +707,68 @@ namespace DRATERA.StokFisleri
 									int parType3 = (int)CommandType.Text;
 									int parCmdTimout3 = 60;
 									ref Exception ptrParExp3 = ref MyLibrary.MyConnect.Instance.exp;
-									MyConnect.KomutArgumanlari[] array3 = new MyConnect.KomutArgumanlari[11];
-									array3[0] = new MyConnect.KomutArgumanlari
+									MyConnect.KomutArgumanlari[] lotArgumanlari = new MyConnect.KomutArgumanlari[11];
+									lotArgumanlari[0] = new MyConnect.KomutArgumanlari
 									{
 										Parametre = (( gelen.TUR != 5152) ? gelen.TUR : 51),
 										ParametreAdi = "@TURU"
 									};
-									array3[1] = new MyConnect.KomutArgumanlari
+									lotArgumanlari[1] = new MyConnect.KomutArgumanlari
 									{
 										Parametre = satir.ID,
 										ParametreAdi = "@SATIR_ID"
 									};
-									array3[2] = new MyConnect.KomutArgumanlari
+									lotArgumanlari[2] = new MyConnect.KomutArgumanlari
 									{
 										Parametre = satir.ItemID,
 										ParametreAdi = "@ITEM_ID"
 									};
-									array3[3] = new MyConnect.KomutArgumanlari
+									lotArgumanlari[3] = new MyConnect.KomutArgumanlari
 									{
 										Parametre = satir.BirimID,
 										ParametreAdi = "@BIRIM_ID"
 									};
-									array3[4] = new MyConnect.KomutArgumanlari
+									lotArgumanlari[4] = new MyConnect.KomutArgumanlari
 									{
-										Parametre = current.Miktar,
+										Parametre = seriLot.Miktar,
 										ParametreAdi = "@MIKTAR"
 									};
-									array3[5] = new MyConnect.KomutArgumanlari
+									lotArgumanlari[5] = new MyConnect.KomutArgumanlari
 									{
-										Parametre = current.LotNo,
+										Parametre = seriLot.LotNo,
 										ParametreAdi = "@LOT_NO"
 									};
-									array3[6] = new MyConnect.KomutArgumanlari
+									lotArgumanlari[6] = new MyConnect.KomutArgumanlari
 									{
-										Parametre = current.Aciklama,
+										Parametre = seriLot.Aciklama,
 										ParametreAdi = "@ACIKLAMA"
 									};
-									array3[7] = new MyConnect.KomutArgumanlari
+									lotArgumanlari[7] = new MyConnect.KomutArgumanlari
 									{
-										Parametre = parametre,
+										Parametre = skt,
 										ParametreAdi = "@SKT"
 									};
-									array3[8] = new MyConnect.KomutArgumanlari
+									lotArgumanlari[8] = new MyConnect.KomutArgumanlari
 									{
 										Parametre = gelen.AMBAR_ID1,
 										ParametreAdi = "@AMBAR_ID"
 									};
-									array3[9] = new MyConnect.KomutArgumanlari
+									lotArgumanlari[9] = new MyConnect.KomutArgumanlari
 									{
 										Parametre = clsGenel.User.ID,
 										ParametreAdi = "@PERSONEL_ID"
 									};
-									array3[10] = new MyConnect.KomutArgumanlari
+									lotArgumanlari[10] = new MyConnect.KomutArgumanlari
 									{
-										Parametre = flag,
+										Parametre = cikisMi,
 										ParametreAdi = "@G_C"
 									};
 									// The new serial/lot ID links each box number entered for that
 									// lot.
-									int lotID = instance3.ExecuteScalar_Int(myConnect3, parCtlstr3, (CommandType)parType3, parCmdTimout3, out ptrParExp3, array3);
-									if (current.Kutular.Count > 0)
+									int lotID = instance3.ExecuteScalar_Int(myConnect3, parCtlstr3, (CommandType)parType3, parCmdTimout3, out ptrParExp3, lotArgumanlari);
+									if (seriLot.Kutular.Count > 0)
 									{
-										current.Kutular.ForEach(delegate(string x)
+										seriLot.Kutular.ForEach(delegate(string x)
 										{
 											MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, string.Format("INSERT INTO LANRERO_{0}_ELLECLEME (LOT_ID, KUTU_NO) VALUES ({1}, @KUTU_NO)", clsGenel.User.firmaBilgileri.FirmaKodu, lotID), CommandType.Text, 60, out MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[]
 											{
@@ -784,7 +784,7 @@ namespace DRATERA.StokFisleri
 									// This activates the card whose number equals the lot number,
 									// for this company and product, and records this document, the
 									// current user and the document date.
-									if (flag2)
+									if (hediyeKartiMi)
 									{
 										MyConnect instance4 = MyConnect.Instance;
 										string myConnect4 = clsGenel.MyConnect;
@@ -798,18 +798,18 @@ namespace DRATERA.StokFisleri
 										int parType4 = (int)CommandType.Text;
 										int parCmdTimout4 = 60;
 										ref Exception ptrParExp4 = ref MyLibrary.MyConnect.Instance.exp;
-										MyConnect.KomutArgumanlari[] array4 = new MyConnect.KomutArgumanlari[2];
-										array4[0] = new MyConnect.KomutArgumanlari
+										MyConnect.KomutArgumanlari[] kartArgumanlari = new MyConnect.KomutArgumanlari[2];
+										kartArgumanlari[0] = new MyConnect.KomutArgumanlari
 										{
-											Parametre = current.LotNo,
+											Parametre = seriLot.LotNo,
 											ParametreAdi = "@KART_NO"
 										};
-										array4[1] = new MyConnect.KomutArgumanlari
+										kartArgumanlari[1] = new MyConnect.KomutArgumanlari
 										{
 											Parametre = gelen.TARIH,
 											ParametreAdi = "@AKTIF_TARIHI"
 										};
-										instance4.ExecuteNonQuery(myConnect4, parCtlstr4, ( CommandType)parType4, parCmdTimout4, out ptrParExp4, array4);
+										instance4.ExecuteNonQuery(myConnect4, parCtlstr4, ( CommandType)parType4, parCmdTimout4, out ptrParExp4, kartArgumanlari);
 									}
 								}
 								// Both continue statements move on to the next line, so a newly
@@ -822,15 +822,15 @@ namespace DRATERA.StokFisleri
 					}
 					// This is an existing visible line. Its row is updated in place, and
 					// BASLIK_ID, SATIR_NO and the order and consignment links are left unchanged.
-					List<MyConnect.KomutArgumanlari> list2 = new List<MyConnect.KomutArgumanlari>();
-					list2.Add(new MyConnect.KomutArgumanlari
+					List<MyConnect.KomutArgumanlari> guncelleArgumanlari = new List<MyConnect.KomutArgumanlari>();
+					guncelleArgumanlari.Add(new MyConnect.KomutArgumanlari
 					{
 						Parametre = satir.ID,
 						ParametreAdi = "@ID"
 					});
 					if (satir.ItemID == 0)
 					{
-						list2.Add(new MyConnect.KomutArgumanlari
+						guncelleArgumanlari.Add(new MyConnect.KomutArgumanlari
 						{
 							Parametre = DBNull.Value,
 							ParametreAdi = "@ITEM_ID"
@@ -838,7 +838,7 @@ namespace DRATERA.StokFisleri
 					}
 					else
 					{
-						list2.Add(new MyConnect.KomutArgumanlari
+						guncelleArgumanlari.Add(new MyConnect.KomutArgumanlari
 						{
 							Parametre = satir.ItemID,
 							ParametreAdi = "@ITEM_ID"
@@ -846,7 +846,7 @@ namespace DRATERA.StokFisleri
 					}
 					if (satir.BirimID == 0)
 					{
-						list2.Add(new MyConnect.KomutArgumanlari
+						guncelleArgumanlari.Add(new MyConnect.KomutArgumanlari
 						{
 							Parametre = DBNull.Value,
 							ParametreAdi = "@BIRIM_ID"
@@ -854,7 +854,7 @@ namespace DRATERA.StokFisleri
 					}
 					else
 					{
-						list2.Add(new MyConnect.KomutArgumanlari
+						guncelleArgumanlari.Add(new MyConnect.KomutArgumanlari
 						{
 							Parametre = satir.BirimID,
 							ParametreAdi = "@BIRIM_ID"
@@ -862,115 +862,115 @@ namespace DRATERA.StokFisleri
 					}
 					// These start at 1 and are overwritten by the unit lookup. Their values are
 					// reused for the address rows, which read them in both line-type cases.
-					double num5 = 1.0;
-					double num6 = 1.0;
+					double carpan1 = 1.0;
+					double carpan2 = 1.0;
 					if ((int)satir.SatirTip == 0)
 					{
-						foreach (DataRow dataRow2 in MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, "SELECT CARPAN1, CARPAN2 FROM LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_MALZEME_BIRIMI WHERE ID = " + satir.BirimID + "", CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0]).Rows)
+						foreach (DataRow carpanSatiri in MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, "SELECT CARPAN1, CARPAN2 FROM LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_MALZEME_BIRIMI WHERE ID = " + satir.BirimID + "", CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0]).Rows)
 						{
-							num5 = dataRow2[0]._ToDoubleR();
-							num6 = dataRow2[1]._ToDoubleR();
-							list2.Add(new MyConnect.KomutArgumanlari
+							carpan1 = carpanSatiri[0]._ToDoubleR();
+							carpan2 = carpanSatiri[1]._ToDoubleR();
+							guncelleArgumanlari.Add(new MyConnect.KomutArgumanlari
 							{
-								Parametre = dataRow2[0]._ToDoubleR(),
+								Parametre = carpanSatiri[0]._ToDoubleR(),
 								ParametreAdi = "@CARPAN1"
 							});
-							list2.Add(new MyConnect.KomutArgumanlari
+							guncelleArgumanlari.Add(new MyConnect.KomutArgumanlari
 							{
-								Parametre = dataRow2[1]._ToDoubleR(),
+								Parametre = carpanSatiri[1]._ToDoubleR(),
 								ParametreAdi = "@CARPAN2"
 							});
 						}
-						if (!list2.Exists((MyConnect.KomutArgumanlari x) => x.ParametreAdi == "@CARPAN1"))
+						if (!guncelleArgumanlari.Exists((MyConnect.KomutArgumanlari x) => x.ParametreAdi == "@CARPAN1"))
 						{
-							list2.Add(new MyConnect.KomutArgumanlari
+							guncelleArgumanlari.Add(new MyConnect.KomutArgumanlari
 							{
-								Parametre = num5,
+								Parametre = carpan1,
 								ParametreAdi = "@CARPAN1"
 							});
-							list2.Add(new MyConnect.KomutArgumanlari
+							guncelleArgumanlari.Add(new MyConnect.KomutArgumanlari
 							{
-								Parametre = num6,
+								Parametre = carpan2,
 								ParametreAdi = "@CARPAN2"
 							});
 						}
 					}
 					else
 					{
-						list2.Add(new MyConnect.KomutArgumanlari
+						guncelleArgumanlari.Add(new MyConnect.KomutArgumanlari
 						{
 							Parametre = 1,
 							ParametreAdi = "@CARPAN1"
 						});
-						list2.Add(new MyConnect.KomutArgumanlari
+						guncelleArgumanlari.Add(new MyConnect.KomutArgumanlari
 						{
 							Parametre = 1,
 							ParametreAdi = "@CARPAN2"
 						});
 					}
-					list2.Add(new MyConnect.KomutArgumanlari
+					guncelleArgumanlari.Add(new MyConnect.KomutArgumanlari
 					{
 						Parametre = satir.SeriLot,
 						ParametreAdi = "@SERI_LOT"
 					});
-					list2.Add(new MyConnect.KomutArgumanlari
+					guncelleArgumanlari.Add(new MyConnect.KomutArgumanlari
 					{
 						Parametre = gelen.AMBAR_ID1,
 						ParametreAdi = "@AMBAR_ID"
 					});
-					list2.Add(new MyConnect.KomutArgumanlari
+					guncelleArgumanlari.Add(new MyConnect.KomutArgumanlari
 					{
 						Parametre = satir.Fiyat,
 						ParametreAdi = "@BIRIM_FIYAT"
 					});
-					list2.Add(new MyConnect.KomutArgumanlari
+					guncelleArgumanlari.Add(new MyConnect.KomutArgumanlari
 					{
 						Parametre = satir.IndirimCesidi,
 						ParametreAdi = "@INDIRIM_TURU"
 					});
-					list2.Add(new MyConnect.KomutArgumanlari
+					guncelleArgumanlari.Add(new MyConnect.KomutArgumanlari
 					{
 						Parametre = satir.Indirim,
 						ParametreAdi = "@INDIRIM"
 					});
-					list2.Add(new MyConnect.KomutArgumanlari
+					guncelleArgumanlari.Add(new MyConnect.KomutArgumanlari
 					{
 						Parametre = satir.KdvOran,
 						ParametreAdi = "@KDV_ORAN"
 					});
-					list2.Add(new MyConnect.KomutArgumanlari
+					guncelleArgumanlari.Add(new MyConnect.KomutArgumanlari
 					{
 						Parametre = satir.Miktar,
 						ParametreAdi = "@MIKTAR"
 					});
-					list2.Add(new MyConnect.KomutArgumanlari
+					guncelleArgumanlari.Add(new MyConnect.KomutArgumanlari
 					{
 						Parametre = satir.KdvTutar,
 						ParametreAdi = "@KDV_TUTAR"
 					});
-					list2.Add(new MyConnect.KomutArgumanlari
+					guncelleArgumanlari.Add(new MyConnect.KomutArgumanlari
 					{
 						Parametre = satir.Tutar,
 						ParametreAdi = "@TUTAR"
 					});
-					list2.Add(new MyConnect.KomutArgumanlari
+					guncelleArgumanlari.Add(new MyConnect.KomutArgumanlari
 					{
 						Parametre = satir.MusteriStokKodu,
 						ParametreAdi = "@MUSTERI_STOK_KODU"
 					});
-					list2.Add(new MyConnect.KomutArgumanlari
+					guncelleArgumanlari.Add(new MyConnect.KomutArgumanlari
 					{
 						Parametre = satir.TeslimTarihi,
 						ParametreAdi = "@TESLIM_TARIHI"
 					});
-					list2.Add(new MyConnect.KomutArgumanlari
+					guncelleArgumanlari.Add(new MyConnect.KomutArgumanlari
 					{
 						Parametre = satir.SatirTip._ToIntegerR(),
 						ParametreAdi = "@SATIR_TIP"
 					});
 					if ((satir.SATIR_EKSTRA_ID == 0L))
 					{
-						list2.Add(new MyConnect.KomutArgumanlari
+						guncelleArgumanlari.Add(new MyConnect.KomutArgumanlari
 						{
 							Parametre = DBNull.Value,
 							ParametreAdi = "@SATIR_EKSTRA_ID"
@@ -978,13 +978,13 @@ namespace DRATERA.StokFisleri
 					}
 					else
 					{
-						list2.Add(new MyConnect.KomutArgumanlari
+						guncelleArgumanlari.Add(new MyConnect.KomutArgumanlari
 						{
 							Parametre = satir.SATIR_EKSTRA_ID,
 							ParametreAdi = "@SATIR_EKSTRA_ID"
 						});
 					}
-					MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "UPDATE LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_FSATIR SET AMBAR_ID = @AMBAR_ID, BIRIM_FIYAT = @BIRIM_FIYAT, INDIRIM_TURU = @INDIRIM_TURU, INDIRIM = @INDIRIM, KDV_ORAN = @KDV_ORAN, KDV_TUTAR = @KDV_TUTAR, TUTAR = @TUTAR, MUSTERI_STOK_KODU = @MUSTERI_STOK_KODU ,TESLIM_TARIHI = @TESLIM_TARIHI, MIKTAR = @MIKTAR, ITEM_ID = @ITEM_ID, BIRIM_ID = @BIRIM_ID, CARPAN1 = @CARPAN1, CARPAN2 = @CARPAN2, SATIR_TIP= @SATIR_TIP, SATIR_EKSTRA_ID = @SATIR_EKSTRA_ID, SERI_LOT = @SERI_LOT WHERE ID = @ID", CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp, list2.ToArray<MyConnect.KomutArgumanlari>());
+					MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "UPDATE LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_FSATIR SET AMBAR_ID = @AMBAR_ID, BIRIM_FIYAT = @BIRIM_FIYAT, INDIRIM_TURU = @INDIRIM_TURU, INDIRIM = @INDIRIM, KDV_ORAN = @KDV_ORAN, KDV_TUTAR = @KDV_TUTAR, TUTAR = @TUTAR, MUSTERI_STOK_KODU = @MUSTERI_STOK_KODU ,TESLIM_TARIHI = @TESLIM_TARIHI, MIKTAR = @MIKTAR, ITEM_ID = @ITEM_ID, BIRIM_ID = @BIRIM_ID, CARPAN1 = @CARPAN1, CARPAN2 = @CARPAN2, SATIR_TIP= @SATIR_TIP, SATIR_EKSTRA_ID = @SATIR_EKSTRA_ID, SERI_LOT = @SERI_LOT WHERE ID = @ID", CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp, guncelleArgumanlari.ToArray<MyConnect.KomutArgumanlari>());
 					// Address rows are kept in step only for lines without serial/lot tracking.
 					// The FSATIR_ID <> 0 check stops unlinked rows from matching.
 					if (!satir.SeriLot)
@@ -995,46 +995,46 @@ namespace DRATERA.StokFisleri
 						int parType5 = (int)CommandType.Text;
 						int parCmdTimout5 = 60;
 						ref Exception ptrParExp5 = ref MyLibrary.MyConnect.Instance.exp;
-						MyConnect.KomutArgumanlari[] array5 = new MyConnect.KomutArgumanlari[5];
-						array5[0] = new MyConnect.KomutArgumanlari
+						MyConnect.KomutArgumanlari[] adresArgumanlari = new MyConnect.KomutArgumanlari[5];
+						adresArgumanlari[0] = new MyConnect.KomutArgumanlari
 						{
 							Parametre = satir.ItemID,
 							ParametreAdi = "@ITEM_ID"
 						};
-						array5[1] = new MyConnect.KomutArgumanlari
+						adresArgumanlari[1] = new MyConnect.KomutArgumanlari
 						{
 							Parametre = satir.BirimID,
 							ParametreAdi = "@BIRIM_ID"
 						};
-						array5[2] = new MyConnect.KomutArgumanlari
+						adresArgumanlari[2] = new MyConnect.KomutArgumanlari
 						{
 							Parametre = satir.Miktar,
 							ParametreAdi = "@MIKTAR"
 						};
-						array5[3] = new MyConnect.KomutArgumanlari
+						adresArgumanlari[3] = new MyConnect.KomutArgumanlari
 						{
-							Parametre = num5,
+							Parametre = carpan1,
 							ParametreAdi = "@CARPAN1"
 						};
-						array5[4] = new MyConnect.KomutArgumanlari
+						adresArgumanlari[4] = new MyConnect.KomutArgumanlari
 						{
-							Parametre = num6,
+							Parametre = carpan2,
 							ParametreAdi = "@CARPAN2"
 						};
-						instance5.ExecuteNonQuery(myConnect5, parCtlstr5, ( CommandType)parType5, parCmdTimout5, out ptrParExp5, array5);
+						instance5.ExecuteNonQuery(myConnect5, parCtlstr5, ( CommandType)parType5, parCmdTimout5, out ptrParExp5, adresArgumanlari);
 					}
 					// Serial/lot lines are rebuilt rather than edited. Cards are deactivated, the
 					// old serial/lot rows are deleted, and the current entries are inserted again.
 					if (satir.SeriLot)
 					{
-						bool flag4 = false;
+						bool hediyeKartiMi = false;
 						// Cards need to be reset while the old lot numbers still exist, because
 						// they are read from the rows that are deleted next. Moving the DELETE
 						// before this step would leave the cards active.
 						if (gelen.TUR == 7 && MyConnect.Instance.ExecuteScalar(clsGenel.MyConnect, string.Format("SELECT HEDIYE FROM LANRERO_{0}_MALZEME WHERE ID = {1}", clsGenel.User.firmaBilgileri.FirmaKodu, satir.ItemID), CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0])._ToBooleanR())
 						{
-							flag4 = true;
-							foreach (DataRow dataRow3 in MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, string.Format("SELECT LOT_NO FROM LANRERO_{0}_SERILOT WHERE SATIR_ID = {1}", clsGenel.User.firmaBilgileri.FirmaKodu, satir.ID), CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0]).Rows)
+							hediyeKartiMi = true;
+							foreach (DataRow lotSatiri in MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, string.Format("SELECT LOT_NO FROM LANRERO_{0}_SERILOT WHERE SATIR_ID = {1}", clsGenel.User.firmaBilgileri.FirmaKodu, satir.ID), CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0]).Rows)
 							{
 								MyConnect instance6 = MyConnect.Instance;
 								string myConnect6 = clsGenel.MyConnect;
@@ -1044,26 +1044,26 @@ namespace DRATERA.StokFisleri
 								int parType6 = (int)CommandType.Text;
 								int parCmdTimout6 = 60;
 								ref Exception ptrParExp6 = ref MyLibrary.MyConnect.Instance.exp;
-								MyConnect.KomutArgumanlari[] array6 = new MyConnect.KomutArgumanlari[1];
-								array6[0] = new MyConnect.KomutArgumanlari
+								MyConnect.KomutArgumanlari[] kartArgumanlari = new MyConnect.KomutArgumanlari[1];
+								kartArgumanlari[0] = new MyConnect.KomutArgumanlari
 								{
-									Parametre = dataRow3[0]._ToString(),
+									Parametre = lotSatiri[0]._ToString(),
 									ParametreAdi = "@KART_NO"
 								};
-								instance6.ExecuteNonQuery(myConnect6, parCtlstr6, ( CommandType)parType6, parCmdTimout6, out ptrParExp6, array6);
+								instance6.ExecuteNonQuery(myConnect6, parCtlstr6, ( CommandType)parType6, parCmdTimout6, out ptrParExp6, kartArgumanlari);
 							}
 						}
 						// All serial/lot rows for the line are removed. Box entries tied to those
 						// lot IDs are not deleted here.
 						MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, string.Format("delete FROM LANRERO_{0}_SERILOT WHERE SATIR_ID = {1}", clsGenel.User.firmaBilgileri.FirmaKodu, satir.ID), CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0]);
-						bool flag3;
+						bool cikisMi;
 						if (gelen.TUR == 1 || gelen.TUR == 2 || gelen.TUR == 3 || gelen.TUR == 9 || gelen.TUR == 19 || gelen.TUR == 20 || gelen.TUR == 23 || gelen.TUR == 24 || gelen.TUR == 26 || gelen.TUR == 29 || gelen.TUR == 30)
 						{
-							flag3 = false;
+							cikisMi = false;
 						}
 						else
 						{
-							flag3 = true;
+							cikisMi = true;
 						}
 						using (List<clsSeriLot>.Enumerator enumerator7 = (from x in satir.SeriLotlar
 						                                                  where !x.visi
@@ -1071,15 +1071,15 @@ namespace DRATERA.StokFisleri
 						{
 							while (enumerator7.MoveNext())
 							{
-								clsSeriLot current2 = enumerator7.Current;
-								object parametre2;
+								clsSeriLot seriLot = enumerator7.Current;
+								object skt;
 								if (clsGenel.User.genelParametreler.LOT_TAKIBINDE_TARIH_KONTROLU_OLACAK)
 								{
-									parametre2 = current2.SKT;
+									skt = seriLot.SKT;
 								}
 								else
 								{
-									parametre2 = DBNull.Value;
+									skt = DBNull.Value;
 								}
 								MyConnect instance7 = MyConnect.Instance;
 								string myConnect7 = clsGenel.MyConnect;
@@ -1087,68 +1087,68 @@ namespace DRATERA.StokFisleri
 								int parType7 = (int)CommandType.Text;
 								int parCmdTimout7 = 60;
 								ref Exception ptrParExp7 = ref MyLibrary.MyConnect.Instance.exp;
-								MyConnect.KomutArgumanlari[] array7 = new MyConnect.KomutArgumanlari[11];
-								array7[0] = new MyConnect.KomutArgumanlari
+								MyConnect.KomutArgumanlari[] lotArgumanlari = new MyConnect.KomutArgumanlari[11];
+								lotArgumanlari[0] = new MyConnect.KomutArgumanlari
 								{
 									Parametre = (( gelen.TUR != 5152) ? gelen.TUR : 51),
 									ParametreAdi = "@TURU"
 								};
-								array7[1] = new MyConnect.KomutArgumanlari
+								lotArgumanlari[1] = new MyConnect.KomutArgumanlari
 								{
 									Parametre = satir.ID,
 									ParametreAdi = "@SATIR_ID"
 								};
-								array7[2] = new MyConnect.KomutArgumanlari
+								lotArgumanlari[2] = new MyConnect.KomutArgumanlari
 								{
 									Parametre = satir.ItemID,
 									ParametreAdi = "@ITEM_ID"
 								};
-								array7[3] = new MyConnect.KomutArgumanlari
+								lotArgumanlari[3] = new MyConnect.KomutArgumanlari
 								{
 									Parametre = satir.BirimID,
 									ParametreAdi = "@BIRIM_ID"
 								};
-								array7[4] = new MyConnect.KomutArgumanlari
+								lotArgumanlari[4] = new MyConnect.KomutArgumanlari
 								{
-									Parametre = current2.Miktar,
+									Parametre = seriLot.Miktar,
 									ParametreAdi = "@MIKTAR"
 								};
-								array7[5] = new MyConnect.KomutArgumanlari
+								lotArgumanlari[5] = new MyConnect.KomutArgumanlari
 								{
-									Parametre = current2.LotNo,
+									Parametre = seriLot.LotNo,
 									ParametreAdi = "@LOT_NO"
 								};
-								array7[6] = new MyConnect.KomutArgumanlari
+								lotArgumanlari[6] = new MyConnect.KomutArgumanlari
 								{
-									Parametre = current2.Aciklama,
+									Parametre = seriLot.Aciklama,
 									ParametreAdi = "@ACIKLAMA"
 								};
-								array7[7] = new MyConnect.KomutArgumanlari
+								lotArgumanlari[7] = new MyConnect.KomutArgumanlari
 								{
-									Parametre = parametre2,
+									Parametre = skt,
 									ParametreAdi = "@SKT"
 								};
-								array7[8] = new MyConnect.KomutArgumanlari
+								lotArgumanlari[8] = new MyConnect.KomutArgumanlari
 								{
 									Parametre = gelen.AMBAR_ID1,
 									ParametreAdi = "@AMBAR_ID"
 								};
-								array7[9] = new MyConnect.KomutArgumanlari
+								lotArgumanlari[9] = new MyConnect.KomutArgumanlari
 								{
 									Parametre = clsGenel.User.ID,
 									ParametreAdi = "@PERSONEL_ID"
 								};
-								array7[10] = new MyConnect.KomutArgumanlari
+								lotArgumanlari[10] = new MyConnect.KomutArgumanlari
 								{
-									Parametre = flag3,
+									Parametre = cikisMi,
 									ParametreAdi = "@G_C"
 								};
-								int lotID2 = instance7.ExecuteScalar_Int(myConnect7, parCtlstr7, (CommandType)parType7, parCmdTimout7, out ptrParExp7, array7);
-								if (current2.Kutular.Count > 0)
+								int lotID = instance7.ExecuteScalar_Int(myConnect7, parCtlstr7, (CommandType)parType7, parCmdTimout7, out ptrParExp7, lotArgumanlari);
+								if (seriLot.Kutular.Count > 0)
 								{
-									current2.Kutular.ForEach(delegate(string x)
+									seriLot.Kutular.ForEach(delegate(string x)
 									{
-										MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, string.Format("INSERT INTO LANRERO_{0}_ELLECLEME (LOT_ID, KUTU_NO) VALUES ({1}, @KUTU_NO)", clsGenel.User.firmaBilgileri.FirmaKodu, lotID2), CommandType.Text, 60, out MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[]
+										MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, string.Format("INSERT INTO LANRERO_{0}_ELLECLEME (LOT_ID, KUTU_NO) VALUES ({1}, @KUTU_NO)", clsGenel.User.firmaBilgileri.FirmaKodu, lotID), CommandType.Text, 60, out MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[]
 										{
 											new MyConnect.KomutArgumanlari
 											{
@@ -1160,7 +1160,7 @@ namespace DRATERA.StokFisleri
 								}
 								// Re-activation happens only when the deactivation step above ran,
 								// which is the type 7 gift-card case.
-								if (flag4)
+								if (hediyeKartiMi)
 								{
 									MyConnect instance8 = MyConnect.Instance;
 									string myConnect8 = clsGenel.MyConnect;
@@ -1174,18 +1174,18 @@ namespace DRATERA.StokFisleri
 									int parType8 = (int)CommandType.Text;
 									int parCmdTimout8 = 60;
 									ref Exception ptrParExp8 = ref MyLibrary.MyConnect.Instance.exp;
-									MyConnect.KomutArgumanlari[] array8 = new MyConnect.KomutArgumanlari[2];
-									array8[0] = new MyConnect.KomutArgumanlari
+									MyConnect.KomutArgumanlari[] kartArgumanlari = new MyConnect.KomutArgumanlari[2];
+									kartArgumanlari[0] = new MyConnect.KomutArgumanlari
 									{
-										Parametre = current2.LotNo,
+										Parametre = seriLot.LotNo,
 										ParametreAdi = "@KART_NO"
 									};
-									array8[1] = new MyConnect.KomutArgumanlari
+									kartArgumanlari[1] = new MyConnect.KomutArgumanlari
 									{
 										Parametre = gelen.TARIH,
 										ParametreAdi = "@AKTIF_TARIHI"
 									};
-									instance8.ExecuteNonQuery(myConnect8, parCtlstr8, ( CommandType)parType8, parCmdTimout8, out ptrParExp8, array8);
+									instance8.ExecuteNonQuery(myConnect8, parCtlstr8, ( CommandType)parType8, parCmdTimout8, out ptrParExp8, kartArgumanlari);
 								}
 							}
 						}
@@ -1202,13 +1202,13 @@ namespace DRATERA.StokFisleri
 						// serial/lot. In type 7 documents, gift cards on those rows are reset first.
 						if (gelen.TUR == 7 && MyConnect.Instance.ExecuteScalar(clsGenel.MyConnect, string.Format("SELECT HEDIYE FROM LANRERO_{0}_MALZEME WHERE ID = {1}", clsGenel.User.firmaBilgileri.FirmaKodu, satir.ItemID), CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0])._ToBooleanR())
 						{
-							foreach (DataRow dataRow4 in MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, string.Format("SELECT LOT_NO FROM LANRERO_{0}_SERILOT WHERE SATIR_ID = {1}", clsGenel.User.firmaBilgileri.FirmaKodu, satir.ID), CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0]).Rows)
+							foreach (DataRow lotSatiri in MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, string.Format("SELECT LOT_NO FROM LANRERO_{0}_SERILOT WHERE SATIR_ID = {1}", clsGenel.User.firmaBilgileri.FirmaKodu, satir.ID), CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0]).Rows)
 							{
 								MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, string.Format("UPDATE HK SET AKTIF_IRSALIYE_ID = 0, AKTIF_TARIHI=NULL, AKTIFLESTIREN = 0, AKTIF = 0 FROM LANRERO_HEDIYE_KART AS HK LEFT OUTER JOIN LANRERO_HEDIYE_KART_TIPI AS HT ON HK.TIP_ID = HT.ID WHERE HT.FIRMA_ID = {0} AND HT.URUN_ID = {1} AND HK.KART_NO = @KART_NO", clsGenel.User.firmaBilgileri.FirmaKodu, satir.ItemID), CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[]
 								{
 									new MyConnect.KomutArgumanlari
 									{
-										Parametre = dataRow4[0]._ToString(),
+										Parametre = lotSatiri[0]._ToString(),
 										ParametreAdi = "@KART_NO"
 									}
 								});
@@ -1236,13 +1236,13 @@ namespace DRATERA.StokFisleri
 			int parType9 = (int)CommandType.Text;
 			int parCmdTimout9 = 60;
 			ref Exception ptrParExp9 = ref MyLibrary.MyConnect.Instance.exp;
-			MyConnect.KomutArgumanlari[] array9 = new MyConnect.KomutArgumanlari[1];
-			array9[0] = new MyConnect.KomutArgumanlari
+			MyConnect.KomutArgumanlari[] ekstraSilArgumanlari = new MyConnect.KomutArgumanlari[1];
+			ekstraSilArgumanlari[0] = new MyConnect.KomutArgumanlari
 			{
 				Parametre = gelen.ID,
 				ParametreAdi = "@FIS_ID"
 			};
-			instance9.ExecuteNonQuery(myConnect9, parCtlstr9, ( CommandType)parType9, parCmdTimout9, out ptrParExp9, array9);
+			instance9.ExecuteNonQuery(myConnect9, parCtlstr9, ( CommandType)parType9, parCmdTimout9, out ptrParExp9, ekstraSilArgumanlari);
 			// Zero-amount extras, and extras whose ID is not positive, are not saved, although
 			// every extra still counted in the totals above.
 			using (List<clsSEkstrasi>.Enumerator enumerator8 = (from x in gelen.Ekstralar
@@ -1251,29 +1251,29 @@ namespace DRATERA.StokFisleri
 			{
 				while (enumerator8.MoveNext())
 				{
-					clsSEkstrasi current3 = enumerator8.Current;
-					List<MyConnect.KomutArgumanlari> list3 = new List<MyConnect.KomutArgumanlari>();
-					list3.Add(new MyConnect.KomutArgumanlari
+					clsSEkstrasi ekstra = enumerator8.Current;
+					List<MyConnect.KomutArgumanlari> ekstraArgumanlari = new List<MyConnect.KomutArgumanlari>();
+					ekstraArgumanlari.Add(new MyConnect.KomutArgumanlari
 					{
 						Parametre = gelen.ID,
 						ParametreAdi = "@FIS_ID"
 					});
-					list3.Add(new MyConnect.KomutArgumanlari
+					ekstraArgumanlari.Add(new MyConnect.KomutArgumanlari
 					{
-						Parametre = current3.EkstraID,
+						Parametre = ekstra.EkstraID,
 						ParametreAdi = "@EKSTRA_ID"
 					});
-					list3.Add(new MyConnect.KomutArgumanlari
+					ekstraArgumanlari.Add(new MyConnect.KomutArgumanlari
 					{
-						Parametre = current3.Tutar,
+						Parametre = ekstra.Tutar,
 						ParametreAdi = "@TUTAR"
 					});
-					list3.Add(new MyConnect.KomutArgumanlari
+					ekstraArgumanlari.Add(new MyConnect.KomutArgumanlari
 					{
-						Parametre = current3.Durum,
+						Parametre = ekstra.Durum,
 						ParametreAdi = "@DURUM"
 					});
-					MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "INSERT INTO LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_EKSTRALAR (FIS_ID, EKSTRA_ID, TUTAR, DURUM) VALUES (@FIS_ID, @EKSTRA_ID, @TUTAR, @DURUM)", CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp, list3.ToArray<MyConnect.KomutArgumanlari>());
+					MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "INSERT INTO LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_EKSTRALAR (FIS_ID, EKSTRA_ID, TUTAR, DURUM) VALUES (@FIS_ID, @EKSTRA_ID, @TUTAR, @DURUM)", CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp, ekstraArgumanlari.ToArray<MyConnect.KomutArgumanlari>());
 				}
 			}
 			return true;
