@@ -86,12 +86,6 @@ namespace DRATERA.StokFisleri
 			}
 			// Net equals the goods total plus the extras plus the VAT.
 			double net = genelToplam + kdvTutari;
-			MyConnect instance = MyConnect.Instance;
-			string myConnect = clsGenel.MyConnect;
-			string parCtlstr = "UPDATE LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_FBASLIK SET CARI_ID = @CARI_ID, SEVKIYAT_ID = @SEVKIYAT_ID, FIS_NO = @FIS_NO, BELGE_NO = @BELGE_NO, ACIKLAMASI = @ACIKLAMASI, TARIH = @TARIH, SAAT = @SAAT, AMBAR_ID1 = @AMBAR_ID1, AMBAR_ID2 = @AMBAR_ID2, TUR = @TUR, MUSTERI_SIPARIS_NO = @MUSTERI_SIPARIS_NO, TESLIM_TARIHI = @TESLIM_TARIHI, GUNCELLEYEN_ID = @GUNCELLEYEN_ID, GUNCELLEME_TARIHI = @GUNCELLEME_TARIHI, GUNCELLEME_SAATI = @GUNCELLEME_SAATI, TOPLAM = @TOPLAM, EKSTRALAR_TOPLAMI = @EKSTRALAR_TOPLAMI, GENEL_TOPLAM = @GENEL_TOPLAM, KDV_TUTAR = @KDV_TUTAR, NET_ = @NET_, REZERV_TARIHI = @REZERV_TARIHI, KATEGORI_ID = @KATEGORI_ID, KUR_ID = @KUR_ID, KUR_BILGISI = @KUR_BILGISI, RAF_ACIK = @RAF_ACIK, RAF_ID  = @RAF_ID, RAF_DESC = @RAF_DESC, SATIR_RAF = @SATIR_RAF, EK01 = @EK01, EK02 = @EK02, EK03 = @EK03, EK04 = @EK04, EK05 = @EK05, EK06 = @EK06, EK07 = @EK07, EK08 = @EK08, EK09 = @EK09, EK10 = @EK10, EK11 = @EK11, EK12 = @EK12, EK13 = @EK13, EK14 = @EK14, EK15 = @EK15, EK16 = @EK16, EK17 = @EK17, EK18 = @EK18, EK19 = @EK19, EK20 = @EK20 , TESLIMAT_ID = @TESLIMAT_ID, IS_FATURA = @IS_FATURA, FATURA_IS_GUID = @FATURA_IS_GUID, FATURA_NO = @FATURA_NO, ISLEM_DURUMU = @ISLEM_DURUMU  WHERE ID = @ID";
-			int parType = (int)CommandType.Text;
-			int parCmdTimout = 60;
-			ref Exception ptrParExp = ref MyLibrary.MyConnect.Instance.exp;
 			// The array has 54 slots, one per parameter in the UPDATE. Adding a column means
 			// growing this size and filling the new slot, or the statement will be short a value.
 			MyConnect.KomutArgumanlari[] baslikArgumanlari = new MyConnect.KomutArgumanlari[54];
@@ -368,7 +362,7 @@ namespace DRATERA.StokFisleri
 				ParametreAdi = "@ISLEM_DURUMU"
 			};
 
-			instance.ExecuteNonQuery(myConnect, parCtlstr, ( CommandType)parType, parCmdTimout, out ptrParExp, baslikArgumanlari);
+			MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "UPDATE LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_FBASLIK SET CARI_ID = @CARI_ID, SEVKIYAT_ID = @SEVKIYAT_ID, FIS_NO = @FIS_NO, BELGE_NO = @BELGE_NO, ACIKLAMASI = @ACIKLAMASI, TARIH = @TARIH, SAAT = @SAAT, AMBAR_ID1 = @AMBAR_ID1, AMBAR_ID2 = @AMBAR_ID2, TUR = @TUR, MUSTERI_SIPARIS_NO = @MUSTERI_SIPARIS_NO, TESLIM_TARIHI = @TESLIM_TARIHI, GUNCELLEYEN_ID = @GUNCELLEYEN_ID, GUNCELLEME_TARIHI = @GUNCELLEME_TARIHI, GUNCELLEME_SAATI = @GUNCELLEME_SAATI, TOPLAM = @TOPLAM, EKSTRALAR_TOPLAMI = @EKSTRALAR_TOPLAMI, GENEL_TOPLAM = @GENEL_TOPLAM, KDV_TUTAR = @KDV_TUTAR, NET_ = @NET_, REZERV_TARIHI = @REZERV_TARIHI, KATEGORI_ID = @KATEGORI_ID, KUR_ID = @KUR_ID, KUR_BILGISI = @KUR_BILGISI, RAF_ACIK = @RAF_ACIK, RAF_ID  = @RAF_ID, RAF_DESC = @RAF_DESC, SATIR_RAF = @SATIR_RAF, EK01 = @EK01, EK02 = @EK02, EK03 = @EK03, EK04 = @EK04, EK05 = @EK05, EK06 = @EK06, EK07 = @EK07, EK08 = @EK08, EK09 = @EK09, EK10 = @EK10, EK11 = @EK11, EK12 = @EK12, EK13 = @EK13, EK14 = @EK14, EK15 = @EK15, EK16 = @EK16, EK17 = @EK17, EK18 = @EK18, EK19 = @EK19, EK20 = @EK20 , TESLIMAT_ID = @TESLIMAT_ID, IS_FATURA = @IS_FATURA, FATURA_IS_GUID = @FATURA_IS_GUID, FATURA_NO = @FATURA_NO, ISLEM_DURUMU = @ISLEM_DURUMU  WHERE ID = @ID", CommandType.Text, 60, out MyConnect.Instance.exp, baslikArgumanlari);
 
 			// Lines without an item are skipped entirely, so they are never inserted, updated or
 			// deleted here. ToList takes a snapshot before the loop starts, so the loop works from
@@ -565,17 +559,9 @@ namespace DRATERA.StokFisleri
 						// types store 1 and 1.
 						if ((int)satir.SatirTip == 0)
 						{
-							MyConnect instance2 = MyConnect.Instance;
-							string myConnect2 = clsGenel.MyConnect;
 							// BirimID is built straight into the SQL text. When BirimID is 0 no
 							// unit row matches, so @CARPAN1 and @CARPAN2 are added as 1 and 1.
-							string parCtlstr2 = "SELECT CARPAN1, CARPAN2 FROM LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_MALZEME_BIRIMI WHERE ID = " + satir.BirimID + "";
-							int parType2 = (int)CommandType.Text;
-							int parCmdTimout2 = 60;
-							ref Exception ptrParExp2 = ref MyLibrary.MyConnect.Instance.exp;
-							MyConnect.KomutArgumanlari[] array2 = new MyConnect.KomutArgumanlari[0];
-
-							DataTable carpanlar = instance2.ExecuteReader(myConnect2, parCtlstr2, (CommandType)parType2, parCmdTimout2, out ptrParExp2, array2);
+							DataTable carpanlar = MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, "SELECT CARPAN1, CARPAN2 FROM LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_MALZEME_BIRIMI WHERE ID = " + satir.BirimID + "", CommandType.Text, 60, out MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0]);
 							// A unit ID that matches more than one row would add each parameter
 							// name more than once.
 							foreach (DataRow carpanSatiri in carpanlar.Rows)
@@ -701,12 +687,6 @@ namespace DRATERA.StokFisleri
 									{
 										skt = DBNull.Value;
 									}
-									MyConnect instance3 = MyConnect.Instance;
-									string myConnect3 = clsGenel.MyConnect;
-									string parCtlstr3 = "INSERT INTO LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_SERILOT (TURU, SATIR_ID, ITEM_ID, BIRIM_ID, MIKTAR, LOT_NO, ACIKLAMA, SKT, AMBAR_ID, PERSONEL_ID, FIS_KILIT, G_C) VALUES (@TURU, @SATIR_ID, @ITEM_ID, @BIRIM_ID, @MIKTAR, @LOT_NO, @ACIKLAMA, @SKT, @AMBAR_ID, @PERSONEL_ID, 0, @G_C); SELECT SCOPE_IDENTITY()";
-									int parType3 = (int)CommandType.Text;
-									int parCmdTimout3 = 60;
-									ref Exception ptrParExp3 = ref MyLibrary.MyConnect.Instance.exp;
 									MyConnect.KomutArgumanlari[] lotArgumanlari = new MyConnect.KomutArgumanlari[11];
 									lotArgumanlari[0] = new MyConnect.KomutArgumanlari
 									{
@@ -765,7 +745,7 @@ namespace DRATERA.StokFisleri
 									};
 									// The new serial/lot ID links each box number entered for that
 									// lot.
-									int lotID = instance3.ExecuteScalar_Int(myConnect3, parCtlstr3, (CommandType)parType3, parCmdTimout3, out ptrParExp3, lotArgumanlari);
+									int lotID = MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "INSERT INTO LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_SERILOT (TURU, SATIR_ID, ITEM_ID, BIRIM_ID, MIKTAR, LOT_NO, ACIKLAMA, SKT, AMBAR_ID, PERSONEL_ID, FIS_KILIT, G_C) VALUES (@TURU, @SATIR_ID, @ITEM_ID, @BIRIM_ID, @MIKTAR, @LOT_NO, @ACIKLAMA, @SKT, @AMBAR_ID, @PERSONEL_ID, 0, @G_C); SELECT SCOPE_IDENTITY()", CommandType.Text, 60, out MyConnect.Instance.exp, lotArgumanlari);
 									if (seriLot.Kutular.Count > 0)
 									{
 										seriLot.Kutular.ForEach(delegate(string x)
@@ -786,18 +766,6 @@ namespace DRATERA.StokFisleri
 									// current user and the document date.
 									if (hediyeKartiMi)
 									{
-										MyConnect instance4 = MyConnect.Instance;
-										string myConnect4 = clsGenel.MyConnect;
-										string parCtlstr4 = string.Format("UPDATE HK SET AKTIF_IRSALIYE_ID = {0}, AKTIF_TARIHI = @AKTIF_TARIHI, AKTIFLESTIREN = {1}, AKTIF = 1 FROM LANRERO_HEDIYE_KART AS HK LEFT OUTER JOIN LANRERO_HEDIYE_KART_TIPI AS HT ON HK.TIP_ID = HT.ID WHERE HT.FIRMA_ID = {2} AND HT.URUN_ID = {3} AND HK.KART_NO = @KART_NO", new object[]
-										{
-											gelen.ID,
-											clsGenel.User.ID,
-											clsGenel.User.firmaBilgileri.FirmaKodu,
-											satir.ItemID
-										});
-										int parType4 = (int)CommandType.Text;
-										int parCmdTimout4 = 60;
-										ref Exception ptrParExp4 = ref MyLibrary.MyConnect.Instance.exp;
 										MyConnect.KomutArgumanlari[] kartArgumanlari = new MyConnect.KomutArgumanlari[2];
 										kartArgumanlari[0] = new MyConnect.KomutArgumanlari
 										{
@@ -809,7 +777,7 @@ namespace DRATERA.StokFisleri
 											Parametre = gelen.TARIH,
 											ParametreAdi = "@AKTIF_TARIHI"
 										};
-										instance4.ExecuteNonQuery(myConnect4, parCtlstr4, ( CommandType)parType4, parCmdTimout4, out ptrParExp4, kartArgumanlari);
+										MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, string.Format("UPDATE HK SET AKTIF_IRSALIYE_ID = {0}, AKTIF_TARIHI = @AKTIF_TARIHI, AKTIFLESTIREN = {1}, AKTIF = 1 FROM LANRERO_HEDIYE_KART AS HK LEFT OUTER JOIN LANRERO_HEDIYE_KART_TIPI AS HT ON HK.TIP_ID = HT.ID WHERE HT.FIRMA_ID = {2} AND HT.URUN_ID = {3} AND HK.KART_NO = @KART_NO", gelen.ID, clsGenel.User.ID, clsGenel.User.firmaBilgileri.FirmaKodu, satir.ItemID), CommandType.Text, 60, out MyConnect.Instance.exp, kartArgumanlari);
 									}
 								}
 								// Both continue statements move on to the next line, so a newly
@@ -989,12 +957,6 @@ namespace DRATERA.StokFisleri
 					// The FSATIR_ID <> 0 check stops unlinked rows from matching.
 					if (!satir.SeriLot)
 					{
-						MyConnect instance5 = MyConnect.Instance;
-						string myConnect5 = clsGenel.MyConnect;
-						string parCtlstr5 = string.Format("UPDATE LANRERO_{0}_ADRES_SATIRLARI SET MIKTAR = @MIKTAR, ITEM_ID = @ITEM_ID, BIRIM_ID = @BIRIM_ID, CARPAN_1 = @CARPAN1, CARPAN_2 = @CARPAN2 WHERE FSATIR_ID <> 0 AND FSATIR_ID = {1}", clsGenel.User.firmaBilgileri.FirmaKodu, satir.ID);
-						int parType5 = (int)CommandType.Text;
-						int parCmdTimout5 = 60;
-						ref Exception ptrParExp5 = ref MyLibrary.MyConnect.Instance.exp;
 						MyConnect.KomutArgumanlari[] adresArgumanlari = new MyConnect.KomutArgumanlari[5];
 						adresArgumanlari[0] = new MyConnect.KomutArgumanlari
 						{
@@ -1021,7 +983,7 @@ namespace DRATERA.StokFisleri
 							Parametre = carpan2,
 							ParametreAdi = "@CARPAN2"
 						};
-						instance5.ExecuteNonQuery(myConnect5, parCtlstr5, ( CommandType)parType5, parCmdTimout5, out ptrParExp5, adresArgumanlari);
+						MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, string.Format("UPDATE LANRERO_{0}_ADRES_SATIRLARI SET MIKTAR = @MIKTAR, ITEM_ID = @ITEM_ID, BIRIM_ID = @BIRIM_ID, CARPAN_1 = @CARPAN1, CARPAN_2 = @CARPAN2 WHERE FSATIR_ID <> 0 AND FSATIR_ID = {1}", clsGenel.User.firmaBilgileri.FirmaKodu, satir.ID), CommandType.Text, 60, out MyConnect.Instance.exp, adresArgumanlari);
 					}
 					// Serial/lot lines are rebuilt rather than edited. Cards are deactivated, the
 					// old serial/lot rows are deleted, and the current entries are inserted again.
@@ -1036,21 +998,15 @@ namespace DRATERA.StokFisleri
 							hediyeKartiMi = true;
 							foreach (DataRow lotSatiri in MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, string.Format("SELECT LOT_NO FROM LANRERO_{0}_SERILOT WHERE SATIR_ID = {1}", clsGenel.User.firmaBilgileri.FirmaKodu, satir.ID), CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0]).Rows)
 							{
-								MyConnect instance6 = MyConnect.Instance;
-								string myConnect6 = clsGenel.MyConnect;
-								// This clears activation for each old card number. Cards that are
-								// still on the line are activated again in the insert loop below.
-								string parCtlstr6 = string.Format("UPDATE HK SET AKTIF_IRSALIYE_ID = 0, AKTIF_TARIHI=NULL, AKTIFLESTIREN = 0, AKTIF = 0 FROM LANRERO_HEDIYE_KART AS HK LEFT OUTER JOIN LANRERO_HEDIYE_KART_TIPI AS HT ON HK.TIP_ID = HT.ID WHERE HT.FIRMA_ID = {0} AND HT.URUN_ID = {1} AND HK.KART_NO = @KART_NO", clsGenel.User.firmaBilgileri.FirmaKodu, satir.ItemID);
-								int parType6 = (int)CommandType.Text;
-								int parCmdTimout6 = 60;
-								ref Exception ptrParExp6 = ref MyLibrary.MyConnect.Instance.exp;
 								MyConnect.KomutArgumanlari[] kartArgumanlari = new MyConnect.KomutArgumanlari[1];
 								kartArgumanlari[0] = new MyConnect.KomutArgumanlari
 								{
 									Parametre = lotSatiri[0]._ToString(),
 									ParametreAdi = "@KART_NO"
 								};
-								instance6.ExecuteNonQuery(myConnect6, parCtlstr6, ( CommandType)parType6, parCmdTimout6, out ptrParExp6, kartArgumanlari);
+								// This clears activation for each old card number. Cards that are
+								// still on the line are activated again in the insert loop below.
+								MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, string.Format("UPDATE HK SET AKTIF_IRSALIYE_ID = 0, AKTIF_TARIHI=NULL, AKTIFLESTIREN = 0, AKTIF = 0 FROM LANRERO_HEDIYE_KART AS HK LEFT OUTER JOIN LANRERO_HEDIYE_KART_TIPI AS HT ON HK.TIP_ID = HT.ID WHERE HT.FIRMA_ID = {0} AND HT.URUN_ID = {1} AND HK.KART_NO = @KART_NO", clsGenel.User.firmaBilgileri.FirmaKodu, satir.ItemID), CommandType.Text, 60, out MyConnect.Instance.exp, kartArgumanlari);
 							}
 						}
 						// All serial/lot rows for the line are removed. Box entries tied to those
@@ -1081,12 +1037,6 @@ namespace DRATERA.StokFisleri
 								{
 									skt = DBNull.Value;
 								}
-								MyConnect instance7 = MyConnect.Instance;
-								string myConnect7 = clsGenel.MyConnect;
-								string parCtlstr7 = "INSERT INTO LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_SERILOT (TURU, SATIR_ID, ITEM_ID, BIRIM_ID, MIKTAR, LOT_NO, ACIKLAMA, SKT, AMBAR_ID, PERSONEL_ID, FIS_KILIT, G_C) VALUES (@TURU, @SATIR_ID, @ITEM_ID, @BIRIM_ID, @MIKTAR, @LOT_NO, @ACIKLAMA, @SKT, @AMBAR_ID, @PERSONEL_ID, 0, @G_C); SELECT SCOPE_IDENTITY()";
-								int parType7 = (int)CommandType.Text;
-								int parCmdTimout7 = 60;
-								ref Exception ptrParExp7 = ref MyLibrary.MyConnect.Instance.exp;
 								MyConnect.KomutArgumanlari[] lotArgumanlari = new MyConnect.KomutArgumanlari[11];
 								lotArgumanlari[0] = new MyConnect.KomutArgumanlari
 								{
@@ -1143,7 +1093,7 @@ namespace DRATERA.StokFisleri
 									Parametre = cikisMi,
 									ParametreAdi = "@G_C"
 								};
-								int lotID = instance7.ExecuteScalar_Int(myConnect7, parCtlstr7, (CommandType)parType7, parCmdTimout7, out ptrParExp7, lotArgumanlari);
+								int lotID = MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "INSERT INTO LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_SERILOT (TURU, SATIR_ID, ITEM_ID, BIRIM_ID, MIKTAR, LOT_NO, ACIKLAMA, SKT, AMBAR_ID, PERSONEL_ID, FIS_KILIT, G_C) VALUES (@TURU, @SATIR_ID, @ITEM_ID, @BIRIM_ID, @MIKTAR, @LOT_NO, @ACIKLAMA, @SKT, @AMBAR_ID, @PERSONEL_ID, 0, @G_C); SELECT SCOPE_IDENTITY()", CommandType.Text, 60, out MyConnect.Instance.exp, lotArgumanlari);
 								if (seriLot.Kutular.Count > 0)
 								{
 									seriLot.Kutular.ForEach(delegate(string x)
@@ -1162,18 +1112,6 @@ namespace DRATERA.StokFisleri
 								// which is the type 7 gift-card case.
 								if (hediyeKartiMi)
 								{
-									MyConnect instance8 = MyConnect.Instance;
-									string myConnect8 = clsGenel.MyConnect;
-									string parCtlstr8 = string.Format("UPDATE HK SET AKTIF_IRSALIYE_ID = {0}, AKTIF_TARIHI = @AKTIF_TARIHI, AKTIFLESTIREN = {1}, AKTIF = 1 FROM LANRERO_HEDIYE_KART AS HK LEFT OUTER JOIN LANRERO_HEDIYE_KART_TIPI AS HT ON HK.TIP_ID = HT.ID WHERE HT.FIRMA_ID = {2} AND HT.URUN_ID = {3} AND HK.KART_NO = @KART_NO", new object[]
-									{
-										gelen.ID,
-										clsGenel.User.ID,
-										clsGenel.User.firmaBilgileri.FirmaKodu,
-										satir.ItemID
-									});
-									int parType8 = (int)CommandType.Text;
-									int parCmdTimout8 = 60;
-									ref Exception ptrParExp8 = ref MyLibrary.MyConnect.Instance.exp;
 									MyConnect.KomutArgumanlari[] kartArgumanlari = new MyConnect.KomutArgumanlari[2];
 									kartArgumanlari[0] = new MyConnect.KomutArgumanlari
 									{
@@ -1185,7 +1123,7 @@ namespace DRATERA.StokFisleri
 										Parametre = gelen.TARIH,
 										ParametreAdi = "@AKTIF_TARIHI"
 									};
-									instance8.ExecuteNonQuery(myConnect8, parCtlstr8, ( CommandType)parType8, parCmdTimout8, out ptrParExp8, kartArgumanlari);
+									MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, string.Format("UPDATE HK SET AKTIF_IRSALIYE_ID = {0}, AKTIF_TARIHI = @AKTIF_TARIHI, AKTIFLESTIREN = {1}, AKTIF = 1 FROM LANRERO_HEDIYE_KART AS HK LEFT OUTER JOIN LANRERO_HEDIYE_KART_TIPI AS HT ON HK.TIP_ID = HT.ID WHERE HT.FIRMA_ID = {2} AND HT.URUN_ID = {3} AND HK.KART_NO = @KART_NO", gelen.ID, clsGenel.User.ID, clsGenel.User.firmaBilgileri.FirmaKodu, satir.ItemID), CommandType.Text, 60, out MyConnect.Instance.exp, kartArgumanlari);
 								}
 							}
 						}
@@ -1228,21 +1166,15 @@ namespace DRATERA.StokFisleri
 					TransferGirisiniEsitle(gelen, satir);
 				}
 			}
-			MyConnect instance9 = MyConnect.Instance;
-			string myConnect9 = clsGenel.MyConnect;
-			// All extras for the document are deleted and rewritten from the list. A failure after
-			// this DELETE leaves the document with no extras.
-			string parCtlstr9 = "DELETE FROM LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_EKSTRALAR WHERE FIS_ID = @FIS_ID";
-			int parType9 = (int)CommandType.Text;
-			int parCmdTimout9 = 60;
-			ref Exception ptrParExp9 = ref MyLibrary.MyConnect.Instance.exp;
 			MyConnect.KomutArgumanlari[] ekstraSilArgumanlari = new MyConnect.KomutArgumanlari[1];
 			ekstraSilArgumanlari[0] = new MyConnect.KomutArgumanlari
 			{
 				Parametre = gelen.ID,
 				ParametreAdi = "@FIS_ID"
 			};
-			instance9.ExecuteNonQuery(myConnect9, parCtlstr9, ( CommandType)parType9, parCmdTimout9, out ptrParExp9, ekstraSilArgumanlari);
+			// All extras for the document are deleted and rewritten from the list. A failure after
+			// this DELETE leaves the document with no extras.
+			MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "DELETE FROM LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_EKSTRALAR WHERE FIS_ID = @FIS_ID", CommandType.Text, 60, out MyConnect.Instance.exp, ekstraSilArgumanlari);
 			// Zero-amount extras, and extras whose ID is not positive, are not saved, although
 			// every extra still counted in the totals above.
 			using (List<clsSEkstrasi>.Enumerator enumerator8 = (from x in gelen.Ekstralar
