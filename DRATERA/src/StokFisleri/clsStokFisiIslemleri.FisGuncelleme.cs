@@ -65,10 +65,10 @@ namespace DRATERA.StokFisleri
 			}
 			// The goods total counts only visible lines. Lines with visi false are still iterated
 			// later, where they are deleted if they already have an ID.
-			double malToplami = gelen.Satirlar.Where((clsSiparisSatir x) => x.visi).Sum((clsSiparisSatir x) => x.Hesap);
+			double malToplami = gelen.Satirlar.Where(x => x.visi).Sum(x => x.Hesap);
 			// Extras with Durum true add to the total and those with Durum false subtract from it.
 			// For example, 30 added and 10 subtracted give an extras total of 20.
-			double ekstraToplami = gelen.Ekstralar.Where((clsSEkstrasi x) => x.Durum).Sum((clsSEkstrasi x) => x.Tutar) - gelen.Ekstralar.Where((clsSEkstrasi x) => !x.Durum).Sum((clsSEkstrasi x) => x.Tutar);
+			double ekstraToplami = gelen.Ekstralar.Where(x => x.Durum).Sum(x => x.Tutar) - gelen.Ekstralar.Where(x => !x.Durum).Sum(x => x.Tutar);
 			double genelToplam = malToplami + ekstraToplami;
 			double kdvTutari = 0.0;
 			// The extras are spread over the lines in proportion to each line's share of the goods
@@ -79,7 +79,7 @@ namespace DRATERA.StokFisleri
 			if ((malToplami > 0.0))
 			{
 				// This loop takes only visible lines, the same lines that are counted in malToplami.
-				foreach (clsSiparisSatir satir in gelen.Satirlar.Where((clsSiparisSatir x) => x.visi))
+				foreach (clsSiparisSatir satir in gelen.Satirlar.Where(x => x.visi))
 				{
 					kdvTutari += (satir.Hesap + satir.Hesap * ekstraToplami / malToplami) * satir.KdvOran / 100.0;
 				}
@@ -369,7 +369,7 @@ namespace DRATERA.StokFisleri
 			// that copy.
 			foreach (clsSiparisSatir satir in (from x in gelen.Satirlar
 			                                   where x.ItemID != 0
-			                                   select x).ToList<clsSiparisSatir>())
+			                                   select x).ToList())
 			{
 				// A line that is visible and has a positive quantity is saved. Any other line that
 				// already has an ID is deleted further down.
@@ -639,7 +639,7 @@ namespace DRATERA.StokFisleri
 						// SCOPE_IDENTITY returns the new line ID, which is stored on satir. It has
 						// to be set before the serial/lot rows below, because they point to it
 						// through SATIR_ID.
-						satir.ID = MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "INSERT INTO LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_FSATIR (BASLIK_ID, SIPARIS_SATIR_ID, TURU, ITEM_ID, BIRIM_ID, MIKTAR, YUKLENEN_MIKTAR, BIRIM_FIYAT, INDIRIM_TURU, INDIRIM, KDV_ORAN, KDV_TUTAR, TUTAR, MUSTERI_STOK_KODU, TESLIM_TARIHI, AMBAR_ID, SERI_LOT, SATIR_NO, KONSINYE_SATIR_ID, KONSINYE_BASLIK_ID, REZERV_TARIHI, CARPAN1, CARPAN2, GUI_ID, SATIR_TIP, SATIR_EKSTRA_ID) VALUES (@BASLIK_ID, @SIPARIS_SATIR_ID, @TURU, @ITEM_ID, @BIRIM_ID, @MIKTAR, @YUKLENEN_MIKTAR, @BIRIM_FIYAT, @INDIRIM_TURU, @INDIRIM, @KDV_ORAN, @KDV_TUTAR, @TUTAR, @MUSTERI_STOK_KODU, @TESLIM_TARIHI, @AMBAR_ID, @SERI_LOT, @SATIR_NO, @KONSINYE_SATIR_ID, @KONSINYE_BASLIK_ID, @REZERV_TARIHI, @CARPAN1, @CARPAN2, @GUI_ID, @SATIR_TIP, @SATIR_EKSTRA_ID); SELECT SCOPE_IDENTITY()", CommandType.Text, 60, out MyConnect.Instance.exp, ekleArgumanlari.ToArray<MyConnect.KomutArgumanlari>());
+						satir.ID = MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "INSERT INTO LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_FSATIR (BASLIK_ID, SIPARIS_SATIR_ID, TURU, ITEM_ID, BIRIM_ID, MIKTAR, YUKLENEN_MIKTAR, BIRIM_FIYAT, INDIRIM_TURU, INDIRIM, KDV_ORAN, KDV_TUTAR, TUTAR, MUSTERI_STOK_KODU, TESLIM_TARIHI, AMBAR_ID, SERI_LOT, SATIR_NO, KONSINYE_SATIR_ID, KONSINYE_BASLIK_ID, REZERV_TARIHI, CARPAN1, CARPAN2, GUI_ID, SATIR_TIP, SATIR_EKSTRA_ID) VALUES (@BASLIK_ID, @SIPARIS_SATIR_ID, @TURU, @ITEM_ID, @BIRIM_ID, @MIKTAR, @YUKLENEN_MIKTAR, @BIRIM_FIYAT, @INDIRIM_TURU, @INDIRIM, @KDV_ORAN, @KDV_TUTAR, @TUTAR, @MUSTERI_STOK_KODU, @TESLIM_TARIHI, @AMBAR_ID, @SERI_LOT, @SATIR_NO, @KONSINYE_SATIR_ID, @KONSINYE_BASLIK_ID, @REZERV_TARIHI, @CARPAN1, @CARPAN2, @GUI_ID, @SATIR_TIP, @SATIR_EKSTRA_ID); SELECT SCOPE_IDENTITY()", CommandType.Text, 60, out MyConnect.Instance.exp, ekleArgumanlari.ToArray());
 
 						if (satir.SeriLotlar == null)
 						{
@@ -669,121 +669,117 @@ namespace DRATERA.StokFisleri
 							}
 							// Only serial/lot entries with visi false are saved. Entries with visi
 							// true are skipped.
-							using (List<clsSeriLot>.Enumerator enumerator3 = (from x in satir.SeriLotlar
-							                                                 where !x.visi
-							                                                 select x).ToList<clsSeriLot>().GetEnumerator())
+							foreach (clsSeriLot seriLot in (from x in satir.SeriLotlar
+							                               where !x.visi
+							                               select x).ToList())
 							{
-								while (enumerator3.MoveNext())
+								object skt;
+								// The expiry date is stored only when the lot date check
+								// setting is on. Otherwise it is stored as NULL.
+								if (clsGenel.User.genelParametreler.LOT_TAKIBINDE_TARIH_KONTROLU_OLACAK)
 								{
-									clsSeriLot seriLot = enumerator3.Current;
-									object skt;
-									// The expiry date is stored only when the lot date check
-									// setting is on. Otherwise it is stored as NULL.
-									if (clsGenel.User.genelParametreler.LOT_TAKIBINDE_TARIH_KONTROLU_OLACAK)
+									skt = seriLot.SKT;
+								}
+								else
+								{
+									skt = DBNull.Value;
+								}
+								MyConnect.KomutArgumanlari[] lotArgumanlari = new MyConnect.KomutArgumanlari[11];
+								lotArgumanlari[0] = new MyConnect.KomutArgumanlari
+								{
+									Parametre = (( gelen.TUR != 5152) ? gelen.TUR : 51),
+									ParametreAdi = "@TURU"
+								};
+								lotArgumanlari[1] = new MyConnect.KomutArgumanlari
+								{
+									Parametre = satir.ID,
+									ParametreAdi = "@SATIR_ID"
+								};
+								lotArgumanlari[2] = new MyConnect.KomutArgumanlari
+								{
+									Parametre = satir.ItemID,
+									ParametreAdi = "@ITEM_ID"
+								};
+								lotArgumanlari[3] = new MyConnect.KomutArgumanlari
+								{
+									Parametre = satir.BirimID,
+									ParametreAdi = "@BIRIM_ID"
+								};
+								lotArgumanlari[4] = new MyConnect.KomutArgumanlari
+								{
+									Parametre = seriLot.Miktar,
+									ParametreAdi = "@MIKTAR"
+								};
+								lotArgumanlari[5] = new MyConnect.KomutArgumanlari
+								{
+									Parametre = seriLot.LotNo,
+									ParametreAdi = "@LOT_NO"
+								};
+								lotArgumanlari[6] = new MyConnect.KomutArgumanlari
+								{
+									Parametre = seriLot.Aciklama,
+									ParametreAdi = "@ACIKLAMA"
+								};
+								lotArgumanlari[7] = new MyConnect.KomutArgumanlari
+								{
+									Parametre = skt,
+									ParametreAdi = "@SKT"
+								};
+								lotArgumanlari[8] = new MyConnect.KomutArgumanlari
+								{
+									Parametre = gelen.AMBAR_ID1,
+									ParametreAdi = "@AMBAR_ID"
+								};
+								lotArgumanlari[9] = new MyConnect.KomutArgumanlari
+								{
+									Parametre = clsGenel.User.ID,
+									ParametreAdi = "@PERSONEL_ID"
+								};
+								lotArgumanlari[10] = new MyConnect.KomutArgumanlari
+								{
+									Parametre = cikisMi,
+									ParametreAdi = "@G_C"
+								};
+								// The new serial/lot ID links each box number entered for that
+								// lot.
+								int lotID = MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "INSERT INTO LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_SERILOT (TURU, SATIR_ID, ITEM_ID, BIRIM_ID, MIKTAR, LOT_NO, ACIKLAMA, SKT, AMBAR_ID, PERSONEL_ID, FIS_KILIT, G_C) VALUES (@TURU, @SATIR_ID, @ITEM_ID, @BIRIM_ID, @MIKTAR, @LOT_NO, @ACIKLAMA, @SKT, @AMBAR_ID, @PERSONEL_ID, 0, @G_C); SELECT SCOPE_IDENTITY()", CommandType.Text, 60, out MyConnect.Instance.exp, lotArgumanlari);
+								if (seriLot.Kutular.Count > 0)
+								{
+									seriLot.Kutular.ForEach(delegate(string x)
 									{
-										skt = seriLot.SKT;
-									}
-									else
-									{
-										skt = DBNull.Value;
-									}
-									MyConnect.KomutArgumanlari[] lotArgumanlari = new MyConnect.KomutArgumanlari[11];
-									lotArgumanlari[0] = new MyConnect.KomutArgumanlari
-									{
-										Parametre = (( gelen.TUR != 5152) ? gelen.TUR : 51),
-										ParametreAdi = "@TURU"
-									};
-									lotArgumanlari[1] = new MyConnect.KomutArgumanlari
-									{
-										Parametre = satir.ID,
-										ParametreAdi = "@SATIR_ID"
-									};
-									lotArgumanlari[2] = new MyConnect.KomutArgumanlari
-									{
-										Parametre = satir.ItemID,
-										ParametreAdi = "@ITEM_ID"
-									};
-									lotArgumanlari[3] = new MyConnect.KomutArgumanlari
-									{
-										Parametre = satir.BirimID,
-										ParametreAdi = "@BIRIM_ID"
-									};
-									lotArgumanlari[4] = new MyConnect.KomutArgumanlari
-									{
-										Parametre = seriLot.Miktar,
-										ParametreAdi = "@MIKTAR"
-									};
-									lotArgumanlari[5] = new MyConnect.KomutArgumanlari
+										MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, string.Format("INSERT INTO LANRERO_{0}_ELLECLEME (LOT_ID, KUTU_NO) VALUES ({1}, @KUTU_NO)", clsGenel.User.firmaBilgileri.FirmaKodu, lotID), CommandType.Text, 60, out MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[]
+										{
+											new MyConnect.KomutArgumanlari
+											{
+												// A null box number is stored as an empty string.
+												Parametre = x ?? string.Empty,
+												ParametreAdi = "@KUTU_NO"
+											}
+										});
+									});
+								}
+								// This activates the card whose number equals the lot number,
+								// for this company and product, and records this document, the
+								// current user and the document date.
+								if (hediyeKartiMi)
+								{
+									MyConnect.KomutArgumanlari[] kartArgumanlari = new MyConnect.KomutArgumanlari[2];
+									kartArgumanlari[0] = new MyConnect.KomutArgumanlari
 									{
 										Parametre = seriLot.LotNo,
-										ParametreAdi = "@LOT_NO"
+										ParametreAdi = "@KART_NO"
 									};
-									lotArgumanlari[6] = new MyConnect.KomutArgumanlari
+									kartArgumanlari[1] = new MyConnect.KomutArgumanlari
 									{
-										Parametre = seriLot.Aciklama,
-										ParametreAdi = "@ACIKLAMA"
+										Parametre = gelen.TARIH,
+										ParametreAdi = "@AKTIF_TARIHI"
 									};
-									lotArgumanlari[7] = new MyConnect.KomutArgumanlari
-									{
-										Parametre = skt,
-										ParametreAdi = "@SKT"
-									};
-									lotArgumanlari[8] = new MyConnect.KomutArgumanlari
-									{
-										Parametre = gelen.AMBAR_ID1,
-										ParametreAdi = "@AMBAR_ID"
-									};
-									lotArgumanlari[9] = new MyConnect.KomutArgumanlari
-									{
-										Parametre = clsGenel.User.ID,
-										ParametreAdi = "@PERSONEL_ID"
-									};
-									lotArgumanlari[10] = new MyConnect.KomutArgumanlari
-									{
-										Parametre = cikisMi,
-										ParametreAdi = "@G_C"
-									};
-									// The new serial/lot ID links each box number entered for that
-									// lot.
-									int lotID = MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "INSERT INTO LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_SERILOT (TURU, SATIR_ID, ITEM_ID, BIRIM_ID, MIKTAR, LOT_NO, ACIKLAMA, SKT, AMBAR_ID, PERSONEL_ID, FIS_KILIT, G_C) VALUES (@TURU, @SATIR_ID, @ITEM_ID, @BIRIM_ID, @MIKTAR, @LOT_NO, @ACIKLAMA, @SKT, @AMBAR_ID, @PERSONEL_ID, 0, @G_C); SELECT SCOPE_IDENTITY()", CommandType.Text, 60, out MyConnect.Instance.exp, lotArgumanlari);
-									if (seriLot.Kutular.Count > 0)
-									{
-										seriLot.Kutular.ForEach(delegate(string x)
-										{
-											MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, string.Format("INSERT INTO LANRERO_{0}_ELLECLEME (LOT_ID, KUTU_NO) VALUES ({1}, @KUTU_NO)", clsGenel.User.firmaBilgileri.FirmaKodu, lotID), CommandType.Text, 60, out MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[]
-											{
-												new MyConnect.KomutArgumanlari
-												{
-													// A null box number is stored as an empty string.
-													Parametre = x ?? string.Empty,
-													ParametreAdi = "@KUTU_NO"
-												}
-											});
-										});
-									}
-									// This activates the card whose number equals the lot number,
-									// for this company and product, and records this document, the
-									// current user and the document date.
-									if (hediyeKartiMi)
-									{
-										MyConnect.KomutArgumanlari[] kartArgumanlari = new MyConnect.KomutArgumanlari[2];
-										kartArgumanlari[0] = new MyConnect.KomutArgumanlari
-										{
-											Parametre = seriLot.LotNo,
-											ParametreAdi = "@KART_NO"
-										};
-										kartArgumanlari[1] = new MyConnect.KomutArgumanlari
-										{
-											Parametre = gelen.TARIH,
-											ParametreAdi = "@AKTIF_TARIHI"
-										};
-										MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, string.Format("UPDATE HK SET AKTIF_IRSALIYE_ID = {0}, AKTIF_TARIHI = @AKTIF_TARIHI, AKTIFLESTIREN = {1}, AKTIF = 1 FROM LANRERO_HEDIYE_KART AS HK LEFT OUTER JOIN LANRERO_HEDIYE_KART_TIPI AS HT ON HK.TIP_ID = HT.ID WHERE HT.FIRMA_ID = {2} AND HT.URUN_ID = {3} AND HK.KART_NO = @KART_NO", gelen.ID, clsGenel.User.ID, clsGenel.User.firmaBilgileri.FirmaKodu, satir.ItemID), CommandType.Text, 60, out MyConnect.Instance.exp, kartArgumanlari);
-									}
+									MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, string.Format("UPDATE HK SET AKTIF_IRSALIYE_ID = {0}, AKTIF_TARIHI = @AKTIF_TARIHI, AKTIFLESTIREN = {1}, AKTIF = 1 FROM LANRERO_HEDIYE_KART AS HK LEFT OUTER JOIN LANRERO_HEDIYE_KART_TIPI AS HT ON HK.TIP_ID = HT.ID WHERE HT.FIRMA_ID = {2} AND HT.URUN_ID = {3} AND HK.KART_NO = @KART_NO", gelen.ID, clsGenel.User.ID, clsGenel.User.firmaBilgileri.FirmaKodu, satir.ItemID), CommandType.Text, 60, out MyConnect.Instance.exp, kartArgumanlari);
 								}
-								// Both continue statements move on to the next line, so a newly
-								// inserted line never reaches the update code below.
-								continue;
 							}
+							// Both continue statements move on to the next line, so a newly
+							// inserted line never reaches the update code below.
+							continue;
 						}
 
 						continue;
@@ -834,7 +830,7 @@ namespace DRATERA.StokFisleri
 					double carpan2 = 1.0;
 					if ((int)satir.SatirTip == 0)
 					{
-						foreach (DataRow carpanSatiri in MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, "SELECT CARPAN1, CARPAN2 FROM LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_MALZEME_BIRIMI WHERE ID = " + satir.BirimID + "", CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0]).Rows)
+						foreach (DataRow carpanSatiri in MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, "SELECT CARPAN1, CARPAN2 FROM LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_MALZEME_BIRIMI WHERE ID = " + satir.BirimID + "", CommandType.Text, 60, out MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0]).Rows)
 						{
 							carpan1 = carpanSatiri[0]._ToDoubleR();
 							carpan2 = carpanSatiri[1]._ToDoubleR();
@@ -849,7 +845,7 @@ namespace DRATERA.StokFisleri
 								ParametreAdi = "@CARPAN2"
 							});
 						}
-						if (!guncelleArgumanlari.Exists((MyConnect.KomutArgumanlari x) => x.ParametreAdi == "@CARPAN1"))
+						if (!guncelleArgumanlari.Exists(x => x.ParametreAdi == "@CARPAN1"))
 						{
 							guncelleArgumanlari.Add(new MyConnect.KomutArgumanlari
 							{
@@ -952,7 +948,7 @@ namespace DRATERA.StokFisleri
 							ParametreAdi = "@SATIR_EKSTRA_ID"
 						});
 					}
-					MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "UPDATE LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_FSATIR SET AMBAR_ID = @AMBAR_ID, BIRIM_FIYAT = @BIRIM_FIYAT, INDIRIM_TURU = @INDIRIM_TURU, INDIRIM = @INDIRIM, KDV_ORAN = @KDV_ORAN, KDV_TUTAR = @KDV_TUTAR, TUTAR = @TUTAR, MUSTERI_STOK_KODU = @MUSTERI_STOK_KODU ,TESLIM_TARIHI = @TESLIM_TARIHI, MIKTAR = @MIKTAR, ITEM_ID = @ITEM_ID, BIRIM_ID = @BIRIM_ID, CARPAN1 = @CARPAN1, CARPAN2 = @CARPAN2, SATIR_TIP= @SATIR_TIP, SATIR_EKSTRA_ID = @SATIR_EKSTRA_ID, SERI_LOT = @SERI_LOT WHERE ID = @ID", CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp, guncelleArgumanlari.ToArray<MyConnect.KomutArgumanlari>());
+					MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "UPDATE LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_FSATIR SET AMBAR_ID = @AMBAR_ID, BIRIM_FIYAT = @BIRIM_FIYAT, INDIRIM_TURU = @INDIRIM_TURU, INDIRIM = @INDIRIM, KDV_ORAN = @KDV_ORAN, KDV_TUTAR = @KDV_TUTAR, TUTAR = @TUTAR, MUSTERI_STOK_KODU = @MUSTERI_STOK_KODU ,TESLIM_TARIHI = @TESLIM_TARIHI, MIKTAR = @MIKTAR, ITEM_ID = @ITEM_ID, BIRIM_ID = @BIRIM_ID, CARPAN1 = @CARPAN1, CARPAN2 = @CARPAN2, SATIR_TIP= @SATIR_TIP, SATIR_EKSTRA_ID = @SATIR_EKSTRA_ID, SERI_LOT = @SERI_LOT WHERE ID = @ID", CommandType.Text, 60, out MyConnect.Instance.exp, guncelleArgumanlari.ToArray());
 					// Address rows are kept in step only for lines without serial/lot tracking.
 					// The FSATIR_ID <> 0 check stops unlinked rows from matching.
 					if (!satir.SeriLot)
@@ -993,10 +989,10 @@ namespace DRATERA.StokFisleri
 						// Cards need to be reset while the old lot numbers still exist, because
 						// they are read from the rows that are deleted next. Moving the DELETE
 						// before this step would leave the cards active.
-						if (gelen.TUR == 7 && MyConnect.Instance.ExecuteScalar(clsGenel.MyConnect, string.Format("SELECT HEDIYE FROM LANRERO_{0}_MALZEME WHERE ID = {1}", clsGenel.User.firmaBilgileri.FirmaKodu, satir.ItemID), CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0])._ToBooleanR())
+						if (gelen.TUR == 7 && MyConnect.Instance.ExecuteScalar(clsGenel.MyConnect, string.Format("SELECT HEDIYE FROM LANRERO_{0}_MALZEME WHERE ID = {1}", clsGenel.User.firmaBilgileri.FirmaKodu, satir.ItemID), CommandType.Text, 60, out MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0])._ToBooleanR())
 						{
 							hediyeKartiMi = true;
-							foreach (DataRow lotSatiri in MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, string.Format("SELECT LOT_NO FROM LANRERO_{0}_SERILOT WHERE SATIR_ID = {1}", clsGenel.User.firmaBilgileri.FirmaKodu, satir.ID), CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0]).Rows)
+							foreach (DataRow lotSatiri in MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, string.Format("SELECT LOT_NO FROM LANRERO_{0}_SERILOT WHERE SATIR_ID = {1}", clsGenel.User.firmaBilgileri.FirmaKodu, satir.ID), CommandType.Text, 60, out MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0]).Rows)
 							{
 								MyConnect.KomutArgumanlari[] kartArgumanlari = new MyConnect.KomutArgumanlari[1];
 								kartArgumanlari[0] = new MyConnect.KomutArgumanlari
@@ -1011,7 +1007,7 @@ namespace DRATERA.StokFisleri
 						}
 						// All serial/lot rows for the line are removed. Box entries tied to those
 						// lot IDs are not deleted here.
-						MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, string.Format("delete FROM LANRERO_{0}_SERILOT WHERE SATIR_ID = {1}", clsGenel.User.firmaBilgileri.FirmaKodu, satir.ID), CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0]);
+						MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, string.Format("delete FROM LANRERO_{0}_SERILOT WHERE SATIR_ID = {1}", clsGenel.User.firmaBilgileri.FirmaKodu, satir.ID), CommandType.Text, 60, out MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0]);
 						bool cikisMi;
 						if (gelen.TUR == 1 || gelen.TUR == 2 || gelen.TUR == 3 || gelen.TUR == 9 || gelen.TUR == 19 || gelen.TUR == 20 || gelen.TUR == 23 || gelen.TUR == 24 || gelen.TUR == 26 || gelen.TUR == 29 || gelen.TUR == 30)
 						{
@@ -1021,110 +1017,106 @@ namespace DRATERA.StokFisleri
 						{
 							cikisMi = true;
 						}
-						using (List<clsSeriLot>.Enumerator enumerator7 = (from x in satir.SeriLotlar
-						                                                  where !x.visi
-						                                                  select x).ToList<clsSeriLot>().GetEnumerator())
+						foreach (clsSeriLot seriLot in (from x in satir.SeriLotlar
+						                               where !x.visi
+						                               select x).ToList())
 						{
-							while (enumerator7.MoveNext())
+							object skt;
+							if (clsGenel.User.genelParametreler.LOT_TAKIBINDE_TARIH_KONTROLU_OLACAK)
 							{
-								clsSeriLot seriLot = enumerator7.Current;
-								object skt;
-								if (clsGenel.User.genelParametreler.LOT_TAKIBINDE_TARIH_KONTROLU_OLACAK)
+								skt = seriLot.SKT;
+							}
+							else
+							{
+								skt = DBNull.Value;
+							}
+							MyConnect.KomutArgumanlari[] lotArgumanlari = new MyConnect.KomutArgumanlari[11];
+							lotArgumanlari[0] = new MyConnect.KomutArgumanlari
+							{
+								Parametre = (( gelen.TUR != 5152) ? gelen.TUR : 51),
+								ParametreAdi = "@TURU"
+							};
+							lotArgumanlari[1] = new MyConnect.KomutArgumanlari
+							{
+								Parametre = satir.ID,
+								ParametreAdi = "@SATIR_ID"
+							};
+							lotArgumanlari[2] = new MyConnect.KomutArgumanlari
+							{
+								Parametre = satir.ItemID,
+								ParametreAdi = "@ITEM_ID"
+							};
+							lotArgumanlari[3] = new MyConnect.KomutArgumanlari
+							{
+								Parametre = satir.BirimID,
+								ParametreAdi = "@BIRIM_ID"
+							};
+							lotArgumanlari[4] = new MyConnect.KomutArgumanlari
+							{
+								Parametre = seriLot.Miktar,
+								ParametreAdi = "@MIKTAR"
+							};
+							lotArgumanlari[5] = new MyConnect.KomutArgumanlari
+							{
+								Parametre = seriLot.LotNo,
+								ParametreAdi = "@LOT_NO"
+							};
+							lotArgumanlari[6] = new MyConnect.KomutArgumanlari
+							{
+								Parametre = seriLot.Aciklama,
+								ParametreAdi = "@ACIKLAMA"
+							};
+							lotArgumanlari[7] = new MyConnect.KomutArgumanlari
+							{
+								Parametre = skt,
+								ParametreAdi = "@SKT"
+							};
+							lotArgumanlari[8] = new MyConnect.KomutArgumanlari
+							{
+								Parametre = gelen.AMBAR_ID1,
+								ParametreAdi = "@AMBAR_ID"
+							};
+							lotArgumanlari[9] = new MyConnect.KomutArgumanlari
+							{
+								Parametre = clsGenel.User.ID,
+								ParametreAdi = "@PERSONEL_ID"
+							};
+							lotArgumanlari[10] = new MyConnect.KomutArgumanlari
+							{
+								Parametre = cikisMi,
+								ParametreAdi = "@G_C"
+							};
+							int lotID = MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "INSERT INTO LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_SERILOT (TURU, SATIR_ID, ITEM_ID, BIRIM_ID, MIKTAR, LOT_NO, ACIKLAMA, SKT, AMBAR_ID, PERSONEL_ID, FIS_KILIT, G_C) VALUES (@TURU, @SATIR_ID, @ITEM_ID, @BIRIM_ID, @MIKTAR, @LOT_NO, @ACIKLAMA, @SKT, @AMBAR_ID, @PERSONEL_ID, 0, @G_C); SELECT SCOPE_IDENTITY()", CommandType.Text, 60, out MyConnect.Instance.exp, lotArgumanlari);
+							if (seriLot.Kutular.Count > 0)
+							{
+								seriLot.Kutular.ForEach(delegate(string x)
 								{
-									skt = seriLot.SKT;
-								}
-								else
-								{
-									skt = DBNull.Value;
-								}
-								MyConnect.KomutArgumanlari[] lotArgumanlari = new MyConnect.KomutArgumanlari[11];
-								lotArgumanlari[0] = new MyConnect.KomutArgumanlari
-								{
-									Parametre = (( gelen.TUR != 5152) ? gelen.TUR : 51),
-									ParametreAdi = "@TURU"
-								};
-								lotArgumanlari[1] = new MyConnect.KomutArgumanlari
-								{
-									Parametre = satir.ID,
-									ParametreAdi = "@SATIR_ID"
-								};
-								lotArgumanlari[2] = new MyConnect.KomutArgumanlari
-								{
-									Parametre = satir.ItemID,
-									ParametreAdi = "@ITEM_ID"
-								};
-								lotArgumanlari[3] = new MyConnect.KomutArgumanlari
-								{
-									Parametre = satir.BirimID,
-									ParametreAdi = "@BIRIM_ID"
-								};
-								lotArgumanlari[4] = new MyConnect.KomutArgumanlari
-								{
-									Parametre = seriLot.Miktar,
-									ParametreAdi = "@MIKTAR"
-								};
-								lotArgumanlari[5] = new MyConnect.KomutArgumanlari
+									MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, string.Format("INSERT INTO LANRERO_{0}_ELLECLEME (LOT_ID, KUTU_NO) VALUES ({1}, @KUTU_NO)", clsGenel.User.firmaBilgileri.FirmaKodu, lotID), CommandType.Text, 60, out MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[]
+									{
+										new MyConnect.KomutArgumanlari
+										{
+											Parametre = x ?? string.Empty,
+											ParametreAdi = "@KUTU_NO"
+										}
+									});
+								});
+							}
+							// Re-activation happens only when the deactivation step above ran,
+							// which is the type 7 gift-card case.
+							if (hediyeKartiMi)
+							{
+								MyConnect.KomutArgumanlari[] kartArgumanlari = new MyConnect.KomutArgumanlari[2];
+								kartArgumanlari[0] = new MyConnect.KomutArgumanlari
 								{
 									Parametre = seriLot.LotNo,
-									ParametreAdi = "@LOT_NO"
+									ParametreAdi = "@KART_NO"
 								};
-								lotArgumanlari[6] = new MyConnect.KomutArgumanlari
+								kartArgumanlari[1] = new MyConnect.KomutArgumanlari
 								{
-									Parametre = seriLot.Aciklama,
-									ParametreAdi = "@ACIKLAMA"
+									Parametre = gelen.TARIH,
+									ParametreAdi = "@AKTIF_TARIHI"
 								};
-								lotArgumanlari[7] = new MyConnect.KomutArgumanlari
-								{
-									Parametre = skt,
-									ParametreAdi = "@SKT"
-								};
-								lotArgumanlari[8] = new MyConnect.KomutArgumanlari
-								{
-									Parametre = gelen.AMBAR_ID1,
-									ParametreAdi = "@AMBAR_ID"
-								};
-								lotArgumanlari[9] = new MyConnect.KomutArgumanlari
-								{
-									Parametre = clsGenel.User.ID,
-									ParametreAdi = "@PERSONEL_ID"
-								};
-								lotArgumanlari[10] = new MyConnect.KomutArgumanlari
-								{
-									Parametre = cikisMi,
-									ParametreAdi = "@G_C"
-								};
-								int lotID = MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "INSERT INTO LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_SERILOT (TURU, SATIR_ID, ITEM_ID, BIRIM_ID, MIKTAR, LOT_NO, ACIKLAMA, SKT, AMBAR_ID, PERSONEL_ID, FIS_KILIT, G_C) VALUES (@TURU, @SATIR_ID, @ITEM_ID, @BIRIM_ID, @MIKTAR, @LOT_NO, @ACIKLAMA, @SKT, @AMBAR_ID, @PERSONEL_ID, 0, @G_C); SELECT SCOPE_IDENTITY()", CommandType.Text, 60, out MyConnect.Instance.exp, lotArgumanlari);
-								if (seriLot.Kutular.Count > 0)
-								{
-									seriLot.Kutular.ForEach(delegate(string x)
-									{
-										MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, string.Format("INSERT INTO LANRERO_{0}_ELLECLEME (LOT_ID, KUTU_NO) VALUES ({1}, @KUTU_NO)", clsGenel.User.firmaBilgileri.FirmaKodu, lotID), CommandType.Text, 60, out MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[]
-										{
-											new MyConnect.KomutArgumanlari
-											{
-												Parametre = x ?? string.Empty,
-												ParametreAdi = "@KUTU_NO"
-											}
-										});
-									});
-								}
-								// Re-activation happens only when the deactivation step above ran,
-								// which is the type 7 gift-card case.
-								if (hediyeKartiMi)
-								{
-									MyConnect.KomutArgumanlari[] kartArgumanlari = new MyConnect.KomutArgumanlari[2];
-									kartArgumanlari[0] = new MyConnect.KomutArgumanlari
-									{
-										Parametre = seriLot.LotNo,
-										ParametreAdi = "@KART_NO"
-									};
-									kartArgumanlari[1] = new MyConnect.KomutArgumanlari
-									{
-										Parametre = gelen.TARIH,
-										ParametreAdi = "@AKTIF_TARIHI"
-									};
-									MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, string.Format("UPDATE HK SET AKTIF_IRSALIYE_ID = {0}, AKTIF_TARIHI = @AKTIF_TARIHI, AKTIFLESTIREN = {1}, AKTIF = 1 FROM LANRERO_HEDIYE_KART AS HK LEFT OUTER JOIN LANRERO_HEDIYE_KART_TIPI AS HT ON HK.TIP_ID = HT.ID WHERE HT.FIRMA_ID = {2} AND HT.URUN_ID = {3} AND HK.KART_NO = @KART_NO", gelen.ID, clsGenel.User.ID, clsGenel.User.firmaBilgileri.FirmaKodu, satir.ItemID), CommandType.Text, 60, out MyConnect.Instance.exp, kartArgumanlari);
-								}
+								MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, string.Format("UPDATE HK SET AKTIF_IRSALIYE_ID = {0}, AKTIF_TARIHI = @AKTIF_TARIHI, AKTIFLESTIREN = {1}, AKTIF = 1 FROM LANRERO_HEDIYE_KART AS HK LEFT OUTER JOIN LANRERO_HEDIYE_KART_TIPI AS HT ON HK.TIP_ID = HT.ID WHERE HT.FIRMA_ID = {2} AND HT.URUN_ID = {3} AND HK.KART_NO = @KART_NO", gelen.ID, clsGenel.User.ID, clsGenel.User.firmaBilgileri.FirmaKodu, satir.ItemID), CommandType.Text, 60, out MyConnect.Instance.exp, kartArgumanlari);
 							}
 						}
 					}
@@ -1138,11 +1130,11 @@ namespace DRATERA.StokFisleri
 					{
 						// The serial/lot rows are deleted only for lines currently flagged as
 						// serial/lot. In type 7 documents, gift cards on those rows are reset first.
-						if (gelen.TUR == 7 && MyConnect.Instance.ExecuteScalar(clsGenel.MyConnect, string.Format("SELECT HEDIYE FROM LANRERO_{0}_MALZEME WHERE ID = {1}", clsGenel.User.firmaBilgileri.FirmaKodu, satir.ItemID), CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0])._ToBooleanR())
+						if (gelen.TUR == 7 && MyConnect.Instance.ExecuteScalar(clsGenel.MyConnect, string.Format("SELECT HEDIYE FROM LANRERO_{0}_MALZEME WHERE ID = {1}", clsGenel.User.firmaBilgileri.FirmaKodu, satir.ItemID), CommandType.Text, 60, out MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0])._ToBooleanR())
 						{
-							foreach (DataRow lotSatiri in MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, string.Format("SELECT LOT_NO FROM LANRERO_{0}_SERILOT WHERE SATIR_ID = {1}", clsGenel.User.firmaBilgileri.FirmaKodu, satir.ID), CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0]).Rows)
+							foreach (DataRow lotSatiri in MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, string.Format("SELECT LOT_NO FROM LANRERO_{0}_SERILOT WHERE SATIR_ID = {1}", clsGenel.User.firmaBilgileri.FirmaKodu, satir.ID), CommandType.Text, 60, out MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0]).Rows)
 							{
-								MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, string.Format("UPDATE HK SET AKTIF_IRSALIYE_ID = 0, AKTIF_TARIHI=NULL, AKTIFLESTIREN = 0, AKTIF = 0 FROM LANRERO_HEDIYE_KART AS HK LEFT OUTER JOIN LANRERO_HEDIYE_KART_TIPI AS HT ON HK.TIP_ID = HT.ID WHERE HT.FIRMA_ID = {0} AND HT.URUN_ID = {1} AND HK.KART_NO = @KART_NO", clsGenel.User.firmaBilgileri.FirmaKodu, satir.ItemID), CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[]
+								MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, string.Format("UPDATE HK SET AKTIF_IRSALIYE_ID = 0, AKTIF_TARIHI=NULL, AKTIFLESTIREN = 0, AKTIF = 0 FROM LANRERO_HEDIYE_KART AS HK LEFT OUTER JOIN LANRERO_HEDIYE_KART_TIPI AS HT ON HK.TIP_ID = HT.ID WHERE HT.FIRMA_ID = {0} AND HT.URUN_ID = {1} AND HK.KART_NO = @KART_NO", clsGenel.User.firmaBilgileri.FirmaKodu, satir.ItemID), CommandType.Text, 60, out MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[]
 								{
 									new MyConnect.KomutArgumanlari
 									{
@@ -1152,16 +1144,16 @@ namespace DRATERA.StokFisleri
 								});
 							}
 						}
-						MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, string.Format("DELETE FROM LANRERO_{0}_SERILOT WHERE SATIR_ID = {1}", clsGenel.User.firmaBilgileri.FirmaKodu, satir.ID), CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0]);
+						MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, string.Format("DELETE FROM LANRERO_{0}_SERILOT WHERE SATIR_ID = {1}", clsGenel.User.firmaBilgileri.FirmaKodu, satir.ID), CommandType.Text, 60, out MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0]);
 					}
-					MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, string.Format("DELETE FROM LANRERO_{0}_FSATIR WHERE ID = {1}", clsGenel.User.firmaBilgileri.FirmaKodu, satir.ID), CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0]);
-					MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, string.Format("DELETE FROM LANRERO_{0}_ADRES_SATIRLARI WHERE FSATIR_ID <> 0 AND FSATIR_ID = {1}", clsGenel.User.firmaBilgileri.FirmaKodu, satir.ID), CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0]);
+					MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, string.Format("DELETE FROM LANRERO_{0}_FSATIR WHERE ID = {1}", clsGenel.User.firmaBilgileri.FirmaKodu, satir.ID), CommandType.Text, 60, out MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0]);
+					MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, string.Format("DELETE FROM LANRERO_{0}_ADRES_SATIRLARI WHERE FSATIR_ID <> 0 AND FSATIR_ID = {1}", clsGenel.User.firmaBilgileri.FirmaKodu, satir.ID), CommandType.Text, 60, out MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0]);
 				}
 			}
 			// A transfer's incoming lines follow the outgoing lines just written.
 			if (gelen.TUR == 5152)
 			{
-				foreach (clsSiparisSatir satir in gelen.Satirlar.Where((clsSiparisSatir x) => x.ItemID != 0))
+				foreach (clsSiparisSatir satir in gelen.Satirlar.Where(x => x.ItemID != 0))
 				{
 					TransferGirisiniEsitle(gelen, satir);
 				}
@@ -1177,36 +1169,32 @@ namespace DRATERA.StokFisleri
 			MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "DELETE FROM LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_EKSTRALAR WHERE FIS_ID = @FIS_ID", CommandType.Text, 60, out MyConnect.Instance.exp, ekstraSilArgumanlari);
 			// Zero-amount extras, and extras whose ID is not positive, are not saved, although
 			// every extra still counted in the totals above.
-			using (List<clsSEkstrasi>.Enumerator enumerator8 = (from x in gelen.Ekstralar
-			                                                    where x.Tutar != 0.0 && x.ID > 0
-			                                                    select x).ToList<clsSEkstrasi>().GetEnumerator())
+			foreach (clsSEkstrasi ekstra in (from x in gelen.Ekstralar
+			                                where x.Tutar != 0.0 && x.ID > 0
+			                                select x).ToList())
 			{
-				while (enumerator8.MoveNext())
+				List<MyConnect.KomutArgumanlari> ekstraArgumanlari = new List<MyConnect.KomutArgumanlari>();
+				ekstraArgumanlari.Add(new MyConnect.KomutArgumanlari
 				{
-					clsSEkstrasi ekstra = enumerator8.Current;
-					List<MyConnect.KomutArgumanlari> ekstraArgumanlari = new List<MyConnect.KomutArgumanlari>();
-					ekstraArgumanlari.Add(new MyConnect.KomutArgumanlari
-					{
-						Parametre = gelen.ID,
-						ParametreAdi = "@FIS_ID"
-					});
-					ekstraArgumanlari.Add(new MyConnect.KomutArgumanlari
-					{
-						Parametre = ekstra.EkstraID,
-						ParametreAdi = "@EKSTRA_ID"
-					});
-					ekstraArgumanlari.Add(new MyConnect.KomutArgumanlari
-					{
-						Parametre = ekstra.Tutar,
-						ParametreAdi = "@TUTAR"
-					});
-					ekstraArgumanlari.Add(new MyConnect.KomutArgumanlari
-					{
-						Parametre = ekstra.Durum,
-						ParametreAdi = "@DURUM"
-					});
-					MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "INSERT INTO LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_EKSTRALAR (FIS_ID, EKSTRA_ID, TUTAR, DURUM) VALUES (@FIS_ID, @EKSTRA_ID, @TUTAR, @DURUM)", CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp, ekstraArgumanlari.ToArray<MyConnect.KomutArgumanlari>());
-				}
+					Parametre = gelen.ID,
+					ParametreAdi = "@FIS_ID"
+				});
+				ekstraArgumanlari.Add(new MyConnect.KomutArgumanlari
+				{
+					Parametre = ekstra.EkstraID,
+					ParametreAdi = "@EKSTRA_ID"
+				});
+				ekstraArgumanlari.Add(new MyConnect.KomutArgumanlari
+				{
+					Parametre = ekstra.Tutar,
+					ParametreAdi = "@TUTAR"
+				});
+				ekstraArgumanlari.Add(new MyConnect.KomutArgumanlari
+				{
+					Parametre = ekstra.Durum,
+					ParametreAdi = "@DURUM"
+				});
+				MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "INSERT INTO LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_EKSTRALAR (FIS_ID, EKSTRA_ID, TUTAR, DURUM) VALUES (@FIS_ID, @EKSTRA_ID, @TUTAR, @DURUM)", CommandType.Text, 60, out MyConnect.Instance.exp, ekstraArgumanlari.ToArray());
 			}
 			return true;
 		}
@@ -1229,7 +1217,7 @@ namespace DRATERA.StokFisleri
 			}
 			else
 			{
-				komut += "UPDATE LANRERO_" + frm + "_FSATIR SET AMBAR_ID = @AMBAR_ID, " + string.Join(", ", kolonlar.Select((string k) => k + " = (SELECT C." + k + " FROM LANRERO_" + frm + "_FSATIR AS C WHERE C.ID = @SATIR_ID)")) + " WHERE ID IN (" + giris + "); " +
+				komut += "UPDATE LANRERO_" + frm + "_FSATIR SET AMBAR_ID = @AMBAR_ID, " + string.Join(", ", kolonlar.Select(k => k + " = (SELECT C." + k + " FROM LANRERO_" + frm + "_FSATIR AS C WHERE C.ID = @SATIR_ID)")) + " WHERE ID IN (" + giris + "); " +
 					"INSERT INTO LANRERO_" + frm + "_FSATIR (BASLIK_ID, TURU, AMBAR_ID, GUI_ID, YUKLENEN_MIKTAR, " + string.Join(", ", kolonlar) + ") SELECT BASLIK_ID, 52, @AMBAR_ID, GUI_ID, 0, " + string.Join(", ", kolonlar) +
 					" FROM LANRERO_" + frm + "_FSATIR WHERE ID = @SATIR_ID AND NOT EXISTS (" + giris + "); " +
 					"INSERT INTO LANRERO_" + frm + "_SERILOT (TURU, SATIR_ID, ITEM_ID, BIRIM_ID, MIKTAR, LOT_NO, ACIKLAMA, SKT, AMBAR_ID, PERSONEL_ID, FIS_KILIT, G_C) SELECT 52, G.ID, L.ITEM_ID, L.BIRIM_ID, L.MIKTAR, L.LOT_NO, L.ACIKLAMA, L.SKT, @AMBAR_ID, L.PERSONEL_ID, 0, 0 " +
