@@ -555,9 +555,9 @@ namespace DRATERA.StokFisleri
 							Parametre = rezervTarihi,
 							ParametreAdi = "@REZERV_TARIHI"
 						});
-						// Only lines with SatirTip 0 look up their unit multipliers. Other line
+						// Only lines with SatirTip Malzeme (0) look up their unit multipliers. Other line
 						// types store 1 and 1.
-						if ((int)satir.SatirTip == 0)
+						if (satir.SatirTip == satirTip.Malzeme)
 						{
 							// BirimID is built straight into the SQL text. When BirimID is 0 no
 							// unit row matches, so @CARPAN1 and @CARPAN2 are added as 1 and 1.
@@ -627,7 +627,7 @@ namespace DRATERA.StokFisleri
 						}
 						// A line with no GUID gets a new one before the insert. The value is
 						// written back to satir, so the caller's object keeps it.
-						if (string.IsNullOrWhiteSpace(satir.Guid_) || string.IsNullOrEmpty(satir.Guid_))
+						if (string.IsNullOrWhiteSpace(satir.Guid_))
 						{
 							satir.Guid_ = Guid.NewGuid().ToString();
 						}
@@ -663,7 +663,7 @@ namespace DRATERA.StokFisleri
 							// In type 7 documents, gift-card items get their serial/lot numbers
 							// treated as card numbers to activate. This costs one extra query per
 							// line.
-							if (gelen.TUR == 7 && MyConnect.Instance.ExecuteScalar(clsGenel.MyConnect, string.Format("SELECT HEDIYE FROM LANRERO_{0}_MALZEME WHERE ID = {1}", clsGenel.User.firmaBilgileri.FirmaKodu, satir.ItemID), CommandType.Text, 60, out MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0])._ToBooleanR())
+							if (gelen.TUR == (int)fisTip.satisIrsFaturasi && MyConnect.Instance.ExecuteScalar(clsGenel.MyConnect, string.Format("SELECT HEDIYE FROM LANRERO_{0}_MALZEME WHERE ID = {1}", clsGenel.User.firmaBilgileri.FirmaKodu, satir.ItemID), CommandType.Text, 60, out MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0])._ToBooleanR())
 							{
 								hediyeKartiMi = true;
 							}
@@ -828,7 +828,7 @@ namespace DRATERA.StokFisleri
 					// reused for the address rows, which read them in both line-type cases.
 					double carpan1 = 1.0;
 					double carpan2 = 1.0;
-					if ((int)satir.SatirTip == 0)
+					if (satir.SatirTip == satirTip.Malzeme)
 					{
 						foreach (DataRow carpanSatiri in MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, "SELECT CARPAN1, CARPAN2 FROM LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_MALZEME_BIRIMI WHERE ID = " + satir.BirimID + "", CommandType.Text, 60, out MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0]).Rows)
 						{
@@ -989,7 +989,7 @@ namespace DRATERA.StokFisleri
 						// Cards need to be reset while the old lot numbers still exist, because
 						// they are read from the rows that are deleted next. Moving the DELETE
 						// before this step would leave the cards active.
-						if (gelen.TUR == 7 && MyConnect.Instance.ExecuteScalar(clsGenel.MyConnect, string.Format("SELECT HEDIYE FROM LANRERO_{0}_MALZEME WHERE ID = {1}", clsGenel.User.firmaBilgileri.FirmaKodu, satir.ItemID), CommandType.Text, 60, out MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0])._ToBooleanR())
+						if (gelen.TUR == (int)fisTip.satisIrsFaturasi && MyConnect.Instance.ExecuteScalar(clsGenel.MyConnect, string.Format("SELECT HEDIYE FROM LANRERO_{0}_MALZEME WHERE ID = {1}", clsGenel.User.firmaBilgileri.FirmaKodu, satir.ItemID), CommandType.Text, 60, out MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0])._ToBooleanR())
 						{
 							hediyeKartiMi = true;
 							foreach (DataRow lotSatiri in MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, string.Format("SELECT LOT_NO FROM LANRERO_{0}_SERILOT WHERE SATIR_ID = {1}", clsGenel.User.firmaBilgileri.FirmaKodu, satir.ID), CommandType.Text, 60, out MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0]).Rows)
@@ -1130,7 +1130,7 @@ namespace DRATERA.StokFisleri
 					{
 						// The serial/lot rows are deleted only for lines currently flagged as
 						// serial/lot. In type 7 documents, gift cards on those rows are reset first.
-						if (gelen.TUR == 7 && MyConnect.Instance.ExecuteScalar(clsGenel.MyConnect, string.Format("SELECT HEDIYE FROM LANRERO_{0}_MALZEME WHERE ID = {1}", clsGenel.User.firmaBilgileri.FirmaKodu, satir.ItemID), CommandType.Text, 60, out MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0])._ToBooleanR())
+						if (gelen.TUR == (int)fisTip.satisIrsFaturasi && MyConnect.Instance.ExecuteScalar(clsGenel.MyConnect, string.Format("SELECT HEDIYE FROM LANRERO_{0}_MALZEME WHERE ID = {1}", clsGenel.User.firmaBilgileri.FirmaKodu, satir.ItemID), CommandType.Text, 60, out MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0])._ToBooleanR())
 						{
 							foreach (DataRow lotSatiri in MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, string.Format("SELECT LOT_NO FROM LANRERO_{0}_SERILOT WHERE SATIR_ID = {1}", clsGenel.User.firmaBilgileri.FirmaKodu, satir.ID), CommandType.Text, 60, out MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0]).Rows)
 							{

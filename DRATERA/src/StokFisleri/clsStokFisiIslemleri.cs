@@ -266,7 +266,7 @@ namespace DRATERA.StokFisleri
 					var HEDIYE = false;
 					// On type 7 slips, gift-card products activate the card whose number equals
 					// each lot number.
-					if(gelen.TUR == 7)
+					if(gelen.TUR == (int)fisTip.satisIrsFaturasi)
                     {
                         if (MyLibrary.MyConnect.Instance.ExecuteScalar(clsGenel.MyConnect, $"SELECT HEDIYE FROM LANRERO_{clsGenel.User.firmaBilgileri.FirmaKodu}_MALZEME WHERE ID = {satirlar.ItemID}", CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp)._ToBooleanR())
                         {
