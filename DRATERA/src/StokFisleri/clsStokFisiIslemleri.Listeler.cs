@@ -121,14 +121,14 @@ namespace DRATERA.StokFisleri
         {
             // With an empty or null search text the LIKE filter is left out entirely. @ARANAN is
             // still passed below as "%%" in that case, but no part of the statement refers to it.
-            string s2 = string.IsNullOrEmpty(s) ? "" : "AND (MZ.ACIKLAMASI LIKE @ARANAN OR MZ.KODU LIKE @ARANAN)";
+            string aramaKosulu = string.IsNullOrEmpty(s) ? "" : "AND (MZ.ACIKLAMASI LIKE @ARANAN OR MZ.KODU LIKE @ARANAN)";
 
             string komut = string.Format("SELECT ASL.ID, CONVERT(BIT, 0) AS S, " +
                 "ASL.KISA_ACIKLAMA AS [ADRES KISA ACIKLAMASI], " +
                 "ASL.UZUN_ACIKLAMA AS [ADRES UZUN ACIKLAMASI], ASL.MIKTAR, MZ.ACIKLAMASI AS MALZEME, MB.KODU AS BIRIM, AM.ACIKLAMASI AS AMBAR, (CASE ASL.G_C WHEN 0 THEN 'GİRİŞ' ELSE 'ÇIKIŞ' END) AS G_C, ASL.CARPAN_1, ASL.CARPAN_2, KL.UNVAN AS PERSONEL, " +
                 "ASL.TARIH, ASL.LOT_ID, ASL.LOT_NO, ASL.GUI FROM LANRERO_{0}_ADRES_SATIRLARI AS ASL LEFT OUTER JOIN LANRERO_{0}_MALZEME AS MZ ON ASL.ITEM_ID = MZ.ID LEFT OUTER JOIN LANRERO_{0}_MALZEME_BIRIMI AS MB ON MB.ID = ASL.BIRIM_ID LEFT OUTER JOIN LANRERO_AMBARLAR AS AM ON ASL.AMBAR_ID = AM.ID " +
                 "LEFT OUTER JOIN LANRERO_KULLANICILAR AS KL ON ASL.PERSONEL = KL.ID WHERE TIP = '{2}' AND TARIH BETWEEN @DT1 AND @DT2 {1} ORDER BY TARIH"
-                , clsGenel.User.firmaBilgileri.FirmaKodu, s2, -2);
+                , clsGenel.User.firmaBilgileri.FirmaKodu, aramaKosulu, -2);
             DataTable liste = MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, komut, CommandType.Text, 60, out MyConnect.Instance.exp,
                 new MyConnect.KomutArgumanlari() { Parametre = _dt1, ParametreAdi = "@DT1" }, new MyConnect.KomutArgumanlari() { Parametre = _dt2, ParametreAdi = "@DT2" },
                 new MyConnect.KomutArgumanlari() { Parametre = "%" + s + "%", ParametreAdi = "@ARANAN" });
@@ -157,86 +157,86 @@ namespace DRATERA.StokFisleri
         /// </summary>
         internal DataTable FisListesi(int AramaTipi, string aranacakDeger, int turu, bool fatura)
         {
-            string str;
+            string aramaKosulu;
             // 0 = slip no, 1 = document no, 2 = account name, 3 = description, and 4–23 map to
             // EK01–EK20. Any other value adds no search condition, so every slip of the given type
             // is returned.
             switch (AramaTipi)
             {
                 case 0:
-                    str = " AND FB.FIS_NO LIKE @ARANAN";
+                    aramaKosulu = " AND FB.FIS_NO LIKE @ARANAN";
                     break;
                 case 1:
-                    str = " AND FB.BELGE_NO LIKE @ARANAN";
+                    aramaKosulu = " AND FB.BELGE_NO LIKE @ARANAN";
                     break;
                 case 2:
-                    str = " AND CR.ACIKLAMASI LIKE @ARANAN";
+                    aramaKosulu = " AND CR.ACIKLAMASI LIKE @ARANAN";
                     break;
                 case 3:
-                    str = " AND FB.ACIKLAMASI LIKE @ARANAN";
+                    aramaKosulu = " AND FB.ACIKLAMASI LIKE @ARANAN";
                     break;
                 case 4:
-                    str = " AND EK01 LIKE @ARANAN";
+                    aramaKosulu = " AND EK01 LIKE @ARANAN";
                     break;
                 case 5:
-                    str = " AND EK02 LIKE @ARANAN";
+                    aramaKosulu = " AND EK02 LIKE @ARANAN";
                     break;
                 case 6:
-                    str = " AND EK03 LIKE @ARANAN";
+                    aramaKosulu = " AND EK03 LIKE @ARANAN";
                     break;
                 case 7:
-                    str = " AND EK04 LIKE @ARANAN";
+                    aramaKosulu = " AND EK04 LIKE @ARANAN";
                     break;
                 case 8:
-                    str = " AND EK05 LIKE @ARANAN";
+                    aramaKosulu = " AND EK05 LIKE @ARANAN";
                     break;
                 case 9:
-                    str = " AND EK06 LIKE @ARANAN";
+                    aramaKosulu = " AND EK06 LIKE @ARANAN";
                     break;
                 case 10:
-                    str = " AND EK07 LIKE @ARANAN";
+                    aramaKosulu = " AND EK07 LIKE @ARANAN";
                     break;
                 case 11:
-                    str = " AND EK08 LIKE @ARANAN";
+                    aramaKosulu = " AND EK08 LIKE @ARANAN";
                     break;
                 case 12:
-                    str = " AND EK09 LIKE @ARANAN";
+                    aramaKosulu = " AND EK09 LIKE @ARANAN";
                     break;
                 case 13:
-                    str = " AND EK10 LIKE @ARANAN";
+                    aramaKosulu = " AND EK10 LIKE @ARANAN";
                     break;
                 case 14:
-                    str = " AND EK11 LIKE @ARANAN";
+                    aramaKosulu = " AND EK11 LIKE @ARANAN";
                     break;
                 case 15:
-                    str = " AND EK12 LIKE @ARANAN";
+                    aramaKosulu = " AND EK12 LIKE @ARANAN";
                     break;
                 case 16:
-                    str = " AND EK13 LIKE @ARANAN";
+                    aramaKosulu = " AND EK13 LIKE @ARANAN";
                     break;
                 case 17:
-                    str = " AND EK14 LIKE @ARANAN";
+                    aramaKosulu = " AND EK14 LIKE @ARANAN";
                     break;
                 case 18:
-                    str = " AND EK15 LIKE @ARANAN";
+                    aramaKosulu = " AND EK15 LIKE @ARANAN";
                     break;
                 case 19:
-                    str = " AND EK16 LIKE @ARANAN";
+                    aramaKosulu = " AND EK16 LIKE @ARANAN";
                     break;
                 case 20:
-                    str = " AND EK17 LIKE @ARANAN";
+                    aramaKosulu = " AND EK17 LIKE @ARANAN";
                     break;
                 case 21:
-                    str = " AND EK18 LIKE @ARANAN";
+                    aramaKosulu = " AND EK18 LIKE @ARANAN";
                     break;
                 case 22:
-                    str = " AND EK19 LIKE @ARANAN";
+                    aramaKosulu = " AND EK19 LIKE @ARANAN";
                     break;
                 case 23:
-                    str = " AND EK20 LIKE @ARANAN";
+                    aramaKosulu = " AND EK20 LIKE @ARANAN";
                     break;
                 default:
-                    str = "";
+                    aramaKosulu = "";
                     break;
             }
             string komut = string.Format("SELECT FB.ID, CONVERT(BIT, 0) AS S, " +
@@ -258,7 +258,7 @@ namespace DRATERA.StokFisleri
                     "WHERE FB.IS_FATURA = {3} " +
                     "AND FB.TUR IN ({1}) " +
                     "{2} {4} ORDER BY FB.TARIH",
-                clsGenel.User.firmaBilgileri.FirmaKodu, turu, clsGenel.User.Admin ? "" : "AND FB.SILEN_KULLANICI IS NULL", fatura ? 1 : 0, str);
+                clsGenel.User.firmaBilgileri.FirmaKodu, turu, clsGenel.User.Admin ? "" : "AND FB.SILEN_KULLANICI IS NULL", fatura ? 1 : 0, aramaKosulu);
             DataTable liste = MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, komut, CommandType.Text, 60, out MyConnect.Instance.exp,
                 new MyConnect.KomutArgumanlari() { Parametre = "%" + aranacakDeger + "%", ParametreAdi = "@ARANAN" });
             // Unlocks the S selection column, at the same index as in the other list.
