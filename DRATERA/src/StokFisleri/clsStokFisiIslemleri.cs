@@ -160,7 +160,7 @@ namespace DRATERA.StokFisleri
 				// The GUID must be set before the insert because the serial/lot step finds each
 				// saved line again by BASLIK_ID, GUI_ID and TURU. The assignment also writes it
 				// back onto the caller's line object.
-				if (string.IsNullOrWhiteSpace(satirlar.Guid_) || string.IsNullOrEmpty(satirlar.Guid_)) { satirlar.Guid_ = Guid.NewGuid().ToString(); }
+				if (string.IsNullOrWhiteSpace(satirlar.Guid_)) { satirlar.Guid_ = Guid.NewGuid().ToString(); }
 				param.Add(new MyConnect.KomutArgumanlari { Parametre = satirlar.Guid_, ParametreAdi = "@GUI_ID" });
 				param.Add(new MyConnect.KomutArgumanlari { Parametre = satirlar.RezervSiparisSatirID, ParametreAdi = "@REZERV_SIPARIS_SATIR_ID" });
 				// Slips whose description is exactly "MKB" reuse the discount as gram per unit and
