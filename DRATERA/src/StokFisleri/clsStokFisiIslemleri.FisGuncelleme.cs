@@ -559,37 +559,9 @@ namespace DRATERA.StokFisleri
 						// types store 1 and 1.
 						if (satir.SatirTip == satirTip.Malzeme)
 						{
-							// BirimID is built straight into the SQL text. When BirimID is 0 no
-							// unit row matches, so @CARPAN1 and @CARPAN2 are added as 1 and 1.
-							DataTable carpanlar = MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, "SELECT CARPAN1, CARPAN2 FROM LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_MALZEME_BIRIMI WHERE ID = " + satir.BirimID + "", CommandType.Text, 60, out MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0]);
-							// A unit ID that matches more than one row would add each parameter
-							// name more than once.
-							foreach (DataRow carpanSatiri in carpanlar.Rows)
-							{
-								ekleArgumanlari.Add(new MyConnect.KomutArgumanlari
-								{
-									Parametre = carpanSatiri[0]._ToDoubleR(),
-									ParametreAdi = "@CARPAN1"
-								});
-								ekleArgumanlari.Add(new MyConnect.KomutArgumanlari
-								{
-									Parametre = carpanSatiri[1]._ToDoubleR(),
-									ParametreAdi = "@CARPAN2"
-								});
-							}
-							if (carpanlar.Rows.Count == 0)
-							{
-								ekleArgumanlari.Add(new MyConnect.KomutArgumanlari
-								{
-									Parametre = 1,
-									ParametreAdi = "@CARPAN1"
-								});
-								ekleArgumanlari.Add(new MyConnect.KomutArgumanlari
-								{
-									Parametre = 1,
-									ParametreAdi = "@CARPAN2"
-								});
-							}
+							// When BirimID is 0 no unit row matches, so @CARPAN1 and @CARPAN2 are
+							// added as 1 and 1.
+							CarpanlariEkle(ekleArgumanlari, clsGenel.User.firmaBilgileri.FirmaKodu, satir.BirimID);
 						}
 						else
 						{
@@ -830,34 +802,9 @@ namespace DRATERA.StokFisleri
 					double carpan2 = 1.0;
 					if (satir.SatirTip == satirTip.Malzeme)
 					{
-						foreach (DataRow carpanSatiri in MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, "SELECT CARPAN1, CARPAN2 FROM LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_MALZEME_BIRIMI WHERE ID = " + satir.BirimID + "", CommandType.Text, 60, out MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0]).Rows)
-						{
-							carpan1 = carpanSatiri[0]._ToDoubleR();
-							carpan2 = carpanSatiri[1]._ToDoubleR();
-							guncelleArgumanlari.Add(new MyConnect.KomutArgumanlari
-							{
-								Parametre = carpanSatiri[0]._ToDoubleR(),
-								ParametreAdi = "@CARPAN1"
-							});
-							guncelleArgumanlari.Add(new MyConnect.KomutArgumanlari
-							{
-								Parametre = carpanSatiri[1]._ToDoubleR(),
-								ParametreAdi = "@CARPAN2"
-							});
-						}
-						if (!guncelleArgumanlari.Exists(x => x.ParametreAdi == "@CARPAN1"))
-						{
-							guncelleArgumanlari.Add(new MyConnect.KomutArgumanlari
-							{
-								Parametre = carpan1,
-								ParametreAdi = "@CARPAN1"
-							});
-							guncelleArgumanlari.Add(new MyConnect.KomutArgumanlari
-							{
-								Parametre = carpan2,
-								ParametreAdi = "@CARPAN2"
-							});
-						}
+						double[] carpan = CarpanlariEkle(guncelleArgumanlari, clsGenel.User.firmaBilgileri.FirmaKodu, satir.BirimID);
+						carpan1 = carpan[0];
+						carpan2 = carpan[1];
 					}
 					else
 					{

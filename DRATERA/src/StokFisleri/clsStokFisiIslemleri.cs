@@ -11,6 +11,21 @@ namespace DRATERA.StokFisleri
 {
     public partial class clsStokFisiIslemleri
     {
+		/// <summary>
+		/// Adds the multipliers of unit birimID (firm frmNo) to a line's parameters as @CARPAN1 and
+		/// @CARPAN2, 1 and 1 when the unit ID matches no row, and returns them. BirimID is built
+		/// straight into the SQL text.
+		/// </summary>
+		static double[] CarpanlariEkle(List<MyConnect.KomutArgumanlari> param, string frmNo, int birimID)
+		{
+			double[] carpan = { 1, 1 };
+			foreach (DataRow dr in MyLibrary.MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, "SELECT CARPAN1, CARPAN2 FROM LANRERO_" + frmNo + "_MALZEME_BIRIMI WHERE ID = " + birimID, CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp).Rows)
+				carpan = new[] { dr[0]._ToDoubleR(), dr[1]._ToDoubleR() };
+			param.Add(new MyConnect.KomutArgumanlari { Parametre = carpan[0], ParametreAdi = "@CARPAN1" });
+			param.Add(new MyConnect.KomutArgumanlari { Parametre = carpan[1], ParametreAdi = "@CARPAN2" });
+			return carpan;
+		}
+
         /// <summary>
         /// Saves one slip for firm code frmNo: header first, then its lines in one transaction,
         /// then serial/lot rows and extra charges. Returns the new header ID, or 0 when any stage
@@ -182,16 +197,7 @@ namespace DRATERA.StokFisleri
 				}
 				// The unit's two multipliers are copied onto the line. If the unit ID matches no
 				// row, @CARPAN1 and @CARPAN2 are added as 1 and 1.
-				foreach (DataRow dr in MyLibrary.MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, "SELECT CARPAN1, CARPAN2 FROM LANRERO_" + frmNo + "_MALZEME_BIRIMI WHERE ID = " + satirlar.BirimID, CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp).Rows)
-				{
-					param.Add(new MyConnect.KomutArgumanlari { Parametre = dr[0]._ToDoubleR(), ParametreAdi = "@CARPAN1" });
-					param.Add(new MyConnect.KomutArgumanlari { Parametre = dr[1]._ToDoubleR(), ParametreAdi = "@CARPAN2" });
-				}
-				if (!param.Exists(x => x.ParametreAdi == "@CARPAN1"))
-				{
-					param.Add(new MyConnect.KomutArgumanlari { Parametre = 1, ParametreAdi = "@CARPAN1" });
-					param.Add(new MyConnect.KomutArgumanlari { Parametre = 1, ParametreAdi = "@CARPAN2" });
-				}
+				CarpanlariEkle(param, frmNo, satirlar.BirimID);
 				transactions.Add(new MyConnect.TransacsionArgumanlari
 				{
 					KomtTipi = CommandType.Text,
@@ -224,16 +230,7 @@ namespace DRATERA.StokFisleri
 					param.Add(new MyConnect.KomutArgumanlari { Parametre = satirlar.SATIR_NO, ParametreAdi = "@SATIR_NO" });
 					param.Add(new MyConnect.KomutArgumanlari { Parametre = REZERV_TARIHI, ParametreAdi = "@REZERV_TARIHI" });
 					param.Add(new MyConnect.KomutArgumanlari { Parametre = satirlar.Guid_, ParametreAdi = "@GUI_ID" });
-					foreach (DataRow dr in MyLibrary.MyConnect.Instance.ExecuteReader(clsGenel.MyConnect, "SELECT CARPAN1, CARPAN2 FROM LANRERO_" + frmNo + "_MALZEME_BIRIMI WHERE ID = " + satirlar.BirimID, CommandType.Text, 60, out MyLibrary.MyConnect.Instance.exp).Rows)
-					{
-						param.Add(new MyConnect.KomutArgumanlari { Parametre = dr[0]._ToDoubleR(), ParametreAdi = "@CARPAN1" });
-						param.Add(new MyConnect.KomutArgumanlari { Parametre = dr[1]._ToDoubleR(), ParametreAdi = "@CARPAN2" });
-					}
-					if (!param.Exists(x => x.ParametreAdi == "@CARPAN1"))
-					{
-						param.Add(new MyConnect.KomutArgumanlari { Parametre = 1, ParametreAdi = "@CARPAN1" });
-						param.Add(new MyConnect.KomutArgumanlari { Parametre = 1, ParametreAdi = "@CARPAN2" });
-					}
+					CarpanlariEkle(param, frmNo, satirlar.BirimID);
 					transactions.Add(new MyConnect.TransacsionArgumanlari
 					{
 						KomtTipi = CommandType.Text,
