@@ -57,6 +57,8 @@ namespace DRATERA.Tests
 
                 Evet(() => Tikla(form, "btnWebGirisi"));
                 Assert.Equal("3,ALFA A.Ş.,True", Satirlar("SELECT TURU, UNVAN, DURUMU FROM LANRERO_KULLANICILAR WHERE TURU = 3"));
+                // Its password is not the account code, which anyone who knows the account has.
+                Assert.NotEqual(MyCrypto.Instance.SifreUygula("C-1", "PASSWORD_SALT_PLACEHOLDER"), Satirlar("SELECT SIFRESI FROM LANRERO_KULLANICILAR WHERE TURU = 3"));
 
                 Evet(() => Tikla(form, "btnCarileriSil"));
                 Assert.Equal(0, liste.RowCount);

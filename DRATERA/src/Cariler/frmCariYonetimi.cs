@@ -193,6 +193,8 @@ namespace DRATERA.Cariler
                     ParametreAdi = "@UNVAN"
                  } }) == 0)
                 {
+                    // The first password is drawn at random and shown once; the users screen reads and changes it.
+                    string sifre = Guid.NewGuid().ToString("N").Substring(0, 8);
                     clsIsKodlari.Instance.KullaniciEkle(new clsKullanici { 
                         Admin = false,
                         ambarBilgileri = clsGenel.User.ambarBilgileri,
@@ -202,12 +204,12 @@ namespace DRATERA.Cariler
                         ID = 0,
                         cariID = MyExtension._ToIntegerR(this.gridView1.GetRowCellValue(this.gridView1.FocusedRowHandle, this.gridView1.Columns[0])),
                         KULLANICI_ADI = MyCrypto.Instance.SifreUygula(this.gridView1.GetRowCellDisplayText(this.gridView1.FocusedRowHandle, this.gridView1.Columns[7]), "USERNAME_SALT_PLACEHOLDER"),
-                        SIFRESI = MyCrypto.Instance.SifreUygula(this.gridView1.GetRowCellDisplayText(this.gridView1.FocusedRowHandle, this.gridView1.Columns[7]), "PASSWORD_SALT_PLACEHOLDER"),
+                        SIFRESI = MyCrypto.Instance.SifreUygula(sifre, "PASSWORD_SALT_PLACEHOLDER"),
                         UNVAN = this.gridView1.GetRowCellDisplayText(this.gridView1.FocusedRowHandle, this.gridView1.Columns[8]),
                         TURU = 3,
                         subeBilgileri = clsGenel.User.subeBilgileri
                     });
-                    MessageBox.Show("SEÇİLEN FİRMANIN WEB ACCOUNTU AÇILMIŞTIR.", clsLang.Instance.dilGetir(3005), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show("SEÇİLEN FİRMANIN WEB ACCOUNTU AÇILMIŞTIR.\nŞİFRE: " + sifre, clsLang.Instance.dilGetir(3005), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 else
                 {
