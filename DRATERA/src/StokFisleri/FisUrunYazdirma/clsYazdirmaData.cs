@@ -74,7 +74,7 @@ namespace DRATERA.StokFisleri.FisUrunYazdirma
                         "LANRERO_{0}_FSATIR AS FS WITH(NOLOCK) ON FB.ID = FS.BASLIK_ID LEFT OUTER JOIN " +
                         "LANRERO_{0}_MALZEME AS MZ WITH(NOLOCK) ON FS.ITEM_ID = MZ.ID LEFT OUTER JOIN " +
                         "LANRERO_{0}_MALZEME_BIRIMI AS MB WITH(NOLOCK) ON FS.BIRIM_ID = MB.ID LEFT OUTER JOIN " +
-                        "LANRERO_{0}_SERILOT AS ST WITH(NOLOCK) ON FS.ID = ST.ID LEFT OUTER JOIN " +
+                        "LANRERO_{0}_SERILOT AS ST WITH(NOLOCK) ON FS.ID = ST.SATIR_ID LEFT OUTER JOIN " +
                         "LANRERO_AMBARLAR AS AM ON FS.AMBAR_ID = AM.ID " +
                     "WHERE " +
                         "FB.ID IN ({1})", clsGenel.User.firmaBilgileri.FirmaKodu, string.Join(",", FisID)),
