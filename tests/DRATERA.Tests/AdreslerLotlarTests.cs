@@ -109,6 +109,14 @@ namespace DRATERA.Tests
                 Bul<Button>(form, "btnKaydet").PerformClick();
             }
             int cadde = clsCaddeler.Instance.CaddeListesi(alan).Single().ID;
+            // Edited, the aisle keeps its code.
+            using (frmCaddeIslemleri form = new frmCaddeIslemleri(cadde))
+            {
+                form.Show();
+                Assert.Equal("001", Bul<Control>(form, "txtCaddeKodu").Text);
+                Bul<Button>(form, "btnKaydet").PerformClick();
+            }
+            Assert.Equal("001", clsCaddeler.Instance.CaddeGetir(cadde).CaddeKodu);
             clsKapilar.Instance.KapiEkle(new clsKapi { CaddeID = cadde, KapiKodu = clsKapilar.Instance.KapiKodu(cadde), KapiAciklamasi = "1" });
             using (frmSiraliKatIslemleri form = new frmSiraliKatIslemleri())
             {

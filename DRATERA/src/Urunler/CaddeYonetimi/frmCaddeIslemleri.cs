@@ -24,10 +24,11 @@ namespace DRATERA.Urunler.CaddeYonetimi
             if (ID > 0)
             {
                 var cadde = clsCaddeler.Instance.CaddeGetir(ID);
-                txtCaddeKodu.Text = cadde.CaddeKodu;
                 txtCaddeAciklamasi.Text = cadde.CaddeAciklamasi;
                 cmbAlanBilgisi.SelectedValue = cadde.AlanID;
                 cmbAlanBilgisi_SelectedIndexChanged(null, null);
+                // The area change above gives the next free code; the aisle keeps its own.
+                txtCaddeKodu.Text = cadde.CaddeKodu;
             }
 
             this.Text = ID == 0 ? clsLang.Instance.dilGetir(749) : clsLang.Instance.dilGetir(750);
