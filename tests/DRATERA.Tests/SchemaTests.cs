@@ -50,6 +50,13 @@ namespace DRATERA.Tests
                 Assert.Equal("", LogMetni());
                 Assert.Equal(tablolar, Say("SELECT COUNT(*) FROM INFORMATION_SCHEMA.TABLES"));
                 Assert.Equal(kolonlar, Say("SELECT COUNT(*) FROM INFORMATION_SCHEMA.COLUMNS"));
+
+                // An order kept unsaved stays so, and headers made before the export mark get it.
+                MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "INSERT INTO LANRERO_001_SIPARIS_B (FIS_NO, KAYDEDILDI) VALUES ('S-0', 0)");
+                MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "ALTER TABLE LANRERO_001_FBASLIK DROP COLUMN __exported");
+                knt_FirmaBazliTabloKontrol.instance.TabloKontrol("001");
+                Assert.Equal(0, Say("SELECT KAYDEDILDI FROM LANRERO_001_SIPARIS_B WHERE FIS_NO = 'S-0'"));
+                Assert.True(MyConnect.Instance.TabloKolonVarmi(clsGenel.MyConnect, "LANRERO_001_FBASLIK", "__exported", ref MyConnect.Instance.exp));
             }
         }
 

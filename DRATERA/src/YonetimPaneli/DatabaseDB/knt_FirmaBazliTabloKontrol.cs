@@ -76,7 +76,6 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
             tbl_LANRERO_XXX_DD_TRANSFER_LOG.instance.TabloKontrol(frmNo);
             tbl_LANRERO_XXX_DEPOSAYIMB.instance.TabloKontrol(frmNo);
             tbl_LANRERO_XXX_DEPOSAYIMS.instance.TabloKontrol(frmNo);
-            tbl_LANRERO_XXX_DRIVER.instance.TabloKontrol(frmNo);
             tbl_LANRERO_XXX_EKSTRA.instance.TabloKontrol(frmNo);
             tbl_LANRERO_XXX_EKSTRALAR.instance.TabloKontrol(frmNo);
             tbl_LANRERO_XXX_ELLECLEME.instance.TabloKontrol(frmNo);
@@ -84,6 +83,8 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
             tbl_LANRERO_XXX_FASON_GELECEK_URUNLER.instance.TabloKontrol(frmNo);
             tbl_LANRERO_XXX_FASON_TAKIBI_B.instance.TabloKontrol(frmNo);
             tbl_LANRERO_XXX_FBASLIK.instance.TabloKontrol(frmNo);
+            // After the headers, to which it adds the export mark.
+            tbl_LANRERO_XXX_DRIVER.instance.TabloKontrol(frmNo);
             tbl_LANRERO_XXX_FIS_NO.instance.TabloKontrol(frmNo);
             tbl_LANRERO_XXX_FSATIR.instance.TabloKontrol(frmNo);
             tbl_LANRERO_XXX_GECICI_B.instance.TabloKontrol(frmNo);

@@ -34,12 +34,11 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
 ) ON [PRIMARY]".Replace("XXX", frmNo)
       });
 
-      // This second call passes the driver table name, but its SQL alters LANRERO_XXX_FBASLIK.
-      // Any exists-check TabloEkle makes is on the driver table, so this ALTER runs under the same
-      // condition as the CREATE above.
-      clsTabloIslemleri.instance.TabloEkle(new clsTabloIslemleri.tabloPrm()
+      // The headers get the same export mark when they lack it.
+      clsTabloIslemleri.instance.KolonEkle(new clsTabloIslemleri.kolonPrm()
       {
-        tabloAdi = tabloAdi,
+        tabloAdi = "LANRERO_" + frmNo + "_FBASLIK",
+        kolonAdi = "__exported",
         createSorgu = @"ALTER TABLE LANRERO_XXX_FBASLIK ADD __exported nvarchar(10)".Replace("XXX", frmNo)
       });
 
