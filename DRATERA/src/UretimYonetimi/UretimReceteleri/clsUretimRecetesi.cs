@@ -18,7 +18,7 @@ namespace DRATERA.UretimYonetimi.UretimReceteleri
 
         /// <summary>
         /// The header and its lines are inserted into the tables of the current company. The return
-        /// value is true when the header got an identity.
+        /// value is true when the header got an identity and every line was written.
         /// </summary>
         internal bool receteEkle(clsReceteB data)
         {
@@ -52,8 +52,8 @@ namespace DRATERA.UretimYonetimi.UretimReceteleri
                     {
                         // Each line is a separate command with no shared transaction. If one
                         // insert fails, the header and the earlier lines stay in the table, and
-                        // the method still returns true.
-                        MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect,
+                        // the method returns false with the error in exp.
+                        if (!MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect,
                                 "INSERT INTO LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_RECETE_S (BID, URUN_ID, BIRIM_ID, MIKTAR, FIRE_ORANI, FIRE_MIKTAR, STOK_HAREKETI, ALTERNATIF_ITEM_ID, ALTERNATIF_BIRIM_ID) VALUES (" +
                                 "@BID, @URUN_ID, @BIRIM_ID, @MIKTAR, @FIRE_ORANI, @FIRE_MIKTAR, @STOK_HAREKETI, @ALTERNATIF_ITEM_ID, @ALTERNATIF_BIRIM_ID)",
                                 CommandType.Text, 60, out MyConnect.Instance.exp,
@@ -65,7 +65,8 @@ namespace DRATERA.UretimYonetimi.UretimReceteleri
                                 new KomutArgumanlari() { Parametre = item.FIRE_MIKTARI, ParametreAdi = "@FIRE_MIKTAR" },
                                 new KomutArgumanlari() { Parametre = item.StokHareketiSaglamayacak, ParametreAdi = "@STOK_HAREKETI" },
                                 new KomutArgumanlari() { Parametre = item.ALTERNATIF_ITEM_ID, ParametreAdi = "@ALTERNATIF_ITEM_ID" },
-                                new KomutArgumanlari() { Parametre = item.ALTERNATIF_BIRIM_ID, ParametreAdi = "@ALTERNATIF_BIRIM_ID" });
+                                new KomutArgumanlari() { Parametre = item.ALTERNATIF_BIRIM_ID, ParametreAdi = "@ALTERNATIF_BIRIM_ID" }))
+                            return false;
                     }
                 }
             }
@@ -76,11 +77,11 @@ namespace DRATERA.UretimYonetimi.UretimReceteleri
         /// <summary>
         /// The header row with the same ID is overwritten. Fields left out of the SET list, such as
         /// KULLANICI_ID and the create date and time, keep the values stored when the recipe was
-        /// added.
+        /// added. False, with the error in exp, at the first statement that fails.
         /// </summary>
-        internal void receteGuncelle(clsReceteB data)
+        internal bool receteGuncelle(clsReceteB data)
         {
-            MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect,
+            if (!MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect,
                 "UPDATE LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_RECETE_B SET " +
                 "KODU = @KODU, ACIKLAMASI = @ACIKLAMASI, URUN_ID = @URUN_ID, " +
                 "BIRIM_ID = @BIRIM_ID, MIKTAR = @MIKTAR, FIRE_USTE_MI = @FIRE_USTE_MI, DURUMU = @DURUMU, " +
@@ -95,17 +96,19 @@ namespace DRATERA.UretimYonetimi.UretimReceteleri
                 new KomutArgumanlari() { Parametre = data.MIKTAR, ParametreAdi = "@MIKTAR" },
                 new KomutArgumanlari() { Parametre = data.FIRE_USTE_MI, ParametreAdi = "@FIRE_USTE_MI" },
                 new KomutArgumanlari() { Parametre = data.IstasyonID, ParametreAdi = "@ISTASYON_ID" },
-                new KomutArgumanlari() { Parametre = data.BirimUretimSuresi, ParametreAdi = "@BIRIM_URETIM_SURESI" });
+                new KomutArgumanlari() { Parametre = data.BirimUretimSuresi, ParametreAdi = "@BIRIM_URETIM_SURESI" }))
+                return false;
 
             // Child lines are not edited in place: every existing line of this recipe is deleted
             // and the current SATIRLAR list is inserted again. Lines therefore get new IDs on
             // every save, and a line removed from the list disappears from the table.
-            MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "DELETE FROM LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_RECETE_S WHERE BID = " + data.ID.ToString(), CommandType.Text, 60, out MyConnect.Instance.exp);
+            if (!MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "DELETE FROM LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_RECETE_S WHERE BID = " + data.ID.ToString(), CommandType.Text, 60, out MyConnect.Instance.exp))
+                return false;
             foreach (var item in data.SATIRLAR)
             {
                 if (item.URUN_ID > 0)
                 {
-                    MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect,
+                    if (!MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect,
                         "INSERT INTO LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_RECETE_S (BID, URUN_ID, BIRIM_ID, MIKTAR, FIRE_ORANI, FIRE_MIKTAR, STOK_HAREKETI, ALTERNATIF_ITEM_ID, ALTERNATIF_BIRIM_ID) VALUES (" +
                         "@BID, @URUN_ID, @BIRIM_ID, @MIKTAR, @FIRE_ORANI, @FIRE_MIKTAR, @STOK_HAREKETI, @ALTERNATIF_ITEM_ID, @ALTERNATIF_BIRIM_ID)",
                         CommandType.Text, 60, out MyConnect.Instance.exp,
@@ -117,9 +120,11 @@ namespace DRATERA.UretimYonetimi.UretimReceteleri
                         new KomutArgumanlari() { Parametre = item.FIRE_MIKTARI, ParametreAdi = "@FIRE_MIKTAR" },
                         new KomutArgumanlari() { Parametre = item.StokHareketiSaglamayacak, ParametreAdi = "@STOK_HAREKETI" },
                         new KomutArgumanlari() { Parametre = item.ALTERNATIF_ITEM_ID, ParametreAdi = "@ALTERNATIF_ITEM_ID" },
-                        new KomutArgumanlari() { Parametre = item.ALTERNATIF_BIRIM_ID, ParametreAdi = "@ALTERNATIF_BIRIM_ID" });
+                        new KomutArgumanlari() { Parametre = item.ALTERNATIF_BIRIM_ID, ParametreAdi = "@ALTERNATIF_BIRIM_ID" }))
+                        return false;
                 }
             }
+            return true;
         }
 
         /// <summary>

@@ -96,8 +96,13 @@ namespace DRATERA.UretimYonetimi.UretimReceteleri
                 MessageBox.Show(clsLang.Instance.dilGetir(3005), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
-            if (_id > 0) clsUretimRecetesi.Instance.receteGuncelle(recete);
-            else clsUretimRecetesi.Instance.receteEkle(recete);
+            if (!(_id > 0 ? clsUretimRecetesi.Instance.receteGuncelle(recete) : clsUretimRecetesi.Instance.receteEkle(recete)))
+            {
+                // Kept on screen; saved again, a recipe whose header was written is rewritten whole.
+                _id = recete.ID;
+                MessageBox.Show(MyConnect.Instance.exp?.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             VeriGetir();
             Temizle();
         }
