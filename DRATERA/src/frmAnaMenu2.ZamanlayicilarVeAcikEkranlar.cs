@@ -99,16 +99,17 @@ namespace DRATERA
                     }
                     catch(Exception ex)
                     {
-                        // A failure anywhere in the pass ends it, and the remaining queue rows
-                        // wait for the next tick. Three message boxes then show the POS printer
-                        // name, the regular printer name and the error text.
+                        // A failure anywhere in the pass ends it. Three message boxes show the POS
+                        // printer name, the regular printer name and the error text, and polling
+                        // stops, so a printer that stays unavailable is not reported every tick.
                         MessageBox.Show("Pos " + clsLang.Instance.dilGetir(3079) + clsGenel.PosYazici, clsLang.Instance.dilGetir(3005), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         MessageBox.Show(clsLang.Instance.dilGetir(3079) + clsGenel.Yazici, clsLang.Instance.dilGetir(3005), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         MessageBox.Show(clsLang.Instance.dilGetir(3080) + ex.Message, clsLang.Instance.dilGetir(3005), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        return;
                     }
                 }
-                // This line is reached only if no exception escaped the inner block. If one did,
-                // the timer stays stopped and polling ends.
+                // This line is reached only if the pass did not fail. If it did, the timer stays
+                // stopped and polling ends.
                 tmrYazici.Start();
             }
             catch(Exception ex)
@@ -388,6 +389,8 @@ namespace DRATERA
             catch(Exception ex)
             {
                 string s = ex.Message;
+                // A step that failed before the rights were applied leaves no right unchecked.
+                YetkileriAyarla();
             }
             finally
             {
