@@ -253,6 +253,7 @@ namespace DRATERA.Sevkiyat_Vol_2.Toplama
         {
             if (MessageBox.Show(clsLang.Instance.dilGetir(3411), clsLang.Instance.dilGetir(3005), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
+                bool hataVar = false;
                 foreach (var item in liste)
                 {
                     // Each line's existing references are removed before its addresses are
@@ -269,7 +270,8 @@ namespace DRATERA.Sevkiyat_Vol_2.Toplama
                     {
                         // Data_ID goes into FSATIR_ID for positive types, SIPARIS_SID for -1 and
                         // TALEP_ID for -3. Any other type leaves all three at zero. A zero result
-                        // shows an error for that entry, and the loop moves on to the rest.
+                        // shows an error for that entry, and the loop moves on to the rest; the
+                        // form then stays open without the orders being marked finished.
                         if (clsSevkiyatYonetimiVol2.Instance.SevkiyatKaydet(new clsSevkiyatvol2
                         {
                             ADRESID = alt.AdresID,
@@ -293,11 +295,13 @@ namespace DRATERA.Sevkiyat_Vol_2.Toplama
                         }) == 0)
                         {
                             MessageBox.Show(clsLang.Instance.dilGetir(3097), clsLang.Instance.dilGetir(3005), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            hataVar = true;
                         }
                     }
                 }
+                if (hataVar) return;
                 MessageBox.Show(clsLang.Instance.dilGetir(3412), clsLang.Instance.dilGetir(3005), MessageBoxButtons.OK, MessageBoxIcon.Information);
-                // Runs once after every line is processed, even when some saves reported an error.
+                // Runs once after every line is saved.
                 clsAdresIslemleri.Instance.SiparislerinIslemiTamam(_ID);
                 this.Close();
             }
