@@ -495,8 +495,8 @@ namespace DRATERA.SiparisYonetimi
                 if (comboBoxSelected != null)
                 {
                     // Rate column 3 is used when _NERDEN is 0 and column 4 otherwise. Only the
-                    // first returned row for the order date is read, so an empty result throws
-                    // here.
+                    // first returned row for the order date is read; with no stored rate, DovizKuru
+                    // gives one row of rate 1.
                     int kolon = _NERDEN == 0 ? 3 : 4;
                     txtKurBilgisi.Text = DRATERA.Ortak_Class.clsOrtak.Instance.DovizKuru(comboBoxSelected[1].ToString(), dtSiparisTarihi.Value).Rows[0][kolon]._ToDoubleR().ToString();
                     // Totals are recomputed because the exchange rate feeds them.
