@@ -167,8 +167,13 @@ namespace DRATERA.ISLETME.Tanimlar.IndirimTanimlari
                             ParametreAdi = "@BITIS"
                         });
                 }
-                // The form closes only after a "Yes" answer. A "No" leaves the form open with the
-                // user's edits intact.
+                // The form closes only after a "Yes" answer and a save that worked. A "No", or a
+                // failed save, leaves the form open with the user's edits intact.
+                if (MyConnect.Instance.exp != null)
+                {
+                    MessageBox.Show(MyConnect.Instance.exp.Message, "KULLANICI BİLGİSİ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
                 Close();
             }
         }
