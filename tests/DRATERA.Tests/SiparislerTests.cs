@@ -203,6 +203,18 @@ namespace DRATERA.Tests
 
             clsSevkiyatIslemleri.Instance.SevkiyatDelete(sevkID);
             Assert.Equal(100, clsSevkiyatIslemleri.Instance.sevkiyatSatirlari(new List<int> { id }, false).Single().SiparisToplam);
+
+            // Shipped in all its pieces at 9 each, the line leaves 10 in no piece: one piece of 10.
+            sevk = clsSevkiyatIslemleri.Instance.SevkiyatGetir(0);
+            sevk.AmbarID = o.Ambar;
+            sevk.Not = "";
+            sevk.GuncellenmeTarihi = DateTime.Now;
+            acik = clsSevkiyatIslemleri.Instance.sevkiyatSatirlari(new List<int> { id }, false).Single();
+            acik.SevkiyatMiktar = 9;
+            sevk.Satirlar.Add(acik);
+            clsSevkiyatIslemleri.Instance.SevkiyatUpsert(sevk);
+            acik = clsSevkiyatIslemleri.Instance.sevkiyatSatirlari(new List<int> { id }, false).Single();
+            Assert.Equal(new object[] { 0, 10.0, 10.0 }, new object[] { acik.SevkiyatAdet, acik.SevkiyatMiktar, acik.SiparisMiktar });
         }
 
         [Fact]

@@ -302,7 +302,7 @@ LEFT OUTER JOIN CIKIS2 AS CKS2 ON FS.ID = CKS2.ID WHERE FB.TUR = 1 AND FS.MIKTAR
                 // Each row comes back as a new line (ID = 0, Eklenecek), so saving it produces an
                 // INSERT. The piece count is preset to everything still open and the per-piece
                 // quantity to the open quantity divided by it. Example: 50 open over 5 pieces
-                // gives 10 per piece.
+                // gives 10 per piece; with no piece left, the open quantity is one piece.
                 _list.Add(new SevkiyatS
                 {
                     ID = 0,
@@ -315,13 +315,13 @@ LEFT OUTER JOIN CIKIS2 AS CKS2 ON FS.ID = CKS2.ID WHERE FB.TUR = 1 AND FS.MIKTAR
                     UrunKodu = dr[6]._ToString(),
                     UrunBilgisi = dr[7]._ToString(),
                     SiparisAdet = dr[8]._ToIntegerR(),
-                    SiparisMiktar = dr[9]._ToDoubleR() / dr[8]._ToIntegerR(),
+                    SiparisMiktar = dr[9]._ToDoubleR() / Math.Max(dr[8]._ToIntegerR(), 1),
                     SiparisToplam = dr[9]._ToDoubleR(),
                     Birim = dr[10]._ToString(),
                     CariKodu = dr[11]._ToString(),
                     Durumu = SatirDurumu.Eklenecek,
                     SevkiyatAdet = dr[8]._ToIntegerR(),
-                    SevkiyatMiktar = dr[9]._ToDoubleR() / dr[8]._ToIntegerR(),
+                    SevkiyatMiktar = dr[9]._ToDoubleR() / Math.Max(dr[8]._ToIntegerR(), 1),
                     UnitHacim = dr[12]._ToDoubleR(),
                     UnitAgirlik = dr[13]._ToDoubleR()
                 });
