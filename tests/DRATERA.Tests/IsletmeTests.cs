@@ -190,7 +190,7 @@ namespace DRATERA.Tests
             Assert.Equal("S000001", MyConnect.Instance.ExecuteScalar(clsGenel.MyConnect, "DECLARE @NO NVARCHAR(10) EXEC sp_ISLETME_SIP_NO 7, " + id + ", @NO OUTPUT SELECT @NO")._ToString());
             Calistir("INSERT INTO LANRERO_ISLETME_MASA_SATIS_S (BASLIK_ID, URUN_ID, MIKTAR, SATIR_TIP, BIRIM_FIYAT, INDIRIM_ORAN) VALUES (" + id + ", 1, 2, 0, 50, 10)");
             Calistir("INSERT INTO LANRERO_ISLETME_MASA_SATIS_S (BASLIK_ID, URUN_ID, MIKTAR, SATIR_TIP, BIRIM_FIYAT, INDIRIM_ORAN) VALUES (" + id + ", 1, 1, 2, 50, 0)");
-            Calistir("INSERT INTO LANRERO_ISLETME_MASA_SATIS_S (BASLIK_ID, URUN_ID, MIKTAR, SATIR_TIP, BIRIM_FIYAT, INDIRIM_ORAN) VALUES (" + id + ", 1, 1, 1, 50, 0)");
+            Calistir("INSERT INTO LANRERO_ISLETME_MASA_SATIS_S (BASLIK_ID, URUN_ID, MIKTAR, SATIR_TIP, BIRIM_FIYAT, INDIRIM_ORAN) VALUES (" + id + ", 1, 1, 1, 50, 20)");
             Calistir("INSERT INTO LANRERO_ISLETME_ODEME_TIPLERI (ACIKLAMASI, ODEME_TIP) VALUES ('NAKİT', 0)");
             int tip = MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "SELECT MAX(ID) FROM LANRERO_ISLETME_ODEME_TIPLERI");
             Calistir("INSERT INTO LANRERO_ISLETME_ODEME_HAREKETLERI_B (SIP_ID, REF_NO, FIS_TARIHI) VALUES (" + id + ", 'A', '2026-03-02')");
@@ -201,6 +201,7 @@ namespace DRATERA.Tests
 
             clsSatisBaslik b = clsIsletmeSiparis.Instance.SiparisleriGetir(id);
             Assert.Equal("S000001,0001,BEKLEMEDE", string.Join(",", b.FIS_NO, b.GUNLUK_NO, b.HESAP_DURUM));
+            // The cancelled line's discount does not lower the bill.
             Assert.Equal(new[] { 100m, 50m, 50m, 10m, 90m, 60m, 30m }, new[] { b.HESAP_TOPLAM, b.IKRAM_TOPLAM, b.IPTAL_TOPLAM, b.INDIRIM_TOPLAM, b.ODENECEK, b.ODEME_TOPLAM, b.KALAN_TUTAR });
             Assert.Equal("NAKİT", b.ODEME[0].OdemeDetay[0].tipACiklama);
             Assert.Equal("S000001", clsIsletmeSiparis.Instance.SiparisleriGetir(new DateTime(2026, 3, 1), new DateTime(2026, 3, 31), "7,x").Rows[0]["FİŞ NO"]);

@@ -35,9 +35,9 @@ namespace DRATERA.ISLETME.Kayitlar.SatisKayitlari
         /// </summary>
         public decimal KDV_TOPLAM => SATIRLAR.Where(x => x.SATIR_TIP == SatirTip.Satis).Sum(x => x.TUTAR * (x.KDV / (100 + x.KDV)));
         /// <summary>
-        /// This sums the discount of every line type, not only sale lines.
+        /// Only sale lines, the lines HESAP_TOPLAM sums, count their discount.
         /// </summary>
-        public decimal INDIRIM_TOPLAM => SATIRLAR.Sum(x => x.INDIRIM_TOPLAM);
+        public decimal INDIRIM_TOPLAM => SATIRLAR.Where(x => x.SATIR_TIP == SatirTip.Satis).Sum(x => x.INDIRIM_TOPLAM);
         public decimal INDIRIM_ORAN { get; set; } = 0;
         public int INDIRIM_TIP_ID { get; set; }
         public int INDIRIM_PERSONEL_ID { get; set; }
