@@ -8,6 +8,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DRATERA.StokFisleri;
 using DRATERA.YonetimPaneli;
 using DRATERA.YonetimPaneli.DatabaseDB;
+using DRATERA.StokFisleri.FisUrunYazdirma;
 using MyLibrary;
 using Xunit;
 
@@ -138,7 +139,8 @@ namespace DRATERA.Tests
             fis.Satirlar[0].Miktar = 12;
             fis.Satirlar[1].visi = false;
             fis.Satirlar.Add(Satir(6, o.Adet, 0, Lot("TR-2", 6)));
-            Assert.True(clsStokFisiIslemleri.Instance.FisGuncelle(fis));
+            fis.GUNCELLEME_TARIHI = DateTime.Now;
+            Assert.True(clsStokFisiIslemleri.Instance.FisGuncelle(fis), MyConnect.Instance.exp?.Message);
 
             Assert.Equal($"{o.Ambar},M1,-6;{o.Ambar},M2,-12;{o.Ambar2},M1,6;{o.Ambar2},M2,12", Satirlar("SELECT ST.AMBAR_ID, MZ.KODU, SUM(ST.[BIRIM ADET]) FROM LANRERO_VW_001_STOK ST " +
                 $"JOIN LANRERO_001_MALZEME MZ ON MZ.ID = ST.ITEM_ID WHERE ST.FIS_ID = {id} GROUP BY ST.AMBAR_ID, MZ.KODU ORDER BY ST.AMBAR_ID, MZ.KODU"));
@@ -175,6 +177,14 @@ namespace DRATERA.Tests
             Assert.True(clsStokFisiIslemleri.Instance.FisGuncelle(fis));
             Assert.Equal("190,36,226,40.68", Satirlar($"SELECT TOPLAM, EKSTRALAR_TOPLAMI, GENEL_TOPLAM, ROUND(KDV_TUTAR, 2) FROM LANRERO_001_FBASLIK WHERE ID = {id}"));
             Assert.Equal("1,10;1,2", Satirlar($"SELECT CARPAN1 * CARPAN2, MIKTAR FROM LANRERO_001_FSATIR WHERE BASLIK_ID = {id} ORDER BY ID"));
+
+            // A line the terminal has locked is not removed, and the save says so.
+            MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, $"UPDATE LANRERO_001_FSATIR SET FIS_KILIT = 1 WHERE BASLIK_ID = {id}");
+            fis = clsStokFisiIslemleri.Instance.FisGetir(id);
+            fis.Satirlar[1].visi = false;
+            fis.GUNCELLEME_TARIHI = DateTime.Now;
+            Assert.False(clsStokFisiIslemleri.Instance.FisGuncelle(fis));
+            Assert.Contains("FİŞ KİLİTLİ", MyConnect.Instance.exp.Message);
             clsStokFisiIslemleri.Instance.FisinSilinmesi(id, 0);
         }
 
@@ -523,6 +533,8 @@ namespace DRATERA.Tests
                 Bul<Button>(form, "btnYazdir").PerformClick();
             }
             Assert.Equal(new[] { "M1,KL,1,06/05/2024,E-1", "M1,KL,1,06/05/2024,E-2" }, satirlar);
+            // The slip print list gives the same lots, each with its own quantity.
+            Assert.Equal("E-1,1;E-2,1", string.Join(";", clsYazdirmaData.instance.FisSatirlariniYazdir(new List<int> { id }, true).Select(x => x.LotNumarasi + "," + x.Miktar)));
         }
     }
 }

@@ -12,12 +12,12 @@ namespace DRATERA.StokFisleri
 		/// Saves an edited stock document. The header is updated first, then each line with an
 		/// ItemID is inserted, updated or deleted, a transfer's incoming lines following, and finally
 		/// the document's extra charges are deleted and rewritten. Every statement runs as its own
-		/// command with no shared transaction, so a failure partway leaves the earlier writes in place. The method always
-		/// returns true; a database error is only stored in MyConnect.Instance.exp and is not
-		/// checked here.
+		/// command with no shared transaction, so a failure partway leaves the earlier writes in place. The method
+		/// returns false when a statement failed, with the first error left in MyConnect.Instance.exp.
 		/// </summary>
 		internal bool FisGuncelle(clsFisB gelen)
 		{
+			Exception hata = null;
 			object cariID;
 			if ((gelen.CARI_ID > 0))
 			{
@@ -363,6 +363,7 @@ namespace DRATERA.StokFisleri
 			};
 
 			MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "UPDATE LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_FBASLIK SET CARI_ID = @CARI_ID, SEVKIYAT_ID = @SEVKIYAT_ID, FIS_NO = @FIS_NO, BELGE_NO = @BELGE_NO, ACIKLAMASI = @ACIKLAMASI, TARIH = @TARIH, SAAT = @SAAT, AMBAR_ID1 = @AMBAR_ID1, AMBAR_ID2 = @AMBAR_ID2, TUR = @TUR, MUSTERI_SIPARIS_NO = @MUSTERI_SIPARIS_NO, TESLIM_TARIHI = @TESLIM_TARIHI, GUNCELLEYEN_ID = @GUNCELLEYEN_ID, GUNCELLEME_TARIHI = @GUNCELLEME_TARIHI, GUNCELLEME_SAATI = @GUNCELLEME_SAATI, TOPLAM = @TOPLAM, EKSTRALAR_TOPLAMI = @EKSTRALAR_TOPLAMI, GENEL_TOPLAM = @GENEL_TOPLAM, KDV_TUTAR = @KDV_TUTAR, NET_ = @NET_, REZERV_TARIHI = @REZERV_TARIHI, KATEGORI_ID = @KATEGORI_ID, KUR_ID = @KUR_ID, KUR_BILGISI = @KUR_BILGISI, RAF_ACIK = @RAF_ACIK, RAF_ID  = @RAF_ID, RAF_DESC = @RAF_DESC, SATIR_RAF = @SATIR_RAF, EK01 = @EK01, EK02 = @EK02, EK03 = @EK03, EK04 = @EK04, EK05 = @EK05, EK06 = @EK06, EK07 = @EK07, EK08 = @EK08, EK09 = @EK09, EK10 = @EK10, EK11 = @EK11, EK12 = @EK12, EK13 = @EK13, EK14 = @EK14, EK15 = @EK15, EK16 = @EK16, EK17 = @EK17, EK18 = @EK18, EK19 = @EK19, EK20 = @EK20 , TESLIMAT_ID = @TESLIMAT_ID, IS_FATURA = @IS_FATURA, FATURA_IS_GUID = @FATURA_IS_GUID, FATURA_NO = @FATURA_NO, ISLEM_DURUMU = @ISLEM_DURUMU  WHERE ID = @ID", CommandType.Text, 60, out MyConnect.Instance.exp, baslikArgumanlari);
+			hata = hata ?? MyConnect.Instance.exp;
 
 			// Lines without an item are skipped entirely, so they are never inserted, updated or
 			// deleted here. ToList takes a snapshot before the loop starts, so the loop works from
@@ -612,6 +613,7 @@ namespace DRATERA.StokFisleri
 						// to be set before the serial/lot rows below, because they point to it
 						// through SATIR_ID.
 						satir.ID = MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "INSERT INTO LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_FSATIR (BASLIK_ID, SIPARIS_SATIR_ID, TURU, ITEM_ID, BIRIM_ID, MIKTAR, YUKLENEN_MIKTAR, BIRIM_FIYAT, INDIRIM_TURU, INDIRIM, KDV_ORAN, KDV_TUTAR, TUTAR, MUSTERI_STOK_KODU, TESLIM_TARIHI, AMBAR_ID, SERI_LOT, SATIR_NO, KONSINYE_SATIR_ID, KONSINYE_BASLIK_ID, REZERV_TARIHI, CARPAN1, CARPAN2, GUI_ID, SATIR_TIP, SATIR_EKSTRA_ID) VALUES (@BASLIK_ID, @SIPARIS_SATIR_ID, @TURU, @ITEM_ID, @BIRIM_ID, @MIKTAR, @YUKLENEN_MIKTAR, @BIRIM_FIYAT, @INDIRIM_TURU, @INDIRIM, @KDV_ORAN, @KDV_TUTAR, @TUTAR, @MUSTERI_STOK_KODU, @TESLIM_TARIHI, @AMBAR_ID, @SERI_LOT, @SATIR_NO, @KONSINYE_SATIR_ID, @KONSINYE_BASLIK_ID, @REZERV_TARIHI, @CARPAN1, @CARPAN2, @GUI_ID, @SATIR_TIP, @SATIR_EKSTRA_ID); SELECT SCOPE_IDENTITY()", CommandType.Text, 60, out MyConnect.Instance.exp, ekleArgumanlari.ToArray());
+						hata = hata ?? MyConnect.Instance.exp;
 
 						if (satir.SeriLotlar == null)
 						{
@@ -715,6 +717,7 @@ namespace DRATERA.StokFisleri
 								// The new serial/lot ID links each box number entered for that
 								// lot.
 								int lotID = MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "INSERT INTO LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_SERILOT (TURU, SATIR_ID, ITEM_ID, BIRIM_ID, MIKTAR, LOT_NO, ACIKLAMA, SKT, AMBAR_ID, PERSONEL_ID, FIS_KILIT, G_C) VALUES (@TURU, @SATIR_ID, @ITEM_ID, @BIRIM_ID, @MIKTAR, @LOT_NO, @ACIKLAMA, @SKT, @AMBAR_ID, @PERSONEL_ID, 0, @G_C); SELECT SCOPE_IDENTITY()", CommandType.Text, 60, out MyConnect.Instance.exp, lotArgumanlari);
+								hata = hata ?? MyConnect.Instance.exp;
 								if (seriLot.Kutular.Count > 0)
 								{
 									seriLot.Kutular.ForEach(delegate(string x)
@@ -728,6 +731,7 @@ namespace DRATERA.StokFisleri
 												ParametreAdi = "@KUTU_NO"
 											}
 										});
+										hata = hata ?? MyConnect.Instance.exp;
 									});
 								}
 								// This activates the card whose number equals the lot number,
@@ -747,6 +751,7 @@ namespace DRATERA.StokFisleri
 										ParametreAdi = "@AKTIF_TARIHI"
 									};
 									MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, string.Format("UPDATE HK SET AKTIF_IRSALIYE_ID = {0}, AKTIF_TARIHI = @AKTIF_TARIHI, AKTIFLESTIREN = {1}, AKTIF = 1 FROM LANRERO_HEDIYE_KART AS HK LEFT OUTER JOIN LANRERO_HEDIYE_KART_TIPI AS HT ON HK.TIP_ID = HT.ID WHERE HT.FIRMA_ID = {2} AND HT.URUN_ID = {3} AND HK.KART_NO = @KART_NO", gelen.ID, clsGenel.User.ID, clsGenel.User.firmaBilgileri.FirmaKodu, satir.ItemID), CommandType.Text, 60, out MyConnect.Instance.exp, kartArgumanlari);
+									hata = hata ?? MyConnect.Instance.exp;
 								}
 							}
 							// Both continue statements move on to the next line, so a newly
@@ -896,6 +901,7 @@ namespace DRATERA.StokFisleri
 						});
 					}
 					MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "UPDATE LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_FSATIR SET AMBAR_ID = @AMBAR_ID, BIRIM_FIYAT = @BIRIM_FIYAT, INDIRIM_TURU = @INDIRIM_TURU, INDIRIM = @INDIRIM, KDV_ORAN = @KDV_ORAN, KDV_TUTAR = @KDV_TUTAR, TUTAR = @TUTAR, MUSTERI_STOK_KODU = @MUSTERI_STOK_KODU ,TESLIM_TARIHI = @TESLIM_TARIHI, MIKTAR = @MIKTAR, ITEM_ID = @ITEM_ID, BIRIM_ID = @BIRIM_ID, CARPAN1 = @CARPAN1, CARPAN2 = @CARPAN2, SATIR_TIP= @SATIR_TIP, SATIR_EKSTRA_ID = @SATIR_EKSTRA_ID, SERI_LOT = @SERI_LOT WHERE ID = @ID", CommandType.Text, 60, out MyConnect.Instance.exp, guncelleArgumanlari.ToArray());
+					hata = hata ?? MyConnect.Instance.exp;
 					// Address rows are kept in step only for lines without serial/lot tracking.
 					// The FSATIR_ID <> 0 check stops unlinked rows from matching.
 					if (!satir.SeriLot)
@@ -927,6 +933,7 @@ namespace DRATERA.StokFisleri
 							ParametreAdi = "@CARPAN2"
 						};
 						MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, string.Format("UPDATE LANRERO_{0}_ADRES_SATIRLARI SET MIKTAR = @MIKTAR, ITEM_ID = @ITEM_ID, BIRIM_ID = @BIRIM_ID, CARPAN_1 = @CARPAN1, CARPAN_2 = @CARPAN2 WHERE FSATIR_ID <> 0 AND FSATIR_ID = {1}", clsGenel.User.firmaBilgileri.FirmaKodu, satir.ID), CommandType.Text, 60, out MyConnect.Instance.exp, adresArgumanlari);
+						hata = hata ?? MyConnect.Instance.exp;
 					}
 					// Serial/lot lines are rebuilt rather than edited. Cards are deactivated, the
 					// old serial/lot rows are deleted, and the current entries are inserted again.
@@ -950,11 +957,13 @@ namespace DRATERA.StokFisleri
 								// This clears activation for each old card number. Cards that are
 								// still on the line are activated again in the insert loop below.
 								MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, string.Format("UPDATE HK SET AKTIF_IRSALIYE_ID = 0, AKTIF_TARIHI=NULL, AKTIFLESTIREN = 0, AKTIF = 0 FROM LANRERO_HEDIYE_KART AS HK LEFT OUTER JOIN LANRERO_HEDIYE_KART_TIPI AS HT ON HK.TIP_ID = HT.ID WHERE HT.FIRMA_ID = {0} AND HT.URUN_ID = {1} AND HK.KART_NO = @KART_NO", clsGenel.User.firmaBilgileri.FirmaKodu, satir.ItemID), CommandType.Text, 60, out MyConnect.Instance.exp, kartArgumanlari);
+								hata = hata ?? MyConnect.Instance.exp;
 							}
 						}
 						// All serial/lot rows for the line are removed. Box entries tied to those
 						// lot IDs are not deleted here.
 						MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, string.Format("delete FROM LANRERO_{0}_SERILOT WHERE SATIR_ID = {1}", clsGenel.User.firmaBilgileri.FirmaKodu, satir.ID), CommandType.Text, 60, out MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0]);
+						hata = hata ?? MyConnect.Instance.exp;
 						bool cikisMi;
 						if (gelen.TUR == 1 || gelen.TUR == 2 || gelen.TUR == 3 || gelen.TUR == 9 || gelen.TUR == 19 || gelen.TUR == 20 || gelen.TUR == 23 || gelen.TUR == 24 || gelen.TUR == 26 || gelen.TUR == 29 || gelen.TUR == 30)
 						{
@@ -1034,6 +1043,7 @@ namespace DRATERA.StokFisleri
 								ParametreAdi = "@G_C"
 							};
 							int lotID = MyConnect.Instance.ExecuteScalar_Int(clsGenel.MyConnect, "INSERT INTO LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_SERILOT (TURU, SATIR_ID, ITEM_ID, BIRIM_ID, MIKTAR, LOT_NO, ACIKLAMA, SKT, AMBAR_ID, PERSONEL_ID, FIS_KILIT, G_C) VALUES (@TURU, @SATIR_ID, @ITEM_ID, @BIRIM_ID, @MIKTAR, @LOT_NO, @ACIKLAMA, @SKT, @AMBAR_ID, @PERSONEL_ID, 0, @G_C); SELECT SCOPE_IDENTITY()", CommandType.Text, 60, out MyConnect.Instance.exp, lotArgumanlari);
+							hata = hata ?? MyConnect.Instance.exp;
 							if (seriLot.Kutular.Count > 0)
 							{
 								seriLot.Kutular.ForEach(delegate(string x)
@@ -1046,6 +1056,7 @@ namespace DRATERA.StokFisleri
 											ParametreAdi = "@KUTU_NO"
 										}
 									});
+									hata = hata ?? MyConnect.Instance.exp;
 								});
 							}
 							// Re-activation happens only when the deactivation step above ran,
@@ -1064,6 +1075,7 @@ namespace DRATERA.StokFisleri
 									ParametreAdi = "@AKTIF_TARIHI"
 								};
 								MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, string.Format("UPDATE HK SET AKTIF_IRSALIYE_ID = {0}, AKTIF_TARIHI = @AKTIF_TARIHI, AKTIFLESTIREN = {1}, AKTIF = 1 FROM LANRERO_HEDIYE_KART AS HK LEFT OUTER JOIN LANRERO_HEDIYE_KART_TIPI AS HT ON HK.TIP_ID = HT.ID WHERE HT.FIRMA_ID = {2} AND HT.URUN_ID = {3} AND HK.KART_NO = @KART_NO", gelen.ID, clsGenel.User.ID, clsGenel.User.firmaBilgileri.FirmaKodu, satir.ItemID), CommandType.Text, 60, out MyConnect.Instance.exp, kartArgumanlari);
+								hata = hata ?? MyConnect.Instance.exp;
 							}
 						}
 					}
@@ -1089,12 +1101,16 @@ namespace DRATERA.StokFisleri
 										ParametreAdi = "@KART_NO"
 									}
 								});
+								hata = hata ?? MyConnect.Instance.exp;
 							}
 						}
 						MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, string.Format("DELETE FROM LANRERO_{0}_SERILOT WHERE SATIR_ID = {1}", clsGenel.User.firmaBilgileri.FirmaKodu, satir.ID), CommandType.Text, 60, out MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0]);
+						hata = hata ?? MyConnect.Instance.exp;
 					}
 					MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, string.Format("DELETE FROM LANRERO_{0}_FSATIR WHERE ID = {1}", clsGenel.User.firmaBilgileri.FirmaKodu, satir.ID), CommandType.Text, 60, out MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0]);
+					hata = hata ?? MyConnect.Instance.exp;
 					MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, string.Format("DELETE FROM LANRERO_{0}_ADRES_SATIRLARI WHERE FSATIR_ID <> 0 AND FSATIR_ID = {1}", clsGenel.User.firmaBilgileri.FirmaKodu, satir.ID), CommandType.Text, 60, out MyConnect.Instance.exp, new MyConnect.KomutArgumanlari[0]);
+					hata = hata ?? MyConnect.Instance.exp;
 				}
 			}
 			// A transfer's incoming lines follow the outgoing lines just written.
@@ -1103,6 +1119,7 @@ namespace DRATERA.StokFisleri
 				foreach (clsSiparisSatir satir in gelen.Satirlar.Where(x => x.ItemID != 0))
 				{
 					TransferGirisiniEsitle(gelen, satir);
+					hata = hata ?? MyConnect.Instance.exp;
 				}
 			}
 			MyConnect.KomutArgumanlari[] ekstraSilArgumanlari = new MyConnect.KomutArgumanlari[1];
@@ -1114,6 +1131,7 @@ namespace DRATERA.StokFisleri
 			// All extras for the document are deleted and rewritten from the list. A failure after
 			// this DELETE leaves the document with no extras.
 			MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "DELETE FROM LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_EKSTRALAR WHERE FIS_ID = @FIS_ID", CommandType.Text, 60, out MyConnect.Instance.exp, ekstraSilArgumanlari);
+			hata = hata ?? MyConnect.Instance.exp;
 			// Zero-amount extras, and extras whose ID is not positive, are not saved, although
 			// every extra still counted in the totals above.
 			foreach (clsSEkstrasi ekstra in (from x in gelen.Ekstralar
@@ -1142,8 +1160,10 @@ namespace DRATERA.StokFisleri
 					ParametreAdi = "@DURUM"
 				});
 				MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "INSERT INTO LANRERO_" + clsGenel.User.firmaBilgileri.FirmaKodu + "_EKSTRALAR (FIS_ID, EKSTRA_ID, TUTAR, DURUM) VALUES (@FIS_ID, @EKSTRA_ID, @TUTAR, @DURUM)", CommandType.Text, 60, out MyConnect.Instance.exp, ekstraArgumanlari.ToArray());
+				hata = hata ?? MyConnect.Instance.exp;
 			}
-			return true;
+			MyConnect.Instance.exp = hata;
+			return hata == null;
 		}
 
 		/// <summary>
