@@ -79,16 +79,18 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
         /// Adds a column only when it is missing, so the ALTER runs at most once per table. On an
         /// existing table, the column definition must carry a DEFAULT or allow NULL, because SQL
         /// Server rejects adding a NOT NULL column without a default to a table that holds rows.
+        /// True when this call added the column.
         /// </summary>
-        public void KolonEkle(kolonPrm col)
+        public bool KolonEkle(kolonPrm col)
         {
             // Both IndexOf results are discarded, so these two lines only throw when createSorgu,
             // tabloAdi or kolonAdi is null; they never check that the statement names the table or
             // column.
             col.createSorgu.IndexOf(col.tabloAdi, 0);
             col.createSorgu.IndexOf(col.kolonAdi, 0);
+            bool eklendi = false;
             if (!MyConnect.Instance.TabloKolonVarmi(clsGenel.MyConnect, col.tabloAdi, col.kolonAdi, ref MyConnect.Instance.exp))
-                MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, col.createSorgu, CommandType.Text, 60, out MyConnect.Instance.exp);
+                eklendi = MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, col.createSorgu, CommandType.Text, 60, out MyConnect.Instance.exp);
 
             // MyConnect.Instance.exp is a single shared field. When the column already exists, no
             // statement runs here, so any error left by TabloVarMi or TabloKolonVarmi, or by an
@@ -100,6 +102,7 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
                 // is written, so the log line does not say which company table failed.
                 MyTools.Instance.ListToTxtFile("Kolon Olusturma Hatası.txt", new List<string>() { col.kolonAdi + " Tablosu oluşturulmadı: " + MyConnect.Instance.exp.Message }, out logPath);
             }
+            return eklendi;
         }
 
         /// <summary>

@@ -117,13 +117,12 @@ namespace DRATERA.YonetimPaneli.DatabaseDB
 
             // 17.04.2019
             // KAYITLIMI
-            bool kaydedildiYok = !MyConnect.Instance.TabloKolonVarmi(clsGenel.MyConnect, tabloAdi, "KAYDEDILDI", ref MyConnect.Instance.exp);
-            clsTabloIslemleri.instance.KolonEkle(new clsTabloIslemleri.kolonPrm() { tabloAdi = tabloAdi, kolonAdi = "KAYDEDILDI", createSorgu = "ALTER TABLE LANRERO_" + frmNo + "_SIPARIS_B ADD KAYDEDILDI INT NOT NULL DEFAULT (0)" });
+            bool kaydedildiEklendi = clsTabloIslemleri.instance.KolonEkle(new clsTabloIslemleri.kolonPrm() { tabloAdi = tabloAdi, kolonAdi = "KAYDEDILDI", createSorgu = "ALTER TABLE LANRERO_" + frmNo + "_SIPARIS_B ADD KAYDEDILDI INT NOT NULL DEFAULT (0)" });
 
             // Only when the column has just been added: the orders stored before it count as
             // saved. Failures go into MyConnect.Instance.exp rather than being thrown, with a
             // 60-second command timeout.
-            if (kaydedildiYok) MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "UPDATE LANRERO_" + frmNo + "_SIPARIS_B SET KAYDEDILDI = 1", CommandType.Text, 60, out MyConnect.Instance.exp);
+            if (kaydedildiEklendi) MyConnect.Instance.ExecuteNonQuery(clsGenel.MyConnect, "UPDATE LANRERO_" + frmNo + "_SIPARIS_B SET KAYDEDILDI = 1", CommandType.Text, 60, out MyConnect.Instance.exp);
 
 
             // 24.04.2019
